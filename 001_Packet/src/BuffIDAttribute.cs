@@ -1,0 +1,6 @@
+using UnityEngine;
+#if SERVER
+#else
+public class BuffIDAttribute : PropertyAttribute
+{ }
+#endif

@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// Wraps a DungeonAddress and resolves its Dungeon and Stage when the address is set.
+/// </summary>
+public class ClientDungeonAddress
+{
+    private static ClientDungeonAddress _empty;
+
+    public ClientDungeonAddress(Starter.DungeonAddress address)
+    {
+      Address = address;
+    }
+
+    /// <summary>
+    /// One shared instance with a null address, so Dungeon and Stage are both null.
+    /// </summary>
+    public static ClientDungeonAddress Empty
+    {
+        get
+        {
+            if (_empty == null)
+            {
+                _empty = new ClientDungeonAddress(null);
+            }
+            return _empty;
+        }
+    }
+
+    private Starter.DungeonAddress _address;
+    public Starter.DungeonAddress Address
+    {
+        get
+        {
+            return _address;
+        }
+        set
+        {
+            _address = value;
+
+            if(_address != null)
+            {
+                // Dungeon and Stage are resolved only while still null; on this instance they are
+                // only reset by a null address, so a new non-null address keeps the ones already
+                // found.
+                if (Dungeon == null)
+                {
+                    Dungeon = Starter.API.Dungeon.Get(_address.DungeonGuid);
+                }
+
+                if (Stage == null && Dungeon != null && Dungeon.enemyPattern != null)
+                {
+                    // Null when no stage of the dungeon has the address's stage guid.
+                    Stage = Dungeon.enemyPattern.stages.Find(r => r.guid == _address.StageGuid);
+                }
+            }
+            else
+            {
+                Dungeon = null;
+                Stage = null;
+            }
+        }
+    }
+
+    public Dungeon Dungeon { get; private set; }
+
+    public EnemyGroup Stage { get; private set; }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+#if SERVER
+#else
+public class CostumeGuidAttribute : PropertyAttribute
+{ }
+#endif

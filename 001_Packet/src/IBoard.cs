@@ -1,0 +1,7 @@
+using UnityEngine;
+
+interface IBoard
+{
+    void SetText(string str);
+    string GetText();
+}

@@ -1,0 +1,4 @@
+public interface ICloneable<T>
+{
+    T Clone();
+}

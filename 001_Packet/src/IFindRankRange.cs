@@ -1,0 +1,4 @@
+public interface IFindRankRange<in T> 
+{
+    int Compare(T x);
+}    

@@ -1,0 +1,8 @@
+namespace Packet
+{
+    public class ItemGetResult
+    {
+        public ItemSimple sourceItem;
+        public ItemSimple transformResult;
+    }
+}

@@ -1,0 +1,8 @@
+namespace Packet
+{
+    public class ItemUseCount
+    {
+        public long itemuid;
+        public int count;
+    }
+}

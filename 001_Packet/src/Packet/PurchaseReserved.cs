@@ -1,0 +1,8 @@
+namespace Packet
+{
+	public class PurchaseReserved
+	{
+		public long uid;
+		public string productid;
+	}
+}

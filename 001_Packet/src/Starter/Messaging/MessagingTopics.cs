@@ -1,0 +1,13 @@
+using UnityEngine;
+
+namespace Starter.Messaging
+{
+	public enum MessagingTopics
+	{
+		Important,
+		Event,
+		Advertisement,
+		Night,
+	}
+
+}

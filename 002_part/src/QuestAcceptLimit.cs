@@ -1,0 +1,47 @@
+using UnityEngine;
+
+using Ludiq;
+using Bolt;
+
+/// <summary>
+/// Returns how many quests of a type may be accepted at once.
+/// </summary>
+[UnitCategory("Starter/Quest")]
+public class QuestAcceptLimit : Unit
+{
+    [DoNotSerialize]
+    public ValueInput in_questtype;
+
+    [DoNotSerialize]
+    public ValueOutput out_count;
+
+    protected override void Definition()
+    {
+        in_questtype = ValueInput(string.Empty, EQuestType.DAILY);
+        out_count = ValueOutput<int>("Count", func => GetLimit());
+    }
+
+    int GetLimit()
+    {
+        // With no quest data loaded the limit falls back to 1.
+        if (QuestDataManager.instance == null)
+        {
+            return 1;
+        }
+
+        EQuestType questype = in_questtype.GetValue<EQuestType>();
+        switch (questype)
+        {
+            case EQuestType.BOARD:
+            {
+                return QuestDataManager.instance.boardQuestData.questAcceptAtOnce;
+            }
+            // Only BOARD quests have a configured limit. Every other type gets int.MaxValue, which
+            // is effectively unlimited.
+            default:
+            {
+                return int.MaxValue;
+            }
+        }
+    }
+}
