@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Soltador.Starter;
+using Starter;
 using UnityEngine;
 using UnityEngine.Audio;
 

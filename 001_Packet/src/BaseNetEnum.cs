@@ -1,5 +1,7 @@
 using System;
 
+// Repeat of what follows; the build uses the copy in AudioManager.cs.
+#if OLDER_VARIANT
 public enum AudioCategory
 {
     Master,
@@ -7,6 +9,7 @@ public enum AudioCategory
     Effect,
     Voice
 }
+#endif
 
 public enum AutoPlayType
 {
@@ -98,6 +101,7 @@ public enum EQuestType
     Proficiency,
     Event,
     System,
+    PVP,
 }
 
 public enum EStartEffectType
@@ -140,6 +144,7 @@ public enum EventActionType
     None                        = 0,
     GroupLevelAchievement       = 1,       // 그룹 레벨 업적
     FirstConnection             = 2,       // 최초접속
+    WIN                         = 3,
 }
 
 // 스킬의 타겟 타입

@@ -292,7 +292,7 @@ public class BuffEventProcess
                         GameManager.instance.CardEffectBuff(buff);
                     }
                     
-                    if (buffEvent.targetTeam == BuffEvent.ETargetTeam.Other)
+                    if (buffEvent.targetTeam == TargetTeam.OtherTeam)
                     {
                         var character = target as Character;
                         if (character != null)

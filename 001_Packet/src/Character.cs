@@ -670,7 +670,7 @@ public class Character : Unit
 		ApplyVelocity();
 	}
 
-	public void ResetVelocity(bool forceClear)
+	public void ResetVelocity(bool forceClear = false)
 	{
 		if (rigid != null)
 		{

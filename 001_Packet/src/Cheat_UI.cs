@@ -6,13 +6,12 @@ using UniRx;
 using UniRx.Triggers;
 using System.Linq;
 using Starter;
+using API = Starter.API;
 using System.Diagnostics;
 using System;
 
 using Debug = UnityEngine.Debug;
-using DungeonAddress = Starter.DungeonAddress;
 using Stopwatch = System.Diagnostics.Stopwatch;
-using DungeonClearData = Starter.DungeonClearData;
 
 /// <summary>
 /// Developer test panel drawn with immediate-mode GUI; every button sends a dev request to the game

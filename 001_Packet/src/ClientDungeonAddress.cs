@@ -7,7 +7,7 @@ public class ClientDungeonAddress
 {
     private static ClientDungeonAddress _empty;
 
-    public ClientDungeonAddress(Starter.DungeonAddress address)
+    public ClientDungeonAddress(DungeonAddress address)
     {
       Address = address;
     }
@@ -27,8 +27,8 @@ public class ClientDungeonAddress
         }
     }
 
-    private Starter.DungeonAddress _address;
-    public Starter.DungeonAddress Address
+    private DungeonAddress _address;
+    public DungeonAddress Address
     {
         get
         {

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using System;
-using Starter.Unit;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
@@ -496,7 +495,7 @@ public class Controller_AI : GamePlayObject
                         continue;
                     foreach (var buffEvent in buffData.buffEvents)
                     {
-                        if (buffEvent.actionType == BuffEvent.EAction.AddToCurrentHP)
+                        if (buffEvent.actionType == BuffEvent.EAction.AddToCurrentHealth)
                         {
                             hpPotions.Add(item);
                             break;
@@ -961,7 +960,7 @@ public class Controller_AI : GamePlayObject
     /// </summary>
     Character FindEnemy(float range)
     {
-        using (var result = FindTeamUnits(character.team, isEnemy: true))
+        using (var result = FindTeamUnits(character.team, otherTeam: true))
         {
             var findUnit = FindNearestUnit(character.position, range, result.units);
             if (findUnit == null)
@@ -1183,9 +1182,9 @@ public class Controller_AI : GamePlayObject
 
         Func<Character> findTarget = () =>
         {
-            using (var result = FindTeamUnits(character.team, isEnemy: true))
+            using (var result = FindTeamUnits(character.team, otherTeam: true))
             {
-                var findUnit = FindNearestUnit(character.position, -1, result.units, ignoreChampions: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
+                var findUnit = FindNearestUnit(character.position, -1, result.units, exceptChampion: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
                 if (findUnit == null)
                     return null;
 
@@ -1506,7 +1505,7 @@ public class Controller_AI : GamePlayObject
 
             // A busy character whose target differs from ours is treated as acting on the player's
             // command, and the loop backs off.
-            if (!first && character.attack_target != m_target && character.state != Character.EState.Idle)
+            if (!first && character.attack_target != m_target && character.state != Character.State.Wait)
             {
                 yield return new WaitForSeconds(autoPlayRecoveryTime);
                 continue;
@@ -1536,7 +1535,7 @@ public class Controller_AI : GamePlayObject
             {
                 // Restarts the attack when the character has gone idle while still holding a
                 // target.
-                if (character.state == Character.EState.Idle)
+                if (character.state == Character.State.Wait)
                     character.AttackTarget();
 
                 yield return new WaitForSeconds(0.5f);
@@ -1568,7 +1567,7 @@ public class Controller_AI : GamePlayObject
         while (true)
         {
             // After a user cancel, it retries only once the character is idle.
-            if (!first && character.state != Character.EState.Idle)
+            if (!first && character.state != Character.State.Wait)
             {
                 yield return new WaitForSeconds(autoPlayRecoveryTime);
                 continue;
@@ -1637,7 +1636,7 @@ public class Controller_AI : GamePlayObject
         {
             using (var result = unitManager.FindUnitsByIDs(idList))
             {
-                var findUnit = FindNearestUnit(character.position, -1, result.units, ignoreChampions: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
+                var findUnit = FindNearestUnit(character.position, -1, result.units, exceptChampion: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
 
                 if (findUnit == null)
                     return null;
@@ -1697,14 +1696,14 @@ public class Controller_AI : GamePlayObject
                 },
                     () =>
                     {
-                        using (var result = FindTeamUnits(character.team, isEnemy: true))
+                        using (var result = FindTeamUnits(character.team, otherTeam: true))
                         {
                             // Once a repeat sub-quest is complete, or for kills with no named
                             // monster, any nearest enemy is a valid target. Otherwise only units
                             // that carry a quest mark count.
                             if (questInfo.eQuestType == EQuestType.Repeat && subQuest.IsComplete())
                             {
-                                var findUnit = FindNearestUnit(character.position, -1, result.units, ignoreChampions: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
+                                var findUnit = FindNearestUnit(character.position, -1, result.units, exceptChampion: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
                                 if (findUnit == null)
                                     return null;
 
@@ -1712,7 +1711,7 @@ public class Controller_AI : GamePlayObject
                             }
                             else if (type == EQuestTrigger.KillMonster && string.IsNullOrEmpty(subQuest.subQuestInfo.key.strParam) == true)
                             {
-                                var findUnit = FindNearestUnit(character.position, -1, result.units, ignoreChampions: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
+                                var findUnit = FindNearestUnit(character.position, -1, result.units, exceptChampion: GameSaveData.instance.autoPlayOption.AutoAttackChampion == false);
                                 if (findUnit == null)
                                     return null;
 

@@ -257,7 +257,7 @@ public class Controller_User : GamePlayObject {
 			if (unit != null) {
 				float dist = Vector2.Distance(hitpos, unit.position);
 
-				if (unit.questCategory != QuestCategory.None) {
+				if (unit.questCategory != QuestAcceptor.UnitCategory.None) {
 					dist -= 2;
 				}
 

@@ -250,7 +250,7 @@ public class CardSlotEquipConditionData : ScriptableObject
     public List<ConditionByCharacterGrade> limitByCharacterGrades = new List<ConditionByCharacterGrade>();
 
     [EnumFlags()]
-    public ItemInfo.ItemType typeFilter = (ItemInfo.ItemType)-1;
+    public ItemInfo.ItemType typeFilter = (ItemInfo.ItemType)(-1);
 
     /// <summary>
     /// A bitwise test against the mask. The default mask of -1 accepts any non-zero type, while a

@@ -76,7 +76,7 @@ public class DamageEvent : ICloneable<DamageEvent>
     /// damaged may be null for non-hit triggers, so the damage's current Target is used as the
     /// fallback character.
     /// </summary>
-    public void DoAction(Damage damage, Character damaged)
+    public void DoAction(Damage damage, Character damaged = null)
     {
         Character character = damaged;
         if (character == null

@@ -197,8 +197,8 @@ public class EnemyManager : GamePlayObject
                 // 테이블 데이터의 prefabPath가 Resources에 있지 경우
                 // 오브젝트 풀로 생성
                 StartCoroutine(ObjectPoolManager.instance.CoPop(
-                    keyType: PoolObjectKey.Type.PrefabObject,
-                    assetPath: enemyData.prefabPath,
+                    type: PoolObjectKey.Type.PrefabObject,
+                    value: enemyData.prefabPath,
                     name: enemyData.name,
                     callback: (gameObject) =>
                     {
@@ -219,7 +219,7 @@ public class EnemyManager : GamePlayObject
             }
             else
             {
-                obj = ObjectPoolManager.instance.Pop(originPath: enemyData.prefabPath);
+                obj = ObjectPoolManager.instance.Pop(path: enemyData.prefabPath);
                 if (obj == null)
                 {
                     Debug.LogErrorFormat("enemyData.prefabPath is invalid (id:{0}, guid:{1}, uid:{2})", enemyData.ID, enemyData.guid, enemyData.uid);
@@ -279,7 +279,7 @@ public class EnemyManager : GamePlayObject
         {
             PoolObjectEvent.PostInit(obj);
 
-            if (GameManager.clientmode == GameManager.EClientMode.Normal)
+            if (GameManager.clientmode == GameManager.ClientMode.Normal)
             {
                 ObjectPoolManager.instance
                    .PopAync("Assets/Prefab/ETC/AboveHeadInfo.prefab",
@@ -323,7 +323,7 @@ public class EnemyManager : GamePlayObject
 
         character.ApplyChampionMonster(enemyData.championMonsterID);
 
-        if (GameManager.clientmode == GameManager.EClientMode.Normal)
+        if (GameManager.clientmode == GameManager.ClientMode.Normal)
         {
             // 보스이면 패널 추가
             if (enemyData.isBoss)

@@ -8,6 +8,8 @@ public enum EEventActionType
     ChargeReward,
 }
 
+// Older variant of what follows; the build uses the copy in EventInfo.cs and EventRewardManager.cs.
+#if OLDER_VARIANT
 [System.Serializable]
 public class EventInfo
 {
@@ -48,6 +50,7 @@ public class EventRewardManager : MonoBehaviour
 {
     public List<EventActionTypeData> eventActionTypeDatas;    // 이벤트 액션 타입 데이터
 }
+#endif
 
 // 보상 이벤트 매니저 마샬러
 #region GSMarshal EventRewardManager

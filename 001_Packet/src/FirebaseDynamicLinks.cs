@@ -298,7 +298,7 @@ public class FirebaseDynamicLinks : MonoBehaviour
     {
         // The format is content name, start marker, own player id, end marker, which is what
         // CoProcessDynmicLinks parses on the receiving device.
-        string shareLink = $"{contentNames[(int)EventType.AddFriend]}{searchStartString}{AuthManager.myPlayerId}{searchEndString}";
+        string shareLink = $"{contentNames[(int)EventType.AddFriend]}{searchStartString}{GameSaveData.instance.playerData.groupuid}{searchEndString}";
 
         var link = CreateDynamicLinkComponents(shareLink).LongDynamicLink;
         string content = link.OriginalString;

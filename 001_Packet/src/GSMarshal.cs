@@ -83,26 +83,15 @@ public partial class GSMarshal : Marshaler
 
     public static void Write(Message msg, System.TimeSpan value)
     {
-        // Only the ticks are sent, as a long. No TimeSpan reader is shown, so a peer must rebuild
-        // the value from that long.
+        // Only the ticks are sent, as a long.
         Write(msg, value.Ticks);
     }
 
-    // Proud vector------------------------------------------------------
-    public static void Read(Message msg, out Nettention.Proud.Vector3 value)
+    public static void Read(Message msg, out System.TimeSpan value)
     {
-        // The three components are read in x, y, z order, which must match the Write overload
-        // below.
-        Read(msg, out value.x);
-        Read(msg, out value.y);
-        Read(msg, out value.z);
-    }
-
-    public static void Write(Message msg, Nettention.Proud.Vector3 value)
-    {
-        Write(msg, value.x);
-        Write(msg, value.y);
-        Write(msg, value.z);
+        long ticks;
+        Read(msg, out ticks);
+        value = new System.TimeSpan(ticks);
     }
 
     // UnityEngine class------------------------------------------------

@@ -316,10 +316,10 @@ public class GUIData_InstanceDungeon : MonoBehaviour
                 var clearData = GameSaveData.instance.instanceDungeonClears.Find(r => r.dungeonid == data.id);
                 if (clearData != null)
                 {
-                    if (data.type == InstanceDungeonInfo.Type.NormalDungeon 
+                    if (data.type == InstanceDungeonInfo.Type.WeeklyDungeon 
                         || data.type == InstanceDungeonInfo.Type.PartyDungeon)
                     {
-                        // Normal and party dungeons open every stage up to the frontier. Example:
+                        // Weekly and party dungeons open every stage up to the frontier. Example:
                         // record at stage 3 not cleared opens stages 1 to 3; cleared opens 1 to 4.
                         int clearStageId = clearData.stageid;
                         if (clearData.clear)
@@ -472,7 +472,7 @@ public class GUIData_InstanceDungeon : MonoBehaviour
         {
             string titleText = I2.Loc.ScriptLocalization.Get("PartyDungeon_Msg_RandomPartyTitle");
             string contentText = I2.Loc.ScriptLocalization.Get("PartyDungeon_Msg_RandomPartyMsg");
-            GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.Info, titleText, contentText, null,
+            GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.Normal, titleText, contentText, null,
                 new GUI_MessageBox.CustomButtonData()
                 {
                     buttonName = I2.Loc.ScriptLocalization.Get("PartyDungeon_Button_FindParty"),

@@ -147,7 +147,7 @@ public class GUIData_Mail : MonoBehaviour {
                 return ScriptLocalization.Get("Mail_AttendanceReward_Title");
             }
             // The reward's own title pattern gets the day string as argument 0.
-            return string.Format(rewardInfo.MailTitle, mailData.message);
+            return string.Format(rewardInfo.mailTitle, mailData.message);
 
             case MailData.MailType.WeeklyDungeon: return ScriptLocalization.Get("Mail_WeeklyDungeonReward_Title");
 
@@ -177,7 +177,7 @@ public class GUIData_Mail : MonoBehaviour {
             if (rewardInfo == null) {
                 return string.Format(ScriptLocalization.Get("Mail_AttendanceReward_Desc"), mailData.message);
             }
-            return string.Format(rewardInfo.MailDescription, mailData.message);
+            return string.Format(rewardInfo.mailDescription, mailData.message);
         }
 
             case MailData.MailType.WeeklyDungeon: {

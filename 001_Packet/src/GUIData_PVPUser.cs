@@ -273,7 +273,7 @@ public class GUIData_PVPUser : MonoBehaviour
         DungeonAddress address = new DungeonAddress(pvpDungeon.guid, pvpDungeon.enemyPattern.startGroupGuid, Vector2.zero, true);
         // The handler removes itself on its first call, so each request adds exactly one
         // subscription.
-        GameServer.RmiInvoked[Proud.RmiID.NotifyError_StartPVP] += OnStartPVPAck;
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_StartPVP] += OnStartPVPAck;
         GameServer.Proxy.Req_StartPVP(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, GameManager.CurrentPosition, address, playerPVPRankData.groupuid);
 
         Analytics.PvP_Start();
@@ -283,7 +283,7 @@ public class GUIData_PVPUser : MonoBehaviour
 
     private void OnStartPVPAck(Packet.ErrorCode err)
     {
-        Starter.Servers.GameServer.RmiInvoked[Proud.RmiID.NotifyError_StartPVP] -= OnStartPVPAck;
+        Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_StartPVP] -= OnStartPVPAck;
         waitAck = false;
     }
 

@@ -1,5 +1,6 @@
 using System;
 using Starter;
+using API = Starter.API;
 using I2.Loc;
 using Packet;
 using UnityEngine;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using AssetBundleManager;
+using AssetBundles;
 using DoozyUI;
 using TMPro;
 using I2.Loc;
@@ -266,7 +266,7 @@ public class GUIData_Quest : MonoBehaviour
 			// re-fires the completion events. WIN quests are skipped here too.
 			if (_questInfo != null && value != null && _questInfo.guid == value.guid)
 			{
-				if (_questInfo.eventActionType != EquestEventActionType.WIN)
+				if (_questInfo.eventActionType != EventActionType.WIN)
 					ProcessQuestStateEvent();
 
 				return;
@@ -589,7 +589,7 @@ public class GUIData_Quest : MonoBehaviour
 		if (onQuestCompleted != null && QuestAcceptor.instance.IsCompleted(_questInfo.guid))
 			onQuestCompleted.Invoke();
 
-		if (_questInfo.eventActionType != EquestEventActionType.WIN)
+		if (_questInfo.eventActionType != EventActionType.WIN)
 		{
 			ProcessQuestStateEvent();
 		}

@@ -1,4 +1,4 @@
-using AssetBundleManager;
+using AssetBundles;
 using I2.Loc;
 using TMPro;
 using UnityEngine;

@@ -149,7 +149,7 @@ public class GUIData_ShopItem : MonoBehaviour
 		}
 
 		//구매제한이 있는경우에만 초기화하도록..
-		if (shopItemData.buycount == 0 || shopItemData.Info.buyCountResetTimerType == ShopItemInfo.TimerResetType.None)
+		if (shopItemData.buycount == 0 || shopItemData.Info.buyCountResetTimerType == TimerType.None)
 		{
 			return;
 		}
@@ -361,7 +361,7 @@ public class GUIData_ShopItem : MonoBehaviour
 		{
 			// A reset countdown takes priority; otherwise a sale-period countdown is used if one
 			// is set.
-			if (shopItemData.Info.buyCountResetTimerType != ShopItemInfo.TimerResetType.None && shopItemData.buycount > 0)     //기본 판매 가능수가 0인 상품은 확률정보에만 쓰이니 타이머동작 X (샾리스트에서 끄기위함)
+			if (shopItemData.Info.buyCountResetTimerType != TimerType.None && shopItemData.buycount > 0)     //기본 판매 가능수가 0인 상품은 확률정보에만 쓰이니 타이머동작 X (샾리스트에서 끄기위함)
 			{
 				objectRemainTime.SetActive(true);
 
@@ -372,7 +372,7 @@ public class GUIData_ShopItem : MonoBehaviour
 			}
 			else
 			{
-				if (shopItemData.Info.sellPeriod != ShopItemInfo.SellPeriod.None)
+				if (shopItemData.Info.sellPeriod != ShopItemInfo.SellPeriod.Always)
 				{
 					objectRemainTime.SetActive(true);
 
@@ -400,7 +400,7 @@ public class GUIData_ShopItem : MonoBehaviour
 								{
 									// Same as above but measured from the account sign-in date, so
 									// each player gets their own window.
-									TimeSpan remainTime = ServerTime.Time - (Starter.API.Game.GroupData.signinDate + shopItemData.Info.SellDuration);
+									TimeSpan remainTime = ServerTime.Time - (Starter.API.Game.GroupData.groupData.signin_date + shopItemData.Info.SellDuration);
 									if (remainTime.TotalSeconds > 0.0)
 									{
 										guiRemainTimer.SetWithoutTimer(remainTime.TotalSeconds);
@@ -647,7 +647,7 @@ public class GUIData_ShopItem : MonoBehaviour
 
 		else
 		{
-			packetLock.WaitAck(GameRmi.Res_BuyItemOfShop, delegate
+			packetLock.WaitAck(GameServer_S2C.Common.Ack_BuyItemOfShop, delegate
 			{
 				FinishBuy();
 			});
@@ -678,7 +678,7 @@ public class GUIData_ShopItem : MonoBehaviour
 
 		else
 		{
-			packetLock.WaitAck(GameRmi.Res_GachaReOpenOrDecision, delegate
+			packetLock.WaitAck(GameServer_S2C.Common.Ack_GachaReOpenOrDecision, delegate
 			{
 				FinishBuy();
 			});
@@ -704,7 +704,7 @@ public class GUIData_ShopItem : MonoBehaviour
 		{
 			// The server handler is attached per request and detached in OnAck_CheckBuyCacheItem,
 			// so each check answers once.
-			GameServer.RmiInvoked[GameRmi.Res_CheckBuyCacheItem] += OnAck_CheckBuyCacheItem;
+			GameServer.RmiInvoked[GameServer_S2C.Common.Ack_CheckBuyCacheItem] += OnAck_CheckBuyCacheItem;
 			Product productInfo = Purchaser.instance.GetProductInfo(productId);
 			// Sends the store's currency code and local price so the server can check it against
 			// the minor's spending limit.
@@ -740,9 +740,9 @@ public class GUIData_ShopItem : MonoBehaviour
 	{
 		UnregisterSelectShopAgeEvent();
 
-		// After picking an age, UnderAge cancels; any other answer re-runs the gate with the saved
+		// After picking an age, Under18 cancels; any other answer re-runs the gate with the saved
 		// age.
-		if (GameSaveData.instance.shopAge == CommonEnum.ShopAge.UnderAge)
+		if (GameSaveData.instance.shopAge == CommonEnum.ShopAge.Under18)
 		{
 			FinishBuy();
 		}
@@ -764,7 +764,7 @@ public class GUIData_ShopItem : MonoBehaviour
 		// The ack handler is removed before branching, so a later response for another slot is
 		// never handled here.
 		CommonEnum.CheckBuyCacheResult result = (CommonEnum.CheckBuyCacheResult)obj;
-		GameServer.RmiInvoked[GameRmi.Res_CheckBuyCacheItem] -= OnAck_CheckBuyCacheItem;
+		GameServer.RmiInvoked[GameServer_S2C.Common.Ack_CheckBuyCacheItem] -= OnAck_CheckBuyCacheItem;
 
 		if (err != 0)
 		{

@@ -64,10 +64,10 @@ public class GUIExt_Character_Costume : MonoBehaviour {
     bool SetCharacter(GUIData_Item charItem) {
         if (charItem.inventory_item == null) {
             if (charItem.ItemInfo != null) {
-                colorApply.SetPlayerData(null);
+                colorApply.SetPlayerData(null, 0);
 
                 if (costumeApply != null) {
-                    costumeApply.SetPlayerData(null);
+                    costumeApply.SetPlayerData(null, 0);
                 }
 
                 SetAnimator(charItem);

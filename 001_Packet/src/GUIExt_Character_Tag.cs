@@ -62,7 +62,7 @@ public class GUIExt_Character_Tag : MonoBehaviour {
     /// </summary>
     static void OnEquipAck(ErrorCode err, System.Object extraObj) {
         GameServer.RmiInvoked[EquipCharacterAckRmiID] -= OnEquipAck;
-        if (err != ErrorCode.Ok) {
+        if (err != ErrorCode.OK) {
             return;
         }
         

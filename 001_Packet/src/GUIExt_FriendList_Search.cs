@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Starter;
+using API = Starter.API;
 using Packet;
 
 public class GUIExt_FriendList_Search : UnityEngine.MonoBehaviour {

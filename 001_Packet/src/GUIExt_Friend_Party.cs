@@ -1,4 +1,5 @@
 using Starter;
+using API = Starter.API;
 using UnityEngine;
 using UnityEngine.Events;
 

@@ -178,7 +178,7 @@ public class GUIExt_Item_DyeColor : MonoBehaviour
 
         Itemdata_OnChanged(itemdata);
 
-        if (err != ErrorCode.None)
+        if (err != ErrorCode.OK)
         {
             failEvent.Invoke();
         }

@@ -174,7 +174,7 @@ public class GUIExt_Item_ManufactureCondition : MonoBehaviour
 
         // A not-owned item is checked against level 1; an owned item against its next level at its
         // current grade.
-        ItemLevelInfo target_level_info = iteminfo.GetLevelInfo(1);
+        ItemLevelInfo target_level_info = iteminfo.GetLevelInfo(1, 1);
         if (inventory_item != null)
         {
             target_level_info = iteminfo.GetLevelInfo(inventory_item.Level + 1, inventory_item.Grade);
@@ -341,7 +341,7 @@ public class GUIExt_Item_ManufactureCondition : MonoBehaviour
 
         Starter.Servers.GameServer.RmiInvoked[(Nettention.Proud.RmiID)4099] -= OnManufactureComplete;
 
-        if (err == Packet.ErrorCode.Success)
+        if (err == Packet.ErrorCode.OK)
         {
             // Only a successful craft rereads the item, since the inventory and costs have
             // changed.

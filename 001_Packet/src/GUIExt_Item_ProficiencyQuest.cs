@@ -161,7 +161,7 @@ public class GUIExt_Item_ProficiencyQuest : GUIExt_Item_Base
         //퀘스트 수락 요청
         server.Req_AcceptQuest(HostID.HostID_Server, RmiContext.ReliableSend, quest.guid);
         // The action window closes only once the accept response arrives.
-        packetLock.WaitAck(RmiID.Rsp_AcceptQuest, () =>
+        packetLock.WaitAck(GameServer_S2C.Common.Ack_AcceptQuest, () =>
         {
             //액션 윈도우를 닫는다.
             GUISceneManager.instance.CloseAllWindow();

@@ -42,7 +42,7 @@ public class GUIExt_Item_SetItemBeforeChage : MonoBehaviour
 			// long.MaxValue is the uid given to the copy so it can be told apart from the real
 			// inventory item.
 			inventoryItem.uid = long.MaxValue;
-			itemdata.SetInventoryItem(inventoryItem, isSimple: false);
+			itemdata.SetInventoryItem(inventoryItem);
 		}
 	}
 }

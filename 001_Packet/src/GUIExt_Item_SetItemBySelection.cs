@@ -23,7 +23,7 @@ public class GUIExt_Item_SetItemBySelection : MonoBehaviour
 			// element's item.
 			if (CommonUtil.IsEmpty(selectionGroup.SelectedElements))
 			{
-				itemdata.SetInventoryItem(null, isSimple: false);
+				itemdata.SetInventoryItem(null);
 			}
 			else
 			{
@@ -31,7 +31,7 @@ public class GUIExt_Item_SetItemBySelection : MonoBehaviour
 				GUIData_Item component = gUI_SelectionElement.GetComponent<GUIData_Item>();
 				if (!(component == null))
 				{
-					itemdata.SetInventoryItem(component.inventory_item, isSimple: false);
+					itemdata.SetInventoryItem(component.inventory_item);
 				}
 			}
 		}

@@ -30,7 +30,7 @@ public class GUIExt_Item_SettingForItemguid : MonoBehaviour
 		// an existing item is never replaced.
 		if (!(itemdata == null) && !(invenItem.item_guid != itemGuid) && itemdata.inventory_item == null)
 		{
-			itemdata.SetInventoryItem(invenItem, isSimple: false);
+			itemdata.SetInventoryItem(invenItem);
 		}
 	}
 
@@ -41,7 +41,7 @@ public class GUIExt_Item_SettingForItemguid : MonoBehaviour
 			InventoryItem byItemGuid = Starter.API.Inventory.inventory.GetByItemGuid(itemGuid);
 			if (byItemGuid != null)
 			{
-				itemdata.SetInventoryItem(byItemGuid, isSimple: false);
+				itemdata.SetInventoryItem(byItemGuid);
 			}
 			else if (setItemInfo && !(ItemManager.instance == null) && !string.IsNullOrEmpty(itemGuid))
 			{

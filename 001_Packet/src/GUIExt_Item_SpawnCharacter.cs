@@ -2,6 +2,7 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.Events;
 using Starter;
+using API = Starter.API;
 using Nettention.Proud;
 using Starter.Servers;
 using Packet;
@@ -33,7 +34,7 @@ internal class GUIExt_Item_SpawnCharacter : MonoBehaviour
 
         // The ack handler is added per request and removed in OnSpawnComplete, so each call to
         // Spawn expects exactly one matching ack.
-        GameServer.RmiInvoked[RmiProtocol.OnAckSpawnCharacter] += new GameServer.RmiEventHandler.HandlerDelegateWithError(OnSpawnComplete);
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SpawnCharacter] += new GameServer.RmiEventHandler.HandlerDelegateWithError(OnSpawnComplete);
         GameServer.Proxy.Req_SpawnCharacter(HostID.HostID_Server, RmiContext.ReliableSend, iteminfo.guid);
     }
 
@@ -71,7 +72,7 @@ internal class GUIExt_Item_SpawnCharacter : MonoBehaviour
 
     private void OnSpawnComplete(ErrorCode err)
     {
-        GameServer.RmiInvoked[RmiProtocol.OnAckSpawnCharacter] -= new GameServer.RmiEventHandler.HandlerDelegateWithError(OnSpawnComplete);
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SpawnCharacter] -= new GameServer.RmiEventHandler.HandlerDelegateWithError(OnSpawnComplete);
         // 1 frame delay. If the game data was saved, you need one frame to get the latest data.
         StartCoroutine( DelayedProcess( err ) );
     }
@@ -82,7 +83,7 @@ internal class GUIExt_Item_SpawnCharacter : MonoBehaviour
         yield return null;
 
         // Any error code other than Success counts as a failure.
-        if(err == ErrorCode.Success)
+        if(err == ErrorCode.OK)
         {
             SpawnSuccess.Invoke();
         }

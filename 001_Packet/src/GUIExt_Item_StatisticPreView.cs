@@ -12,6 +12,7 @@ public class GUIExt_Item_StatisticPreView : MonoBehaviour
     {
         Level = 0,
         Grade,
+        PassiveSkill,
     }
 
     public GUIData_Item itemdata;

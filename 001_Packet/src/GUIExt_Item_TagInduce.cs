@@ -64,7 +64,7 @@ public class GUIExt_Item_TagInduce : GUIExt_Item_Base
 
         // 타겟이 캐릭터가 아니거나, 타겟의 속성이 none 일 경우 return.
         Character targetCharacter = target as Character;
-        if(targetCharacter == null || targetCharacter.status.attribute == CharacterAttribute.Attribute.none )
+        if(targetCharacter == null || targetCharacter.status.attribute == CharacterAttribute.None )
         {
             return;
         }

@@ -4,6 +4,7 @@ using Starter.Servers;
 using Generic;
 using Nettention.Proud;
 using Starter;
+using API = Starter.API;
 
 public class GUIExt_Party_AnyoneInviteOption : MonoBehaviour {
     public GUIData_Party data;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.Events;
 using Starter;
+using API = Starter.API;
 
 public class GUIExt_Party_IsInvitable : MonoBehaviour
 {

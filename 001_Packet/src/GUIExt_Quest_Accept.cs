@@ -45,21 +45,21 @@ public class GUIExt_Quest_Accept : GUIExt_Quest_Base
 
         // While an accept request is still waiting for its ack, new requests are refused so
         // handlers do not pile up.
-        if( GameServer.Proxy.IsAckWaiting(RmiProtocol.Req_AcceptQuest) ) {
+        if( GameServer.Proxy.IsAckWaiting(GameServer_C2S.Common.Req_AcceptQuest) ) {
             OnFailed.Invoke();
             return;
         }
 
         // The handler is removed in OnAcceptAck, so exactly one ack is expected for each request
         // sent.
-        GameServer.RmiInvoked[RmiProtocol.OnAckAcceptQuest] += new GameServer.RmiEventHandler.HandlerDelegateWithError(OnAcceptAck);
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_AcceptQuest] += new GameServer.RmiEventHandler.HandlerDelegateWithError(OnAcceptAck);
         GameServer.Proxy.Req_AcceptQuest(HostID.HostID_Server, RmiContext.ReliableSend, questInfo.guid);
     }
 
     //ack ui
     public void OnAcceptAck(ErrorCode err)
     {
-        GameServer.RmiInvoked[RmiProtocol.OnAckAcceptQuest] -= new GameServer.RmiEventHandler.HandlerDelegateWithError(OnAcceptAck);
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_AcceptQuest] -= new GameServer.RmiEventHandler.HandlerDelegateWithError(OnAcceptAck);
         LastErrorCode = err;
 
         // ackEvent depends on the local quest state, not on the error code, so it can also fire
@@ -69,7 +69,7 @@ public class GUIExt_Quest_Accept : GUIExt_Quest_Base
             ackEvent.Invoke();
         }
 
-        if (err == ErrorCode.Success)
+        if (err == ErrorCode.OK)
         {
             OnSuccess.Invoke();
         }

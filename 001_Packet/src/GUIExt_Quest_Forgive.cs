@@ -66,7 +66,7 @@ public class GUIExt_Quest_Forgive : GUIExt_Quest_Base
             () =>
             {
                 Starter.Servers.GameServer.Proxy.Req_ForgiveQuest(HostID.HostID_Server, RmiContext.ReliableSend, questuid);
-                sendBlock.WaitAck((RmiID)EMessageID.Ack_ForgiveQuest, () =>
+                sendBlock.WaitAck(GameServer_S2C.Common.Ack_ForgiveQuest, () =>
                 {
                     // The event fires only if the server actually removed the quest; a failed
                     // request leaves the panel as it is.

@@ -223,7 +223,7 @@ public class GUIExt_Quest_Tracking : GUIExt_Quest_Base
         Starter.Servers.GameServer.Proxy.Req_QuestTracking(HostID.HostID_Server, RmiContext.ReliableSend, _questuid, _tracking);
         // The refresh after the ack picks up the server's new tracking flag; further taps are
         // ignored until then.
-        packetBlock.WaitAck((RmiID)EMessageID.Ack_QuestTracking, () =>
+        packetBlock.WaitAck(GameServer_S2C.Common.Ack_QuestTracking, () =>
         {
             RefreshUI();
         });

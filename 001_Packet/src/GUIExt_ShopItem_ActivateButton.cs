@@ -46,7 +46,7 @@ public class GUIExt_ShopItem_ActivateButton : MonoBehaviour
 
     void Update()
     {
-        if (guiShopItem == null || guiShopItem.shopItemData == null || guiShopItem.guiRemainTimer == null || guiShopItem.guiRemainTimer.Type == TimerManager.Type.NONE)
+        if (guiShopItem == null || guiShopItem.shopItemData == null || guiShopItem.guiRemainTimer == null || guiShopItem.guiRemainTimer.Type == TimerType.None)
             return;
 
         // Polls each frame but only refreshes when the timer result differs from the last one
@@ -76,7 +76,7 @@ public class GUIExt_ShopItem_ActivateButton : MonoBehaviour
         // branch.
         bTimeOver = false;
 
-        if (guiShopItem != null && guiShopItem.shopItemData != null && guiShopItem.guiRemainTimer != null && guiShopItem.guiRemainTimer.Type != TimerManager.Type.NONE)
+        if (guiShopItem != null && guiShopItem.shopItemData != null && guiShopItem.guiRemainTimer != null && guiShopItem.guiRemainTimer.Type != TimerType.None)
         {
             bTimeOver = GameSaveData.instance.timerManager.CheckTimer(guiShopItem.guiRemainTimer.Type, guiShopItem.shopItemData.shopitemguid);
         }

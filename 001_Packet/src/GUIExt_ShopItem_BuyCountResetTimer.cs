@@ -52,7 +52,7 @@ public class GUIExt_ShopItem_BuyCountResetTimer : MonoBehaviour
 
         // buyCount of 0 means no limit, so the reset timer only shows once the bought count
         // reaches a positive limit.
-        if (shopItemData.Info.buyCountResetTimerType != TimerManager.Type.NONE && shopItemData.Info.buyCount > 0 && shopItemData.Info.buyCount <= shopItemData.buycount)
+        if (shopItemData.Info.buyCountResetTimerType != TimerType.None && shopItemData.Info.buyCount > 0 && shopItemData.Info.buyCount <= shopItemData.buycount)
         {
             //for buycountreset
             ShowTimer.Invoke();

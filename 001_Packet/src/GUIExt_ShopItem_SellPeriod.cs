@@ -84,7 +84,7 @@ class GUIExt_ShopItem_SellPeriod : UnityEngine.MonoBehaviour
                     {
                         // Same as CustomPeriod but counted from the group's sign-in date, so each
                         // account gets its own window.
-                        var timeleft = Starter.API.Game.GroupData.signinDate + shopItemData.Info.SellDuration - ServerTime.Time;
+                        var timeleft = Starter.API.Game.GroupData.groupData.signin_date + shopItemData.Info.SellDuration - ServerTime.Time;
 
                         if (timeleft.TotalSeconds > 0)
                         {

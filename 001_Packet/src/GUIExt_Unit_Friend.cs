@@ -21,7 +21,7 @@ public class GUIExt_Unit_Friend : MonoBehaviour
 			return;
 		}
 
-		Starter.API.Friend.Request(m_target.playerData.groupuid, m_target.playerData.user_name);
+		Starter.API.Friend.Request(m_target.playerData.groupuid, m_target.playerData.user_name, true);
 	}
 
 	public void AcceptFriend()
@@ -31,7 +31,7 @@ public class GUIExt_Unit_Friend : MonoBehaviour
 			Debug.LogError("There is no friendData. It might be GUIData_Unit has null data.");
 			return;
 		}
-		Starter.API.Friend.Accept(m_friendData);
+		Starter.API.Friend.Accept(m_friendData, true);
 	}
 	
 	public void RejectFreind()
@@ -41,7 +41,7 @@ public class GUIExt_Unit_Friend : MonoBehaviour
 			Debug.LogError("There is no friendData. It might be GUIData_Unit has null data.");
 			return;
 		}
-		Starter.API.Friend.Reject(m_friendData);
+		Starter.API.Friend.Reject(m_friendData, true);
 	}
 
 

@@ -43,7 +43,7 @@ public class GUIExt_Unit_Party : MonoBehaviour
             return;
         }
         ms_timers.Add(new InviteTimer { lastInviteTime = utcNow, groupuid = groupUID });
-        Starter.API.Party.Invite(groupUID, m_target.playerData.user_name);
+        Starter.API.Party.Invite(groupUID, m_target.playerData.user_name, true);
     }
 
     void Awake()

@@ -44,14 +44,14 @@ public class GUIFilter_Item_ManufactureEnable : MonoBehaviour, GUI_FilterGroup.I
             return isNopIncreaseProficiency == 0;
         }
 
-        if (condition.ConditionState == GUIExt_Item_ManufactureCondition.ConditionType.possible_IncreaseProficiency)
+        if (condition.ConditionState == GUIExt_Item_ManufactureCondition.ConditionType.possible)
         {
             return isNopPossibleIncreaseProficiency == 0;
         }
 
-        // Relies on the enum order: every state from shortageIngredient up counts as not
+        // Relies on the enum order: every state from impossible_LackOfGold up counts as not
         // craftable.
-        if (condition.ConditionState >= GUIExt_Item_ManufactureCondition.ConditionType.shortageIngredient)
+        if (condition.ConditionState >= GUIExt_Item_ManufactureCondition.ConditionType.impossible_LackOfGold)
         {
             return isNopManufacture == 0;
         }

@@ -222,7 +222,7 @@ public class GUISceneManager : MonoBehaviour
         }
         else if (message == msgCloseCurrentWindow)
         {
-            CloseAllWindow();
+            CloseCurrentWindow();
         }
         else if (message == msgBackProcess)
         {

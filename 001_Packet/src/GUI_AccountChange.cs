@@ -1,7 +1,6 @@
 using I2.Loc;
 using System.Collections;
 using Starter.API.UI;
-using Starter.Complete;
 using Starter.Auth;
 using Starter.Servers;
 using TMPro;

@@ -39,7 +39,7 @@ public class GUI_AccountChangeInfo : MonoBehaviour
             string.IsNullOrEmpty(AccountCode))
         {
             // Subscribed before sending the request so the reply cannot arrive unhandled.
-            GameServer.RmiInvoked[RmiID.Ack_AccountChangeInfo] += Ack_AccountCode;
+            GameServer.RmiInvoked[GameServer_S2C.Common.Ack_AccountCode] += Ack_AccountCode;
             GameServer.Proxy.Req_AccountCode(HostID.HostID_Server, RmiContext.ReliableSend);
 
         }
@@ -56,7 +56,7 @@ public class GUI_AccountChangeInfo : MonoBehaviour
     {
         // Unsubscribes itself, so the handler runs once per request; removing a handler that was
         // never added does nothing.
-        GameServer.RmiInvoked[RmiID.Ack_AccountChangeInfo] -= Ack_AccountCode;
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_AccountCode] -= Ack_AccountCode;
 
         if (m_ID != null)
             m_ID.text = AccountID;

@@ -19,9 +19,9 @@ public class GUI_AccountInfo : MonoBehaviour
             nickname.text = string.Format("{0}#{1}", Starter.API.Game.Nickname , groupUID);
 
         if (regdate != null)
-            regdate.text = Starter.API.Game.GroupData.signinDate.ToString("yyyy/MM/dd");
+            regdate.text = Starter.API.Game.GroupData.groupData.signin_date.ToString("yyyy/MM/dd");
 
         if (lastconnectdate != null)
-            lastconnectdate.text = Starter.API.Game.GroupData.lastConnectDate.ToString("yyyy/MM/dd hh:mm:ss");
+            lastconnectdate.text = Starter.API.Game.GroupData.groupData.last_connect_date.ToString("yyyy/MM/dd hh:mm:ss");
     }
 }

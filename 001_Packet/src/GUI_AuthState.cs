@@ -147,14 +147,14 @@ public class GUI_AuthState : MonoBehaviour
         // notice.
         if (!IsLinked || IsGuest)
         {
-			UI.MessageBox.ShowOK(
+			Starter.API.UI.MessageBox.ShowOK(
 				I2.Loc.ScriptLocalization.Get("Notice"), 
 				I2.Loc.ScriptLocalization.Get("Option_UnlinkAccount_NoProvider")
 			);
 		}
 		else
 		{
-			UI.MessageBox.ShowYesNo(
+			Starter.API.UI.MessageBox.ShowYesNo(
                 I2.Loc.ScriptLocalization.Get("Notice"), 
                 I2.Loc.ScriptLocalization.Get("Option_UnlinkAccount_Confirm")
                 , () =>
@@ -177,7 +177,7 @@ public class GUI_AuthState : MonoBehaviour
 			{
 				yield return this.ProviderInstance.LogoutProcess();
 			}
-			UI.MessageBox.ShowOK(
+			Starter.API.UI.MessageBox.ShowOK(
                 I2.Loc.ScriptLocalization.Get("Notice"), 
                 I2.Loc.ScriptLocalization.Get("Option_Unlink_UnlinkDone")
             );

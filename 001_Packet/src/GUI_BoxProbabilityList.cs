@@ -11,7 +11,7 @@ public class GUI_BoxProbabilityList : GUI_List
     public GUIData_Item boxItem;
     public GameObject rootObject;
 
-    List<ItemProbability> probabilitys = new List<ItemProbability>();
+    List<GameCommon.ItemProbability> probabilitys = new List<GameCommon.ItemProbability>();
     bool showProbability = true;
 	
 	void Awake()

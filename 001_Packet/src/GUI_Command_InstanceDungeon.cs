@@ -45,7 +45,7 @@ public class GUI_Command_InstanceDungeon : GUI_Command
 
         // id3 defaults to -1 in GUI_CommandData, which matches no type, so the menu stays as it is
         // and the command still returns true.
-        if (commandData.id3 == (int) InstanceDungeonInfo.Type.Instance)
+        if (commandData.id3 == (int) InstanceDungeonInfo.Type.WeeklyDungeon)
         {
             mainElement.Hide(true);
             weeklyDungeonElement.Show(true);

@@ -1,5 +1,4 @@
 using DoozyUI;
-using Starter.Shop;
 using UnityEngine;
 
 /// <summary>

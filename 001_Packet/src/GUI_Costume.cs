@@ -47,14 +47,14 @@ public class GUI_Costume : MonoBehaviour {
         // The buy acknowledgement is only listened to when success handlers are set in the
         // inspector; handlers added only at runtime are never invoked.
         if (buySuccessEvent != null && buySuccessEvent.GetPersistentEventCount() > 0) {
-            GameServer.RmiInvoked[PacketId.Ack_BuyCostume] += OnAck_BuyCostume;
+            GameServer.RmiInvoked[GameServer_S2C.Common.Ack_BuyCostume] += OnAck_BuyCostume;
         }
     }
 
     void OnDestroy () {
         // Same condition as in Awake so the unsubscribe matches the subscribe.
         if (buySuccessEvent != null && buySuccessEvent.GetPersistentEventCount() > 0) {
-            GameServer.RmiInvoked[PacketId.Ack_BuyCostume] -= OnAck_BuyCostume;
+            GameServer.RmiInvoked[GameServer_S2C.Common.Ack_BuyCostume] -= OnAck_BuyCostume;
         }
 
         if (itemdata != null) {
@@ -103,7 +103,7 @@ public class GUI_Costume : MonoBehaviour {
     /// on a successful buy.
     /// </summary>
     void OnAck_BuyCostume (Packet.ErrorCode errorCode) {
-        if (errorCode == Packet.ErrorCode.None) {
+        if (errorCode == Packet.ErrorCode.OK) {
             buySuccessEvent.Invoke();
         }
     }

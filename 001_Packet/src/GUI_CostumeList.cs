@@ -100,9 +100,9 @@ public class GUI_CostumeList : GUI_List
 					return false;
 				}
 			}
-			if (this.itemType != ItemInfo.ItemType.None)
+			if (this.itemType != 0)
 			{
-				if ((r.iteminfo.type & this.itemType) == ItemInfo.ItemType.None)
+				if ((r.iteminfo.type & this.itemType) == 0)
 				{
 					return false;
 				}
@@ -147,7 +147,7 @@ public class GUI_CostumeList : GUI_List
 		List<ItemInfo> previousItems = this.items;
 		this.items = ItemManager.instance.Iteminfos.FindAll((ItemInfo r) =>
 		{
-			if (this.itemType != ItemInfo.ItemType.None && (r.type & this.itemType) == ItemInfo.ItemType.None)
+			if (this.itemType != 0 && (r.type & this.itemType) == 0)
 			{
 				return false;
 			}

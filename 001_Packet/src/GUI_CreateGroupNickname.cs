@@ -1,7 +1,7 @@
 using I2.Loc;
 using Packet;
 using Starter;
-using Starter.Api.UI;
+using Starter.API.UI;
 using Starter.Servers;
 using System;
 using System.Globalization;
@@ -49,13 +49,13 @@ public class GUI_CreateGroupNickname : MonoBehaviour
 		string filtered = SlangFilter.instance.Filter(text, SlangFilterManager.TextType.Nickname);
 		if (text != filtered)
 		{
-			API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), string.Format(ScriptLocalization.Get("Format_CanNotUseSlang"), this.textNickname.text), null, false, null, null, -1, null, null);
+			Starter.API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), string.Format(ScriptLocalization.Get("Format_CanNotUseSlang"), this.textNickname.text), null, false, null, null, -1, null, null);
 			return;
 		}
 		if (!this.CheckEnableText(text))
 		{
 			string message = ScriptLocalization.Get("ErrorCode/" + Enum.GetName(typeof(ErrorCode), ErrorCode.NicknameHaveInvalidChar));
-			API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), message, null, false, null, null, -1, null, null);
+			Starter.API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), message, null, false, null, null, -1, null, null);
 			return;
 		}
 		// Inputs are locked and the ack handler is attached only when the request was sent, so no
@@ -81,7 +81,7 @@ public class GUI_CreateGroupNickname : MonoBehaviour
 	private void Acked(ErrorCode err)
 	{
 		GameServer.RmiInvoked[(Nettention.Proud.RmiID)4002] -= new GameServer.RmiEventHandler.HandlerDelegateWithError(this.Acked);
-		if (err != ErrorCode.Ok)
+		if (err != ErrorCode.OK)
 		{
 			if (this.textNickname)
 			{

@@ -1,10 +1,8 @@
-using Starter.Managers;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using TMPro;
 using UnityEngine;
-using Starter.Extensions;
 using UnityEngine.UI;
 using UnityEngine.Events;
 

@@ -163,14 +163,14 @@ public class GUI_DrawSoulStone : MonoBehaviour
 
         // The handler is removed again inside OnDrawStone, so each click receives exactly one
         // answer.
-        GameServer.RmiInvoked[(RmiID)RmiIDList.Ans_DrawSoulStone] += OnDrawStone;
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_DrawSoulStone] += OnDrawStone;
         GameServer.Proxy.Req_DrawSoulStone(HostID.HostID_Server, RmiContext.ReliableSend, guiDataShopItem.shopItemData.shopitemguid, guidataItems[index].itemGuid);
     }
 
     void OnDrawStone(ErrorCode err, object reward)
     {
-        GameServer.RmiInvoked[(RmiID)RmiIDList.Ans_DrawSoulStone] -= OnDrawStone;
-        if (err != ErrorCode.Success)
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_DrawSoulStone] -= OnDrawStone;
+        if (err != ErrorCode.OK)
         {
             if (onFailed != null)
                 onFailed.Invoke();

@@ -17,6 +17,6 @@ public class GUI_DynamicLinkEvent : MonoBehaviour
     /// </summary>
     public void SendAddFriend()
     {
-        FirebaseDynamicLinks.instance.SendDynamicLink(DynamicLinkType.DTLINK_FRIEND);
+        FirebaseDynamicLinks.instance.SendDynamicLink((int)FirebaseDynamicLinks.EventType.AddFriend);
     }
 }

@@ -56,13 +56,13 @@ public class GUI_FriendList : GUI_List
                 m_friends.Clear();
             }
 
-            API.Friend.Event.SearchCompleted += SearchCompleted;
+            Starter.API.Friend.Event.SearchCompleted += SearchCompleted;
 
             SetListCount(0);
         }
         else
         {
-            API.Friend.Event.ListChanged += GameManager_OnFriendDataChanged;
+            Starter.API.Friend.Event.ListChanged += GameManager_OnFriendDataChanged;
             // Called once directly so the list is filled on enable without waiting for a change.
             GameManager_OnFriendDataChanged();
         }
@@ -70,13 +70,13 @@ public class GUI_FriendList : GUI_List
 
     void OnDisable()
     {
-        API.Friend.Event.SearchCompleted -= SearchCompleted;
-        API.Friend.Event.ListChanged -= GameManager_OnFriendDataChanged;
+        Starter.API.Friend.Event.SearchCompleted -= SearchCompleted;
+        Starter.API.Friend.Event.ListChanged -= GameManager_OnFriendDataChanged;
     }
 
     private void GameManager_OnFriendDataChanged()
     {
-        var list = API.Friend.AllMembers;
+        var list = Starter.API.Friend.AllMembers;
         if (list == null)
             return;
 
@@ -87,7 +87,7 @@ public class GUI_FriendList : GUI_List
                 case FriendData.Progress.Accepted:
                     // An accepted friend shows only when its current state matches an enabled
                     // Online or Offline flag.
-                    return ((displayType & DisplayType.Online) > 0 && r.groupdata.state == SimpleGroupData.State.InChannel) || 
+                    return ((displayType & DisplayType.Online) > 0 && r.groupdata.state == SimpleGroupData.State.Online) || 
                         ((displayType & DisplayType.Offline) > 0 && r.groupdata.state == SimpleGroupData.State.Offline);
 
                 case FriendData.Progress.Receiving:

@@ -106,7 +106,7 @@ public class GUI_GachaReopen : MonoBehaviour
 		// request is never sent.
 		ShopData shop = GameSaveData.instance.shopdatas.Find(r =>
 		{
-			ShopItemData shopItem = r.items.Find(shopItem => shopItem.Info.guid == shopiteminfoguid);
+			ShopItemData shopItem = r.items.Find(item => item.Info.guid == shopiteminfoguid);
 			if (shopItem == null) return false;
 			if (CommonUtil.IsEmpty(shopItem.Info.prices)) return false;
 			return true;

@@ -61,7 +61,7 @@ public class GUI_GuildMain : MonoBehaviour {
 	/// hidden until Refresh runs again.
 	/// </summary>
 	void Update() {
-		var canAttendance = GameSaveData.instance.timerManager.CheckTimer(TimerType.GuildAttendance);
+		var canAttendance = GameSaveData.instance.timerManager.CheckTimer(TimerType.GuildAttendance, string.Empty);
 		if (canAttendance == false) {
 			return;
 		}
@@ -174,7 +174,7 @@ public class GUI_GuildMain : MonoBehaviour {
 			levelUpLockButon.SetActive(expGauge.fillAmount < 1f || myInfo.guildPosition == GuildMember.positionType.Member);
 		}
 
-		var canAttendance = GameSaveData.instance.timerManager.CheckTimer(TimerType.GuildAttendance);
+		var canAttendance = GameSaveData.instance.timerManager.CheckTimer(TimerType.GuildAttendance, string.Empty);
 		if (lockAttendance != null) {
 			lockAttendance.SetActive(!canAttendance);
 		}
@@ -220,7 +220,7 @@ public class GUI_GuildMain : MonoBehaviour {
 			return;
 		}
 
-		var canAttendace = GameSaveData.instance.timerManager.CheckTimer(TimerType.GuildAttendance);
+		var canAttendace = GameSaveData.instance.timerManager.CheckTimer(TimerType.GuildAttendance, string.Empty);
 		if (canAttendace == false) {
 			ServerBase.ShowErrorMessage(ErrorCode.GuildAttendanceIsNotOpenTime);
 			return;

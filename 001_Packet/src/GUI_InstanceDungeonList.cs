@@ -16,7 +16,7 @@ public class GUI_InstanceDungeonList : GUI_List {
 	Coroutine coSetPosition = null;
 
 	void OnEnable() {
-		if( type == InstanceDungeonInfo.Type.NormalDungeon ) {
+		if( type == InstanceDungeonInfo.Type.WeeklyDungeon ) {
 			DayOfWeek dayOfWeek = ServerTime.NationalTime.DayOfWeek;
 			// A missing key reads as 0, so the day-of-week filter below is the default. Any
 			// non-zero value lists every weekly dungeon instead.
@@ -27,7 +27,7 @@ public class GUI_InstanceDungeonList : GUI_List {
 			} else {
 				// enterWeekFlag holds one bit per DayOfWeek, with Sunday as bit 0. For example, a
 				// flag of 34 (2 + 32) matches Monday (1 << 1) and Friday (1 << 5).
-				datas = InstanceDungeonInfoManager.instance.dungeons.FindAll( r => r.type == InstanceDungeonInfo.Type.NormalDungeon && (r.enterWeekFlag & (1 << (int)dayOfWeek)) != 0);
+				datas = InstanceDungeonInfoManager.instance.dungeons.FindAll( r => r.type == InstanceDungeonInfo.Type.WeeklyDungeon && (r.enterWeekFlag & (1 << (int)dayOfWeek)) != 0);
 			}
 			
 			SetListCount(datas.Count);

@@ -517,7 +517,7 @@ public class GUI_Intro : MonoBehaviour {
 		yield return ExitState(stateInfo);
 
 		// Maintenance only stops General users. Other user types continue to the patch.
-		if (RemoteConfig.IsMaintenance && Starter.API.Game.loginUserType == LoginInfo.UserType.General) {
+		if (RemoteConfig.IsMaintenance && Starter.API.Game.loginUserType == LoginUserType.Normal) {
 			StartCoroutine(Maintenance());
 		} else {
 			StartCoroutine(Patch());

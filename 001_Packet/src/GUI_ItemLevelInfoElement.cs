@@ -1,7 +1,5 @@
-using Starter.Tables.Item;
 using System.Collections.Generic;
 using TMPro;
-using Tables;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

@@ -617,7 +617,7 @@ public class GUI_ItemList : GUI_List
         var infos = guiElements.Transform(
         delegate (GameObject r)
         {
-            return new pc<GameObject, GUIData_Item, Button>(r, r == null ? null : r.GetComponentInChildren<GUIData_Item>(), r == null ? null : r.GetComponentInChildren<Button>());
+            return new Pair<GameObject, GUIData_Item, Button>(r, r == null ? null : r.GetComponentInChildren<GUIData_Item>(), r == null ? null : r.GetComponentInChildren<Button>());
         }
         );
 

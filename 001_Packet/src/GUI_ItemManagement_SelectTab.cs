@@ -1,5 +1,4 @@
 using AdvancedPopupSystem;
-using Facebook.MiniJSON;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;

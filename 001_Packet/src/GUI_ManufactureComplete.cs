@@ -115,7 +115,7 @@ public class GUI_ManufactureComplete : MonoBehaviour
         }
     }
 
-    void OnManufactureComplete(ErrorCode err, object item)
+    void OnManufactureComplete(Packet.ErrorCode err, object item)
     {
         Debug.LogFormat("Packet Receive {0}", err);
         addInvenItem = item as ItemSimple;
@@ -125,7 +125,7 @@ public class GUI_ManufactureComplete : MonoBehaviour
         }
         coManufactureComplete = null;
 
-        if (err == ErrorCode.Success)
+        if (err == Packet.ErrorCode.OK)
         {
 
             if (gameObject.activeInHierarchy == false)

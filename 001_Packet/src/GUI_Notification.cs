@@ -55,7 +55,7 @@ public class GUI_Notification : MonoBehaviour {
     void Awake() { 
         // The quest-progress pool starts with 3 elements and is built only in client mode with a
         // prefab assigned.
-        if (GameManager.clientmode == GameManager.EClientMode.Client && questStateElement != null) {
+        if (GameManager.clientmode == GameManager.ClientMode.Client && questStateElement != null) {
             questStateElementPool = new GameObjectPool(questStateElement, 3, gameObject, true);
         }
     }

@@ -42,12 +42,12 @@ public class GUI_PartyDungeonRewardBoxList : MonoBehaviour
 
         // Registered in Awake and removed in OnDestroy, so acks are still handled while the object
         // is inactive.
-        Starter.Servers.GameServer.RmiInvoked[RMI.ID.S2C_Ack_SelectInstanceDungeonReward] += OnAck_SelectInstanceDungeonReward;
+        Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SelectInstanceDungeonReward] += OnAck_SelectInstanceDungeonReward;
     }
 
     void OnDestroy()
     {
-        Starter.Servers.GameServer.RmiInvoked[RMI.ID.S2C_Ack_SelectInstanceDungeonReward] -= OnAck_SelectInstanceDungeonReward;
+        Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SelectInstanceDungeonReward] -= OnAck_SelectInstanceDungeonReward;
     }
     #endregion
 
@@ -60,7 +60,7 @@ public class GUI_PartyDungeonRewardBoxList : MonoBehaviour
         // Buttons come back whether the request succeeded or failed; OpenBox disabled them all.
         StartCoroutine(DelayEnableButton());
 
-        if (errorCode != ErrorCode.Success)
+        if (errorCode != ErrorCode.OK)
         {
             if (anim != null)
                 anim.SetTrigger("ButtonAppear");
@@ -124,6 +124,6 @@ public class GUI_PartyDungeonRewardBoxList : MonoBehaviour
         openingBox = box;
 
         // 보상 수령
-        Starter.Servers.GameServer.Proxy.Req_SelectInstanceDungeonReward(Const.ServerID, RmiContext.ReliableSend, info.id, stage.id);
+        Starter.Servers.GameServer.Proxy.Req_SelectInstanceDungeonReward(Const.ServerID, Nettention.Proud.RmiContext.ReliableSend, info.id, stage.id);
     }
 }

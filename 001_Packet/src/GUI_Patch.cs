@@ -872,7 +872,7 @@ public class GUI_Patch : MonoBehaviour
         customButtonData2.buttonName = ScriptLocalization.Get("DownloadAgain");
         customButtonData2.OnAction = new Action(ClearCache);
 
-        GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.OK, ScriptLocalization.Get("DownloadAgain"), ScriptLocalization.Get("DownloadAgainDesc"), customButtonData, customButtonData2, null, -1, null, GUI_MessageBox.Buttons.Close);
+        GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.Normal, ScriptLocalization.Get("DownloadAgain"), ScriptLocalization.Get("DownloadAgainDesc"), customButtonData, customButtonData2, null, -1, null, GUI_MessageBox.Buttons.Close);
     }
 
     public void ClearCache()

@@ -119,7 +119,7 @@ public class GUI_PlayCount : MonoBehaviour
 
         ItemSimple priceItem = new ItemSimple(itemGuid, price, 1, 1);
 
-        Starter.API.UI.MessageBox.ShowYesNo(title, description, onYesClick, price: priceItem);
+        Starter.API.UI.MessageBox.ShowYesNo(title, description, onYesClick, item: priceItem);
     }
 
     public void ChargeProcess()
@@ -133,10 +133,10 @@ public class GUI_PlayCount : MonoBehaviour
             buttonCharge.interactable = false;
         }
 
-        Starter.Servers.GameServer.Proxy.Req_ChargePlayCount(Const.ServerID, RmiContext.ReliableSend, type, id);
+        Starter.Servers.GameServer.Proxy.Req_ChargePlayCount(Const.ServerID, Nettention.Proud.RmiContext.ReliableSend, type, id);
 
         // The button is only re-enabled when the ack arrives; with no ack it stays disabled.
-        blockPacket.WaitAck(RMI.ID.S2C_Ack_ChargePlayCount, () =>
+        blockPacket.WaitAck(GameServer_S2C.Common.Ack_ChargePlayCount, () =>
         {
             if (buttonCharge != null)
             {

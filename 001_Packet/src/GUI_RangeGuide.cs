@@ -193,7 +193,7 @@ public class GUI_RangeGuide : MonoBehaviour, IPointerDownHandler, IPointerUpHand
         UnitsFindResult result = GameManager.character.FindTeamUnits(GameManager.character.team, true);
 
         //현재 위치와 타겟 위치를 구한다
-        Unit unit = GameManager.character.FindNearestUnit(position: GameManager.character.position, range: 10f, result.units);
+        Unit unit = GameManager.character.FindNearestUnit(GameManager.character.position, 10f, result.units);
         if (unit != null)
         {
             //몬스터 위치 설정

@@ -175,7 +175,7 @@ public class GUI_Ready : MonoBehaviour
                     continue;
                 }
 
-                if(GameManager.instance.CheckPrices(invenItem.levelup_prices))
+                if(GameManager.instance.CheckPrices(invenItem.levelup_prices, false))
                 {
                     continue;
                 }
@@ -185,7 +185,7 @@ public class GUI_Ready : MonoBehaviour
             }
             else
             {
-                if(GameManager.instance.CheckPrices(item.prices))
+                if(GameManager.instance.CheckPrices(item.prices, false))
                 {
                     continue;
                 }

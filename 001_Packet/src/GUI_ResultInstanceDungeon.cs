@@ -37,7 +37,7 @@ public class GUI_ResultInstanceDungeon : MonoBehaviour
         if (rewards != null)
         {
             GameManager.OnResultInstanceDungeon += GameManager_OnResultInstanceDungeon;
-            Starter.Servers.GameServer.RmiInvoked[(RmiID)Packet.PacketTypeLocal.Ack_SelectInstanceDungeonReward]
+            Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SelectInstanceDungeonReward]
                 += OnAck_SelectInstanceDungeonReward;
         }
 
@@ -49,7 +49,7 @@ public class GUI_ResultInstanceDungeon : MonoBehaviour
         if (rewards != null)
         {
             GameManager.OnResultInstanceDungeon -= GameManager_OnResultInstanceDungeon;
-            Starter.Servers.GameServer.RmiInvoked[(RmiID)Packet.PacketTypeLocal.Ack_SelectInstanceDungeonReward]
+            Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SelectInstanceDungeonReward]
                 -= OnAck_SelectInstanceDungeonReward;
         }
 
@@ -91,7 +91,7 @@ public class GUI_ResultInstanceDungeon : MonoBehaviour
 
     void OnAck_SelectInstanceDungeonReward(Packet.ErrorCode errorCode, object param)
     {
-        if (errorCode != Packet.ErrorCode.Success)
+        if (errorCode != Packet.ErrorCode.OK)
         {
             return;
         }

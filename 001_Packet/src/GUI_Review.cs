@@ -93,7 +93,7 @@ public class GUI_Review : MonoBehaviour
 		string title = ScriptLocalization.Get("Infomation");
 		string msg = ScriptLocalization.Get("Review_Enjoy");
 
-		GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.OK, title, msg,
+		GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.Normal, title, msg,
 								  new GUI_MessageBox.CustomButtonData()
 		{
 			buttonName = ScriptLocalization.Get("No"),// No(?)
@@ -113,7 +113,7 @@ public class GUI_Review : MonoBehaviour
 		string title = ScriptLocalization.Get("Infomation");
 		string msg = ScriptLocalization.Get("Review_Write");
 
-		GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.OK, title, msg,
+		GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.Normal, title, msg,
 								  new GUI_MessageBox.CustomButtonData()
 		{
 			buttonName = ScriptLocalization.Get("No"),// No(?)
@@ -133,7 +133,7 @@ public class GUI_Review : MonoBehaviour
 	/// </summary>
 	private void SelectReviewUrl() // OK
 	{
-		GameServer.RmiInvoked[ProudNetAPIs.Rmi_Ack_ChangeReviewState] += OnChangeReviewState;
+		GameServer.RmiInvoked[GameServer_S2C.Common.Ack_ChangeReviewState] += OnChangeReviewState;
 
 		// Market Url
 		Application.OpenURL(androidUrl);
@@ -147,7 +147,7 @@ public class GUI_Review : MonoBehaviour
 		string title = ScriptLocalization.Get("Infomation");
 		string msg = ScriptLocalization.Get("Review_Suggestion");
 
-		GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.OK, title, msg,
+		GUI_MessageBox.ShowCustom(GUI_MessageBox.Category.Normal, title, msg,
 								  new GUI_MessageBox.CustomButtonData()
 		{
 			buttonName = ScriptLocalization.Get("No"),// No(?)
@@ -170,7 +170,7 @@ public class GUI_Review : MonoBehaviour
 
 	private void NotWriteReviews()
 	{
-		GameServer.RmiInvoked [ ProudNetAPIs.Rmi_Ack_ChangeReviewState ] += OnChangeReviewState;
+		GameServer.RmiInvoked [ GameServer_S2C.Common.Ack_ChangeReviewState ] += OnChangeReviewState;
 		GameServer.Proxy.Req_ChangeReviewState (HostID.HostID_Server, RmiContext.ReliableSend, "off");
 	}
 
@@ -187,7 +187,7 @@ public class GUI_Review : MonoBehaviour
 				return;
 		}
 
-		GameServer.RmiInvoked[ProudNetAPIs.Rmi_Ack_ChangeReviewState] += OnChangeReviewState;
+		GameServer.RmiInvoked[GameServer_S2C.Common.Ack_ChangeReviewState] += OnChangeReviewState;
 
 		// Version
 		if (string.IsNullOrEmpty(GameSaveData.instance.groupData.reviewstate))
@@ -203,6 +203,6 @@ public class GUI_Review : MonoBehaviour
 	/// </summary>
 	private void OnChangeReviewState(ErrorCode err)
 	{
-		GameServer.RmiInvoked[ProudNetAPIs.Rmi_Ack_ChangeReviewState] -= OnChangeReviewState;
+		GameServer.RmiInvoked[GameServer_S2C.Common.Ack_ChangeReviewState] -= OnChangeReviewState;
 	}
 }

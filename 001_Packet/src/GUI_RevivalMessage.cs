@@ -59,7 +59,7 @@ public class GUI_RevivalMessage : MonoBehaviour
         charateruids.Clear();
 
         // Removed here because Revival adds the handler once per request.
-        GameServer.RmiInvoked[ProudNetAPIs.Rmi_Ack_Revive] -= OnRevivePacket;
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_Revive] -= OnRevivePacket;
     }
     void UpdateUI()
     {
@@ -123,7 +123,7 @@ public class GUI_RevivalMessage : MonoBehaviour
         currentPositionRevival = true;
 
 		Starter.Analytics.ReviveAll ();
-        GameServer.RmiInvoked[ProudNetAPIs.Rmi_Ack_Revive] += OnRevivePacket;
+        GameServer.RmiInvoked[GameServer_S2C.Common.Ack_Revive] += OnRevivePacket;
 	}
 
 	/// <summary>

@@ -57,7 +57,7 @@ public class GUI_SelectAge : MonoBehaviour
 		// Buttons are locked until the ack arrives, which blocks repeat requests.
 		StartConfirm();
 		{
-			GameServer.RmiInvoked[ProudNetAPIs.Rmi_Ack_SelectShopAge] += OnAck_SelectShopAge;
+			GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SelectShopAge] += OnAck_SelectShopAge;
 
 			GameServer.Proxy.Req_SelectShopAge(HostID.HostID_Server, RmiContext.ReliableSend, shopAge);
 		}
@@ -65,13 +65,13 @@ public class GUI_SelectAge : MonoBehaviour
 
 	void OnAck_SelectShopAge(ErrorCode err)
 	{
-		GameServer.RmiInvoked[ProudNetAPIs.Rmi_Ack_SelectShopAge] -= OnAck_SelectShopAge;
+		GameServer.RmiInvoked[GameServer_S2C.Common.Ack_SelectShopAge] -= OnAck_SelectShopAge;
 		
 		FinishConfirm();
 		if (window)
 			window.Hide(false);
 		// A server error counts as a cancel, so listeners see only success or cancel.
-		if (err != ErrorCode.Success)
+		if (err != ErrorCode.OK)
 			Cancel();
 		else if (OnSelect != null)
 			OnSelect();

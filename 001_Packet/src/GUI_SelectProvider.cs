@@ -15,7 +15,7 @@ public class GUI_SelectProvider : MonoBehaviour
 
 	void Refresh()
 	{
-		if (API.Auth.Provider == AuthProviderType.None)
+		if (Starter.API.Auth.Provider == AuthProviderType.None)
 			NoProvider.Invoke();
 		else
 			ProviderSetted.Invoke();
@@ -46,15 +46,15 @@ public class GUI_SelectProvider : MonoBehaviour
 	/// </summary>
 	public void Select (AuthProviderType provider)
 	{
-		if (provider == API.Auth.Provider)
+		if (provider == Starter.API.Auth.Provider)
 		{
 			OnSelected.Invoke();
 			return;
 		}
 		// Logs out before switching so the old provider's session doesn't carry over to the new
 		// one.
-		API.Auth.Logout();
-		API.Auth.Provider = provider;
+		Starter.API.Auth.Logout();
+		Starter.API.Auth.Provider = provider;
 		OnSelected.Invoke();
 		// Refreshing after the change switches from the NoProvider to the ProviderSetted event.
 		Refresh();

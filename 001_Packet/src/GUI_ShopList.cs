@@ -1,4 +1,3 @@
-using Starter.Define;
 
 using System.Collections;
 using System.Collections.Generic;
@@ -72,7 +71,7 @@ public class GUI_ShopList : GUI_List
 
         // The flag is cleared only in the ack callback; it is set after registering so a request
         // is never left without a waiting handler.
-        blockLock.WaitAck(GameProtocol.Rmi.Shop.Req_ShopRefresh, () =>
+        blockLock.WaitAck(GameServer_S2C.Common.Ack_ShopRefresh, () =>
         {
             packetSending = false;
         });
@@ -90,7 +89,7 @@ public class GUI_ShopList : GUI_List
         if (packetSending)
             return;
 
-        blockLock.WaitAck(GameProtocol.Rmi.Shop.Req_ShopRefresh, () =>
+        blockLock.WaitAck(GameServer_S2C.Common.Ack_ShopRefresh, () =>
         {
             packetSending = false;
         });
@@ -178,9 +177,9 @@ public class GUI_ShopList : GUI_List
         if (!string.IsNullOrEmpty(m_shopData.ShopInfo.eventTicket))
         {
             if (Starter.API.Inventory.Exist(m_shopData.ShopInfo.eventTicket))
-                refGUI.gameObject.SetActive(shopItem.Info.title == Starter.Define.ShopItemTitle.Hot);
+                refGUI.gameObject.SetActive(shopItem.Info.title == ShopItemTitle.Hot);
             else
-                refGUI.gameObject.SetActive(shopItem.Info.title != Starter.Define.ShopItemTitle.Hot);
+                refGUI.gameObject.SetActive(shopItem.Info.title != ShopItemTitle.Hot);
         }
         // A reopen item requirement overrides the ticket rule: the row shows only while that item
         // is in the inventory.

@@ -323,7 +323,7 @@ public class GUI_SimplyRemovePenalty : MonoBehaviour
         Starter.Servers.GameServer.Proxy.Req_RevivalPenalty(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, targetList);
 
         // Registered after the send, and refreshes the UI once the ack arrives.
-        packetLock.WaitAck(GameProtocol.Rmi.Play.Req_RevivalPenalty, () =>
+        packetLock.WaitAck(GameServer_S2C.Common.Ack_RevivalPenalty, () =>
         {
             UpdateUI();
         });

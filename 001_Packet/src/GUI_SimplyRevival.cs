@@ -1,5 +1,5 @@
 using Nettention.Proud;
-using Starter.Servers.GameServer;
+using Starter.Servers;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

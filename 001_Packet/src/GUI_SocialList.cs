@@ -1,4 +1,3 @@
-using Starter.Foundation;
 using UnityEngine;
 
 /// <summary>

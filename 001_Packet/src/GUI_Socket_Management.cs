@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
-using Starter.Servers.GameServer;
+using Starter.Servers;
 using UnityEngine;
 using UnityEngine.UI;
 using static ItemInfo;
@@ -132,7 +132,7 @@ public class GUI_Socket_Management : MonoBehaviour
         if (filterGroup != null && socketFilter != null)
             filterGroup.RemoveFilter(gameObject);
         
-        itemInfoSetter.selectItemType = ItemType.NONE;
+        itemInfoSetter.selectItemType = 0;
 
         GameSaveData.instance.playerData.EquipmentUpdated -= PlayerData_EquipmentUpdated;
 

@@ -117,7 +117,7 @@ public class GUI_StageElement : MonoBehaviour
 
 		// A stage counts as open if the check is ignored, open data exists, a warp zone is
 		// recorded, or the user is a developer.
-		bool showDungeon = ignoreOpenStageCheck || dungeonAddress != null || warpZone != null || Starter.API.Game.loginUserType == Packet.LoginUserType.Developer;
+		bool showDungeon = ignoreOpenStageCheck || dungeonAddress != null || warpZone != null || Starter.API.Game.loginUserType == LoginUserType.Developer;
 
 		if(this.guiDataStage != null)
 			this.guiDataStage.ActivationStage = showDungeon && !isComplete;
@@ -211,7 +211,7 @@ public class GUI_StageElement : MonoBehaviour
 		SetButtonInteractable(false);
 
 		// 서버에 요청
-		Starter.Servers.GameServer.RmiInvoked[RpcId.Rpc_MoveToStageOfTarget] += OnMoveToStageOfTarget;
+		Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_MoveToStageOfTarget] += OnMoveToStageOfTarget;
 
 		// A revival-penalty confirmation is shown only when leaving a town for a non-town stage;
 		// the request goes out after confirmation.
@@ -258,7 +258,7 @@ public class GUI_StageElement : MonoBehaviour
 
 	private void OnMoveToStageOfTarget(Packet.ErrorCode err)
 	{
-		Starter.Servers.GameServer.RmiInvoked[RpcId.Rpc_MoveToStageOfTarget] -= OnMoveToStageOfTarget;
+		Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_MoveToStageOfTarget] -= OnMoveToStageOfTarget;
 		SetButtonInteractable(true);
 	}
 

@@ -1,6 +1,4 @@
 using Doozy.Engine.UI;
-using Starter.GameEvent.Utils;
-using Starter.Notice;
 using System;
 using System.Collections.Generic;
 using TMPro;
@@ -27,7 +25,7 @@ public class GUI_Statistics : MonoBehaviour
     public GUI_StatisticsElement element;
 	public bool cloneElement = false;
 
-	public ItemEffect.ECharacterTiming timing = ItemEffect.ECharacterTiming.DEFAULT;
+	public ItemEffect.ECharacterTiming timing = ItemEffect.ECharacterTiming.Start;
 	
 	void Awake()
 	{

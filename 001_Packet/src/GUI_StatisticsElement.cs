@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using I2.Loc;
-using Starter.GameEvent.Utils;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -11,7 +11,7 @@ using I2.Loc;
 /// </summary>
 public class GUI_Timer : MonoBehaviour
 {
-    [UnityEngine.NonSerialized]
+    [System.NonSerialized]
     public Action timeOver;
     [SerializeField]
     private TimerType type = TimerType.None;

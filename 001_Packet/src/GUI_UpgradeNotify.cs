@@ -186,7 +186,7 @@ public class GUI_UpgradeNotify : MonoBehaviour {
             if (existEquipItem != null)
                 continue;
 
-            var lvInfo = targetItemInfo.GetLevelInfo(1);
+            var lvInfo = targetItemInfo.GetLevelInfo(1, 1);
             var prices = lvInfo.prices;
             int needLevel = lvInfo.needLevel;
 

@@ -33,7 +33,7 @@ public class GUI_UpgradeNotify_Item : MonoBehaviour
         ItemNotifyCache.OnChangeNotifySimple += ItemNotifyCache_OnChangeNotifySimple;
         // OnDisable tests the same mask, so the unsubscription matches this subscription only
         // while the mask is unchanged.
-        if(checkNotifyTypeOnlyEquipedCharacter != NotifyType.None)
+        if(checkNotifyTypeOnlyEquipedCharacter != 0)
             ItemNotifyCache.OnChangeNotify += ItemNotifyCache_OnChangeNotify;
 
         RefreshUI();
@@ -42,7 +42,7 @@ public class GUI_UpgradeNotify_Item : MonoBehaviour
     private void OnDisable()
     {
         ItemNotifyCache.OnChangeNotifySimple -= ItemNotifyCache_OnChangeNotifySimple;
-        if(checkNotifyTypeOnlyEquipedCharacter != NotifyType.None)
+        if(checkNotifyTypeOnlyEquipedCharacter != 0)
             ItemNotifyCache.OnChangeNotify -= ItemNotifyCache_OnChangeNotify;
     }
 
@@ -87,7 +87,7 @@ public class GUI_UpgradeNotify_Item : MonoBehaviour
             DeactiveAll();
             return;
         }
-        NotifyType charNotify = NotifyType.None;
+        NotifyType charNotify = 0;
         GameSaveData.instance.playerData.groupEquipment.Equipments.ForEach(r => {
             if (r.item == null)
                 return;

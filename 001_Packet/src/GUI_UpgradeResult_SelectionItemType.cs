@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using DoozyUI;
-using Starter.Statistics;
 using TMPro;
 using I2.Loc;
 

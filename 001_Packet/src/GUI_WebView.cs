@@ -162,7 +162,7 @@ public class GUI_WebView : MonoBehaviour
         // "ContactUs_Android_I2Key".
         string returnUrl = urltype.ToString();
 
-        if (urltype != URLType.Preview)
+        if (urltype != URLType.None)
         {
             string androidUrl = string.Format("{0}_Android", returnUrl);
             string androidKey = VersionManager.GetString(androidUrl);
@@ -189,7 +189,7 @@ public class GUI_WebView : MonoBehaviour
         }
         else
         {
-            // Preview sends the inspector-set editorEventData instead of looking up URLs.
+            // None sends the inspector-set editorEventData instead of looking up URLs.
             GUI_WebView.OpenWebView(editorEventData);
         }
     }

@@ -84,11 +84,11 @@ public class GUI_WeeklyDungeonSchedule : MonoBehaviour
   void Start()
   {
     var infos = new InstanceDungeonInfo[5];
-    infos[0] = FindWeekyDungeonInfo((short)Packet.InstanceDungeonMarkFlag.MONDAY);
-    infos[1] = FindWeekyDungeonInfo((short)Packet.InstanceDungeonMarkFlag.TUESDAY);
-    infos[2] = FindWeekyDungeonInfo((short)Packet.InstanceDungeonMarkFlag.WEDNESDAY);
-    infos[3] = FindWeekyDungeonInfo((short)Packet.InstanceDungeonMarkFlag.THURSDAY);
-    infos[4] = FindWeekyDungeonInfo((short)Packet.InstanceDungeonMarkFlag.FRIDAY);
+    infos[0] = FindWeekyDungeonInfo((short)WeekEnum.Monday);
+    infos[1] = FindWeekyDungeonInfo((short)WeekEnum.Tuesday);
+    infos[2] = FindWeekyDungeonInfo((short)WeekEnum.Wednesday);
+    infos[3] = FindWeekyDungeonInfo((short)WeekEnum.Thursday);
+    infos[4] = FindWeekyDungeonInfo((short)WeekEnum.Friday);
 
     SetDungeonName(infos[0], Monday);
     SetDungeonName(infos[1], Tuesday);
@@ -96,8 +96,8 @@ public class GUI_WeeklyDungeonSchedule : MonoBehaviour
     SetDungeonName(infos[3], Thursday);
     SetDungeonName(infos[4], Friday);
     if (Saturday != null)
-      Saturday.text = GetEnterDayOfWeek(infos, (short)Packet.InstanceDungeonMarkFlag.SATURDAY);
+      Saturday.text = GetEnterDayOfWeek(infos, (short)WeekEnum.Saturday);
     if (Sunday != null)
-      Sunday.text = GetEnterDayOfWeek(infos, (short)Packet.InstanceDungeonMarkFlag.SUNDAY);
+      Sunday.text = GetEnterDayOfWeek(infos, (short)WeekEnum.Sunday);
   }
 }

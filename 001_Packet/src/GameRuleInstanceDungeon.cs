@@ -516,11 +516,11 @@ public class GameRuleInstanceDungeon : GameRuleBase
 			return;
 		}
 
-		if (instanceDungeonInfo != null && instanceDungeonInfo.type == Packet.InstanceDungeonInfo.Type.InfinityTower)
+		if (instanceDungeonInfo != null && instanceDungeonInfo.type == InstanceDungeonInfo.Type.InfinityTower)
         {
             DoozyUI.UIManager.SendGameEvent("OnFinishLoadingInstanceDungeon_Tower");
         }
-        else if (instanceDungeonInfo != null && instanceDungeonInfo.type == Packet.InstanceDungeonInfo.Type.PartyDungeon)
+        else if (instanceDungeonInfo != null && instanceDungeonInfo.type == InstanceDungeonInfo.Type.PartyDungeon)
         {
             DoozyUI.UIManager.SendGameEvent("OnFinishLoadingInstanceDungeon_Party");
         }

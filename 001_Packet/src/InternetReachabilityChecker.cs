@@ -13,6 +13,7 @@ public class InternetReachabilityChecker : MonoBehaviour
     public UnityEvent OnDisconnected;
     public NetworkReachability networkReachability = NetworkReachability.NotReachable;
     public bool IsConnected => networkReachability != NetworkReachability.NotReachable;
+    public string checkURL = "http://google.com";
     float Delay { get; set; }
 
     void Start()
@@ -47,7 +48,7 @@ public class InternetReachabilityChecker : MonoBehaviour
 
     public IEnumerator ForceCheckState(bool invokeEvents = false)
     {
-        WWW www = new WWW("http://google.com");
+        WWW www = new WWW(checkURL);
 
         yield return www;
 

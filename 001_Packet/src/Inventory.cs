@@ -472,7 +472,7 @@ public class Inventory
     public bool Use(InventoryItem item, ItemEffect.ECharacterTiming timing = ItemEffect.ECharacterTiming.Used)
     {
         // 使用出来る状態か
-        if (item.state != eItemState.Normal)
+        if (item.state != ItemInfo.ItemState.Normal)
         {
             return false;
         }
@@ -532,7 +532,7 @@ public class Inventory
         }
 
         // 使用出来る状態か
-        if (item.state != eItemState.Normal)
+        if (item.state != ItemInfo.ItemState.Normal)
         {
             return null;
         }

@@ -33,7 +33,7 @@ public class InventoryItem
     [UnityEngine.SerializeField, JsonProperty] private byte grade = 1;
     [UnityEngine.SerializeField, JsonProperty] private double exp = 0;
      
-    public ItemInfo.ItemState state = ItemInfo.ItemState.None;
+    public ItemInfo.ItemState state = ItemInfo.ItemState.Normal;
     [UnityEngine.SerializeField, JsonProperty] private DateTime expireDate = DateTime.MaxValue;
     public DateTime unseal_begin_time = new DateTime();
 

@@ -3,7 +3,7 @@ using Packet;
 
 public class ItemChangeData
 {
-    public List<Equipment> equipments = new List<Equipment>();
+    public List<Packet.Equipment> equipments = new List<Packet.Equipment>();
     public List<InventoryItem> inventoryItems = new List<InventoryItem>();
     public List<long> removeItemUID = new List<long>();
 

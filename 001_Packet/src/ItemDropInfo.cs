@@ -1,6 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 
+// Older variant of what follows; the build uses the copy in BaseNetEnum.cs and itemdropsetting.cs.
+#if OLDER_VARIANT
 public enum EDropType
 {
     None,
@@ -19,6 +21,7 @@ public class ReservedDropItemData
     public string guid;                     // 아이템 데이터 GUID
     public Vector3 position;                // 아이템 데이터 위치
 }
+#endif
 #region GSMarshalDropItem
 public partial class GSMarshal : Nettention.Proud.Marshaler
 {
@@ -83,6 +86,8 @@ public partial class GSMarshal : Nettention.Proud.Marshaler
 	    }
     }
 
+// Older variant of what follows; the build uses the copy in GSMarshal.3.cs.
+#if OLDER_VARIANT
     public static void Write(Nettention.Proud.Message msg, ReservedDropItemData obj)
     {
         Write(msg, obj == null);
@@ -93,6 +98,7 @@ public partial class GSMarshal : Nettention.Proud.Marshaler
         Write(msg, obj.position);
     }
 
+#endif
 	// 장비 변경 데이터
     public static void Write(Nettention.Proud.Message msg, ItemChangeData obj)
     {

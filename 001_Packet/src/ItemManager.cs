@@ -258,10 +258,10 @@ public class ItemManager : ScriptableObject
 		equipSlotTypes.ForEach(equipslot =>
 		{
 			itemSlotInfoByName.Add(equipslot.name, equipslot);
-			ItemSlotInfo temp;
+			ItemSlotInfo sameType;
 			// Slot names must be unique, but several slots may share a type, and the first one
 			// listed becomes the answer for that type.
-			if(itemSlotInfoByType.TryGetValue(equipslot.type, out temp) == false)
+			if(itemSlotInfoByType.TryGetValue(equipslot.type, out sameType) == false)
 			{
 				itemSlotInfoByType.Add(equipslot.type, equipslot);
 			}

@@ -477,7 +477,7 @@ public class ItemNotifyCache : MonoBehaviour
                         // 없는 경우. 개방레벨을 체크한다. 아이템으로 만들 수 있는지만 체크한다.
                         if (CheckSkill(skill, 1, charItem.Level, charItem.Grade))
                         {
-                            NotifyType newNotify = (tryGet == null) ? NotifyType.SkillLearn : NotifyType.SkillPassiveLearn;
+                            NotifyType newNotify = (tryGet == null) ? NotifyType.SkillLearn : NotifyType.SkillLearn_Passive;
 
                             // The guid flag is always SkillLearn, even for passives. The passive
                             // kind shows only in the character and total flags.
@@ -497,7 +497,7 @@ public class ItemNotifyCache : MonoBehaviour
                         // 있는 경우.
                         if (CheckSkill(skill, skilItem.Level + 1, charItem.Level, charItem.Grade))
                         {
-                            NotifyType newNotify = (tryGet == null) ? NotifyType.SkillLevelUp : NotifyType.SkillPassiveLevelUp;
+                            NotifyType newNotify = (tryGet == null) ? NotifyType.SkillLevelUp : NotifyType.SkillLevelUp_Passive;
 
                             newInvenNotify.Add(skilItem.uid, newNotify);
                             charNotify |= newNotify;

@@ -1,6 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 
+// Older variant of what follows; the build uses the copy in NetEnum.cs and LoginUserData.cs.
+#if OLDER_VARIANT
 public enum LoginUserState
 {
     NoCreateUser = 0,
@@ -42,6 +44,7 @@ public class LoginUserData
      public string useruid;             // 계정 uid
      public LoginUserState state;       // 로그인 상태  (0:생성되지 않은 계정 1:로그인되지 않은 계정)
 }
+#endif
 #region GSMarshalLoginUserInfo
 public partial class GSMarshal : Nettention.Proud.Marshaler
 {

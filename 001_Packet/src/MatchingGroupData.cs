@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 
+// Older variant of what follows; the build uses the copy in NetEnum.cs and MatchingData.cs.
+#if OLDER_VARIANT
 public enum PartyDungeonEnterState
 {
     Wait,
@@ -24,6 +26,7 @@ public class MatchingGroupData
     public uint stageid;                            // 스테이지 ID
     public List<MatchingUserData> members;          // 개개인 데이터
 }
+#endif
 #region GSMarshalMatchingGroupData
 public partial class GSMarshal : Nettention.Proud.Marshaler
 {

@@ -1,5 +1,4 @@
 using Starter.API;
-using Seagull.Inventory;
 using UnityEngine;
 using UnityEngine.UI;
 using Packet;
@@ -37,7 +36,7 @@ public class NPC_Alarm : Unit
         {
             case AlarmType.eRewardBox:
                 RefreshRewardBoxAlram();
-                Inventory.inventory.Changed += RefreshRewardBoxAlram;
+                Starter.API.Inventory.inventory.Changed += RefreshRewardBoxAlram;
                 break;
             case AlarmType.eAchievementScene:
                 RefreshAchievementAlram();
@@ -51,7 +50,7 @@ public class NPC_Alarm : Unit
         switch (eAlarmType)
         {
             case AlarmType.eRewardBox:
-                Inventory.inventory.Changed -= RefreshRewardBoxAlram;
+                Starter.API.Inventory.inventory.Changed -= RefreshRewardBoxAlram;
                 break;
             case AlarmType.eAchievementScene:
                 QuestAcceptor.OnChanged -= RefreshAchievementAlram;
@@ -67,13 +66,13 @@ public class NPC_Alarm : Unit
 
     void RefreshRewardBoxAlram()
     {
-        if (Inventory.inventory == null)
+        if (Starter.API.Inventory.inventory == null)
         {
             imageAlarm.gameObject.SetActive(false);
             return;
         }
 
-        var boxes = Inventory.inventory.items.FindAll(r => r.iteminfo.type == Packet.ItemInfo.ItemType.Box);
+        var boxes = Starter.API.Inventory.inventory.items.FindAll(r => r.iteminfo.type == ItemInfo.ItemType.Box);
         int count = 0;
         foreach (var inv in boxes)
         {

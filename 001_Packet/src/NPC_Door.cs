@@ -17,7 +17,7 @@ public class NPC_Door : Unit
 
 	// StageData에서 지정한 exit가 end_exit가 아니면 destroy검사를 하지 않는다.
 	public bool destroyWhenInvalid = true;
-	public EDoorDirection doorDirection = EDoorDirection.eRight;
+	public global::EDoorDirection doorDirection = global::EDoorDirection.eRight;
 
 	/// <summary>
 	/// Blocks repeated Talk while a move is pending; cleared in Ack_EnterField.
@@ -96,14 +96,14 @@ public class NPC_Door : Unit
 			GameManager.instance.MoveTo(target);
 
 			isEntering = true;
-			Starter.Servers.GameServer.RmiInvoked[(int)RMIID_GameServer.Ack_EnterField] += Ack_EnterField;
+			Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_EnterField] += Ack_EnterField;
 		}
 	}
 
 	private void Ack_EnterField(ErrorCode err)
 	{
 		// Unsubscribes on the first reply, whatever the error code.
-		Starter.Servers.GameServer.RmiInvoked[(int)RMIID_GameServer.Ack_EnterField] -= Ack_EnterField;
+		Starter.Servers.GameServer.RmiInvoked[GameServer_S2C.Common.Ack_EnterField] -= Ack_EnterField;
 		isEntering = false;
 	}
 

@@ -1,3 +1,4 @@
+using Nettention.Proud;
 using Packet;
 using Starter.API;
 using UnityEngine;

@@ -22,6 +22,7 @@ public enum CharacterEquipType
     Equip, 
     Tag,
     Die,
+    Portal,
 }
 
 public enum DungeonCategory
@@ -51,6 +52,7 @@ public enum LoginUserType
 // UI에서 선언한 EWNotifyType 가 아니다!!
 public enum NotifyType
 {
+	None					= 0,
 	ItemLevelUp				= 0x0001,
 	SkillLevelUp			= 0x0002,
 	SkillLearn				= 0x0004,

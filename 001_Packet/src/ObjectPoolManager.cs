@@ -88,7 +88,7 @@ public class ObjectPoolManager : MonoBehaviour
 		poolObject.key = key;
 	}
 
-	public GameObject Pop(PoolObjectKey.Type type, string value)
+	public GameObject Pop(PoolObjectKey.Type type, string value = null)
 	{
 		switch(type)
 		{

@@ -104,10 +104,10 @@ public class PartyDungeonProcessor
 						tmpCommandData.id1 = dungeonInfo.id;
 						// id2 is fixed at 1 for the instance dungeon scene command opened from
 						// this alarm.
-						tmpCommandData.id2 = (int?)1;
+						tmpCommandData.id2 = 1;
 					}
 
-					Starter.GUISceneManager.instance.StartCommand(tmpCommandData);
+					GUISceneManager.instance.StartCommand(tmpCommandData);
 				}
 			}
 			, new GUI_MessageBox.CustomButtonData
@@ -198,7 +198,7 @@ public class PartyDungeonProcessor
 					if(oldState != PartyDungeonEnterState.None
 						&& oldState != PartyDungeonEnterState.Playing
 						&& groupuid != GameSaveData.instance.playerData.groupuid
-							&& err != Packet.ErrorCode.Err_Success)
+							&& err != Packet.ErrorCode.OK)
 					{
 						Starter.Servers.ServerBase.ShowErrorMessage(err);
 					}
@@ -209,7 +209,7 @@ public class PartyDungeonProcessor
 				{
 					if (oldState == PartyDungeonEnterState.VoteForDirectEnter
 						&& groupuid != GameSaveData.instance.playerData.groupuid
-							&& err != Packet.ErrorCode.Err_Success)
+							&& err != Packet.ErrorCode.OK)
 					{
 						Starter.Servers.ServerBase.ShowErrorMessage(err);
 					}

@@ -280,7 +280,7 @@ public class PlayController : GamePlayObject
 			return 0;
 		CharacterInfo characterInfoByGuid = CharacterDataManager.instance.GetCharacterInfoByGuid(charguid);
 		// Characters flagged exceptChampion, or without an attribute, never become champions.
-		if (characterInfoByGuid == null || characterInfoByGuid.exceptChampion || characterInfoByGuid.attribute == CharacterStats.CharacterAttribute.NONE)
+		if (characterInfoByGuid == null || characterInfoByGuid.exceptChampion || characterInfoByGuid.attribute == CharacterAttribute.None)
 		{
 			return 0;
 		}
@@ -857,7 +857,7 @@ public class PlayController : GamePlayObject
 			return;
 		}
 		WaveData item = currentStage.pattern.waves[nextWave];
-		if (item.activeType == WaveData.ActiveType.KillAllPrevWaveMonsters)
+		if (item.activeType == WaveData.ActiveType.AllMonsterKill)
 		{
 			StartCoroutine(ProcessNextWave(0f, nextWave));
 		}
@@ -1935,7 +1935,7 @@ public class PlayController : GamePlayObject
 	
 	public void SpawnCharacterPVPAync(PlayerData playerdata, long aigroupuid, SpawnedPlayerData spawnedPlayerData, Action<bool> callback = null, bool bStart = true)
 	{
-		InventoryItem characterItem = playerdata.PvPMainCharacter;
+		InventoryItem characterItem = playerdata.GetMainCharacter(CharacterGroup.PVP);
 		if (characterItem.iteminfo.type != ItemInfo.ItemType.Character)
 		{
 			Debug.LogError("This is not character item.");

@@ -1,6 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 
+// Older variant of what follows; the build uses the copy in PlayCountInfo.2.cs and PlayCountInfoManager.cs.
+#if OLDER_VARIANT
 [System.Serializable]
 public class ChargeCountInfo
 {
@@ -22,6 +24,7 @@ public class PlayCountInfoManager : MonoBehaviour
 {
     public List<PlayCountInfo> infos;
 }
+#endif
 #region GSMarshalPlayCountInfo
 public partial class GSMarshal : Nettention.Proud.Marshaler
 {

@@ -523,7 +523,7 @@ public class QuestAcceptor : MonoBehaviour
 	{
 		// No current group item means no playable character state yet, and in that case neither
 		// analytics nor listeners hear about the change.
-		if (API.Game.CurrentGroupItem == null)
+		if (Starter.API.Game.CurrentGroupItem == null)
 			return;
 
 		Analytics.Quest_SubQuestChanged(origin, originsub);
@@ -2465,7 +2465,7 @@ void AchievementNotify_OnQuestComplete(QuestState questState)
     if (questState.questInfo.hideOnQuestList)
         return;
 
-    API.UI.AchievementMessageBox.ShowForFewSecend(string.Format(I2.Loc.ScriptLocalization.Get("AchievementComplete")), questState.questInfo.Name);
+    Starter.API.UI.AchievementMessageBox.ShowForFewSecend(string.Format(I2.Loc.ScriptLocalization.Get("AchievementComplete")), questState.questInfo.Name);
 }
 
 /// <summary>

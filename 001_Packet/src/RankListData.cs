@@ -147,7 +147,7 @@ public class RankListData
                     RequestRankList(RankType.Power, listType);
                 }
                 return powerRankList_Friend.list;
-            case RankListType.Top:
+            case RankListType.Top100:
                 if (powerRankList_Top100.CheckRefresh())
                 {
                     RequestRankList(RankType.Power, listType);
@@ -170,7 +170,7 @@ public class RankListData
                     RequestRankList(RankType.PVP, listType);
                 }
                 return pvpRankList_Friend.list;
-            case RankListType.Top:
+            case RankListType.Top100:
                 if (pvpRankList_Top100.CheckRefresh())
                 {
                     RequestRankList(RankType.PVP, listType);
@@ -192,7 +192,7 @@ public class RankListData
                     RequestRankList(RankType.Tower, listType);
                 }
                 return towerRankList_Friend.list;
-            case RankListType.Top:
+            case RankListType.Top100:
                 if (towerRankList_Top100.CheckRefresh())
                 {
                     RequestRankList(RankType.Tower, listType);
@@ -364,7 +364,7 @@ public class RankListData
             case RankListType.Friend:
                 powerRankList_Friend.Update(powerRankList);
                 break;
-            case RankListType.Top:
+            case RankListType.Top100:
                 powerRankList_Top100.Update(powerRankList);
                 break;
         }
@@ -380,7 +380,7 @@ public class RankListData
             case RankListType.Friend:
                 pvpRankList_Friend.Update(rankList);
                 break;
-            case RankListType.Top:
+            case RankListType.Top100:
                 pvpRankList_Top100.Update(rankList);
                 break;
         }
@@ -394,7 +394,7 @@ public class RankListData
             case RankListType.Friend:
                 towerRankList_Friend.Update(towerRankList);
                 break;
-            case RankListType.Top:
+            case RankListType.Top100:
                 towerRankList_Top100.Update(towerRankList);
                 break;
         }

@@ -1,6 +1,8 @@
 using System.Linq.Expressions;
 using UnityEngine;
 
+// Older variant of what follows; the build uses the copy in NetEnum.cs.
+#if OLDER_VARIANT
 public enum CharacterGroup
 {
     CG0 = 0,
@@ -13,6 +15,7 @@ public enum UserType
     Player,             // 플레이어 
     Partymember,        // 파티멤버 
 }
+#endif
 #region GSMarshalSelectCharacter
 public partial class GSMarshal : Nettention.Proud.Marshaler
 {

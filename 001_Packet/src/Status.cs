@@ -331,7 +331,7 @@ public class Status : MonoBehaviour, IPoolObjectEvent
         }
 
         // Critical ratio is clamped to 0..1 after summing.
-        statistic.SetStatus(Statistic.Type.CriticalRatio, Mathf.Max(0, Mathf.Min(1, statistic.critical_ratio)));
+        statistic.SetStatus(Statistic.Type.CriticalRatio, Mathf.Max(0, Mathf.Min(1, statistic.critical_ratio)), 1f);
         statistic.ChangeFinish();
         float maxHp = statistic.health;
         CurrentHealth = maxHp * ratio;
@@ -707,7 +707,7 @@ public class Status : MonoBehaviour, IPoolObjectEvent
         ChangeMP(mp - CurrentMP, ChangeReason.Hit, critical, damageAttribute); ;
     }
 
-    public void ChangeHealth(float delta, ChangeReason reason, bool critical, CharacterAttribute damageAttribute, bool miss)
+    public void ChangeHealth(float delta, ChangeReason reason, bool critical = false, CharacterAttribute damageAttribute = CharacterAttribute.None, bool miss = false)
     {
         var isEnemy = UnityUtil.CompareLayer(gameObject, "Enemy");
 
@@ -797,7 +797,7 @@ public class Status : MonoBehaviour, IPoolObjectEvent
         }
     }
 
-    public void ChangeMP(float delta, ChangeReason reason, bool critical, CharacterAttribute damageAttribute)
+    public void ChangeMP(float delta, ChangeReason reason, bool critical = false, CharacterAttribute damageAttribute = CharacterAttribute.None)
     {
         int iDelta = (int)Mathf.Abs(delta);
         // Changes under 1 in size are dropped entirely, not just hidden.

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using static Starter.API.UI;
+using Starter.API.UI;
 
 /// <summary>
 /// Goes back on a click or on the Escape key, either to a named scene or to the previous one.

@@ -130,7 +130,7 @@ public class ItemDropSetting : UnityEngine.ScriptableObject
     /// Matches by guid, or by item type when type is nonzero. Unlike GetDropList, this ignores
     /// level and skips every table while no QuestAcceptor exists.
     /// </summary>
-    public bool HasDropItem(string monsterID, string itemguid, int type)
+    public bool HasDropItem(string monsterID, string itemguid, int type = 0)
     {
         for (int i = 0; i < itemdrops.Count; ++i)
         {

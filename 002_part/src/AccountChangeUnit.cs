@@ -9,7 +9,7 @@ using Starter.Servers;
 /// once the server answers.
 /// </summary>
 [UnitCategory("Starter/Server")]
-public class AccountChangeUnit : Unit
+public class AccountChangeUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ValueInput vi_id;

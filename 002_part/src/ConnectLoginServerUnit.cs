@@ -6,7 +6,7 @@ using Starter.Servers;
 using Nettention.Proud;
 
 [UnitCategory("Starter/Server")]
-public class ConnectLoginServerUnit : Unit
+public class ConnectLoginServerUnit : Bolt.Unit
 {
 	[DoNotSerialize]
 	public ControlInput input;

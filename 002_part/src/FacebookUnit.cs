@@ -8,7 +8,7 @@ using Starter.Auth;
 /// listeners.
 /// </summary>
 [UnitCategory("Starter/Auth")]
-public class FacebookUnit : Unit
+public class FacebookUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

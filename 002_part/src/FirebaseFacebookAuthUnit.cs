@@ -7,7 +7,7 @@ using Starter.Auth;
 /// Facebook sign-in through the shared auth instance. It fails at once when no instance exists.
 /// </summary>
 [UnitCategory("Starter/Auth")]
-public class FirebaseFacebookAuthUnit : Unit
+public class FirebaseFacebookAuthUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

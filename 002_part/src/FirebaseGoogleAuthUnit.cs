@@ -7,7 +7,7 @@ using Starter.Auth;
 /// Google sign-in through the shared auth instance. It fails at once when no instance exists.
 /// </summary>
 [UnitCategory("Starter/Auth")]
-public class FirebaseGoogleAuthUnit : Unit
+public class FirebaseGoogleAuthUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

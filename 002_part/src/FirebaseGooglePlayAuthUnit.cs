@@ -7,7 +7,7 @@ using Starter.Auth;
 /// Google Play sign-in through the shared auth instance. It fails at once when no instance exists.
 /// </summary>
 [UnitCategory("Starter/Auth")]
-public class FirebaseGooglePlayAuthUnit : Unit
+public class FirebaseGooglePlayAuthUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

@@ -7,7 +7,7 @@ using Starter.Auth;
 /// Guest sign-in through the shared auth instance. It fails at once when no instance exists.
 /// </summary>
 [UnitCategory("Starter/Auth")]
-public class FirebaseGuestAuthUnit : Unit
+public class FirebaseGuestAuthUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

@@ -8,7 +8,7 @@ using Starter.Auth;
 /// listeners.
 /// </summary>
 [UnitCategory("Starter/Auth")]
-public class GooglePlayUnit : Unit
+public class GooglePlayUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

@@ -8,7 +8,7 @@ using UnityEngine;
 /// Google login without an initialize stage. Failure, cancel and logout all lead to Failed.
 /// </summary>
 [UnitCategory("Starter/Auth")]
-public class GoogleUnit : Unit
+public class GoogleUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

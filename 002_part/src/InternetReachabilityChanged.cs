@@ -4,7 +4,7 @@ using Ludiq;
 using Bolt;
 
 [UnitCategory("Starter")]
-class InternetReachabilityChanged : Unit
+class InternetReachabilityChanged : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlOutput output;

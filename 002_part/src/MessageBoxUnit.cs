@@ -7,7 +7,7 @@ using Bolt;
 /// Shows a message box whose output ports depend on the chosen box type.
 /// </summary>
 [UnitCategory("Starter")]
-public class MessageBoxUnit : Unit
+public class MessageBoxUnit : Bolt.Unit
 {
     public enum Type
     {

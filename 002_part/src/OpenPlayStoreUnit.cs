@@ -7,7 +7,7 @@ using Bolt;
 /// Opens this app's store page and continues immediately, without waiting for the store to appear.
 /// </summary>
 [UnitCategory("Starter")]
-public class OpenPlayStoreUnit : Unit
+public class OpenPlayStoreUnit : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

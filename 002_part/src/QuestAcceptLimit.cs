@@ -7,7 +7,7 @@ using Bolt;
 /// Returns how many quests of a type may be accepted at once.
 /// </summary>
 [UnitCategory("Starter/Quest")]
-public class QuestAcceptLimit : Unit
+public class QuestAcceptLimit : Bolt.Unit
 {
     [DoNotSerialize]
     public ValueInput in_questtype;
@@ -17,7 +17,7 @@ public class QuestAcceptLimit : Unit
 
     protected override void Definition()
     {
-        in_questtype = ValueInput(string.Empty, EQuestType.DAILY);
+        in_questtype = ValueInput(string.Empty, EQuestType.Daily);
         out_count = ValueOutput<int>("Count", func => GetLimit());
     }
 
@@ -32,7 +32,7 @@ public class QuestAcceptLimit : Unit
         EQuestType questype = in_questtype.GetValue<EQuestType>();
         switch (questype)
         {
-            case EQuestType.BOARD:
+            case EQuestType.Repeat:
             {
                 return QuestDataManager.instance.boardQuestData.questAcceptAtOnce;
             }

@@ -8,7 +8,7 @@ using Bolt;
 /// Returns the quest states of a type. ALL returns every state.
 /// </summary>
 [UnitCategory("Starter/Quest")]
-public class QuestStateList : Unit
+public class QuestStateList : Bolt.Unit
 {
     [DoNotSerialize]
     public ValueInput in_questType;
@@ -18,7 +18,7 @@ public class QuestStateList : Unit
 
     protected override void Definition()
     {
-        in_questType = ValueInput(string.Empty, EQuestType.DAILY);
+        in_questType = ValueInput(string.Empty, EQuestType.Daily);
         out_questStates = ValueOutput<List<QuestState>>("QuestStates", func => GetQuestStates());
     }
 
@@ -31,7 +31,7 @@ public class QuestStateList : Unit
         }
 
         EQuestType type = in_questType.GetValue<EQuestType>();
-        if (type == EQuestType.ALL)
+        if (type == EQuestType.All)
         {
             // This returns the acceptor's own list, so edits to it change the stored states. Other
             // types get a new list from FindAll.

@@ -10,7 +10,7 @@ using Starter.Config;
 /// Initializes remote config and fetches it, continuing on Success or Failed.
 /// </summary>
 [UnitCategory("Starter")]
-public class RemoteConfigInitialize : Unit
+public class RemoteConfigInitialize : Bolt.Unit
 {
     [DoNotSerialize]
     public ControlInput input;

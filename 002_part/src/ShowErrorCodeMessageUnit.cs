@@ -5,7 +5,7 @@ using Packet;
 using Starter.Servers;
 
 [UnitCategory("Starter")]
-public class ShowErrorCodeMessageUnit : Unit
+public class ShowErrorCodeMessageUnit : Bolt.Unit
 {
 	[DoNotSerialize]
 	public ControlInput input;

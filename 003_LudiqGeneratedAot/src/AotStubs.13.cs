@@ -10,7 +10,7 @@ namespace Ludiq.Generated.Aot
 	/// on platforms that cannot generate code at runtime. Nothing here reads the results, and the
 	/// operand values do not matter.
 	/// </summary>
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// Stub for the inequality operator, using the same two-operand invoker shape as the

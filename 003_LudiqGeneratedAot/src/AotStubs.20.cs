@@ -12,7 +12,6 @@ namespace Ludiq.Generated.Aot
     using Playground.MapEditor;
     using Playground.MapEditor.Game;
     using Manager;
-    using Quest;
     using UI;
     using UI.Shop;
     using RalsaLin;
@@ -26,7 +25,6 @@ namespace Ludiq.Generated.Aot
     using Constants.Keyword;
     using ExitGames.Client.Photon;
     using System.Linq.Expressions;
-    using Facebook.Unity;
     using UI.Play;
     using UI.Skill;
     using TeamMatchInGame.SkillSystem;

@@ -14,7 +14,7 @@ namespace Ludiq.Generated.Aot
 	/// references for the compiler and are not meant to run. The locals are defaults, so running a
 	/// body would act on null values.
 	/// </summary>
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// This stub roots the inequality operator used when a graph compares text event handler

@@ -5,7 +5,7 @@ namespace Ludiq.Generated.Aot {
 	/// that reaches an operator or an invoker instantiation that was never compiled fails at run
 	/// time instead of at build time. The values computed here only serve to make those references.
 	/// </summary>
-	public class AotStubs {
+	public partial class AotStubs {
 		/// <summary>
 		/// AudioMixer has no operators of its own. Its ==, != and bool conversion come from
 		/// UnityEngine.Object, so both operands are typed as Object rather than AudioMixer. The

@@ -7,7 +7,7 @@ namespace Ludiq.Generated.Aot
 	/// build. Removing a stub fails only on platforms without run-time code generation, so the loss
 	/// can go unnoticed in a JIT build.
 	/// </summary>
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// Matrix4x4 defines its own != over two matrices, unlike the Object-based stubs, so both

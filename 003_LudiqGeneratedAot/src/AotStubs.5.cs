@@ -10,7 +10,7 @@ namespace Ludiq.Generated.Aot
     /// later through a prebuilt invoker. There are three stubs per interface component: equality,
     /// truth test and inequality.
     /// </summary>
-    public class AotStubs
+    public partial class AotStubs
     {
         /// <summary>
         /// Named after the component and the CLR special name of the operator: op_Equality is what

@@ -5,7 +5,7 @@ namespace Ludiq.Generated.Aot
 	/// native code for the operators and invoker generic instantiations it names, which reflection
 	/// would otherwise find missing at runtime.
 	/// </summary>
-	public class AotStubs
+	public partial class AotStubs
 	{
 		public static void GUI_FixRateFullImage_op_Equality()
 		{

@@ -7,7 +7,7 @@ namespace Ludiq.Generated.Aot
 	/// compiler emits native code for it. Bodies use null values throughout, so calling any of
 	/// these would throw or pass nulls into the bridges; they exist only to be compiled.
 	/// </summary>
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// The three operator stubs per type all work on UnityEngine.Object, not the named type,

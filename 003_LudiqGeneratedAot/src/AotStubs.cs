@@ -8,7 +8,7 @@ namespace Ludiq.Generated.Aot {
     /// Results are thrown away on purpose, and removing a body or its locals can drop that type
     /// from the build.
     /// </summary>
-    public class AotStubs {
+    public partial class AotStubs {
         /// <summary>
         /// The equality stub for this type is written against UnityEngine.Object because that is
         /// where the operator is declared. Derived types have no operator of their own, so every

@@ -10,7 +10,7 @@ namespace Ludiq.Generated.Aot
 	/// cannot create those instantiations later. The methods take no input and return nothing, and
 	/// the values inside them do not matter.
 	/// </summary>
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// Stub for the inequality operator as seen from RadialLayout. Every op_ stub in this class

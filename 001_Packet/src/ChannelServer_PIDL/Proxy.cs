@@ -31,7 +31,7 @@ namespace ChannelServer_PIDL
             // The packet mode is read from the core on every call, so a mode change takes effect
             // on the next message built.
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_Login;
+            Nettention.Proud.RmiID __msgid = Common.Req_Login;
             // The RMI ID goes first so the receiver can pick the handler before reading any
             // argument.
             __msg.Write(__msgid);
@@ -44,7 +44,7 @@ namespace ChannelServer_PIDL
             // A single host is wrapped in a one-element array so both overloads share the same
             // RmiSend path. The name and ID passed here must match the ID written at the head of
             // the message.
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_Login, Common.RmiID_Req_Login);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_Login, Common.Req_Login);
         }
 
         /// <summary>
@@ -61,13 +61,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_Login;
+            Nettention.Proud.RmiID __msgid = Common.Req_Login;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, useruid);
             GSMarshal.Write(__msg, platform);
             GSMarshal.Write(__msg, os);
             // The returned bool is RmiSend's result, passed through unchanged.
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_Login, Common.RmiID_Req_Login);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_Login, Common.Req_Login);
         }
         // implementation of proxy.Req_Login
         // Requests username and password validation.
@@ -89,10 +89,10 @@ namespace ChannelServer_PIDL
             // Same layout as the Req_Login packet: RMI ID, then only the error code.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_Login;
+            Nettention.Proud.RmiID __msgid = Common.Ack_Login;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_Login, Common.RmiID_Ack_Login);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_Login, Common.Ack_Login);
         }
 
         public bool Ack_Login(
@@ -103,10 +103,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_Login;
+            Nettention.Proud.RmiID __msgid = Common.Ack_Login;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_Login, Common.RmiID_Ack_Login);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_Login, Common.Ack_Login);
         }
         // implementation of proxy.Ack_Login
         // Requests username and password validation.
@@ -125,10 +125,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_EnterChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_EnterChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, useruid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_EnterChannel, Common.RmiID_Req_EnterChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_EnterChannel, Common.Req_EnterChannel);
         }
 
         public bool Req_EnterChannel(
@@ -140,10 +140,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_EnterChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_EnterChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, useruid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_EnterChannel, Common.RmiID_Req_EnterChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_EnterChannel, Common.Req_EnterChannel);
         }
         // implementation of proxy.Req_EnterChannel
         // Requests enter world.
@@ -166,7 +166,7 @@ namespace ChannelServer_PIDL
             // is written whole, so its size follows characterDatas.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_EnterChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_EnterChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, channeluid);
@@ -174,7 +174,7 @@ namespace ChannelServer_PIDL
             // GSMarshal writes the list contents at call time, so later changes to characterDatas
             // do not reach this message.
             GSMarshal.Write(__msg, characterDatas);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_EnterChannel, Common.RmiID_Ack_EnterChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_EnterChannel, Common.Ack_EnterChannel);
         }
 
         public bool Ack_EnterChannel(
@@ -188,13 +188,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_EnterChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_EnterChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, channelHostID);
             GSMarshal.Write(__msg, characterDatas);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_EnterChannel, Common.RmiID_Ack_EnterChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_EnterChannel, Common.Ack_EnterChannel);
         }
         // implementation of proxy.Ack_EnterChannel
         // Notify response of Req_EnterChannel
@@ -215,11 +215,11 @@ namespace ChannelServer_PIDL
             // order.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_JoinChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_JoinChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupdata);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannel, Common.RmiID_Not_toDedicateServer_JoinChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannel, Common.Not_toDedicateServer_JoinChannel);
         }
 
         public bool Not_toDedicateServer_JoinChannel(
@@ -232,11 +232,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_JoinChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_JoinChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupdata);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannel, Common.RmiID_Not_toDedicateServer_JoinChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannel, Common.Not_toDedicateServer_JoinChannel);
         }
         // implementation of proxy.Not_toDedicateServer_JoinChannel
         // Notify dedicate join group.
@@ -258,12 +258,12 @@ namespace ChannelServer_PIDL
             // receiver built for the shorter form would stop before the last field.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_JoinChannelAI;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_JoinChannelAI;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupdata);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannelAI, Common.RmiID_Not_toDedicateServer_JoinChannelAI);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannelAI, Common.Not_toDedicateServer_JoinChannelAI);
         }
 
         public bool Not_toDedicateServer_JoinChannelAI(
@@ -277,12 +277,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_JoinChannelAI;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_JoinChannelAI;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupdata);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannelAI, Common.RmiID_Not_toDedicateServer_JoinChannelAI);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_JoinChannelAI, Common.Not_toDedicateServer_JoinChannelAI);
         }
         // implementation of proxy.Not_toDedicateServer_JoinChannelAI
         // Notify dedicate join group.
@@ -304,12 +304,12 @@ namespace ChannelServer_PIDL
             // positionally.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_JoinChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_JoinChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, playerData);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_JoinChannel, Common.RmiID_Not_JoinChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_JoinChannel, Common.Not_JoinChannel);
         }
 
         public bool Not_JoinChannel(
@@ -323,12 +323,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_JoinChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_JoinChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, playerData);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_JoinChannel, Common.RmiID_Not_JoinChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_JoinChannel, Common.Not_JoinChannel);
         }
         // implementation of proxy.Not_JoinChannel
         // Notifies new the channel user's data and rest of all users data
@@ -346,10 +346,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, useruid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_LeaveChannel, Common.RmiID_Req_LeaveChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_LeaveChannel, Common.Req_LeaveChannel);
         }
 
         public bool Req_LeaveChannel(
@@ -361,10 +361,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, useruid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_LeaveChannel, Common.RmiID_Req_LeaveChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_LeaveChannel, Common.Req_LeaveChannel);
         }
         // implementation of proxy.Req_LeaveChannel
         // Requests leave channel.
@@ -383,11 +383,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_LeaveChannel, Common.RmiID_Ack_LeaveChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_LeaveChannel, Common.Ack_LeaveChannel);
         }
 
         public bool Ack_LeaveChannel(
@@ -399,11 +399,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_LeaveChannel, Common.RmiID_Ack_LeaveChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_LeaveChannel, Common.Ack_LeaveChannel);
         }
         // implementation of proxy.Ack_LeaveChannel
         // Notify response of Req_LeaveChannel
@@ -422,10 +422,10 @@ namespace ChannelServer_PIDL
             // The only payload is the process id as an int.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_fromDedicateServer_Started;
+            Nettention.Proud.RmiID __msgid = Common.Req_fromDedicateServer_Started;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, processid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_fromDedicateServer_Started, Common.RmiID_Req_fromDedicateServer_Started);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_fromDedicateServer_Started, Common.Req_fromDedicateServer_Started);
         }
 
         public bool Req_fromDedicateServer_Started(
@@ -437,10 +437,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_fromDedicateServer_Started;
+            Nettention.Proud.RmiID __msgid = Common.Req_fromDedicateServer_Started;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, processid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_fromDedicateServer_Started, Common.RmiID_Req_fromDedicateServer_Started);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_fromDedicateServer_Started, Common.Req_fromDedicateServer_Started);
         }
         // implementation of proxy.Req_fromDedicateServer_Started
         // Notify dedicate server started.
@@ -458,10 +458,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_toDedicateServer_Started;
+            Nettention.Proud.RmiID __msgid = Common.Ack_toDedicateServer_Started;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_toDedicateServer_Started, Common.RmiID_Ack_toDedicateServer_Started);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_toDedicateServer_Started, Common.Ack_toDedicateServer_Started);
         }
 
         public bool Ack_toDedicateServer_Started(
@@ -472,10 +472,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_toDedicateServer_Started;
+            Nettention.Proud.RmiID __msgid = Common.Ack_toDedicateServer_Started;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_toDedicateServer_Started, Common.RmiID_Ack_toDedicateServer_Started);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_toDedicateServer_Started, Common.Ack_toDedicateServer_Started);
         }
         // implementation of proxy.Ack_toDedicateServer_Started
         // Notify dedicate server started.
@@ -501,7 +501,7 @@ namespace ChannelServer_PIDL
             // swapping them would not be caught at compile time.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_toDedicateServer_CreateChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_toDedicateServer_CreateChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, address);
@@ -511,7 +511,7 @@ namespace ChannelServer_PIDL
             // the values are sent in swapped slots.
             GSMarshal.Write(__msg, dungeonid);
             GSMarshal.Write(__msg, stageid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_toDedicateServer_CreateChannel, Common.RmiID_Req_toDedicateServer_CreateChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_toDedicateServer_CreateChannel, Common.Req_toDedicateServer_CreateChannel);
         }
 
         public bool Req_toDedicateServer_CreateChannel(
@@ -527,7 +527,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_toDedicateServer_CreateChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_toDedicateServer_CreateChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, address);
@@ -535,7 +535,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, data);
             GSMarshal.Write(__msg, dungeonid);
             GSMarshal.Write(__msg, stageid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_toDedicateServer_CreateChannel, Common.RmiID_Req_toDedicateServer_CreateChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_toDedicateServer_CreateChannel, Common.Req_toDedicateServer_CreateChannel);
         }
         // implementation of proxy.Req_toDedicateServer_CreateChannel
         // Requests create channel to dedicate server.
@@ -554,11 +554,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_fromDedicateServer_CreateChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_fromDedicateServer_CreateChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_fromDedicateServer_CreateChannel, Common.RmiID_Ack_fromDedicateServer_CreateChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_fromDedicateServer_CreateChannel, Common.Ack_fromDedicateServer_CreateChannel);
         }
 
         public bool Ack_fromDedicateServer_CreateChannel(
@@ -570,11 +570,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_fromDedicateServer_CreateChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_fromDedicateServer_CreateChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_fromDedicateServer_CreateChannel, Common.RmiID_Ack_fromDedicateServer_CreateChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_fromDedicateServer_CreateChannel, Common.Ack_fromDedicateServer_CreateChannel);
         }
         // implementation of proxy.Ack_fromDedicateServer_CreateChannel
         // Notify response create channel.
@@ -592,10 +592,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_RemoveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_RemoveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_RemoveChannel, Common.RmiID_Not_toDedicateServer_RemoveChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_RemoveChannel, Common.Not_toDedicateServer_RemoveChannel);
         }
 
         public bool Not_toDedicateServer_RemoveChannel(
@@ -607,10 +607,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_RemoveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_RemoveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_RemoveChannel, Common.RmiID_Not_toDedicateServer_RemoveChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_RemoveChannel, Common.Not_toDedicateServer_RemoveChannel);
         }
         // implementation of proxy.Not_toDedicateServer_RemoveChannel
         // Request remove a channel on the server
@@ -631,11 +631,11 @@ namespace ChannelServer_PIDL
             // writer.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_fromDedicateServer_LoadFinishChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_fromDedicateServer_LoadFinishChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, rootPosition);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_fromDedicateServer_LoadFinishChannel, Common.RmiID_Req_fromDedicateServer_LoadFinishChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_fromDedicateServer_LoadFinishChannel, Common.Req_fromDedicateServer_LoadFinishChannel);
         }
 
         public bool Req_fromDedicateServer_LoadFinishChannel(
@@ -648,11 +648,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_fromDedicateServer_LoadFinishChannel;
+            Nettention.Proud.RmiID __msgid = Common.Req_fromDedicateServer_LoadFinishChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, rootPosition);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_fromDedicateServer_LoadFinishChannel, Common.RmiID_Req_fromDedicateServer_LoadFinishChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_fromDedicateServer_LoadFinishChannel, Common.Req_fromDedicateServer_LoadFinishChannel);
         }
         // implementation of proxy.Req_fromDedicateServer_LoadFinishChannel
         // Notify dedicate server load finished group.
@@ -670,10 +670,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_toDedicateServer_LoadFinishChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_toDedicateServer_LoadFinishChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_toDedicateServer_LoadFinishChannel, Common.RmiID_Ack_toDedicateServer_LoadFinishChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_toDedicateServer_LoadFinishChannel, Common.Ack_toDedicateServer_LoadFinishChannel);
         }
 
         public bool Ack_toDedicateServer_LoadFinishChannel(
@@ -684,10 +684,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_toDedicateServer_LoadFinishChannel;
+            Nettention.Proud.RmiID __msgid = Common.Ack_toDedicateServer_LoadFinishChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_toDedicateServer_LoadFinishChannel, Common.RmiID_Ack_toDedicateServer_LoadFinishChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_toDedicateServer_LoadFinishChannel, Common.Ack_toDedicateServer_LoadFinishChannel);
         }
         // implementation of proxy.Ack_toDedicateServer_LoadFinishChannel
         // Notify dedicate server load finished group.
@@ -707,11 +707,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_LoadFinishChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_LoadFinishChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, rootPosition);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_LoadFinishChannel, Common.RmiID_Not_LoadFinishChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_LoadFinishChannel, Common.Not_LoadFinishChannel);
         }
 
         public bool Not_LoadFinishChannel(
@@ -724,11 +724,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_LoadFinishChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_LoadFinishChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, rootPosition);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_LoadFinishChannel, Common.RmiID_Not_LoadFinishChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_LoadFinishChannel, Common.Not_LoadFinishChannel);
         }
         // implementation of proxy.Not_LoadFinishChannel
         // Notify channel load finished
@@ -749,11 +749,11 @@ namespace ChannelServer_PIDL
             // Req_toDedicateServer_CreateChannel.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_fromDedicateServer_UpdateChampionMonsterData;
+            Nettention.Proud.RmiID __msgid = Common.Not_fromDedicateServer_UpdateChampionMonsterData;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, data);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_fromDedicateServer_UpdateChampionMonsterData, Common.RmiID_Not_fromDedicateServer_UpdateChampionMonsterData);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_fromDedicateServer_UpdateChampionMonsterData, Common.Not_fromDedicateServer_UpdateChampionMonsterData);
         }
 
         public bool Not_fromDedicateServer_UpdateChampionMonsterData(
@@ -766,11 +766,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_fromDedicateServer_UpdateChampionMonsterData;
+            Nettention.Proud.RmiID __msgid = Common.Not_fromDedicateServer_UpdateChampionMonsterData;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, data);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_fromDedicateServer_UpdateChampionMonsterData, Common.RmiID_Not_fromDedicateServer_UpdateChampionMonsterData);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_fromDedicateServer_UpdateChampionMonsterData, Common.Not_fromDedicateServer_UpdateChampionMonsterData);
         }
         // implementation of proxy.Not_fromDedicateServer_UpdateChampionMonsterData
         // Notify dedicate update champion monster data.
@@ -792,12 +792,12 @@ namespace ChannelServer_PIDL
             // tells them apart.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ResetPosition;
+            Nettention.Proud.RmiID __msgid = Common.Not_ResetPosition;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, position);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ResetPosition, Common.RmiID_Not_ResetPosition);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ResetPosition, Common.Not_ResetPosition);
         }
 
         public bool Not_ResetPosition(
@@ -811,12 +811,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ResetPosition;
+            Nettention.Proud.RmiID __msgid = Common.Not_ResetPosition;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, position);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ResetPosition, Common.RmiID_Not_ResetPosition);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ResetPosition, Common.Not_ResetPosition);
         }
         // implementation of proxy.Not_ResetPosition
         // Notify character recive reset position.
@@ -836,11 +836,11 @@ namespace ChannelServer_PIDL
             // groupuid here is a long in the second slot, after the channel uid.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_LeaveChannel, Common.RmiID_Not_toDedicateServer_LeaveChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicateServer_LeaveChannel, Common.Not_toDedicateServer_LeaveChannel);
         }
 
         public bool Not_toDedicateServer_LeaveChannel(
@@ -853,11 +853,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicateServer_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicateServer_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_LeaveChannel, Common.RmiID_Not_toDedicateServer_LeaveChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicateServer_LeaveChannel, Common.Not_toDedicateServer_LeaveChannel);
         }
         // implementation of proxy.Not_toDedicateServer_LeaveChannel
         // Notify dedicate user leave group.
@@ -877,11 +877,11 @@ namespace ChannelServer_PIDL
             // Same field layout as Not_toDedicateServer_LeaveChannel. Only the RMI ID differs.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_LeaveChannel, Common.RmiID_Not_LeaveChannel);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_LeaveChannel, Common.Not_LeaveChannel);
         }
 
         public bool Not_LeaveChannel(
@@ -894,11 +894,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_LeaveChannel;
+            Nettention.Proud.RmiID __msgid = Common.Not_LeaveChannel;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_LeaveChannel, Common.RmiID_Not_LeaveChannel);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_LeaveChannel, Common.Not_LeaveChannel);
         }
         // implementation of proxy.Not_LeaveChannel
         // Notify user leave channel.
@@ -917,11 +917,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SpawnEnemy;
+            Nettention.Proud.RmiID __msgid = Common.Not_SpawnEnemy;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, data);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SpawnEnemy, Common.RmiID_Not_SpawnEnemy);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SpawnEnemy, Common.Not_SpawnEnemy);
         }
 
         public bool Not_SpawnEnemy(
@@ -934,11 +934,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SpawnEnemy;
+            Nettention.Proud.RmiID __msgid = Common.Not_SpawnEnemy;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, data);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SpawnEnemy, Common.RmiID_Not_SpawnEnemy);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SpawnEnemy, Common.Not_SpawnEnemy);
         }
         // implementation of proxy.Not_SpawnEnemy
         // Notify dedicate spawn enemy.
@@ -961,13 +961,13 @@ namespace ChannelServer_PIDL
             // arguments silently swaps the meaning.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Dodge;
+            Nettention.Proud.RmiID __msgid = Common.Not_Dodge;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, from);
             GSMarshal.Write(__msg, dir);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Dodge, Common.RmiID_Not_Dodge);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Dodge, Common.Not_Dodge);
         }
 
         public bool Not_Dodge(
@@ -982,13 +982,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Dodge;
+            Nettention.Proud.RmiID __msgid = Common.Not_Dodge;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, from);
             GSMarshal.Write(__msg, dir);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Dodge, Common.RmiID_Not_Dodge);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Dodge, Common.Not_Dodge);
         }
         // implementation of proxy.Not_Dodge
         // Notifies dodge.
@@ -1013,7 +1013,7 @@ namespace ChannelServer_PIDL
             // resetDelay are read by position, not by name.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_AttackTargetStart;
+            Nettention.Proud.RmiID __msgid = Common.Not_AttackTargetStart;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1021,7 +1021,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, isRight);
             GSMarshal.Write(__msg, attacktarget_uid);
             GSMarshal.Write(__msg, resetDelay);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_AttackTargetStart, Common.RmiID_Not_AttackTargetStart);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_AttackTargetStart, Common.Not_AttackTargetStart);
         }
 
         public bool Not_AttackTargetStart(
@@ -1038,7 +1038,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_AttackTargetStart;
+            Nettention.Proud.RmiID __msgid = Common.Not_AttackTargetStart;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1046,7 +1046,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, isRight);
             GSMarshal.Write(__msg, attacktarget_uid);
             GSMarshal.Write(__msg, resetDelay);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_AttackTargetStart, Common.RmiID_Not_AttackTargetStart);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_AttackTargetStart, Common.Not_AttackTargetStart);
         }
         // implementation of proxy.Not_AttackTargetStart
         // Notifies attack target start.
@@ -1070,7 +1070,7 @@ namespace ChannelServer_PIDL
             // The receiver must read two components here.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_AttackTarget;
+            Nettention.Proud.RmiID __msgid = Common.Not_AttackTarget;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1079,7 +1079,7 @@ namespace ChannelServer_PIDL
             // triggerName is a string. Its encoding, and how null or empty is handled, follow
             // GSMarshal's string writer.
             GSMarshal.Write(__msg, triggerName);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_AttackTarget, Common.RmiID_Not_AttackTarget);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_AttackTarget, Common.Not_AttackTarget);
         }
 
         public bool Not_AttackTarget(
@@ -1095,14 +1095,14 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_AttackTarget;
+            Nettention.Proud.RmiID __msgid = Common.Not_AttackTarget;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, from);
             GSMarshal.Write(__msg, isRight);
             GSMarshal.Write(__msg, triggerName);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_AttackTarget, Common.RmiID_Not_AttackTarget);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_AttackTarget, Common.Not_AttackTarget);
         }
         // implementation of proxy.Not_AttackTarget
         // Notifies attack target.
@@ -1128,7 +1128,7 @@ namespace ChannelServer_PIDL
             // pair, swapping the arguments compiles and sends the values in the wrong slots.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Damaged;
+            Nettention.Proud.RmiID __msgid = Common.Not_Damaged;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1137,7 +1137,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, critical);
             GSMarshal.Write(__msg, miss);
             GSMarshal.Write(__msg, damageAttribute);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Damaged, Common.RmiID_Not_Damaged);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Damaged, Common.Not_Damaged);
         }
 
         public bool Not_Damaged(
@@ -1155,7 +1155,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Damaged;
+            Nettention.Proud.RmiID __msgid = Common.Not_Damaged;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1164,7 +1164,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, critical);
             GSMarshal.Write(__msg, miss);
             GSMarshal.Write(__msg, damageAttribute);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Damaged, Common.RmiID_Not_Damaged);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Damaged, Common.Not_Damaged);
         }
         // implementation of proxy.Not_Damaged
         // Notifies target was attacked.
@@ -1193,7 +1193,7 @@ namespace ChannelServer_PIDL
             // fewer or more of them misaligns every field after.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DamagedReaction;
+            Nettention.Proud.RmiID __msgid = Common.Not_DamagedReaction;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1206,7 +1206,7 @@ namespace ChannelServer_PIDL
             // blackhole is a float written before its Vector3 position, and it is not a bool flag.
             GSMarshal.Write(__msg, blackhole);
             GSMarshal.Write(__msg, blackholePosition);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DamagedReaction, Common.RmiID_Not_DamagedReaction);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DamagedReaction, Common.Not_DamagedReaction);
         }
 
         public bool Not_DamagedReaction(
@@ -1227,7 +1227,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DamagedReaction;
+            Nettention.Proud.RmiID __msgid = Common.Not_DamagedReaction;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1239,7 +1239,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, knockbackVector);
             GSMarshal.Write(__msg, blackhole);
             GSMarshal.Write(__msg, blackholePosition);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DamagedReaction, Common.RmiID_Not_DamagedReaction);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DamagedReaction, Common.Not_DamagedReaction);
         }
         // implementation of proxy.Not_DamagedReaction
         // Notifies target was attacked.
@@ -1260,12 +1260,12 @@ namespace ChannelServer_PIDL
             // The targeting point is sent as a Vector3 after the two uids.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SetTargetingPoint;
+            Nettention.Proud.RmiID __msgid = Common.Not_SetTargetingPoint;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, point);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SetTargetingPoint, Common.RmiID_Not_SetTargetingPoint);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SetTargetingPoint, Common.Not_SetTargetingPoint);
         }
 
         public bool Not_SetTargetingPoint(
@@ -1279,12 +1279,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SetTargetingPoint;
+            Nettention.Proud.RmiID __msgid = Common.Not_SetTargetingPoint;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, point);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SetTargetingPoint, Common.RmiID_Not_SetTargetingPoint);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SetTargetingPoint, Common.Not_SetTargetingPoint);
         }
         // implementation of proxy.Not_SetTargetingPoint
         // Notifies select point Niddle.
@@ -1306,13 +1306,13 @@ namespace ChannelServer_PIDL
             // toAttackTarget is the last field, after the position.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_MoveTo;
+            Nettention.Proud.RmiID __msgid = Common.Not_MoveTo;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
             GSMarshal.Write(__msg, toAttackTarget);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_MoveTo, Common.RmiID_Not_MoveTo);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_MoveTo, Common.Not_MoveTo);
         }
 
         public bool Not_MoveTo(
@@ -1327,13 +1327,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_MoveTo;
+            Nettention.Proud.RmiID __msgid = Common.Not_MoveTo;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
             GSMarshal.Write(__msg, toAttackTarget);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_MoveTo, Common.RmiID_Not_MoveTo);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_MoveTo, Common.Not_MoveTo);
         }
         // implementation of proxy.Not_MoveTo
         // Notifies move to target position.
@@ -1355,12 +1355,12 @@ namespace ChannelServer_PIDL
             // Vector3. Only the RMI ID tells these three apart.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_StopMove;
+            Nettention.Proud.RmiID __msgid = Common.Not_StopMove;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_StopMove, Common.RmiID_Not_StopMove);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_StopMove, Common.Not_StopMove);
         }
 
         public bool Not_StopMove(
@@ -1374,12 +1374,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_StopMove;
+            Nettention.Proud.RmiID __msgid = Common.Not_StopMove;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_StopMove, Common.RmiID_Not_StopMove);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_StopMove, Common.Not_StopMove);
         }
         // implementation of proxy.Not_StopMove
         // Notifies stop moving.
@@ -1401,12 +1401,12 @@ namespace ChannelServer_PIDL
             // told apart.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_MoveToTarget;
+            Nettention.Proud.RmiID __msgid = Common.Not_MoveToTarget;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, target_uid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_MoveToTarget, Common.RmiID_Not_MoveToTarget);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_MoveToTarget, Common.Not_MoveToTarget);
         }
 
         public bool Not_MoveToTarget(
@@ -1420,12 +1420,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_MoveToTarget;
+            Nettention.Proud.RmiID __msgid = Common.Not_MoveToTarget;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, target_uid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_MoveToTarget, Common.RmiID_Not_MoveToTarget);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_MoveToTarget, Common.Not_MoveToTarget);
         }
         // implementation of proxy.Not_MoveToTarget
         // Notifies move target following.
@@ -1445,12 +1445,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateMovePosition;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateMovePosition;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateMovePosition, Common.RmiID_Not_UpdateMovePosition);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateMovePosition, Common.Not_UpdateMovePosition);
         }
 
         public bool Not_UpdateMovePosition(
@@ -1464,12 +1464,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateMovePosition;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateMovePosition;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateMovePosition, Common.RmiID_Not_UpdateMovePosition);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateMovePosition, Common.Not_UpdateMovePosition);
         }
         // implementation of proxy.Not_UpdateMovePosition
         // Notifies update move position.
@@ -1495,7 +1495,7 @@ namespace ChannelServer_PIDL
             // size on the wire.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UseItem;
+            Nettention.Proud.RmiID __msgid = Common.Not_UseItem;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1506,7 +1506,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, targetingPoint);
             GSMarshal.Write(__msg, position);
             GSMarshal.Write(__msg, isRight);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UseItem, Common.RmiID_Not_UseItem);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UseItem, Common.Not_UseItem);
         }
 
         public bool Not_UseItem(
@@ -1524,7 +1524,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UseItem;
+            Nettention.Proud.RmiID __msgid = Common.Not_UseItem;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
@@ -1533,7 +1533,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, targetingPoint);
             GSMarshal.Write(__msg, position);
             GSMarshal.Write(__msg, isRight);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UseItem, Common.RmiID_Not_UseItem);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UseItem, Common.Not_UseItem);
         }
         // implementation of proxy.Not_UseItem
         // Notifies use Item to atobe.
@@ -1553,12 +1553,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Die;
+            Nettention.Proud.RmiID __msgid = Common.Not_Die;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, startDie);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Die, Common.RmiID_Not_Die);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Die, Common.Not_Die);
         }
 
         public bool Not_Die(
@@ -1572,12 +1572,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Die;
+            Nettention.Proud.RmiID __msgid = Common.Not_Die;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, startDie);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Die, Common.RmiID_Not_Die);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Die, Common.Not_Die);
         }
         // implementation of proxy.Not_Die
         // Notifies target die.
@@ -1602,7 +1602,7 @@ namespace ChannelServer_PIDL
             // entry count follows the dictionary passed in.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_KillMonster;
+            Nettention.Proud.RmiID __msgid = Common.Not_KillMonster;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, monster_uid);
@@ -1611,7 +1611,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, position);
             // championMonsterID is an int at the very end, after the Vector3 position.
             GSMarshal.Write(__msg, championMonsterID);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_KillMonster, Common.RmiID_Not_KillMonster);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_KillMonster, Common.Not_KillMonster);
         }
 
         public bool Not_KillMonster(
@@ -1628,7 +1628,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_KillMonster;
+            Nettention.Proud.RmiID __msgid = Common.Not_KillMonster;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, monster_uid);
@@ -1636,7 +1636,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, attackers);
             GSMarshal.Write(__msg, position);
             GSMarshal.Write(__msg, championMonsterID);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_KillMonster, Common.RmiID_Not_KillMonster);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_KillMonster, Common.Not_KillMonster);
         }
         // implementation of proxy.Not_KillMonster
         // Reqest monster kill.
@@ -1657,12 +1657,12 @@ namespace ChannelServer_PIDL
             // Same three-field layout as Not_StopMove.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Wait;
+            Nettention.Proud.RmiID __msgid = Common.Not_Wait;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Wait, Common.RmiID_Not_Wait);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Wait, Common.Not_Wait);
         }
 
         public bool Not_Wait(
@@ -1676,12 +1676,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Wait;
+            Nettention.Proud.RmiID __msgid = Common.Not_Wait;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, pos);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Wait, Common.RmiID_Not_Wait);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Wait, Common.Not_Wait);
         }
         // implementation of proxy.Not_Wait
         // Notifies target wait.
@@ -1702,12 +1702,12 @@ namespace ChannelServer_PIDL
             // The character list is written whole after the two uids.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicate_Revive;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicate_Revive;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, characterdatas);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicate_Revive, Common.RmiID_Not_toDedicate_Revive);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicate_Revive, Common.Not_toDedicate_Revive);
         }
 
         public bool Not_toDedicate_Revive(
@@ -1721,12 +1721,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicate_Revive;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicate_Revive;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, characterdatas);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicate_Revive, Common.RmiID_Not_toDedicate_Revive);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicate_Revive, Common.Not_toDedicate_Revive);
         }
         // implementation of proxy.Not_toDedicate_Revive
         // Notifies target revive.
@@ -1748,13 +1748,13 @@ namespace ChannelServer_PIDL
             // Same as Not_toDedicate_Revive, with a Vector3 position added at the end.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Revive;
+            Nettention.Proud.RmiID __msgid = Common.Not_Revive;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, characterdatas);
             GSMarshal.Write(__msg, position);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Revive, Common.RmiID_Not_Revive);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Revive, Common.Not_Revive);
         }
 
         public bool Not_Revive(
@@ -1769,13 +1769,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Revive;
+            Nettention.Proud.RmiID __msgid = Common.Not_Revive;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, characterdatas);
             GSMarshal.Write(__msg, position);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Revive, Common.RmiID_Not_Revive);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Revive, Common.Not_Revive);
         }
         // implementation of proxy.Not_Revive
         // Notifies target revive.
@@ -1797,13 +1797,13 @@ namespace ChannelServer_PIDL
             // The item change data sits between groupuid and aigroupuid.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicate_UpdateItems;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicate_UpdateItems;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, itemChangeData);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicate_UpdateItems, Common.RmiID_Not_toDedicate_UpdateItems);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicate_UpdateItems, Common.Not_toDedicate_UpdateItems);
         }
 
         public bool Not_toDedicate_UpdateItems(
@@ -1818,13 +1818,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicate_UpdateItems;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicate_UpdateItems;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, itemChangeData);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicate_UpdateItems, Common.RmiID_Not_toDedicate_UpdateItems);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicate_UpdateItems, Common.Not_toDedicate_UpdateItems);
         }
         // implementation of proxy.Not_toDedicate_UpdateItems
         // Notifies update item to Dedicate.
@@ -1845,12 +1845,12 @@ namespace ChannelServer_PIDL
             // Only a trigger string follows the uids, with no position or facing.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Attack;
+            Nettention.Proud.RmiID __msgid = Common.Not_Attack;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, triggerName);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Attack, Common.RmiID_Not_Attack);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Attack, Common.Not_Attack);
         }
 
         public bool Not_Attack(
@@ -1864,12 +1864,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Attack;
+            Nettention.Proud.RmiID __msgid = Common.Not_Attack;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, triggerName);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Attack, Common.RmiID_Not_Attack);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Attack, Common.Not_Attack);
         }
         // implementation of proxy.Not_Attack
         // Notifies attack to atobe.
@@ -1890,12 +1890,12 @@ namespace ChannelServer_PIDL
             // id is an int, written after the two long uids.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SocialAction;
+            Nettention.Proud.RmiID __msgid = Common.Not_SocialAction;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, id);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SocialAction, Common.RmiID_Not_SocialAction);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SocialAction, Common.Not_SocialAction);
         }
 
         public bool Not_SocialAction(
@@ -1909,12 +1909,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SocialAction;
+            Nettention.Proud.RmiID __msgid = Common.Not_SocialAction;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, id);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SocialAction, Common.RmiID_Not_SocialAction);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SocialAction, Common.Not_SocialAction);
         }
         // implementation of proxy.Not_SocialAction
         // Notifies socialaction id to all group users.
@@ -1937,13 +1937,13 @@ namespace ChannelServer_PIDL
             // code.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_HPMP_Regen;
+            Nettention.Proud.RmiID __msgid = Common.Not_HPMP_Regen;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, hp);
             GSMarshal.Write(__msg, mp);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_HPMP_Regen, Common.RmiID_Not_HPMP_Regen);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_HPMP_Regen, Common.Not_HPMP_Regen);
         }
 
         public bool Not_HPMP_Regen(
@@ -1958,13 +1958,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_HPMP_Regen;
+            Nettention.Proud.RmiID __msgid = Common.Not_HPMP_Regen;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, hp);
             GSMarshal.Write(__msg, mp);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_HPMP_Regen, Common.RmiID_Not_HPMP_Regen);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_HPMP_Regen, Common.Not_HPMP_Regen);
         }
         // implementation of proxy.Not_HPMP_Regen
         // Notifies hpmp update.
@@ -1983,10 +1983,10 @@ namespace ChannelServer_PIDL
             // The only payload is the character uid, with no channel uid in front.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_toDedicate_UserState;
+            Nettention.Proud.RmiID __msgid = Common.Req_toDedicate_UserState;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, character_uid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_toDedicate_UserState, Common.RmiID_Req_toDedicate_UserState);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_toDedicate_UserState, Common.Req_toDedicate_UserState);
         }
 
         public bool Req_toDedicate_UserState(
@@ -1998,10 +1998,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_toDedicate_UserState;
+            Nettention.Proud.RmiID __msgid = Common.Req_toDedicate_UserState;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, character_uid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_toDedicate_UserState, Common.RmiID_Req_toDedicate_UserState);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_toDedicate_UserState, Common.Req_toDedicate_UserState);
         }
         // implementation of proxy.Req_toDedicate_UserState
         // Requests user state.
@@ -2023,13 +2023,13 @@ namespace ChannelServer_PIDL
             // The error code leads, as in every Ack in this class, followed by the uid, hp and mp.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_toServer_UserState;
+            Nettention.Proud.RmiID __msgid = Common.Ack_toServer_UserState;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, hp);
             GSMarshal.Write(__msg, mp);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_toServer_UserState, Common.RmiID_Ack_toServer_UserState);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_toServer_UserState, Common.Ack_toServer_UserState);
         }
 
         public bool Ack_toServer_UserState(
@@ -2043,13 +2043,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_toServer_UserState;
+            Nettention.Proud.RmiID __msgid = Common.Ack_toServer_UserState;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, err);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, hp);
             GSMarshal.Write(__msg, mp);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_toServer_UserState, Common.RmiID_Ack_toServer_UserState);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_toServer_UserState, Common.Ack_toServer_UserState);
         }
         // implementation of proxy.Ack_toServer_UserState
         // Notifies response of Req_toDedicate_UserState.
@@ -2068,10 +2068,10 @@ namespace ChannelServer_PIDL
             // The whole chat payload is a single Packet.ChatData, written by GSMarshal.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_Chat;
+            Nettention.Proud.RmiID __msgid = Common.Req_Chat;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, chatData);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_Chat, Common.RmiID_Req_Chat);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_Chat, Common.Req_Chat);
         }
 
         public bool Req_Chat(
@@ -2083,10 +2083,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_Chat;
+            Nettention.Proud.RmiID __msgid = Common.Req_Chat;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, chatData);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_Chat, Common.RmiID_Req_Chat);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_Chat, Common.Req_Chat);
         }
         // implementation of proxy.Req_Chat
         // Request send chat data to other user.
@@ -2105,10 +2105,10 @@ namespace ChannelServer_PIDL
             // Same body as Req_Chat. Only the RMI ID differs.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Chat;
+            Nettention.Proud.RmiID __msgid = Common.Not_Chat;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, chatData);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Chat, Common.RmiID_Not_Chat);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Chat, Common.Not_Chat);
         }
 
         public bool Not_Chat(
@@ -2120,10 +2120,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Chat;
+            Nettention.Proud.RmiID __msgid = Common.Not_Chat;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, chatData);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Chat, Common.RmiID_Not_Chat);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Chat, Common.Not_Chat);
         }
         // implementation of proxy.Not_Chat
         // Notify new chat data.
@@ -2152,7 +2152,7 @@ namespace ChannelServer_PIDL
             // targetuid are both long. Each pair is told apart only by its position.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_CreateDamage;
+            Nettention.Proud.RmiID __msgid = Common.Not_CreateDamage;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             // damageuid is an int, while the character uids elsewhere are long. The receiver must
@@ -2167,7 +2167,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, position);
             GSMarshal.Write(__msg, scale);
             GSMarshal.Write(__msg, isRight);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_CreateDamage, Common.RmiID_Not_CreateDamage);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_CreateDamage, Common.Not_CreateDamage);
         }
 
         public bool Not_CreateDamage(
@@ -2188,7 +2188,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_CreateDamage;
+            Nettention.Proud.RmiID __msgid = Common.Not_CreateDamage;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, damageuid);
@@ -2200,7 +2200,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, position);
             GSMarshal.Write(__msg, scale);
             GSMarshal.Write(__msg, isRight);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_CreateDamage, Common.RmiID_Not_CreateDamage);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_CreateDamage, Common.Not_CreateDamage);
         }
         // implementation of proxy.Not_CreateDamage
         // Notify new damage.
@@ -2220,11 +2220,11 @@ namespace ChannelServer_PIDL
             // A damage is identified by the channel uid plus the int damageuid.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DestroyDamage;
+            Nettention.Proud.RmiID __msgid = Common.Not_DestroyDamage;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, damageuid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DestroyDamage, Common.RmiID_Not_DestroyDamage);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DestroyDamage, Common.Not_DestroyDamage);
         }
 
         public bool Not_DestroyDamage(
@@ -2237,11 +2237,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DestroyDamage;
+            Nettention.Proud.RmiID __msgid = Common.Not_DestroyDamage;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, damageuid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DestroyDamage, Common.RmiID_Not_DestroyDamage);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DestroyDamage, Common.Not_DestroyDamage);
         }
         // implementation of proxy.Not_DestroyDamage
         // Notify destroy damage.
@@ -2265,7 +2265,7 @@ namespace ChannelServer_PIDL
             // damage is a float, followed by the critical and miss bools in that order.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SuccessDamage;
+            Nettention.Proud.RmiID __msgid = Common.Not_SuccessDamage;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, damageuid);
@@ -2273,7 +2273,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, damage);
             GSMarshal.Write(__msg, critical);
             GSMarshal.Write(__msg, miss);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SuccessDamage, Common.RmiID_Not_SuccessDamage);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_SuccessDamage, Common.Not_SuccessDamage);
         }
 
         public bool Not_SuccessDamage(
@@ -2290,7 +2290,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_SuccessDamage;
+            Nettention.Proud.RmiID __msgid = Common.Not_SuccessDamage;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, damageuid);
@@ -2298,7 +2298,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, damage);
             GSMarshal.Write(__msg, critical);
             GSMarshal.Write(__msg, miss);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SuccessDamage, Common.RmiID_Not_SuccessDamage);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_SuccessDamage, Common.Not_SuccessDamage);
         }
         // implementation of proxy.Not_SuccessDamage
         // Notify damage success.
@@ -2319,12 +2319,12 @@ namespace ChannelServer_PIDL
             // The buff is written as a whole BuffInstance after the channel and group uids.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ApplyBuff;
+            Nettention.Proud.RmiID __msgid = Common.Not_ApplyBuff;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, buffInstance);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ApplyBuff, Common.RmiID_Not_ApplyBuff);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ApplyBuff, Common.Not_ApplyBuff);
         }
 
         public bool Not_ApplyBuff(
@@ -2338,12 +2338,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ApplyBuff;
+            Nettention.Proud.RmiID __msgid = Common.Not_ApplyBuff;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, buffInstance);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ApplyBuff, Common.RmiID_Not_ApplyBuff);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ApplyBuff, Common.Not_ApplyBuff);
         }
         // implementation of proxy.Not_ApplyBuff
         // Notify apply buff.
@@ -2365,12 +2365,12 @@ namespace ChannelServer_PIDL
             // Not_ApplyBuff.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_RemoveBuff;
+            Nettention.Proud.RmiID __msgid = Common.Not_RemoveBuff;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, buff);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_RemoveBuff, Common.RmiID_Not_RemoveBuff);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_RemoveBuff, Common.Not_RemoveBuff);
         }
 
         public bool Not_RemoveBuff(
@@ -2384,12 +2384,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_RemoveBuff;
+            Nettention.Proud.RmiID __msgid = Common.Not_RemoveBuff;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, buff);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_RemoveBuff, Common.RmiID_Not_RemoveBuff);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_RemoveBuff, Common.Not_RemoveBuff);
         }
         // implementation of proxy.Not_RemoveBuff
         // Notify remove buff.
@@ -2411,13 +2411,13 @@ namespace ChannelServer_PIDL
             // The address comes before the character list.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicate_UpdateGroupData;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicate_UpdateGroupData;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, address);
             GSMarshal.Write(__msg, characterData);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicate_UpdateGroupData, Common.RmiID_Not_toDedicate_UpdateGroupData);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toDedicate_UpdateGroupData, Common.Not_toDedicate_UpdateGroupData);
         }
 
         public bool Not_toDedicate_UpdateGroupData(
@@ -2432,13 +2432,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toDedicate_UpdateGroupData;
+            Nettention.Proud.RmiID __msgid = Common.Not_toDedicate_UpdateGroupData;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, address);
             GSMarshal.Write(__msg, characterData);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicate_UpdateGroupData, Common.RmiID_Not_toDedicate_UpdateGroupData);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toDedicate_UpdateGroupData, Common.Not_toDedicate_UpdateGroupData);
         }
         // implementation of proxy.Not_toDedicate_UpdateGroupData
         // Notify update group data.
@@ -2459,12 +2459,12 @@ namespace ChannelServer_PIDL
             // Only a single CharacterData is sent here, not a list.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateCharacterData;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateCharacterData;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, characterData);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateCharacterData, Common.RmiID_Not_UpdateCharacterData);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateCharacterData, Common.Not_UpdateCharacterData);
         }
 
         public bool Not_UpdateCharacterData(
@@ -2478,12 +2478,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateCharacterData;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateCharacterData;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, characterData);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateCharacterData, Common.RmiID_Not_UpdateCharacterData);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateCharacterData, Common.Not_UpdateCharacterData);
         }
         // implementation of proxy.Not_UpdateCharacterData
         // Notify update character data.
@@ -2504,12 +2504,12 @@ namespace ChannelServer_PIDL
             // The Statistic object is written through GSMarshal.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateStatistic;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateStatistic;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, statistic);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateStatistic, Common.RmiID_Not_UpdateStatistic);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateStatistic, Common.Not_UpdateStatistic);
         }
 
         public bool Not_UpdateStatistic(
@@ -2523,12 +2523,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateStatistic;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateStatistic;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, statistic);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateStatistic, Common.RmiID_Not_UpdateStatistic);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateStatistic, Common.Not_UpdateStatistic);
         }
         // implementation of proxy.Not_UpdateStatistic
         // Notify update statistic.
@@ -2549,12 +2549,12 @@ namespace ChannelServer_PIDL
             // Same as Not_toDedicate_UpdateItems, without the trailing aigroupuid.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateItems;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateItems;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, itemChangeData);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateItems, Common.RmiID_Not_UpdateItems);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateItems, Common.Not_UpdateItems);
         }
 
         public bool Not_UpdateItems(
@@ -2568,12 +2568,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateItems;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateItems;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, itemChangeData);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateItems, Common.RmiID_Not_UpdateItems);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateItems, Common.Not_UpdateItems);
         }
         // implementation of proxy.Not_UpdateItems
         // Notify update item.
@@ -2594,12 +2594,12 @@ namespace ChannelServer_PIDL
             // The full SpawnedPlayerData is sent for the new character.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ChangeCharacter;
+            Nettention.Proud.RmiID __msgid = Common.Not_ChangeCharacter;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, changePlayerData);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ChangeCharacter, Common.RmiID_Not_ChangeCharacter);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ChangeCharacter, Common.Not_ChangeCharacter);
         }
 
         public bool Not_ChangeCharacter(
@@ -2613,12 +2613,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ChangeCharacter;
+            Nettention.Proud.RmiID __msgid = Common.Not_ChangeCharacter;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, changePlayerData);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ChangeCharacter, Common.RmiID_Not_ChangeCharacter);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ChangeCharacter, Common.Not_ChangeCharacter);
         }
         // implementation of proxy.Not_ChangeCharacter
         // Notify change Character.
@@ -2641,13 +2641,13 @@ namespace ChannelServer_PIDL
             // ID.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ChangeCharacterPVP;
+            Nettention.Proud.RmiID __msgid = Common.Not_ChangeCharacterPVP;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, itemChangeData);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ChangeCharacterPVP, Common.RmiID_Not_ChangeCharacterPVP);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_ChangeCharacterPVP, Common.Not_ChangeCharacterPVP);
         }
 
         public bool Not_ChangeCharacterPVP(
@@ -2662,13 +2662,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_ChangeCharacterPVP;
+            Nettention.Proud.RmiID __msgid = Common.Not_ChangeCharacterPVP;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, itemChangeData);
             GSMarshal.Write(__msg, aigroupuid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ChangeCharacterPVP, Common.RmiID_Not_ChangeCharacterPVP);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_ChangeCharacterPVP, Common.Not_ChangeCharacterPVP);
         }
         // implementation of proxy.Not_ChangeCharacterPVP
         // Notify change Character in PVP.
@@ -2687,10 +2687,10 @@ namespace ChannelServer_PIDL
             // The only payload is the monitoring data, with no channel uid.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toChannel_DedicateState;
+            Nettention.Proud.RmiID __msgid = Common.Not_toChannel_DedicateState;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, data);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toChannel_DedicateState, Common.RmiID_Not_toChannel_DedicateState);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_toChannel_DedicateState, Common.Not_toChannel_DedicateState);
         }
 
         public bool Not_toChannel_DedicateState(
@@ -2702,10 +2702,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_toChannel_DedicateState;
+            Nettention.Proud.RmiID __msgid = Common.Not_toChannel_DedicateState;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, data);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toChannel_DedicateState, Common.RmiID_Not_toChannel_DedicateState);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_toChannel_DedicateState, Common.Not_toChannel_DedicateState);
         }
         // implementation of proxy.Not_toChannel_DedicateState
         // Notify dedicate state.
@@ -2728,13 +2728,13 @@ namespace ChannelServer_PIDL
             // fills elsewhere. The two bools follow in the order characterDie, then draw.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_PVPResult;
+            Nettention.Proud.RmiID __msgid = Common.Not_PVPResult;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, gorupuid);
             GSMarshal.Write(__msg, characterDie);
             GSMarshal.Write(__msg, draw);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_PVPResult, Common.RmiID_Not_PVPResult);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_PVPResult, Common.Not_PVPResult);
         }
 
         public bool Not_PVPResult(
@@ -2749,13 +2749,13 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_PVPResult;
+            Nettention.Proud.RmiID __msgid = Common.Not_PVPResult;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, gorupuid);
             GSMarshal.Write(__msg, characterDie);
             GSMarshal.Write(__msg, draw);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_PVPResult, Common.RmiID_Not_PVPResult);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_PVPResult, Common.Not_PVPResult);
         }
         // implementation of proxy.Not_PVPResult
         // Notify PVP result.
@@ -2776,12 +2776,12 @@ namespace ChannelServer_PIDL
             // rankid is an int in the last slot.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_PowerRankChanged;
+            Nettention.Proud.RmiID __msgid = Common.Not_PowerRankChanged;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, rankid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_PowerRankChanged, Common.RmiID_Not_PowerRankChanged);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_PowerRankChanged, Common.Not_PowerRankChanged);
         }
 
         public bool Not_PowerRankChanged(
@@ -2795,12 +2795,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_PowerRankChanged;
+            Nettention.Proud.RmiID __msgid = Common.Not_PowerRankChanged;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, rankid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_PowerRankChanged, Common.RmiID_Not_PowerRankChanged);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_PowerRankChanged, Common.Not_PowerRankChanged);
         }
         // implementation of proxy.Not_PowerRankChanged
         // Notify update ranking.
@@ -2820,10 +2820,10 @@ namespace ChannelServer_PIDL
             // and GSMarshal's encoding of the empty list.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_toDedicate_ReserveRegion;
+            Nettention.Proud.RmiID __msgid = Common.Req_toDedicate_ReserveRegion;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, regions);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_toDedicate_ReserveRegion, Common.RmiID_Req_toDedicate_ReserveRegion);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Req_toDedicate_ReserveRegion, Common.Req_toDedicate_ReserveRegion);
         }
 
         public bool Req_toDedicate_ReserveRegion(
@@ -2835,10 +2835,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Req_toDedicate_ReserveRegion;
+            Nettention.Proud.RmiID __msgid = Common.Req_toDedicate_ReserveRegion;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, regions);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_toDedicate_ReserveRegion, Common.RmiID_Req_toDedicate_ReserveRegion);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Req_toDedicate_ReserveRegion, Common.Req_toDedicate_ReserveRegion);
         }
         // implementation of proxy.Req_toDedicate_ReserveRegion
         // Request to Dedicate for reserve some regions.
@@ -2856,9 +2856,9 @@ namespace ChannelServer_PIDL
             // This message carries nothing but its RMI ID.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_fromDedicate_ReserveRegion;
+            Nettention.Proud.RmiID __msgid = Common.Ack_fromDedicate_ReserveRegion;
             __msg.Write(__msgid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_fromDedicate_ReserveRegion, Common.RmiID_Ack_fromDedicate_ReserveRegion);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Ack_fromDedicate_ReserveRegion, Common.Ack_fromDedicate_ReserveRegion);
         }
 
         public bool Ack_fromDedicate_ReserveRegion(
@@ -2868,9 +2868,9 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Ack_fromDedicate_ReserveRegion;
+            Nettention.Proud.RmiID __msgid = Common.Ack_fromDedicate_ReserveRegion;
             __msg.Write(__msgid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_fromDedicate_ReserveRegion, Common.RmiID_Ack_fromDedicate_ReserveRegion);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Ack_fromDedicate_ReserveRegion, Common.Ack_fromDedicate_ReserveRegion);
         }
         // implementation of proxy.Ack_fromDedicate_ReserveRegion
         // Notify response of Req_toDedicate_ReserveRegion
@@ -2893,14 +2893,14 @@ namespace ChannelServer_PIDL
             // result and reaction are Packet types, written after the int damageuid.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DamagedResult;
+            Nettention.Proud.RmiID __msgid = Common.Not_DamagedResult;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, damageuid);
             GSMarshal.Write(__msg, result);
             GSMarshal.Write(__msg, reaction);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DamagedResult, Common.RmiID_Not_DamagedResult);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DamagedResult, Common.Not_DamagedResult);
         }
 
         public bool Not_DamagedResult(
@@ -2916,14 +2916,14 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DamagedResult;
+            Nettention.Proud.RmiID __msgid = Common.Not_DamagedResult;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, character_uid);
             GSMarshal.Write(__msg, damageuid);
             GSMarshal.Write(__msg, result);
             GSMarshal.Write(__msg, reaction);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DamagedResult, Common.RmiID_Not_DamagedResult);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DamagedResult, Common.Not_DamagedResult);
         }
         // implementation of proxy.Not_DamagedResult
         // Notifies target damaged Result.
@@ -2943,11 +2943,11 @@ namespace ChannelServer_PIDL
             // Pairs a channel with its new host ID.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateChannelHostID;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateChannelHostID;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, channelHostID);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateChannelHostID, Common.RmiID_Not_UpdateChannelHostID);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_UpdateChannelHostID, Common.Not_UpdateChannelHostID);
         }
 
         public bool Not_UpdateChannelHostID(
@@ -2960,11 +2960,11 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_UpdateChannelHostID;
+            Nettention.Proud.RmiID __msgid = Common.Not_UpdateChannelHostID;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, channelHostID);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateChannelHostID, Common.RmiID_Not_UpdateChannelHostID);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_UpdateChannelHostID, Common.Not_UpdateChannelHostID);
         }
         // implementation of proxy.Not_UpdateChannelHostID
         // Notifies update channelHostID to channelSever.
@@ -2985,12 +2985,12 @@ namespace ChannelServer_PIDL
             // clear and fail are separate bools, so both values are always sent.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DungeonStageResult;
+            Nettention.Proud.RmiID __msgid = Common.Not_DungeonStageResult;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, clear);
             GSMarshal.Write(__msg, fail);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DungeonStageResult, Common.RmiID_Not_DungeonStageResult);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DungeonStageResult, Common.Not_DungeonStageResult);
         }
 
         public bool Not_DungeonStageResult(
@@ -3004,12 +3004,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DungeonStageResult;
+            Nettention.Proud.RmiID __msgid = Common.Not_DungeonStageResult;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, clear);
             GSMarshal.Write(__msg, fail);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DungeonStageResult, Common.RmiID_Not_DungeonStageResult);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DungeonStageResult, Common.Not_DungeonStageResult);
         }
         // implementation of proxy.Not_DungeonStageResult
         // Notifies dungeon stage result.
@@ -3030,12 +3030,12 @@ namespace ChannelServer_PIDL
             // dead is sent as an explicit bool, so the same RMI covers both states.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DungeonPlayerDie;
+            Nettention.Proud.RmiID __msgid = Common.Not_DungeonPlayerDie;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, dead);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DungeonPlayerDie, Common.RmiID_Not_DungeonPlayerDie);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DungeonPlayerDie, Common.Not_DungeonPlayerDie);
         }
 
         public bool Not_DungeonPlayerDie(
@@ -3049,12 +3049,12 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DungeonPlayerDie;
+            Nettention.Proud.RmiID __msgid = Common.Not_DungeonPlayerDie;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, groupuid);
             GSMarshal.Write(__msg, dead);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DungeonPlayerDie, Common.RmiID_Not_DungeonPlayerDie);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DungeonPlayerDie, Common.Not_DungeonPlayerDie);
         }
         // implementation of proxy.Not_DungeonPlayerDie
         // Notifies dungeon player dead.
@@ -3083,7 +3083,7 @@ namespace ChannelServer_PIDL
             // empty or not, so the receiver reads all nine in this exact sequence.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Acion;
+            Nettention.Proud.RmiID __msgid = Common.Not_Acion;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, createDamages);
@@ -3095,7 +3095,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, setTargetingPoints);
             GSMarshal.Write(__msg, hpmpRegens);
             GSMarshal.Write(__msg, dies);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Acion, Common.RmiID_Not_Acion);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_Acion, Common.Not_Acion);
         }
 
         public bool Not_Acion(
@@ -3116,7 +3116,7 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_Acion;
+            Nettention.Proud.RmiID __msgid = Common.Not_Acion;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
             GSMarshal.Write(__msg, createDamages);
@@ -3128,7 +3128,7 @@ namespace ChannelServer_PIDL
             GSMarshal.Write(__msg, setTargetingPoints);
             GSMarshal.Write(__msg, hpmpRegens);
             GSMarshal.Write(__msg, dies);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Acion, Common.RmiID_Not_Acion);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_Acion, Common.Not_Acion);
         }
         // implementation of proxy.Not_Acion
         // Notifies dedictae log.
@@ -3147,10 +3147,10 @@ namespace ChannelServer_PIDL
             // Only the channel uid is sent.
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DedicatedNotReadyTooLongTime;
+            Nettention.Proud.RmiID __msgid = Common.Not_DedicatedNotReadyTooLongTime;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DedicatedNotReadyTooLongTime, Common.RmiID_Not_DedicatedNotReadyTooLongTime);
+            return RmiSend(new Nettention.Proud.HostID[] { remote }, rmiContext, __msg, RmiName_Not_DedicatedNotReadyTooLongTime, Common.Not_DedicatedNotReadyTooLongTime);
         }
 
         public bool Not_DedicatedNotReadyTooLongTime(
@@ -3162,10 +3162,10 @@ namespace ChannelServer_PIDL
 
             Nettention.Proud.Message __msg = GetMessage();
             __msg.SimplePacketMode = this.core.IsSimplePacketMode();
-            Nettention.Proud.RmiID __msgid = Common.RmiID_Not_DedicatedNotReadyTooLongTime;
+            Nettention.Proud.RmiID __msgid = Common.Not_DedicatedNotReadyTooLongTime;
             __msg.Write(__msgid);
             GSMarshal.Write(__msg, channeluid);
-            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DedicatedNotReadyTooLongTime, Common.RmiID_Not_DedicatedNotReadyTooLongTime);
+            return RmiSend(remotes, rmiContext, __msg, RmiName_Not_DedicatedNotReadyTooLongTime, Common.Not_DedicatedNotReadyTooLongTime);
         }
         // implementation of proxy.Not_DedicatedNotReadyTooLongTime
         // Notify dedicated not ready too long time.

@@ -49,14 +49,14 @@ namespace ChannelServer_PIDL
 				strTemp += SenderSessionID.ToString() + ",";
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += removeBuff.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_RemoveBuff,RmiName_Not_RemoveBuff,strTemp);
+				NotifyCallFromStub(Common.Not_RemoveBuff,RmiName_Not_RemoveBuff,strTemp);
 			}
 			// The before and after summaries are raised only when profiling is on. Both carry the
 			// same ID, name, host and tag so a listener can pair them.
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_RemoveBuff;
+				before.rmiID = Common.Not_RemoveBuff;
 				before.rmiName = RmiName_Not_RemoveBuff;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -72,7 +72,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_RemoveBuff;
+				after.rmiID = Common.Not_RemoveBuff;
 				after.rmiName = RmiName_Not_RemoveBuff;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -123,12 +123,12 @@ namespace ChannelServer_PIDL
 				// List<T>.ToString returns the type name, so this log entry never lists the
 				// individual CharacterData items.
 				strTemp += PlayerDatas.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_toDedicate_UpdateGroupData,RmiName_Not_toDedicate_UpdateGroupData,strTemp);
+				NotifyCallFromStub(Common.Not_toDedicate_UpdateGroupData,RmiName_Not_toDedicate_UpdateGroupData,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_toDedicate_UpdateGroupData;
+				before.rmiID = Common.Not_toDedicate_UpdateGroupData;
 				before.rmiName = RmiName_Not_toDedicate_UpdateGroupData;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -140,7 +140,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_toDedicate_UpdateGroupData;
+				after.rmiID = Common.Not_toDedicate_UpdateGroupData;
 				after.rmiName = RmiName_Not_toDedicate_UpdateGroupData;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -179,12 +179,12 @@ namespace ChannelServer_PIDL
 				strTemp += SenderSessionID.ToString() + ",";
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += updatedata.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_UpdateCharacterData,RmiName_Not_UpdateCharacterData,strTemp);
+				NotifyCallFromStub(Common.Not_UpdateCharacterData,RmiName_Not_UpdateCharacterData,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_UpdateCharacterData;
+				before.rmiID = Common.Not_UpdateCharacterData;
 				before.rmiName = RmiName_Not_UpdateCharacterData;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -196,7 +196,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_UpdateCharacterData;
+				after.rmiID = Common.Not_UpdateCharacterData;
 				after.rmiName = RmiName_Not_UpdateCharacterData;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -234,12 +234,12 @@ namespace ChannelServer_PIDL
 				strTemp += SenderSessionID.ToString() + ",";
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += updatedata.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_UpdateStatistic,RmiName_Not_UpdateStatistic,strTemp);
+				NotifyCallFromStub(Common.Not_UpdateStatistic,RmiName_Not_UpdateStatistic,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_UpdateStatistic;
+				before.rmiID = Common.Not_UpdateStatistic;
 				before.rmiName = RmiName_Not_UpdateStatistic;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -251,7 +251,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_UpdateStatistic;
+				after.rmiID = Common.Not_UpdateStatistic;
 				after.rmiName = RmiName_Not_UpdateStatistic;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -289,12 +289,12 @@ namespace ChannelServer_PIDL
 				strTemp += SenderSessionID.ToString() + ",";
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += updateData.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_UpdateItems,RmiName_Not_UpdateItems,strTemp);
+				NotifyCallFromStub(Common.Not_UpdateItems,RmiName_Not_UpdateItems,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_UpdateItems;
+				before.rmiID = Common.Not_UpdateItems;
 				before.rmiName = RmiName_Not_UpdateItems;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -306,7 +306,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_UpdateItems;
+				after.rmiID = Common.Not_UpdateItems;
 				after.rmiName = RmiName_Not_UpdateItems;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -345,12 +345,12 @@ namespace ChannelServer_PIDL
 				strTemp += SenderSessionID.ToString() + ",";
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += spawnData.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_ChangeCharacter,RmiName_Not_ChangeCharacter,strTemp);
+				NotifyCallFromStub(Common.Not_ChangeCharacter,RmiName_Not_ChangeCharacter,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_ChangeCharacter;
+				before.rmiID = Common.Not_ChangeCharacter;
 				before.rmiName = RmiName_Not_ChangeCharacter;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -362,7 +362,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_ChangeCharacter;
+				after.rmiID = Common.Not_ChangeCharacter;
 				after.rmiName = RmiName_Not_ChangeCharacter;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -408,12 +408,12 @@ namespace ChannelServer_PIDL
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += spawnData.ToString() + ",";
 				strTemp += TargetSessionID.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_ChangeCharacterPVP,RmiName_Not_ChangeCharacterPVP,strTemp);
+				NotifyCallFromStub(Common.Not_ChangeCharacterPVP,RmiName_Not_ChangeCharacterPVP,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_ChangeCharacterPVP;
+				before.rmiID = Common.Not_ChangeCharacterPVP;
 				before.rmiName = RmiName_Not_ChangeCharacterPVP;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -425,7 +425,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_ChangeCharacterPVP;
+				after.rmiID = Common.Not_ChangeCharacterPVP;
 				after.rmiName = RmiName_Not_ChangeCharacterPVP;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -456,12 +456,12 @@ namespace ChannelServer_PIDL
 				string strTemp = string.Empty;
 			
 				strTemp += param.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_toChannel_DedicateState,RmiName_Not_toChannel_DedicateState,strTemp);
+				NotifyCallFromStub(Common.Not_toChannel_DedicateState,RmiName_Not_toChannel_DedicateState,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_toChannel_DedicateState;
+				before.rmiID = Common.Not_toChannel_DedicateState;
 				before.rmiName = RmiName_Not_toChannel_DedicateState;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -473,7 +473,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_toChannel_DedicateState;
+				after.rmiID = Common.Not_toChannel_DedicateState;
 				after.rmiName = RmiName_Not_toChannel_DedicateState;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -517,12 +517,12 @@ namespace ChannelServer_PIDL
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += result.ToString() + ",";
 				strTemp += win.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_PVPResult,RmiName_Not_PVPResult,strTemp);
+				NotifyCallFromStub(Common.Not_PVPResult,RmiName_Not_PVPResult,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_PVPResult;
+				before.rmiID = Common.Not_PVPResult;
 				before.rmiName = RmiName_Not_PVPResult;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -534,7 +534,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_PVPResult;
+				after.rmiID = Common.Not_PVPResult;
 				after.rmiName = RmiName_Not_PVPResult;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -572,12 +572,12 @@ namespace ChannelServer_PIDL
 				strTemp += SenderSessionID.ToString() + ",";
 				strTemp += ClientRecieveTime.ToString() + ",";
 				strTemp += result.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_PowerRankChanged,RmiName_Not_PowerRankChanged,strTemp);
+				NotifyCallFromStub(Common.Not_PowerRankChanged,RmiName_Not_PowerRankChanged,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_PowerRankChanged;
+				before.rmiID = Common.Not_PowerRankChanged;
 				before.rmiName = RmiName_Not_PowerRankChanged;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -589,7 +589,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_PowerRankChanged;
+				after.rmiID = Common.Not_PowerRankChanged;
 				after.rmiName = RmiName_Not_PowerRankChanged;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -623,12 +623,12 @@ namespace ChannelServer_PIDL
 			
 				// This yields the List type name rather than the region entries.
 				strTemp += regions.ToString() + ",";
-				NotifyCallFromStub(RmiID_Req_toDedicate_ReserveRegion,RmiName_Req_toDedicate_ReserveRegion,strTemp);
+				NotifyCallFromStub(Common.Req_toDedicate_ReserveRegion,RmiName_Req_toDedicate_ReserveRegion,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Req_toDedicate_ReserveRegion;
+				before.rmiID = Common.Req_toDedicate_ReserveRegion;
 				before.rmiName = RmiName_Req_toDedicate_ReserveRegion;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -640,7 +640,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Req_toDedicate_ReserveRegion;
+				after.rmiID = Common.Req_toDedicate_ReserveRegion;
 				after.rmiName = RmiName_Req_toDedicate_ReserveRegion;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -672,12 +672,12 @@ namespace ChannelServer_PIDL
 			
 				// The empty string is passed as is, so listeners receive an empty argument list
 				// for this call.
-				NotifyCallFromStub(RmiID_Ack_fromDedicate_ReserveRegion,RmiName_Ack_fromDedicate_ReserveRegion,strTemp);
+				NotifyCallFromStub(Common.Ack_fromDedicate_ReserveRegion,RmiName_Ack_fromDedicate_ReserveRegion,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Ack_fromDedicate_ReserveRegion;
+				before.rmiID = Common.Ack_fromDedicate_ReserveRegion;
 				before.rmiName = RmiName_Ack_fromDedicate_ReserveRegion;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -689,7 +689,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Ack_fromDedicate_ReserveRegion;
+				after.rmiID = Common.Ack_fromDedicate_ReserveRegion;
 				after.rmiName = RmiName_Ack_fromDedicate_ReserveRegion;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -738,12 +738,12 @@ namespace ChannelServer_PIDL
 				strTemp += sessionid.ToString() + ",";
 				strTemp += result.ToString() + ",";
 				strTemp += damagedReaction.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_DamagedResult,RmiName_Not_DamagedResult,strTemp);
+				NotifyCallFromStub(Common.Not_DamagedResult,RmiName_Not_DamagedResult,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_DamagedResult;
+				before.rmiID = Common.Not_DamagedResult;
 				before.rmiName = RmiName_Not_DamagedResult;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -755,7 +755,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_DamagedResult;
+				after.rmiID = Common.Not_DamagedResult;
 				after.rmiName = RmiName_Not_DamagedResult;
 				after.hostID = remote;
 				after.hostTag = hostTag;
@@ -791,12 +791,12 @@ namespace ChannelServer_PIDL
 			
 				strTemp += SenderSessionID.ToString() + ",";
 				strTemp += channelHostID.ToString() + ",";
-				NotifyCallFromStub(RmiID_Not_UpdateChannelHostID,RmiName_Not_UpdateChannelHostID,strTemp);
+				NotifyCallFromStub(Common.Not_UpdateChannelHostID,RmiName_Not_UpdateChannelHostID,strTemp);
 			}
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary before = new Nettention.Proud.BeforeRmiSummary();
-				before.rmiID = RmiID_Not_UpdateChannelHostID;
+				before.rmiID = Common.Not_UpdateChannelHostID;
 				before.rmiName = RmiName_Not_UpdateChannelHostID;
 				before.hostID = remote;
 				before.hostTag = hostTag;
@@ -808,7 +808,7 @@ namespace ChannelServer_PIDL
 			if(enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary after = new Nettention.Proud.AfterRmiSummary();
-				after.rmiID = RmiID_Not_UpdateChannelHostID;
+				after.rmiID = Common.Not_UpdateChannelHostID;
 				after.rmiName = RmiName_Not_UpdateChannelHostID;
 				after.hostID = remote;
 				after.hostTag = hostTag;

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-namespace GameCommon
-{
 	[System.Serializable]
 	public class TransformData : ICloneable<TransformData>
 	{
@@ -30,4 +28,3 @@ namespace GameCommon
 			};
         }
 	}
-}

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-namespace GameCommon {
 	[SelectionBase]
 	[ExecuteInEditMode]
 	[DisallowMultipleComponent]
@@ -256,4 +255,3 @@ namespace GameCommon {
 				this.blink.OnHit(dmg);
 		}
 	}
-}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace GameCommon {
 	/// <summary>
 	/// Wraps a pooled list; use it in a using block so Dispose returns the list, which is cleared
 	/// and must not be read afterwards.
@@ -306,4 +305,3 @@ namespace GameCommon {
 			return new UnitsFindResult(this, result);
 		}
 	}
-}

@@ -296,8 +296,6 @@ namespace GameServer_C2S
 			AfterRmiInvocation(summary);
 		}
 	}
-    // Req_Unequip의 delegate.
-    public delegate bool Req_UnequipDelegate(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, string charID, CharacterGroup charGroup);
 	/// <summary>
 	/// Decodes an unequip request with character ID and group.
 	/// </summary>
@@ -359,8 +357,6 @@ namespace GameServer_C2S
 			AfterRmiInvocation(summary);
 		}
 	}
-    // Req_SelectEquipmentID의 delegate.
-    public delegate bool Req_SelectEquipmentIDDelegate(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, byte charInstanceID, byte equipmentNum);
 	/// <summary>
 	/// Decodes an equipment-selection request made of two byte values.
 	/// </summary>
@@ -782,8 +778,6 @@ namespace GameServer_C2S
 			AfterRmiInvocation(summary);
 		}
 	}
-    // Req_UpdateTutorialState의 delegate.
-    public delegate bool Req_UpdateTutorialStateDelegate(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int state);
 	/// <summary>
 	/// Decodes a tutorial state update.
 	/// </summary>
@@ -842,8 +836,6 @@ namespace GameServer_C2S
 			AfterRmiInvocation(summary);
 		}
 	}
-    // Req_QuestList의 delegate.
-    public delegate bool Req_QuestListDelegate(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext);
 	/// <summary>
 	/// Handles a quest list request that has no body.
 	/// </summary>

@@ -573,7 +573,7 @@ namespace GameServer_C2S
 			GSMarshal.Read(__msg, out groupName);
 			System.String password;
 			GSMarshal.Read(__msg, out password);
-			GameServer_C2S.UserType groupChannel;
+			UserType groupChannel;
 			GSMarshal.Read(__msg, out groupChannel);
 			
 			// From here on the RMI name comes from the RmiName_* members, not a literal as in
@@ -627,7 +627,7 @@ namespace GameServer_C2S
 			rmiContext.hostTag = hostTag;
 			rmiContext.encryptMode = pa.EncryptMode;
 			rmiContext.compressMode = pa.CompressMode;
-			GameServer_C2S.UserType groupChannel;
+			UserType groupChannel;
 			GSMarshal.Read(__msg, out groupChannel);
 			
 			base.core.PostCheckReadMessage(__msg,RmiName_Req_SelectGroup);

@@ -18,7 +18,7 @@ namespace GameServer_C2S
             // Simple packet mode is copied from the core onto each message before anything is
             // written, so every message uses the framing the connection was set up with.
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_SetQuestUncompleted;
+        	RmiID rmiId = (RmiID)Common.Dev_Req_SetQuestUncompleted;
         	// The RMI id is written first so the receiving stub can pick the handler before
         	// reading any arguments; every argument after it must follow in the exact order the
         	// stub reads them.
@@ -31,7 +31,7 @@ namespace GameServer_C2S
 
             // Returns whatever RmiSend reports; a false result means the send was not queued, and
             // no retry is made here.
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_SetQuestUncompleted, (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_SetQuestUncompleted);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_SetQuestUncompleted, (RmiID)Common.Dev_Req_SetQuestUncompleted);
         }
         /// <summary>
         /// Development-only request; the quest is given by numeric uid rather than the string guid
@@ -41,7 +41,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_AllSubQuestComplete;
+        	RmiID rmiId = (RmiID)Common.Dev_Req_AllSubQuestComplete;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,questuid);
@@ -54,18 +54,18 @@ namespace GameServer_C2S
             // The single-host overload wraps the target in a one-element array so both overloads
             // share the same RmiSend path; the id is written to the message and passed again so
             // RmiSend can report or hook it by id and name.
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Dev_Req_AllSubQuestComplete, (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_AllSubQuestComplete);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Dev_Req_AllSubQuestComplete, (RmiID)Common.Dev_Req_AllSubQuestComplete);
         }
         public  bool Dev_Req_AllSubQuestComplete(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  questuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_AllSubQuestComplete;
+        	RmiID rmiId = (RmiID)Common.Dev_Req_AllSubQuestComplete;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,questuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_AllSubQuestComplete, (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_AllSubQuestComplete);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_AllSubQuestComplete, (RmiID)Common.Dev_Req_AllSubQuestComplete);
         }
         /// <summary>
         /// Friend requests name the target by group uid; accept, reject and remove below take the
@@ -75,7 +75,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RequestFriend;
+        	RmiID rmiId = (RmiID)Common.Req_RequestFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,targetgroupuid);
@@ -83,24 +83,24 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RequestFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RequestFriend);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RequestFriend, (RmiID)Common.Req_RequestFriend);
         }
         public  bool Req_RequestFriend(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  targetgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RequestFriend;
+        	RmiID rmiId = (RmiID)Common.Req_RequestFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,targetgroupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RequestFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RequestFriend);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RequestFriend, (RmiID)Common.Req_RequestFriend);
         }
         public  bool Req_AcceptFriend(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  friendgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptFriend;
+        	RmiID rmiId = (RmiID)Common.Req_AcceptFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,friendgroupuid);
@@ -108,18 +108,18 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_AcceptFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptFriend);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_AcceptFriend, (RmiID)Common.Req_AcceptFriend);
         }
         public  bool Req_AcceptFriend(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  friendgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptFriend;
+        	RmiID rmiId = (RmiID)Common.Req_AcceptFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,friendgroupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_AcceptFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptFriend);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_AcceptFriend, (RmiID)Common.Req_AcceptFriend);
         }
         /// <summary>
         /// Carries no arguments, so the message holds only the RMI id.
@@ -128,30 +128,30 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RefreshFriendData;
+        	RmiID rmiId = (RmiID)Common.Req_RefreshFriendData;
         	__msg.Write(rmiId);
  
             HostID __remoteOwn__ = remote;
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RefreshFriendData, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RefreshFriendData);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RefreshFriendData, (RmiID)Common.Req_RefreshFriendData);
         }
         public  bool Req_RefreshFriendData(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RefreshFriendData;
+        	RmiID rmiId = (RmiID)Common.Req_RefreshFriendData;
         	__msg.Write(rmiId);
  
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RefreshFriendData, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RefreshFriendData);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RefreshFriendData, (RmiID)Common.Req_RefreshFriendData);
         }
         public  bool Req_DynamicLinkAddToFriend(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  targetgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_DynamicLinkAddToFriend;
+        	RmiID rmiId = (RmiID)Common.Req_DynamicLinkAddToFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,targetgroupuid);
@@ -159,18 +159,18 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_DynamicLinkAddToFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_DynamicLinkAddToFriend);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_DynamicLinkAddToFriend, (RmiID)Common.Req_DynamicLinkAddToFriend);
         }
         public  bool Req_DynamicLinkAddToFriend(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  targetgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_DynamicLinkAddToFriend;
+        	RmiID rmiId = (RmiID)Common.Req_DynamicLinkAddToFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,targetgroupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_DynamicLinkAddToFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_DynamicLinkAddToFriend);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_DynamicLinkAddToFriend, (RmiID)Common.Req_DynamicLinkAddToFriend);
         }
         /// <summary>
         /// Target item is written before source item, then the slot name; the receiver depends on
@@ -180,7 +180,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipColor;
+        	RmiID rmiId = (RmiID)Common.Req_EquipColor;
         	__msg.Write(rmiId);
  
             // Both item uids are longs, so swapping these two writes would still parse but apply
@@ -192,26 +192,26 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_EquipColor, (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipColor);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_EquipColor, (RmiID)Common.Req_EquipColor);
         }
         public  bool Req_EquipColor(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  targetitemuid,long  sourceitemuid,string  slotname)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipColor;
+        	RmiID rmiId = (RmiID)Common.Req_EquipColor;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,targetitemuid);
             GSMarshal.Write(__msg,sourceitemuid);
             GSMarshal.Write(__msg,slotname);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_EquipColor, (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipColor);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_EquipColor, (RmiID)Common.Req_EquipColor);
         }
         public  bool Req_QuestAttackSuccess(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  characteruid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_QuestAttackSuccess;
+        	RmiID rmiId = (RmiID)Common.Req_QuestAttackSuccess;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,characteruid);
@@ -219,24 +219,24 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_QuestAttackSuccess, (RmiID)Stub_GameServer.RmiID.RmiID_Req_QuestAttackSuccess);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_QuestAttackSuccess, (RmiID)Common.Req_QuestAttackSuccess);
         }
         public  bool Req_QuestAttackSuccess(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  characteruid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_QuestAttackSuccess;
+        	RmiID rmiId = (RmiID)Common.Req_QuestAttackSuccess;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,characteruid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_QuestAttackSuccess, (RmiID)Stub_GameServer.RmiID.RmiID_Req_QuestAttackSuccess);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_QuestAttackSuccess, (RmiID)Common.Req_QuestAttackSuccess);
         }
         public  bool Req_RejectFriend(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  friendgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RejectFriend;
+        	RmiID rmiId = (RmiID)Common.Req_RejectFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,friendgroupuid);
@@ -244,18 +244,18 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RejectFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RejectFriend);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RejectFriend, (RmiID)Common.Req_RejectFriend);
         }
         public  bool Req_RejectFriend(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  friendgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RejectFriend;
+        	RmiID rmiId = (RmiID)Common.Req_RejectFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,friendgroupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RejectFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RejectFriend);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RejectFriend, (RmiID)Common.Req_RejectFriend);
         }
         /// <summary>
         /// Searches by nickname as a string; an empty or null name is passed through as is, with no
@@ -265,7 +265,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_SearchFriend;
+        	RmiID rmiId = (RmiID)Common.Req_SearchFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,nickname);
@@ -273,24 +273,24 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_SearchFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_SearchFriend);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_SearchFriend, (RmiID)Common.Req_SearchFriend);
         }
         public  bool Req_SearchFriend(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,string  nickname)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_SearchFriend;
+        	RmiID rmiId = (RmiID)Common.Req_SearchFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,nickname);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_SearchFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_SearchFriend);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_SearchFriend, (RmiID)Common.Req_SearchFriend);
         }
         public  bool Req_RemoveFriend(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  friendgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RemoveFriend;
+        	RmiID rmiId = (RmiID)Common.Req_RemoveFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,friendgroupuid);
@@ -298,18 +298,18 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RemoveFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RemoveFriend);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RemoveFriend, (RmiID)Common.Req_RemoveFriend);
         }
         public  bool Req_RemoveFriend(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  friendgroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RemoveFriend;
+        	RmiID rmiId = (RmiID)Common.Req_RemoveFriend;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,friendgroupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RemoveFriend, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RemoveFriend);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_RemoveFriend, (RmiID)Common.Req_RemoveFriend);
         }
         /// <summary>
         /// Development-only call with no arguments; it reaches the server as the bare RMI id.
@@ -318,24 +318,24 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearAllQuest;
+        	RmiID rmiId = (RmiID)Common.Dev_Req_ClearAllQuest;
         	__msg.Write(rmiId);
  
             HostID __remoteOwn__ = remote;
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Dev_Req_ClearAllQuest, (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearAllQuest);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Dev_Req_ClearAllQuest, (RmiID)Common.Dev_Req_ClearAllQuest);
         }
         public  bool Dev_Req_ClearAllQuest(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearAllQuest;
+        	RmiID rmiId = (RmiID)Common.Dev_Req_ClearAllQuest;
         	__msg.Write(rmiId);
  
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_ClearAllQuest, (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearAllQuest);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_ClearAllQuest, (RmiID)Common.Dev_Req_ClearAllQuest);
         }
         /// <summary>
         /// Development-only call with no arguments, like the quest clear above.
@@ -344,24 +344,24 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearTutorialProgress;
+        	RmiID rmiId = (RmiID)Common.Dev_Req_ClearTutorialProgress;
         	__msg.Write(rmiId);
  
             HostID __remoteOwn__ = remote;
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Dev_Req_ClearTutorialProgress, (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearTutorialProgress);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Dev_Req_ClearTutorialProgress, (RmiID)Common.Dev_Req_ClearTutorialProgress);
         }
         public  bool Dev_Req_ClearTutorialProgress(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearTutorialProgress;
+        	RmiID rmiId = (RmiID)Common.Dev_Req_ClearTutorialProgress;
         	__msg.Write(rmiId);
  
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_ClearTutorialProgress, (RmiID)Stub_GameServer.RmiID.RmiID_Dev_Req_ClearTutorialProgress);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Dev_Req_ClearTutorialProgress, (RmiID)Common.Dev_Req_ClearTutorialProgress);
         }
         /// <summary>
         /// Party calls that act on another player take that player's group uid; leave party needs
@@ -371,7 +371,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_InviteParty;
+        	RmiID rmiId = (RmiID)Common.Req_InviteParty;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,groupuid);
@@ -379,47 +379,47 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_InviteParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_InviteParty);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_InviteParty, (RmiID)Common.Req_InviteParty);
         }
         public  bool Req_InviteParty(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  groupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_InviteParty;
+        	RmiID rmiId = (RmiID)Common.Req_InviteParty;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,groupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_InviteParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_InviteParty);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_InviteParty, (RmiID)Common.Req_InviteParty);
         }
         public  bool Req_LeaveParty(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_LeaveParty;
+        	RmiID rmiId = (RmiID)Common.Req_LeaveParty;
         	__msg.Write(rmiId);
  
             HostID __remoteOwn__ = remote;
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_LeaveParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_LeaveParty);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_LeaveParty, (RmiID)Common.Req_LeaveParty);
         }
         public  bool Req_LeaveParty(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_LeaveParty;
+        	RmiID rmiId = (RmiID)Common.Req_LeaveParty;
         	__msg.Write(rmiId);
  
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_LeaveParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_LeaveParty);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_LeaveParty, (RmiID)Common.Req_LeaveParty);
         }
         public  bool Req_DismissPartyMember(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  groupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_DismissPartyMember;
+        	RmiID rmiId = (RmiID)Common.Req_DismissPartyMember;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,groupuid);
@@ -427,18 +427,18 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_DismissPartyMember, (RmiID)Stub_GameServer.RmiID.RmiID_Req_DismissPartyMember);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_DismissPartyMember, (RmiID)Common.Req_DismissPartyMember);
         }
         public  bool Req_DismissPartyMember(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  groupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_DismissPartyMember;
+        	RmiID rmiId = (RmiID)Common.Req_DismissPartyMember;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,groupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_DismissPartyMember, (RmiID)Stub_GameServer.RmiID.RmiID_Req_DismissPartyMember);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_DismissPartyMember, (RmiID)Common.Req_DismissPartyMember);
         }
         /// <summary>
         /// Accept and deny name the inviter by group uid, not the party itself.
@@ -447,7 +447,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptParty;
+        	RmiID rmiId = (RmiID)Common.Req_AcceptParty;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,invitergroupuid);
@@ -455,24 +455,24 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_AcceptParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptParty);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_AcceptParty, (RmiID)Common.Req_AcceptParty);
         }
         public  bool Req_AcceptParty(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  invitergroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptParty;
+        	RmiID rmiId = (RmiID)Common.Req_AcceptParty;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,invitergroupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_AcceptParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_AcceptParty);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_AcceptParty, (RmiID)Common.Req_AcceptParty);
         }
         public  bool Req_DenyParty(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  invitergroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_DenyParty;
+        	RmiID rmiId = (RmiID)Common.Req_DenyParty;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,invitergroupuid);
@@ -480,24 +480,24 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_DenyParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_DenyParty);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_DenyParty, (RmiID)Common.Req_DenyParty);
         }
         public  bool Req_DenyParty(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  invitergroupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_DenyParty;
+        	RmiID rmiId = (RmiID)Common.Req_DenyParty;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,invitergroupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_DenyParty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_DenyParty);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_DenyParty, (RmiID)Common.Req_DenyParty);
         }
         public  bool Req_PromoteToPartyLeader(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long  groupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_PromoteToPartyLeader;
+        	RmiID rmiId = (RmiID)Common.Req_PromoteToPartyLeader;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,groupuid);
@@ -505,18 +505,18 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_PromoteToPartyLeader, (RmiID)Stub_GameServer.RmiID.RmiID_Req_PromoteToPartyLeader);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_PromoteToPartyLeader, (RmiID)Common.Req_PromoteToPartyLeader);
         }
         public  bool Req_PromoteToPartyLeader(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  groupuid)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_PromoteToPartyLeader;
+        	RmiID rmiId = (RmiID)Common.Req_PromoteToPartyLeader;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,groupuid);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_PromoteToPartyLeader, (RmiID)Stub_GameServer.RmiID.RmiID_Req_PromoteToPartyLeader);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_PromoteToPartyLeader, (RmiID)Common.Req_PromoteToPartyLeader);
         }
         /// <summary>
         /// The bool is marshalled as its own field; true means any member may invite, as the
@@ -526,7 +526,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_SetPartyInviteOption;
+        	RmiID rmiId = (RmiID)Common.Req_SetPartyInviteOption;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,isAnyoneCanInvite);
@@ -534,18 +534,18 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_SetPartyInviteOption, (RmiID)Stub_GameServer.RmiID.RmiID_Req_SetPartyInviteOption);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_SetPartyInviteOption, (RmiID)Common.Req_SetPartyInviteOption);
         }
         public  bool Req_SetPartyInviteOption(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,bool  isAnyoneCanInvite)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_SetPartyInviteOption;
+        	RmiID rmiId = (RmiID)Common.Req_SetPartyInviteOption;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,isAnyoneCanInvite);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_SetPartyInviteOption, (RmiID)Stub_GameServer.RmiID.RmiID_Req_SetPartyInviteOption);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_SetPartyInviteOption, (RmiID)Common.Req_SetPartyInviteOption);
         }
         /// <summary>
         /// Item is named by string guid followed by an int count; count is not range-checked here,
@@ -555,7 +555,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_Manufacture;
+        	RmiID rmiId = (RmiID)Common.Req_Manufacture;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,itemguid);
@@ -564,19 +564,19 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_Manufacture, (RmiID)Stub_GameServer.RmiID.RmiID_Req_Manufacture);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_Manufacture, (RmiID)Common.Req_Manufacture);
         }
         public  bool Req_Manufacture(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,string  itemguid,int  count)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_Manufacture;
+        	RmiID rmiId = (RmiID)Common.Req_Manufacture;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,itemguid);
             GSMarshal.Write(__msg,count);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_Manufacture, (RmiID)Stub_GameServer.RmiID.RmiID_Req_Manufacture);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_Manufacture, (RmiID)Common.Req_Manufacture);
         }
         /// <summary>
         /// Argument order is buff id, duration as float, character uid, then the linked item; the
@@ -586,7 +586,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_ApplyBuff;
+        	RmiID rmiId = (RmiID)Common.Req_ApplyBuff;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,buffID);
@@ -599,13 +599,13 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_ApplyBuff, (RmiID)Stub_GameServer.RmiID.RmiID_Req_ApplyBuff);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_ApplyBuff, (RmiID)Common.Req_ApplyBuff);
         }
         public  bool Req_ApplyBuff(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,int  buffID,float  buffTime,long  characteruid,ItemSimple  connectedItem)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_ApplyBuff;
+        	RmiID rmiId = (RmiID)Common.Req_ApplyBuff;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,buffID);
@@ -613,7 +613,7 @@ namespace GameServer_C2S
             GSMarshal.Write(__msg,characteruid);
             GSMarshal.Write(__msg,connectedItem);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_ApplyBuff, (RmiID)Stub_GameServer.RmiID.RmiID_Req_ApplyBuff);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_ApplyBuff, (RmiID)Common.Req_ApplyBuff);
         }
         /// <summary>
         /// Five fields in order: item uid, slot name, owner uid, equip type, character group; the
@@ -623,7 +623,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipCharacter;
+        	RmiID rmiId = (RmiID)Common.Req_EquipCharacter;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,itemuid);
@@ -637,13 +637,13 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_EquipCharacter, (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipCharacter);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_EquipCharacter, (RmiID)Common.Req_EquipCharacter);
         }
         public  bool Req_EquipCharacter(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  itemuid,string  slot_name,long  owneruid,CharacterEquipType  type,CharacterGroup  characterGroup)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipCharacter;
+        	RmiID rmiId = (RmiID)Common.Req_EquipCharacter;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,itemuid);
@@ -652,7 +652,7 @@ namespace GameServer_C2S
             GSMarshal.Write(__msg,type);
             GSMarshal.Write(__msg,characterGroup);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_EquipCharacter, (RmiID)Stub_GameServer.RmiID.RmiID_Req_EquipCharacter);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_EquipCharacter, (RmiID)Common.Req_EquipCharacter);
         }
         /// <summary>
         /// Unequip needs only the item uid and the group; the slot is not sent.
@@ -661,7 +661,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_UnequipCharacter;
+        	RmiID rmiId = (RmiID)Common.Req_UnequipCharacter;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,itemuid);
@@ -670,19 +670,19 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_UnequipCharacter, (RmiID)Stub_GameServer.RmiID.RmiID_Req_UnequipCharacter);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_UnequipCharacter, (RmiID)Common.Req_UnequipCharacter);
         }
         public  bool Req_UnequipCharacter(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext,long  itemuid,CharacterGroup  characterGroup)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_UnequipCharacter;
+        	RmiID rmiId = (RmiID)Common.Req_UnequipCharacter;
         	__msg.Write(rmiId);
  
             GSMarshal.Write(__msg,itemuid);
             GSMarshal.Write(__msg,characterGroup);
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_UnequipCharacter, (RmiID)Stub_GameServer.RmiID.RmiID_Req_UnequipCharacter);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_UnequipCharacter, (RmiID)Common.Req_UnequipCharacter);
         }
         /// <summary>
         /// No arguments; only the RMI id is sent.
@@ -691,24 +691,24 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_InventoryLevelUp;
+        	RmiID rmiId = (RmiID)Common.Req_InventoryLevelUp;
         	__msg.Write(rmiId);
  
             HostID __remoteOwn__ = remote;
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_InventoryLevelUp, (RmiID)Stub_GameServer.RmiID.RmiID_Req_InventoryLevelUp);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_InventoryLevelUp, (RmiID)Common.Req_InventoryLevelUp);
         }
         public  bool Req_InventoryLevelUp(Nettention.Proud.HostID [] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_InventoryLevelUp;
+        	RmiID rmiId = (RmiID)Common.Req_InventoryLevelUp;
         	__msg.Write(rmiId);
  
 
-            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_InventoryLevelUp, (RmiID)Stub_GameServer.RmiID.RmiID_Req_InventoryLevelUp);
+            return RmiSend(remotes,rmiContext,__msg, RmiName_Req_InventoryLevelUp, (RmiID)Common.Req_InventoryLevelUp);
         }
         /// <summary>
         /// Sends a list of character uids in one request; how an empty list or a null list is
@@ -718,7 +718,7 @@ namespace GameServer_C2S
         {
             Nettention.Proud.Message __msg=GetMessage();
             __msg.SimplePacketMode = base.core.IsSimplePacketMode();
-        	RmiID rmiId = (RmiID)Stub_GameServer.RmiID.RmiID_Req_RevivalPenalty;
+        	RmiID rmiId = (RmiID)Common.Req_RevivalPenalty;
         	__msg.Write(rmiId);
  
             // The whole list is written as one field, so the receiver reads it back as a single
@@ -728,7 +728,7 @@ namespace GameServer_C2S
             HostID[] remoteList = new HostID[1];
             remoteList[0] = __remoteOwn__;
 
-            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RevivalPenalty, (RmiID)Stub_GameServer.RmiID.RmiID_Req_RevivalPenalty);
+            return RmiSend(remoteList,rmiContext,__msg, RmiName_Req_RevivalPenalty, (RmiID)Common.Req_RevivalPenalty);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace GameServer_S2C
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
 			// The ID is taken from the matching constant rather than typed inline, so the ID
 			// written into the body and the one passed to RmiSend can never disagree.
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_OpenBox;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_OpenBox;
 			// The RMI ID always goes first. The receiver uses it to pick which stub parses the
 			// rest, so nothing may be written ahead of it.
 			__msg.Write(__rmiID);
@@ -70,7 +70,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_OpenBox;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_OpenBox;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemuid);
@@ -97,7 +97,7 @@ namespace GameServer_S2C
 			// still sends the list field.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ShopItemList;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ShopItemList;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			// The shop list is the last field. Anything appended after it must also be read after
@@ -116,7 +116,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ShopItemList;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ShopItemList;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,shopItems);
@@ -145,7 +145,7 @@ namespace GameServer_S2C
 			// guid, bought items, item change data, shop item data.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_BuyItemOfShop;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_BuyItemOfShop;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			// The guid is sent as a string, so its length is variable and is encoded by GSMarshal.
@@ -174,7 +174,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_BuyItemOfShop;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_BuyItemOfShop;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,shopitemguid);
@@ -197,7 +197,7 @@ namespace GameServer_S2C
 			// The reset reply carries nothing but the error code after the ID.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Dev_Ack_ResetUserdata;
+			Nettention.Proud.RmiID __rmiID = Common.Dev_Ack_ResetUserdata;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 
@@ -209,7 +209,7 @@ namespace GameServer_S2C
 			// This is the same single-field body as the single-remote reset overload.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Dev_Ack_ResetUserdata;
+			Nettention.Proud.RmiID __rmiID = Common.Dev_Ack_ResetUserdata;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 
@@ -232,7 +232,7 @@ namespace GameServer_S2C
 			// dungeon address, all after the error code.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_Revive;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_Revive;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			// The character list is written before the item change data. A receiver that decodes
@@ -255,7 +255,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_Revive;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_Revive;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,characterDatas);
@@ -281,7 +281,7 @@ namespace GameServer_S2C
 			// Creating a guild sends the item change data ahead of the guild data.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_CreateGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_CreateGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -299,7 +299,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_CreateGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_CreateGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -322,7 +322,7 @@ namespace GameServer_S2C
 			// The description change reply carries only the error code and the guild data.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ChangeGuildDescription;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ChangeGuildDescription;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -338,7 +338,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ChangeGuildDescription;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ChangeGuildDescription;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -360,7 +360,7 @@ namespace GameServer_S2C
 			// The join reply carries the error code and the guild data only.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_JoinGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_JoinGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -376,7 +376,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_JoinGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_JoinGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -401,7 +401,7 @@ namespace GameServer_S2C
 			// same order as guild creation.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_DonateMoneyToGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_DonateMoneyToGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -419,7 +419,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_DonateMoneyToGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_DonateMoneyToGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -445,7 +445,7 @@ namespace GameServer_S2C
 			// The receiver reads 4 bytes there.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_AttendGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_AttendGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -463,7 +463,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_AttendGuild;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_AttendGuild;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -489,7 +489,7 @@ namespace GameServer_S2C
 			// donation.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_GuildLevelUp;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_GuildLevelUp;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -507,7 +507,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_GuildLevelUp;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_GuildLevelUp;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -533,7 +533,7 @@ namespace GameServer_S2C
 			// in that order.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_IncreasedExpWithItem;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_IncreasedExpWithItem;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -551,7 +551,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_IncreasedExpWithItem;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_IncreasedExpWithItem;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,itemChangeData);
@@ -574,7 +574,7 @@ namespace GameServer_S2C
 			// The position change reply carries the error code and the guild data.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ChangeGuildMemberPosition;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ChangeGuildMemberPosition;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -590,7 +590,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ChangeGuildMemberPosition;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ChangeGuildMemberPosition;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -612,7 +612,7 @@ namespace GameServer_S2C
 			// The leave reply carries the error code and the guild data.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_DropoutGuildMember;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_DropoutGuildMember;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -628,7 +628,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_DropoutGuildMember;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_DropoutGuildMember;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildData);
@@ -647,7 +647,7 @@ namespace GameServer_S2C
 			// The stage unlock reply carries the error code and the dungeon address.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_OpenStage;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_OpenStage;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,address);
@@ -663,7 +663,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_OpenStage;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_OpenStage;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,address);
@@ -685,7 +685,7 @@ namespace GameServer_S2C
 			// through the using directive and must stay the same type the receiver reads.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_RefreshGuildDatas;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_RefreshGuildDatas;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			// The guild data here is a list, unlike the single GuildData sent by the other guild
@@ -703,7 +703,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_RefreshGuildDatas;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_RefreshGuildDatas;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,guildDatas);
@@ -729,7 +729,7 @@ namespace GameServer_S2C
 			// receiver expecting a leading error code would misread every field.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_SelectRaidRanks;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_SelectRaidRanks;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,id);
 			// The total rank is an int written right after the id. The two are both 4-byte ints
@@ -754,7 +754,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_SelectRaidRanks;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_SelectRaidRanks;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,id);
 			GSMarshal.Write(__msg,totalrank);
@@ -775,7 +775,7 @@ namespace GameServer_S2C
 			// The start reply sends only the error code.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_StartRaid;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_StartRaid;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 
@@ -787,7 +787,7 @@ namespace GameServer_S2C
 			// This is the same body as the single-remote start overload.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_StartRaid;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_StartRaid;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 
@@ -811,7 +811,7 @@ namespace GameServer_S2C
 			// The raid result writes the error code, id, rank data and play data in that order.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_RaidResult;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_RaidResult;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,id);
@@ -833,7 +833,7 @@ namespace GameServer_S2C
 		{
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_RaidResult;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_RaidResult;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,id);
@@ -853,7 +853,7 @@ namespace GameServer_S2C
 			// ID.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Not_PlayCount;
+			Nettention.Proud.RmiID __rmiID = Common.Not_PlayCount;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,data);
 
@@ -865,7 +865,7 @@ namespace GameServer_S2C
 			// This is the same single-field body as the single-remote play count overload.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Not_PlayCount;
+			Nettention.Proud.RmiID __rmiID = Common.Not_PlayCount;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,data);
 
@@ -886,7 +886,7 @@ namespace GameServer_S2C
 			// The return-to-backup reply carries the error code and the town address.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ReturnToBackupPosition;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ReturnToBackupPosition;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			// The address is written as a DungeonAddress, the same type used by the revive and
@@ -902,7 +902,7 @@ namespace GameServer_S2C
 			// This is the same body as the single-remote backup position overload.
 			Nettention.Proud.Message __msg=GetMessage();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			Nettention.Proud.RmiID __rmiID = RmiID_Ack_ReturnToBackupPosition;
+			Nettention.Proud.RmiID __rmiID = Common.Ack_ReturnToBackupPosition;
 			__msg.Write(__rmiID);
 			GSMarshal.Write(__msg,err);
 			GSMarshal.Write(__msg,townAddress);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
-using Packet = GameServer_C2S.Packet;
 
 namespace GameServer_S2C
 {
@@ -23,7 +22,7 @@ namespace GameServer_S2C
 			__ctx.encryptMode = pa.EncryptMode;
 			__ctx.compressMode = pa.CompressMode;
 
-			List<GameServer_C2S.Packet.MailData> MailList;
+			List<Packet.MailData> MailList;
 			// Fields must be read in the exact order the sender wrote them; reordering or adding a
 			// read shifts every later field.
 			GSMarshal.Read(__msg, out MailList);

@@ -40,7 +40,7 @@ namespace GameServer_S2C
 			// Runs after the last Read and before any logging or handler call, so the handler only
 			// sees a message that has been checked against what was read, using this RMI's name in
 			// any report.
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_CreateGroup);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_CreateGroup);
 			// Logging is optional. The text is each argument followed by a comma, so two arguments
 			// give a string like "a,b," with a trailing comma.
 			if (this.enableNotifyCallFromStub)
@@ -50,7 +50,7 @@ namespace GameServer_S2C
 				comment = comment + (groupData.ToString()) + ",";
 				// The ID cast here must match the one in both profiling summaries and the sender's
 				// ID for this RMI, or logs and timings get attributed to the wrong call.
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4002, this.RmiName_Ack_CreateGroup, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4002, RmiName_Ack_CreateGroup, comment);
 			}
 
 			// The before-summary is raised before the clock is read, so its own cost is not
@@ -59,7 +59,7 @@ namespace GameServer_S2C
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4002;
-				__bsummary.rmiName = this.RmiName_Ack_CreateGroup;
+				__bsummary.rmiName = RmiName_Ack_CreateGroup;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -75,14 +75,14 @@ namespace GameServer_S2C
 			// this RMI's name. The message is not retried and no error reaches the sender.
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_CreateGroup);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_CreateGroup);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4002;
-				__asummary.rmiName = this.RmiName_Ack_CreateGroup;
+				__asummary.rmiName = RmiName_Ack_CreateGroup;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				// The elapsed time is measured in milliseconds and covers only the handler call.
@@ -117,20 +117,20 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_SelectGroup);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_SelectGroup);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				comment = comment + (error.ToString()) + ",";
 				comment = comment + (groupData.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4003, this.RmiName_Ack_SelectGroup, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4003, RmiName_Ack_SelectGroup, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4003;
-				__bsummary.rmiName = this.RmiName_Ack_SelectGroup;
+				__bsummary.rmiName = RmiName_Ack_SelectGroup;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -142,14 +142,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_SelectGroup.Invoke(remote, __rmiContext , error, groupData );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_SelectGroup);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_SelectGroup);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4003;
-				__asummary.rmiName = this.RmiName_Ack_SelectGroup;
+				__asummary.rmiName = RmiName_Ack_SelectGroup;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -181,7 +181,7 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Not_QuestState);
+			base.core.PostCheckReadMessage(__msg, RmiName_Not_QuestState);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
@@ -190,14 +190,14 @@ namespace GameServer_S2C
 				// contents.
 				comment = comment + (states) + ",";
 				comment = comment + (clearIDs) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4004, this.RmiName_Not_QuestState, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4004, RmiName_Not_QuestState, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4004;
-				__bsummary.rmiName = this.RmiName_Not_QuestState;
+				__bsummary.rmiName = RmiName_Not_QuestState;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -209,14 +209,14 @@ namespace GameServer_S2C
 			bool __ret = this.Not_QuestState.Invoke(remote, __rmiContext , states, clearIDs );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Not_QuestState);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Not_QuestState);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4004;
-				__asummary.rmiName = this.RmiName_Not_QuestState;
+				__asummary.rmiName = RmiName_Not_QuestState;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -275,7 +275,7 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Not_ExtraGroupData);
+			base.core.PostCheckReadMessage(__msg, RmiName_Not_ExtraGroupData);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
@@ -291,14 +291,14 @@ namespace GameServer_S2C
 				comment = comment + (clearListData) + ",";
 				comment = comment + (championMonsterData) + ",";
 				comment = comment + (shopAge) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4005, this.RmiName_Not_ExtraGroupData, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4005, RmiName_Not_ExtraGroupData, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4005;
-				__bsummary.rmiName = this.RmiName_Not_ExtraGroupData;
+				__bsummary.rmiName = RmiName_Not_ExtraGroupData;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -310,14 +310,14 @@ namespace GameServer_S2C
 			bool __ret = this.Not_ExtraGroupData.Invoke(remote, __rmiContext , timerData, playCounts, timeRankPlayDatas, coolTimes, addressData, dungeons, purchaseReserveds, clearListData, championMonsterData, shopAge );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Not_ExtraGroupData);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Not_ExtraGroupData);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4005;
-				__asummary.rmiName = this.RmiName_Not_ExtraGroupData;
+				__asummary.rmiName = RmiName_Not_ExtraGroupData;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -344,18 +344,18 @@ namespace GameServer_S2C
 
 			// Even with no arguments, the check still runs, so a Not_StartGame that carries extra
 			// data is caught here the same way as in the other handlers.
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Not_StartGame);
+			base.core.PostCheckReadMessage(__msg, RmiName_Not_StartGame);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4006, this.RmiName_Not_StartGame, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4006, RmiName_Not_StartGame, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4006;
-				__bsummary.rmiName = this.RmiName_Not_StartGame;
+				__bsummary.rmiName = RmiName_Not_StartGame;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -367,14 +367,14 @@ namespace GameServer_S2C
 			bool __ret = this.Not_StartGame.Invoke(remote, __rmiContext );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Not_StartGame);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Not_StartGame);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4006;
-				__asummary.rmiName = this.RmiName_Not_StartGame;
+				__asummary.rmiName = RmiName_Not_StartGame;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -401,20 +401,20 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Not_MessengerServer);
+			base.core.PostCheckReadMessage(__msg, RmiName_Not_MessengerServer);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				// If param is null, concatenation treats it as empty, so the log shows just ",".
 				comment = comment + (param) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4007, this.RmiName_Not_MessengerServer, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4007, RmiName_Not_MessengerServer, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4007;
-				__bsummary.rmiName = this.RmiName_Not_MessengerServer;
+				__bsummary.rmiName = RmiName_Not_MessengerServer;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -426,14 +426,14 @@ namespace GameServer_S2C
 			bool __ret = this.Not_MessengerServer.Invoke(remote, __rmiContext , param );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Not_MessengerServer);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Not_MessengerServer);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4007;
-				__asummary.rmiName = this.RmiName_Not_MessengerServer;
+				__asummary.rmiName = RmiName_Not_MessengerServer;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -462,20 +462,20 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_StartGame);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_StartGame);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				comment = comment + (error.ToString()) + ",";
 				comment = comment + (address.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4008, this.RmiName_Ack_StartGame, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4008, RmiName_Ack_StartGame, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4008;
-				__bsummary.rmiName = this.RmiName_Ack_StartGame;
+				__bsummary.rmiName = RmiName_Ack_StartGame;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -487,14 +487,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_StartGame.Invoke(remote, __rmiContext , error, address );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_StartGame);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_StartGame);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4008;
-				__asummary.rmiName = this.RmiName_Ack_StartGame;
+				__asummary.rmiName = RmiName_Ack_StartGame;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -540,7 +540,7 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_EnterField);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_EnterField);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
@@ -552,14 +552,14 @@ namespace GameServer_S2C
 				// does not throw here.
 				comment = comment + (roomId) + ",";
 				comment = comment + (totalYearDay.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4009, this.RmiName_Ack_EnterField, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4009, RmiName_Ack_EnterField, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4009;
-				__bsummary.rmiName = this.RmiName_Ack_EnterField;
+				__bsummary.rmiName = RmiName_Ack_EnterField;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -571,14 +571,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_EnterField.Invoke(remote, __rmiContext , error, address, dungeonChanged, dungeonTimeStamp, roomId, totalYearDay );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_EnterField);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_EnterField);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4009;
-				__asummary.rmiName = this.RmiName_Ack_EnterField;
+				__asummary.rmiName = RmiName_Ack_EnterField;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -614,7 +614,7 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_KillMonster);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_KillMonster);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
@@ -623,14 +623,14 @@ namespace GameServer_S2C
 				comment = comment + (reservedDropItems) + ",";
 				comment = comment + (itemChangeData.ToString()) + ",";
 				comment = comment + (petExp.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4010, this.RmiName_Ack_KillMonster, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4010, RmiName_Ack_KillMonster, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4010;
-				__bsummary.rmiName = this.RmiName_Ack_KillMonster;
+				__bsummary.rmiName = RmiName_Ack_KillMonster;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -642,14 +642,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_KillMonster.Invoke(remote, __rmiContext , error, reservedDropItems, itemChangeData, petExp );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_KillMonster);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_KillMonster);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4010;
-				__asummary.rmiName = this.RmiName_Ack_KillMonster;
+				__asummary.rmiName = RmiName_Ack_KillMonster;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -678,20 +678,20 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_GetReward);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_GetReward);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				comment = comment + (error.ToString()) + ",";
 				comment = comment + (itemChangeData.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4011, this.RmiName_Ack_GetReward, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4011, RmiName_Ack_GetReward, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4011;
-				__bsummary.rmiName = this.RmiName_Ack_GetReward;
+				__bsummary.rmiName = RmiName_Ack_GetReward;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -703,14 +703,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_GetReward.Invoke(remote, __rmiContext , error, itemChangeData );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_GetReward);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_GetReward);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4011;
-				__asummary.rmiName = this.RmiName_Ack_GetReward;
+				__asummary.rmiName = RmiName_Ack_GetReward;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -740,20 +740,20 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_Equip);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_Equip);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				comment = comment + (error.ToString()) + ",";
 				comment = comment + (itemChangeData.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4012, this.RmiName_Ack_Equip, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4012, RmiName_Ack_Equip, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4012;
-				__bsummary.rmiName = this.RmiName_Ack_Equip;
+				__bsummary.rmiName = RmiName_Ack_Equip;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -765,14 +765,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_Equip.Invoke(remote, __rmiContext , error, itemChangeData );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_Equip);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_Equip);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4012;
-				__asummary.rmiName = this.RmiName_Ack_Equip;
+				__asummary.rmiName = RmiName_Ack_Equip;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -801,20 +801,20 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_Unequip);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_Unequip);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				comment = comment + (error.ToString()) + ",";
 				comment = comment + (itemChangeData.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4013, this.RmiName_Ack_Unequip, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4013, RmiName_Ack_Unequip, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4013;
-				__bsummary.rmiName = this.RmiName_Ack_Unequip;
+				__bsummary.rmiName = RmiName_Ack_Unequip;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -826,14 +826,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_Unequip.Invoke(remote, __rmiContext , error, itemChangeData );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_Unequip);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_Unequip);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4013;
-				__asummary.rmiName = this.RmiName_Ack_Unequip;
+				__asummary.rmiName = RmiName_Ack_Unequip;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -869,21 +869,21 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_SelectEquipmentID);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_SelectEquipmentID);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				comment = comment + (error.ToString()) + ",";
 				comment = comment + (idx.ToString()) + ",";
 				comment = comment + (id.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4014, this.RmiName_Ack_SelectEquipmentID, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4014, RmiName_Ack_SelectEquipmentID, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4014;
-				__bsummary.rmiName = this.RmiName_Ack_SelectEquipmentID;
+				__bsummary.rmiName = RmiName_Ack_SelectEquipmentID;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -895,14 +895,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_SelectEquipmentID.Invoke(remote, __rmiContext , error, idx, id );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_SelectEquipmentID);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_SelectEquipmentID);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4014;
-				__asummary.rmiName = this.RmiName_Ack_SelectEquipmentID;
+				__asummary.rmiName = RmiName_Ack_SelectEquipmentID;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;
@@ -932,20 +932,20 @@ namespace GameServer_S2C
 
 
 
-			base.core.PostCheckReadMessage(__msg, this.RmiName_Ack_ItemLevelUp);
+			base.core.PostCheckReadMessage(__msg, RmiName_Ack_ItemLevelUp);
 			if (this.enableNotifyCallFromStub)
 			{
 				string comment = string.Empty;
 				comment = comment + (error.ToString()) + ",";
 				comment = comment + (itemChangeData.ToString()) + ",";
-				this.NotifyCallFromStub((Nettention.Proud.RmiID)4015, this.RmiName_Ack_ItemLevelUp, comment);
+				this.NotifyCallFromStub((Nettention.Proud.RmiID)4015, RmiName_Ack_ItemLevelUp, comment);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.BeforeRmiSummary __bsummary = new Nettention.Proud.BeforeRmiSummary();
 				__bsummary.rmiID = (Nettention.Proud.RmiID)4015;
-				__bsummary.rmiName = this.RmiName_Ack_ItemLevelUp;
+				__bsummary.rmiName = RmiName_Ack_ItemLevelUp;
 				__bsummary.hostID = remote;
 				__bsummary.hostTag = hostTag;
 				this.BeforeRmiInvocation.Invoke(__bsummary);
@@ -957,14 +957,14 @@ namespace GameServer_S2C
 			bool __ret = this.Ack_ItemLevelUp.Invoke(remote, __rmiContext , error, itemChangeData );
 			if(__ret == false)
 			{
-				base.core.ShowNotImplementedRmiWarning(this.RmiName_Ack_ItemLevelUp);
+				base.core.ShowNotImplementedRmiWarning(RmiName_Ack_ItemLevelUp);
 			}
 
 			if (this.enableStubProfiling)
 			{
 				Nettention.Proud.AfterRmiSummary __asummary = new Nettention.Proud.AfterRmiSummary();
 				__asummary.rmiID = (Nettention.Proud.RmiID)4015;
-				__asummary.rmiName = this.RmiName_Ack_ItemLevelUp;
+				__asummary.rmiName = RmiName_Ack_ItemLevelUp;
 				__asummary.hostID = remote;
 				__asummary.hostTag = hostTag;
 				__asummary.elapsedTime = Nettention.Proud.PreciseCurrentTime.GetTimeMs() - __elapsedTime;

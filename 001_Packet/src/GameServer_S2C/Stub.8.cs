@@ -8,50 +8,6 @@ namespace GameServer_S2C 	// The outmost namespace for supporting versioning.
 public partial class Stub : RmiStub
 {
 	/// <summary>
-	/// Each name constant is passed to the read check, the not-implemented warning, the call log
-	/// and the profiling summaries, so renaming one changes what all of these report for that
-	/// message.
-	/// </summary>
-	public const string RmiName_Ack_AcceptFriend = "Ack_AcceptFriend";
-	public const string RmiName_Not_FriendAccepted = "Not_FriendAccepted";
-	public const string RmiName_Not_FriendDataChanged = "Not_FriendDataChanged";
-	public const string RmiName_Ack_RefreshFriendData = "Ack_RefreshFriendData";
-	public const string RmiName_Ack_DynamicLinkAddToFriend = "Ack_DynamicLinkAddToFriend";
-	public const string RmiName_Ack_EquipColor = "Ack_EquipColor";
-	public const string RmiName_Ack_QuestAttackSuccess = "Ack_QuestAttackSuccess";
-	public const string RmiName_Ack_RejectFriend = "Ack_RejectFriend";
-	public const string RmiName_Ack_SearchFriend = "Ack_SearchFriend";
-	public const string RmiName_Dev_Ack_ClearAllQuest = "Dev_Ack_ClearAllQuest";
-	public const string RmiName_Dev_Ack_ClearTutorialProgress = "Dev_Ack_ClearTutorialProgress";
-	public const string RmiName_Ack_InviteParty = "Ack_InviteParty";
-	public const string RmiName_Ack_LeaveParty = "Ack_LeaveParty";
-	public const string RmiName_Ack_DismissPartyMember = "Ack_DismissPartyMember";
-	/// <summary>
-	/// These two hooks are called only while enableStubProfiling is on, once before and once after
-	/// the handler, and each gets a fresh summary object.
-	/// </summary>
-	public RmiStub.AfterRmiInvocationDelegate AfterRmiInvocation;
-	public RmiStub.BeforeRmiInvocationDelegate BeforeRmiInvocation;
-	/// <summary>
-	/// The game assigns a handler to each field below before messages arrive. Each starts as null,
-	/// and calling a null delegate throws NullReferenceException. Returning false makes the stub
-	/// log a not-implemented warning instead.
-	/// </summary>
-	public Ack_AcceptFriendDelegate Ack_AcceptFriend = null;
-	public Not_FriendAcceptedDelegate Not_FriendAccepted = null;
-	public Not_FriendDataChangedDelegate Not_FriendDataChanged = null;
-	public Ack_RefreshFriendDataDelegate Ack_RefreshFriendData = null;
-	public Ack_DynamicLinkAddToFriendDelegate Ack_DynamicLinkAddToFriend = null;
-	public Ack_EquipColorDelegate Ack_EquipColor = null;
-	public Ack_QuestAttackSuccessDelegate Ack_QuestAttackSuccess = null;
-	public Ack_RejectFriendDelegate Ack_RejectFriend = null;
-	public Ack_SearchFriendDelegate Ack_SearchFriend = null;
-	public Dev_Ack_ClearAllQuestDelegate Dev_Ack_ClearAllQuest = null;
-	public Dev_Ack_ClearTutorialProgressDelegate Dev_Ack_ClearTutorialProgress = null;
-	public Ack_InvitePartyDelegate Ack_InviteParty = null;
-	public Ack_LeavePartyDelegate Ack_LeaveParty = null;
-	public Ack_DismissPartyMemberDelegate Ack_DismissPartyMember = null;
-	/// <summary>
 	/// Each method below follows the same order: build the context, read the fields, run the read
 	/// check, log, call the before hook, time the handler, then call the after hook. Keep that
 	/// order when editing any one of them.

@@ -250,5 +250,7 @@ namespace Packet
         LoginTokenIsExpired = 241,
         LoginTokenNotMatched = 242,
         ThereIsBlockItem = 243,
+        Purchase_ClientReceiptNotExist = 244,
+        Purchase_InvalidateReceipt = 245,
     }
 }

@@ -260,15 +260,14 @@ namespace Starter
             );
         }
         /// <summary>
-        /// Logs under the Item_Get name with a negative Delta. For example, removing 4 items sends
-        /// Delta -4 and Count 4.
+        /// Logs a negative Delta. For example, removing 4 items sends Delta -4 and Count 4.
         /// </summary>
         public static void Item_Removed(InventoryItem item)
         {
             if (!isEnable)
                 return;
 
-            FirebaseAnalytics.LogEvent("Item_Get",
+            FirebaseAnalytics.LogEvent("Item_Removed",
             new Parameter("Name", item.iteminfo.itemName),
             new Parameter("Delta", -item.Count),
             new Parameter("Count", item.Count),

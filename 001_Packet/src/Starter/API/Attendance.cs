@@ -37,7 +37,7 @@ namespace Starter.API
 
             // Auto reward is only requested when today's reward is still unavailable, the event is
             // within its start and end dates, and any required item is owned.
-            if (state.AttendanceInfo.autoReward && state.CurrentDayRewardState.state == AttendanceRewardStateType.Reward_Unavailable &&
+            if (state.AttendanceInfo.autoReward && state.CurrentDayRewardState.state == AttendanceRewardState.State.None &&
                 state.AttendanceInfo.startDate <= ServerTime.Time && ServerTime.Time <= state.AttendanceInfo.endDate)
             {
                 if (string.IsNullOrEmpty(state.AttendanceInfo.itemguid) || Inventory.Exist(state.AttendanceInfo.itemguid))
@@ -81,7 +81,7 @@ namespace Starter.API
         public static void Shift(string attendanceGuid)
         {
             // A dev command to shift dates; normal users are never allowed to send it.
-            if (Game.UserType == Packet.UserType.Normal)
+            if (Game.UserType == UserType.Normal)
                 return;
 
             Starter.Servers.GameServer.Proxy.Dev_Req_AttendanceDateShift(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, attendanceGuid);

@@ -124,7 +124,7 @@ namespace Starter.API
 			}
 
 			// Unknown falls back to Region, which changes the routing below.
-			if(chatType == ChatData.ChatType.Unknown)
+			if(chatType == ChatData.ChatType.None)
 				chatType = ChatData.ChatType.Region;
 
 			if(IsConnected == false)

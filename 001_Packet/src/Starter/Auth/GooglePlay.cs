@@ -167,6 +167,7 @@ namespace Starter.Auth
 
                 if (signInResult.IsSucceeded)
                 {
+                    AuthKey = signInResult.Account.GetServerAuthCode();
                     IsLoginSuccess = true;
                     SA.Android.Utilities.AN_Logger.Log("SignIn Succeeded");
                 }

@@ -6,7 +6,7 @@ using UnityEngine.Profiling;
 using UnityEngine.SceneManagement;
 using Nettention.Proud;
 using Sirenix.OdinInspector;
-using ItemEffect;
+using static ItemEffect;
 using Starter.API;
 
 namespace Starter.Servers
@@ -63,6 +63,7 @@ namespace Starter.Servers
         public static string IP { get { return (instance as ChannelServer).currChannelServerIP; } }
         public static ushort Port { get { return (instance as ChannelServer).currChannelServerPort; } }
         public static ChannelServer instance { get { return ms_instance as ChannelServer; } }
+        public static HostID GetLocalHostID() { return instance != null && instance.netClient != null ? instance.netClient.LocalHostID : HostID.HostID_None; }
 
         // method -----
         protected override void Update()
@@ -172,6 +173,7 @@ namespace Starter.Servers
                         Application.Quit();
                     else
                         GameManager.OnDisconnectServer();
+                    return;
                 }
 
                 // A dedicated server needs no login and counts as connected once joined. A client

@@ -388,7 +388,7 @@ namespace Starter.Servers
             netClient.JoinServerCompleteHandler = (info, replyFromServer) =>
             {
                 IsConnecting = false;
-                if (info.errorType != ErrorType.ErrorType_Ok)
+                if (info.errorType != ErrorType.Ok)
                 {
                     Debug.LogError("Gameserver connection failed.");
                     OnConnectFailed.Invoke();
@@ -495,7 +495,7 @@ namespace Starter.Servers
             m_GSstub.Ack_CardGradeUp = new GameServer_S2C.Stub.Ack_CardGradeUpDelegate(Ack_CardGradeUp);
             m_GSstub.Not_Notification = new GameServer_S2C.Stub.Not_NotificationDelegate(Not_Notification);
             m_GSstub.Not_ForceDisconnect = new GameServer_S2C.Stub.Not_ForceDisconnectDelegate(this.Not_ForceDisconnect);
-            m_GSstub.Not_PenaltyUpdated = new GameServer_S2C.Stub.Not_PenaltyUpdatedDelegate(this.Not_PenaltyUpdated);
+            m_GSstub.Not_PenaltyUpdated = new GameServer_S2C.Stub.Not_PenaltyUpdatedDelegate(Not_PenaltyUpdated);
             m_GSstub.Not_OtherUserActionNotification = new GameServer_S2C.Stub.Not_OtherUserActionNotificationDelegate(this.Not_OtherUserActionNotification);
             m_GSstub.Ack_AccountCode = new GameServer_S2C.Stub.Ack_AccountCodeDelegate(this.Ack_AccountCode);
             m_GSstub.Ack_CancelAccount = new GameServer_S2C.Stub.Ack_CancelAccountDelegate(this.Ack_CancelAccount);
@@ -504,7 +504,7 @@ namespace Starter.Servers
             m_GSstub.Ack_AcceptFriend = new GameServer_S2C.Stub.Ack_AcceptFriendDelegate(this.Ack_AcceptFriend);
             m_GSstub.Ack_RejectFriend = new GameServer_S2C.Stub.Ack_RejectFriendDelegate(this.Ack_RejectFriend);
             m_GSstub.Ack_RemoveFriend = new GameServer_S2C.Stub.Ack_RemoveFriendDelegate(this.Ack_RemoveFriend);
-            m_GSstub.Ack_RequestFriend = new GameServer_S2C.Stub.Ack_RequestFriendDelegate(this.Ack_DynamicLinkAddToFriend);
+            m_GSstub.Ack_DynamicLinkAddToFriend = new GameServer_S2C.Stub.Ack_DynamicLinkAddToFriendDelegate(this.Ack_DynamicLinkAddToFriend);
             m_GSstub.Not_FriendDataChanged = new GameServer_S2C.Stub.Not_FriendDataChangedDelegate(this.Not_FriendDataChanged);
             m_GSstub.Ack_SearchFriend = new GameServer_S2C.Stub.Ack_SearchFriendDelegate(this.Ack_SearchFriend);
             m_GSstub.Not_FriendRequested = new GameServer_S2C.Stub.Not_FriendRequestedDelegate(this.Not_FriendRequested);
@@ -554,7 +554,7 @@ namespace Starter.Servers
             m_GSstub.Ack_PurchaseReserve = new GameServer_S2C.Stub.Ack_PurchaseReserveDelegate(this.Ack_PurchaseReserve);
             m_GSstub.Ack_PurchaseCancel = new GameServer_S2C.Stub.Ack_PurchaseCancelDelegate(this.Ack_PurchaseCancel);
             m_GSstub.Ack_PurchaseReceipt = new GameServer_S2C.Stub.Ack_PurchaseReceiptDelegate(this.Ack_PurchaseReceipt);
-            m_GSstub.Not_EventList = new GameServer_S2C.Stub.Not_EventListDelegate(this.Not_EventList);
+            m_GSstub.Not_EventList = new GameServer_S2C.Stub.Not_EventListDelegate(Not_EventList);
             m_GSstub.Ack_EnterInstanceDungeon = new GameServer_S2C.Stub.Ack_EnterInstanceDungeonDelegate(Ack_EnterInstanceDungeon);
             m_GSstub.Ack_ResultInstanceDungeon = new GameServer_S2C.Stub.Ack_ResultInstanceDungeonDelegate(Ack_ResultInstanceDungeon);
             m_GSstub.Ack_SelectInstanceDungeonReward = new GameServer_S2C.Stub.Ack_SelectInstanceDungeonRewardDelegate(Ack_SelectInstanceDungeonReward);
@@ -811,14 +811,14 @@ namespace Starter.Servers
             {
                 ShowErrorMessage(err);
 
-                RmiInvoked[(RmiID)4154].Invoke((Packet.ErrorCode)err);
+                RmiInvoked[(RmiID)4153].Invoke((Packet.ErrorCode)err);
                 return true;
             }
 
             GameSaveData.instance.accountChangeID = id;
             GameSaveData.instance.accountChangeCode = code;
 
-            RmiInvoked[(RmiID)4154].Invoke((Packet.ErrorCode)err);
+            RmiInvoked[(RmiID)4153].Invoke((Packet.ErrorCode)err);
             return true;
         }
 
@@ -3060,7 +3060,7 @@ namespace Starter.Servers
             }
             GamePlayInstanceManager.instance.IsReqEnterField = false;
             GamePlayInstanceManager.instance.local_channeluid = channeluid;
-            GamePlayInstanceManager.instance.CreateInstance(channeluid, address, useChannelServer);
+            GamePlayInstanceManager.instance.CreateInstance(channeluid, address, useChannelServer, null, null);
             GameSaveData.instance.playerData.address = address;
         }
 

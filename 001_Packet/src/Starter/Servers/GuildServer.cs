@@ -107,7 +107,7 @@ namespace Starter.Servers
         /// </summary>
         bool Ack_CreateGuild(HostID remote, RmiContext rmiContext, ErrorCode err, ItemChangeData itemChangeData, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -118,7 +118,7 @@ namespace Starter.Servers
 
         bool Ack_Login(HostID remote, RmiContext rmiContext, ErrorCode err, List<GuildData> guildDatas)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -140,7 +140,7 @@ namespace Starter.Servers
 
         bool Ack_ChangeJoinLevelLimit(HostID remote, RmiContext rmiContext, ErrorCode err, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -162,7 +162,7 @@ namespace Starter.Servers
 
         bool Ack_RefreshGuildDatas(HostID remote, RmiContext rmiContext, ErrorCode err, List<GuildData> guildDatas)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -180,7 +180,7 @@ namespace Starter.Servers
 
         bool Ack_DropoutGuildMember(HostID remote, RmiContext rmiContext, ErrorCode err, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -206,7 +206,7 @@ namespace Starter.Servers
 
         bool Ack_ChangeGuildMemberPosition(HostID remote, RmiContext rmiContext, ErrorCode err, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -225,7 +225,7 @@ namespace Starter.Servers
 
         bool Ack_IncreasedExpWithItem(HostID remote, RmiContext rmiContext, ErrorCode err, ItemChangeData itemChangeData, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -251,7 +251,7 @@ namespace Starter.Servers
 
         bool Ack_GuildLevelUp(HostID remote, RmiContext rmiContext, ErrorCode err, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -279,7 +279,7 @@ namespace Starter.Servers
 
         bool Ack_GuildAttendance(HostID remote, RmiContext rmiContext, ErrorCode err, GuildData guildData, int feedbackValue)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -302,7 +302,7 @@ namespace Starter.Servers
 
         bool Ack_DonateMoneyToGuild(HostID remote, RmiContext rmiContext, ErrorCode err, ItemChangeData itemChangeData, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -328,7 +328,7 @@ namespace Starter.Servers
 
         bool Ack_JoinGuild(HostID remote, RmiContext rmiContext, ErrorCode err, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -351,7 +351,7 @@ namespace Starter.Servers
 
         bool Ack_ChangeGuildDescription(HostID remote, RmiContext rmiContext, ErrorCode err, GuildData guildData)
         {
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;

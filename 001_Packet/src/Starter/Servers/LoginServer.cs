@@ -139,9 +139,9 @@ namespace Starter.Servers
 
             m_ackWaiter = new AckWaiter(new Dictionary<RmiID, RmiID>()
             {
-                {RmiID.RmiID_CP_CommonReq, RmiID.RmiID_SP_CommonAck},
-                {RmiID.RmiID_CP_LoginReq, RmiID.RmiID_SP_LoginAck},
-                {RmiID.RmiID_CP_AccountChangeReq, RmiID.RmiID_SP_AccountChangeAck},
+                {LoginServer_C2L.Common.Req_Login, LoginServer_L2C.Common.Ack_Login},
+                {LoginServer_C2L.Common.Req_AccountChange, LoginServer_L2C.Common.Ack_AccountChange},
+                {LoginServer_C2L.Common.Req_ChangeTermsOfServiceVersion, LoginServer_L2C.Common.Ack_ChangeTermsOfServiceVersion},
             });
 
             m_LSproxy = new Starter.Servers.Internal.LoginServer_Proxy(m_ackWaiter);
@@ -199,7 +199,7 @@ namespace Starter.Servers
                 return true;
             }
 
-            if (err != ErrorCode.Success)
+            if (err != ErrorCode.OK)
             {
                 IsLoginDone = true;
                 Debug.LogError("Login failed");
@@ -245,7 +245,7 @@ namespace Starter.Servers
         {
             LastErrorCode = err;
 
-            if (err != ErrorCode.Success)
+            if (err != ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 return true;
@@ -267,7 +267,7 @@ namespace Starter.Servers
 
             LastConnectionError = info.errorType;
 
-            if (info.errorType != ErrorType.ErrorType_Ok)
+            if (info.errorType != ErrorType.Ok)
             {
                 Debug.LogError(info.errorType);
                 OnConnectFailed.Invoke();
@@ -397,7 +397,7 @@ namespace Starter.Servers
                 return true;
             }
 
-            if (err != Packet.ErrorCode.Success)
+            if (err != Packet.ErrorCode.OK)
             {
                 ServerBase.ShowErrorMessage(err);
                 OnAccountChangeFailed.Invoke();

@@ -74,7 +74,7 @@ namespace Starter.Servers
 			// retries here.
 			netClient.JoinServerCompleteHandler = (ErrorInfo info, ByteArray replyFromServer) =>
 			{
-				if (info.errorType == ErrorType.ErrorType_Ok)
+				if (info.errorType == ErrorType.Ok)
 				{
 					var platform = Application.platform;
 					
@@ -114,7 +114,7 @@ namespace Starter.Servers
 		/// </summary>
 		private bool Ack_StartWhisper(HostID remote, RmiContext rmiContext, ErrorCode err, MessengerUserData data)
 		{
-			if (err != ErrorCode.Ok)
+			if (err != ErrorCode.OK)
 			{
 				ShowErrorMessage(err);
 				return true;
@@ -136,7 +136,7 @@ namespace Starter.Servers
 		{
 			// A failed chat is rewritten as a localized System line and shown through the
 			// notification path instead of ChatAck.
-			if (err != ErrorCode.Ok)
+			if (err != ErrorCode.OK)
 			{
 				chatData.message = I2.Loc.ScriptLocalization.Get("ChatUnreached");
 				chatData.type = Packet.ChatData.ChatType.System;

@@ -1,0 +1,157 @@
+// Stand-in for Firebase Authentication (stubs/, not the Firebase SDK): signs in with a local id.
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace Firebase.Auth
+{
+    public interface IUserInfo
+    {
+        string ProviderId { get; }
+        string UserId { get; }
+        string Email { get; }
+        string DisplayName { get; }
+    }
+
+    public class Credential
+    {
+        public string Provider { get; private set; }
+        internal string Secret { get; private set; }
+
+        internal Credential(string provider, string secret)
+        {
+            Provider = provider;
+            Secret = secret ?? string.Empty;
+        }
+
+        public bool IsValid() { return !string.IsNullOrEmpty(Secret); }
+    }
+
+    public static class GoogleAuthProvider
+    {
+        public static Credential GetCredential(string idToken, string accessToken)
+        {
+            return new Credential("google.com", idToken ?? accessToken);
+        }
+    }
+
+    public static class PlayGamesAuthProvider
+    {
+        public static Credential GetCredential(string serverAuthCode)
+        {
+            return new Credential("playgames.google.com", serverAuthCode);
+        }
+    }
+
+    public static class FacebookAuthProvider
+    {
+        public static Credential GetCredential(string accessToken)
+        {
+            return new Credential("facebook.com", accessToken);
+        }
+    }
+
+    class ProviderInfo : IUserInfo
+    {
+        public string ProviderId { get; set; }
+        public string UserId { get; set; }
+        public string Email { get; set; }
+        public string DisplayName { get; set; }
+    }
+
+    public class FirebaseUser : IUserInfo
+    {
+        internal readonly List<ProviderInfo> providers = new List<ProviderInfo>();
+
+        public string UserId { get; internal set; }
+        public string ProviderId { get { return "firebase"; } }
+        public string Email { get; internal set; }
+        public string DisplayName { get; internal set; }
+        public bool IsAnonymous { get { return providers.Count == 0; } }
+        public IEnumerable<IUserInfo> ProviderData { get { return providers.ToArray(); } }
+
+        public Task<string> TokenAsync(bool forceRefresh)
+        {
+            return Task.FromResult("local-token-" + UserId);
+        }
+
+        public Task<FirebaseUser> LinkWithCredentialAsync(Credential credential)
+        {
+            if (credential == null || !credential.IsValid())
+                return Failed("The supplied credential is invalid.");
+            providers.RemoveAll(r => r.ProviderId == credential.Provider);
+            providers.Add(new ProviderInfo { ProviderId = credential.Provider, UserId = FirebaseAuth.LocalId(credential) });
+            return Task.FromResult(this);
+        }
+
+        public Task<FirebaseUser> UnlinkAsync(string provider)
+        {
+            if (providers.RemoveAll(r => r.ProviderId == provider) == 0)
+                return Failed("The user is not linked with " + provider + ".");
+            return Task.FromResult(this);
+        }
+
+        internal static Task<FirebaseUser> Failed(string message)
+        {
+            var source = new TaskCompletionSource<FirebaseUser>();
+            source.SetException(new FirebaseException(1, message));
+            return source.Task;
+        }
+    }
+
+    /// <summary>
+    /// One local account per credential: the user id is derived from the provider and its token,
+    /// so signing in again with the same token gives the same user.
+    /// </summary>
+    public class FirebaseAuth
+    {
+        public static FirebaseAuth DefaultInstance { get; } = new FirebaseAuth();
+
+        public FirebaseUser CurrentUser { get; private set; }
+
+        public event EventHandler StateChanged;
+        public event EventHandler IdTokenChanged;
+
+        internal static string LocalId(Credential credential)
+        {
+            using (SHA1 sha = SHA1.Create())
+            {
+                byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(credential.Provider + "/" + credential.Secret));
+                return BitConverter.ToString(hash, 0, 10).Replace("-", string.Empty).ToLowerInvariant();
+            }
+        }
+
+        public Task<FirebaseUser> SignInWithCredentialAsync(Credential credential)
+        {
+            if (credential == null || !credential.IsValid())
+                return FirebaseUser.Failed("The supplied credential is invalid.");
+            var user = new FirebaseUser { UserId = LocalId(credential) };
+            user.providers.Add(new ProviderInfo { ProviderId = credential.Provider, UserId = user.UserId });
+            SetUser(user);
+            return Task.FromResult(user);
+        }
+
+        public Task<FirebaseUser> SignInAnonymouslyAsync()
+        {
+            var user = new FirebaseUser { UserId = Guid.NewGuid().ToString("N") };
+            SetUser(user);
+            return Task.FromResult(user);
+        }
+
+        public void SignOut()
+        {
+            SetUser(null);
+        }
+
+        void SetUser(FirebaseUser user)
+        {
+            CurrentUser = user;
+            if (StateChanged != null)
+                StateChanged(this, EventArgs.Empty);
+            if (IdTokenChanged != null)
+                IdTokenChanged(this, EventArgs.Empty);
+        }
+    }
+}
