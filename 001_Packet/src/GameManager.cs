@@ -152,7 +152,13 @@ public partial class GameManager : MonoBehaviour
     /// </summary>
     public IEnumerator ReLoadData()
     {
-        yield return LoadData<ItemManager>(r => ItemManager.instance = r);
+        yield return LoadData<ItemManager>(r =>
+        {
+            // The item infos and level tables are assets of their own ("iteminfos", "levelinfos").
+            ItemManager.instance = r;
+            r.iteminfos.AddRange(Resources.LoadAll<ItemInfo>("Data/ItemInfos"));
+            r.levelTables.AddRange(Resources.LoadAll<ItemLevelInfoTable>("Data/LevelInfos"));
+        });
         yield return LoadData<DungeonData>(r => DungeonData.instance = r);
         yield return LoadData<CardDataManager>(r => CardDataManager.instance = r);
         yield return LoadData<CharacterDataManager>(r => CharacterDataManager.instance = r);
@@ -172,6 +178,11 @@ public partial class GameManager : MonoBehaviour
         yield return LoadData<TimerInfoManager>(r => TimerInfoManager.instance = r);
         yield return LoadData<InstanceDungeonInfoManager>(r => InstanceDungeonInfoManager.instance = r);
         yield return LoadData<ChampionMonsterInfoManager>(r => ChampionMonsterInfoManager.instance = r);
+        yield return LoadData<AttendanceManager>(r => AttendanceManager.instance = r);
+        yield return LoadData<BuffDataManager>(r => BuffDataManager.instance = r);
+        yield return LoadData<InventorySlotCountData>(r => InventorySlotCountData.instance = r);
+        yield return LoadData<CardSlotEquipConditionData>(r => CardSlotEquipConditionData.instance = r);
+        yield return LoadData<PVPDataManager>(r => PVPDataManager.instance = r);
     }
 
     private IEnumerator LoadData<T>(Action<T> onLoaded) where T : ScriptableObject
@@ -530,8 +541,16 @@ public partial class GameManager : MonoBehaviour
 
     public void EventSpawnCharacter(Character spawned, InventoryItem characterItem, long groupuid)
     {
-        if (myPlayerData != null && groupuid == myPlayerData.groupuid && OnLocalPlayerSpawn != null)
-            OnLocalPlayerSpawn(spawned);
+        if (myPlayerData != null && groupuid == myPlayerData.groupuid)
+        {
+            spawned.OnDie += (died, lastAttacker) =>
+            {
+                if (OnPlayerDie != null)
+                    OnPlayerDie(died, lastAttacker);
+            };
+            if (OnLocalPlayerSpawn != null)
+                OnLocalPlayerSpawn(spawned);
+        }
         if (OnUnitSpawn != null)
             OnUnitSpawn(spawned);
     }
@@ -975,13 +994,13 @@ public partial class GameManager : MonoBehaviour
             OnGuildAttendaceFeedback(value);
     }
 
-    public void PartyMemberChanged()
+    public static void PartyMemberChanged()
     {
         if (OnPartyMemberChanged != null)
             OnPartyMemberChanged();
     }
 
-    public void PartyInvitePolicyChanged(bool isAnyoneCanInvite)
+    public static void PartyInvitePolicyChanged(bool isAnyoneCanInvite)
     {
         if (OnPartyInvitePolicyChanged != null)
             OnPartyInvitePolicyChanged(isAnyoneCanInvite);

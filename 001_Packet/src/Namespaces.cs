@@ -5,3 +5,4 @@ namespace Starter.Logic { }
 namespace Base { }
 namespace Starter.Bundle { }
 namespace Starter.Windows { }
+namespace Starter.Network { }

@@ -62,7 +62,7 @@ public class ObjectPoolManager : MonoBehaviour
 		PopAync(buffPrefabPath, (buffPrefab) => {
 
 			AddPoolObjectComponent<PoolObject>(buffPrefab, new PoolObjectKey(PoolObjectKey.Type.Buff, null));
-			poolByType[0] = new GameObjectPool(buffPrefab, 20, poolRoot);
+			poolByType[0] = new GameObjectPool(buffPrefab, 20, poolRoot, false);
 
 			Debug.Log("Buff Pool Created...");
 		}, true);
@@ -70,7 +70,7 @@ public class ObjectPoolManager : MonoBehaviour
 		PopAync(damagePrefabPath, (damagePrefab) => {
 
 			AddPoolObjectComponent<PoolObject>(damagePrefab, new PoolObjectKey(PoolObjectKey.Type.Damage, null));
-			poolByType[1] = new GameObjectPool(damagePrefab, 20, poolRoot);
+			poolByType[1] = new GameObjectPool(damagePrefab, 20, poolRoot, false);
 
 			Debug.Log("Damage Pool Created...");
 		}, true);

@@ -36,7 +36,7 @@ public class QuestAcceptLimit : Bolt.Unit
             {
                 return QuestDataManager.instance.boardQuestData.questAcceptAtOnce;
             }
-            // Only BOARD quests have a configured limit. Every other type gets int.MaxValue, which
+            // Only board (Repeat) quests have a configured limit. Every other type gets int.MaxValue, which
             // is effectively unlimited.
             default:
             {

@@ -5,7 +5,7 @@ using Ludiq;
 using Bolt;
 
 /// <summary>
-/// Returns the quest states of a type. ALL returns every state.
+/// Returns the quest states of a type. All returns every state.
 /// </summary>
 [UnitCategory("Starter/Quest")]
 public class QuestStateList : Bolt.Unit

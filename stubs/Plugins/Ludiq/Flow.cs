@@ -14,19 +14,10 @@ namespace Bolt
             input.action(this);
         }
 
-        /// <summary>Leaves through a control output: it is recorded on its unit, then the input it leads to is entered.</summary>
+        /// <summary>Leaves a unit through a control output, which its unit records.</summary>
         public void Invoke(ControlOutput output)
         {
             output.unit.reachedOutputs.Add(output);
-            if (output.connection != null)
-            {
-                Run(output.connection);
-            }
-        }
-
-        public T GetValue<T>(ValueInput input)
-        {
-            return input.GetValue<T>();
         }
 
         public T GetValue<T>(ValueOutput output)

@@ -38,8 +38,6 @@ namespace Nettention.Proud
             }
         }
 
-        public byte[] ToArray() { return data.ToArray(); }
-
         void WriteBytes(byte[] bytes) { data.AddRange(bytes, 0, bytes.Length); }
 
         bool ReadBytes(int size, out int at)

@@ -19,7 +19,6 @@ namespace Nettention.Proud
     public class NetClientInfo
     {
         public HostID hostID;
-        public string tcpAddrFromServer;
     }
 
     /// <summary>
@@ -60,7 +59,7 @@ namespace Nettention.Proud
             work = new BlockingCollection<Action>();
             BlockingCollection<Action> queue = work;
             TcpListener l = listener;
-            new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true, Name = "NetServer dispatch" }.Start();
+            new Thread(() => Run(queue)) { IsBackground = true, Name = "NetServer dispatch" }.Start();
             new Thread(() => Accept(l, queue)) { IsBackground = true, Name = "NetServer accept" }.Start();
         }
 
@@ -73,6 +72,16 @@ namespace Nettention.Proud
             foreach (HostID id in GetClientHostIDs())
                 CloseConnection(id);
             work.CompleteAdding();
+        }
+
+        /// <summary>Runs the handlers one by one; a handler's exception is reported and the server goes on.</summary>
+        static void Run(BlockingCollection<Action> queue)
+        {
+            foreach (Action action in queue.GetConsumingEnumerable())
+            {
+                try { action(); }
+                catch (Exception e) { Console.Error.WriteLine("NetServer handler failed: {0}", e); }
+            }
         }
 
         void Accept(TcpListener l, BlockingCollection<Action> queue)
@@ -94,7 +103,7 @@ namespace Nettention.Proud
 
         void Serve(TcpClient tcp, BlockingCollection<Action> queue)
         {
-            var peer = new Peer { tcp = tcp, stream = tcp.GetStream(), info = new NetClientInfo { tcpAddrFromServer = tcp.Client.RemoteEndPoint.ToString() } };
+            var peer = new Peer { tcp = tcp, stream = tcp.GetStream(), info = new NetClientInfo() };
             var leave = new ErrorInfo(ErrorType.DisconnectFromRemote, "The client closed the connection.");
             try
             {

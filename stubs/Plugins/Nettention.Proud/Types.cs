@@ -1,6 +1,5 @@
 // Stand-in for the Nettention.Proud network library's basic types (stubs/, a small working replacement, not the library's code).
 using System;
-using System.Collections.Generic;
 
 namespace Nettention.Proud
 {
@@ -28,15 +27,13 @@ namespace Nettention.Proud
         TCPConnectFailure,
         DisconnectFromRemote,
         DisconnectFromLocal,
-        ConnectServerTimeout,
-        InvalidPacketFormat,
     }
 
-    public enum MessagePriority { MessagePriority_High, MessagePriority_Medium, MessagePriority_Low }
+    public enum MessagePriority { MessagePriority_High, MessagePriority_Medium }
 
     public enum MessageReliability { MessageReliability_Reliable, MessageReliability_Unreliable }
 
-    public enum EncryptMode { EncryptMode_None, EncryptMode_Secure, EncryptMode_Fast }
+    public enum EncryptMode { EncryptMode_None, EncryptMode_Secure }
 
     public enum CompressMode { CompressMode_None, CompressMode_Zip }
 
@@ -127,8 +124,6 @@ namespace Nettention.Proud
             set { SetCapacity(value); if (value > count) Array.Clear(items, count, value - count); count = value; }
         }
 
-        public int Capacity { get { return items.Length; } }
-
         public T this[int index]
         {
             get { if ((uint)index >= (uint)count) throw new IndexOutOfRangeException(); return items[index]; }
@@ -154,24 +149,10 @@ namespace Nettention.Proud
             count += length;
         }
 
-        public void Clear() { count = 0; }
-
-        public T[] ToArray()
-        {
-            var result = new T[count];
-            Array.Copy(items, result, count);
-            return result;
-        }
-
         internal T[] Buffer { get { return items; } }
     }
 
-    public class ByteArray : FastArray<byte>
-    {
-        public ByteArray() { }
-
-        public ByteArray(byte[] data) { AddRange(data, 0, data.Length); }
-    }
+    public class ByteArray : FastArray<byte> { }
 
     public class HostIDArray : FastArray<HostID> { }
 
@@ -196,6 +177,5 @@ namespace Nettention.Proud
         public ushort serverPort;
         public ProtocolVersion protocolVersion = new ProtocolVersion();
         public bool enableAutoConnectionRecovery;
-        public ByteArray userData = new ByteArray();
     }
 }

@@ -13,7 +13,6 @@ namespace Pathfinding
 		public PathNode parent;
 		/// <summary>Marks a target node: the search ends on the first node that has it.</summary>
 		public bool flag1;
-		public bool flag2;
 		internal float g;
 		internal float f;
 		internal bool closed;
@@ -106,7 +105,6 @@ namespace Pathfinding
 	{
 		public GraphNode startNode;
 		public GraphNode endNode;
-		public Vector3 originalStartPoint;
 		public Vector3 originalEndPoint;
 		public Vector3 startPoint;
 		public Vector3 endPoint;
@@ -127,7 +125,7 @@ namespace Pathfinding
 		protected void Setup(Vector3 start, Vector3 end, OnPathDelegate callbackDelegate)
 		{
 			callback = callbackDelegate;
-			originalStartPoint = startPoint = start;
+			startPoint = start;
 			originalEndPoint = endPoint = end;
 			startIntPoint = (Int3)start;
 			hTarget = (Int3)end;

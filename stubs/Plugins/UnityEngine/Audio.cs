@@ -4,8 +4,6 @@ using UnityEngine.Audio;
 
 namespace UnityEngine
 {
-	public enum AudioRolloffMode { Logarithmic, Linear, Custom }
-
 	public class AudioSource : Behaviour
 	{
 		bool playing;
@@ -14,15 +12,9 @@ namespace UnityEngine
 
 		public AudioClip clip;
 		public float volume = 1f;
-		public float pitch = 1f;
 		public bool loop;
 		public bool mute;
 		public bool playOnAwake = true;
-		public float spatialBlend;
-		public int priority = 128;
-		public float minDistance = 1f;
-		public float maxDistance = 500f;
-		public AudioRolloffMode rolloffMode;
 		public AudioMixerGroup outputAudioMixerGroup;
 
 		/// <summary>True from Play until the clip's length has passed (never ending when looping), unless stopped or paused.</summary>
@@ -32,14 +24,8 @@ namespace UnityEngine
 			{
 				if (!playing || paused) return false;
 				if (loop || clip == null) return true;
-				return Time.time - startTime < clip.length / Mathf.Max(pitch, 0.0001f);
+				return Time.time - startTime < clip.length;
 			}
-		}
-
-		public float time
-		{
-			get { return playing ? (Time.time - startTime) * pitch : 0f; }
-			set { startTime = Time.time - value / Mathf.Max(pitch, 0.0001f); }
 		}
 
 		public void Play()
@@ -49,32 +35,23 @@ namespace UnityEngine
 			startTime = Time.time;
 		}
 
-		public void Play(ulong delay) { Play(); }
 		public void Stop() { playing = false; paused = false; }
 		public void Pause() { paused = playing; }
-		public void UnPause() { paused = false; }
 		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
-
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
 	}
 
 	public class AudioListener : Behaviour
 	{
-		public static float volume = 1f;
-		public static bool pause;
 	}
 }
 
 namespace UnityEngine.Audio
 {
-	/// <summary>A mixer: named exposed parameters and groups found by path.</summary>
+	/// <summary>A mixer: named exposed parameters and groups found by name.</summary>
 	public class AudioMixer : Object
 	{
 		readonly Dictionary<string, float> parameters = new Dictionary<string, float>();
 		public List<AudioMixerGroup> groups = new List<AudioMixerGroup>();
-		public AudioMixerGroup outputAudioMixerGroup;
 
 		public bool SetFloat(string name, float value)
 		{
@@ -82,11 +59,7 @@ namespace UnityEngine.Audio
 			return true;
 		}
 
-		public bool GetFloat(string name, out float value) { return parameters.TryGetValue(name, out value); }
-
-		public bool ClearFloat(string name) { return parameters.Remove(name); }
-
-		/// <summary>Groups whose name or path contains the sub path; an empty sub path gives all.</summary>
+		/// <summary>Groups whose name contains the sub path; an empty sub path gives all.</summary>
 		public AudioMixerGroup[] FindMatchingGroups(string subPath)
 		{
 			var result = new List<AudioMixerGroup>();
@@ -98,6 +71,5 @@ namespace UnityEngine.Audio
 
 	public class AudioMixerGroup : Object
 	{
-		public AudioMixer audioMixer;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the engine's Color and Color32 (stubs/, not the engine's code).
+// Stand-in for the engine's Color (stubs/, not the engine's code).
 using System;
 
 namespace UnityEngine

@@ -24,6 +24,8 @@ namespace UnityEngine
         static readonly Dictionary<(Type, string, int), MethodInfo> s_Methods = new Dictionary<(Type, string, int), MethodInfo>();
         const float MaximumDeltaTime = 1f / 3f;
         static int s_HoldDepth;
+        static readonly List<GameObject> s_Held = new List<GameObject>();
+        static readonly HashSet<GameObject> s_HeldSet = new HashSet<GameObject>();
         static float s_FixedAccumulator;
 
         enum Phase { Fixed, Coroutines }
@@ -143,6 +145,8 @@ namespace UnityEngine
             s_Destroys.Clear();
             s_ScriptableObjects.Clear();
             s_HoldDepth = 0;
+            s_Held.Clear();
+            s_HeldSet.Clear();
             s_FixedAccumulator = 0f;
             QuitRequested = false;
             Time.time = Time.deltaTime = Time.unscaledTime = Time.unscaledDeltaTime = 0f;
@@ -161,7 +165,12 @@ namespace UnityEngine
             {
                 s_HoldDepth--;
                 if (s_HoldDepth == 0)
-                    foreach (GameObject go in s_GameObjects.ToArray()) RefreshObject(go);
+                {
+                    GameObject[] held = s_Held.ToArray();
+                    s_Held.Clear();
+                    s_HeldSet.Clear();
+                    foreach (GameObject go in held) RefreshHierarchy(go);
+                }
             }
         }
 
@@ -172,6 +181,13 @@ namespace UnityEngine
             prefab.m_IsPrefab = true;
             foreach (Type t in components) prefab.AddComponent(t);
             return prefab;
+        }
+
+        // The application going to the background (true) or coming back (false), as a device does.
+        public static void SetPaused(bool paused)
+        {
+            foreach (MonoBehaviour b in s_Behaviours.ToArray())
+                if (!b.m_Destroyed) CallMessage(b, "OnApplicationPause", paused);
         }
 
         internal static void Quit()
@@ -187,6 +203,7 @@ namespace UnityEngine
         {
             go.m_SceneHandle = SceneManager.CreationSceneHandle;
             s_GameObjects.Add(go);
+            Hold(go);
         }
 
         internal static IEnumerable<GameObject> AllGameObjects()
@@ -249,18 +266,26 @@ namespace UnityEngine
         internal static void ComponentAdded(Component c)
         {
             var b = c as MonoBehaviour;
-            if (b != null && s_HoldDepth == 0) Refresh(b);
+            if (b != null && !Hold(b.m_GameObject)) Refresh(b);
         }
 
         internal static void RefreshEnabled(MonoBehaviour b)
         {
-            if (s_HoldDepth == 0) Refresh(b);
+            if (!Hold(b.m_GameObject)) Refresh(b);
+        }
+
+        // While a build holds the lifecycle back, notes the object to bring up to date afterwards.
+        static bool Hold(GameObject go)
+        {
+            if (s_HoldDepth == 0) return false;
+            if (s_HeldSet.Add(go)) s_Held.Add(go);
+            return true;
         }
 
         // After SetActive or a parent change: wake, enable or disable what the change reaches.
         internal static void RefreshHierarchy(GameObject go)
         {
-            if (s_HoldDepth > 0) return;
+            if (Hold(go)) return;
             RefreshObject(go);
             foreach (Transform child in go.m_Transform.m_Children.ToArray())
                 if (!child.m_Destroyed) RefreshHierarchy(child.m_GameObject);

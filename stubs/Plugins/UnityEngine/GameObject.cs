@@ -96,6 +96,7 @@ namespace UnityEngine
                     if (required != null && !required.IsAbstract && GetComponent(required) == null) AddComponent(required);
             var component = (Component)Activator.CreateInstance(componentType, true);
             component.m_GameObject = this;
+            SerializedDefaults.Fill(component);
             m_Components.Add(component);
             EngineLoop.ComponentAdded(component);
             return component;

@@ -3,29 +3,24 @@ namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
-	public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325 }
+	public enum KeyCode { None = 0, Tab = 9, Escape = 27 }
 
 	public struct Touch
 	{
 		public int fingerId;
 		public Vector2 position;
 		public Vector2 deltaPosition;
-		public float deltaTime;
-		public int tapCount;
 		public TouchPhase phase;
 	}
 
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		public static bool multiTouchEnabled = true;
 
 		public static int touchCount { get { return 0; } }
 		public static Touch GetTouch(int index) { throw new System.ArgumentException("Index out of bounds."); }
-		public static bool GetKey(KeyCode key) { return false; }
 		public static bool GetKeyDown(KeyCode key) { return false; }
 		public static bool GetKeyUp(KeyCode key) { return false; }
-		public static bool GetMouseButton(int button) { return false; }
 		public static bool GetMouseButtonDown(int button) { return false; }
 		public static bool GetMouseButtonUp(int button) { return false; }
 		public static float GetAxis(string axisName) { return 0f; }

@@ -1,4 +1,4 @@
-// Stand-in for the engine's JsonUtility (reads JSON into an object's serialized fields; Resources uses it for ScriptableObject data) (stubs/, not the engine's code).
+// Stand-in for the engine's JsonUtility: reads JSON into the serialized fields of an object (stubs/, not the engine's code).
 using System;
 using System.Collections;
 using System.Collections.Generic;

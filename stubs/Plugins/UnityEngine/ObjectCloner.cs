@@ -12,7 +12,7 @@ namespace UnityEngine
 
         // The fields the engine keeps for a type: public or [SerializeField], not static, not
         // readonly, not [NonSerialized], of a type it can store. The stand-ins' own types keep all
-        // their fields but the [NonSerialized] ones.
+        // their fields but the readonly, [NonSerialized] and delegate ones.
         internal static IEnumerable<FieldInfo> SerializedFields(Type type)
         {
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
@@ -21,7 +21,9 @@ namespace UnityEngine
                     if ((f.Attributes & FieldAttributes.NotSerialized) != 0) continue;
                     if (t.Assembly == s_EngineAssembly)
                     {
-                        if (!f.IsInitOnly) yield return f;
+                        // Listeners added from code are not kept; those wired in the scene are.
+                        bool runtimeDelegate = typeof(Delegate).IsAssignableFrom(f.FieldType) && t != typeof(Events.UnityEventBase.PersistentCall);
+                        if (!f.IsInitOnly && !runtimeDelegate) yield return f;
                         continue;
                     }
                     if (f.IsInitOnly || f.IsLiteral) continue;

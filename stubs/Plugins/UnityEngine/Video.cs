@@ -23,13 +23,12 @@ namespace UnityEngine.Video
 		public VideoAudioOutputMode audioOutputMode;
 		public VideoClip clip;
 		public string url;
-		public bool isLooping;
 
 		public bool isPrepared { get; private set; }
 
 		public Texture texture { get { return isPrepared ? frame : null; } }
 
-		/// <summary>Seconds played; stops at the clip's end unless looping.</summary>
+		/// <summary>Seconds played; stops at the clip's end.</summary>
 		public double time
 		{
 			get
@@ -37,11 +36,11 @@ namespace UnityEngine.Video
 				if (!playing) return 0;
 				double t = Time.time - startTime;
 				double len = clip != null ? clip.length : 0;
-				return isLooping || t < len ? t : len;
+				return t < len ? t : len;
 			}
 		}
 
-		public bool isPlaying { get { return playing && (isLooping || time < (clip != null ? clip.length : 0)); } }
+		public bool isPlaying { get { return playing && time < (clip != null ? clip.length : 0); } }
 
 		public void EnableAudioTrack(ushort trackIndex, bool enabled) { }
 

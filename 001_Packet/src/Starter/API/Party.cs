@@ -28,7 +28,7 @@ namespace Starter.API
 		public static bool IsInvitable { get { return IsLeader(Game.GroupUID) || IsAnyoneCanInvite; } }
 		public static bool IsAnyoneCanInvite { 
 			get { return IsParty ? GameSaveData.instance.playerData.m_partyData.m_isAnyoneCanInvite : false; }
-			set { GameSaveData.instance.playerData.SetPartyInvitePolicy(value); }	
+			set { GameSaveData.instance.playerData.SetPartyInvitePolicy(value); GameManager.PartyInvitePolicyChanged(value); }	
 		}
 		/// <summary>
 		/// Returns a new empty list outside a party, so changes to it are not stored.
@@ -62,21 +62,25 @@ namespace Starter.API
 		public static void SetParty(PartyData partyData)
 		{
 			GameSaveData.instance.playerData.SetPartyData(partyData);
+			GameManager.PartyMemberChanged();
 		}
 
 		public static void UpdateMember(List<PartyMemberData> members)
 		{
 			GameSaveData.instance.playerData.UpdatePartyMember(members);
+			GameManager.PartyMemberChanged();
 		}
 
 		public static void UpdateGroupData(SimpleGroupData groupData)
 		{
 			GameSaveData.instance.playerData.UpdatePartyGroupData(groupData);
+			GameManager.PartyMemberChanged();
 		}
 
 		public static void Break()
 		{
 			GameSaveData.instance.playerData.BreakParty();
+			GameManager.PartyMemberChanged();
 		}
 
 		/// <summary>

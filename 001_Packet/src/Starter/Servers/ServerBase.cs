@@ -69,6 +69,16 @@ namespace Starter.Servers
 
         public static T instance { get { return ms_instance; } }
 
+        /// <summary>
+        /// A server object placed in the scene is the instance; Connect clones the prefab only when
+        /// there is none.
+        /// </summary>
+        protected virtual void Awake()
+        {
+            if (ms_instance == null)
+                ms_instance = (T)this;
+        }
+
         public static ErrorType LastConnectionError { get; protected set; }
 
         public static bool IsConnected

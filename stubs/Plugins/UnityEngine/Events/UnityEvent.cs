@@ -30,7 +30,7 @@ namespace UnityEngine.Events
         }
 
         internal List<PersistentCall> m_PersistentCalls = new List<PersistentCall>();
-        internal List<Delegate> m_Calls = new List<Delegate>();
+        [NonSerialized] internal List<Delegate> m_Calls = new List<Delegate>();
 
         public int GetPersistentEventCount() { return m_PersistentCalls.Count; }
         public void SetPersistentListenerState(int index, UnityEventCallState state) { m_PersistentCalls[index].state = state; }

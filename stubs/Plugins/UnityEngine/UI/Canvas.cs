@@ -4,7 +4,8 @@ namespace UnityEngine
     public class Canvas : Behaviour
     {
         public Camera worldCamera { get; set; }
-        public static Material GetETC1SupportedCanvasMaterial() { return null; }
+        static Material s_ETC1Material;
+        public static Material GetETC1SupportedCanvasMaterial() { return s_ETC1Material ?? (s_ETC1Material = new Material()); }
     }
 
     public class CanvasGroup : Behaviour

@@ -1,0 +1,235 @@
+// Stand-in for the game's servers (stubs/, not the game's server code): hosts the login, game, channel,
+// guild and messenger servers on the client's ports over the NetServer replacement, built on the
+// project's own server-side PIDL halves, keeping each user's state in memory.
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+using Packet;
+
+public class GameServers
+{
+    /// <summary>One account's state: who it is and the group (character) it holds.</summary>
+    public class User
+    {
+        public long useruid;
+        public int token;
+        public string authkey;
+        public GroupData group;
+        public List<QuestState> quests = new List<QuestState>();
+    }
+
+    /// <summary>The address every server hands out for the others (game, channel, guild, messenger).</summary>
+    public readonly string address;
+    /// <summary>The items a new group starts with: item guid and count.</summary>
+    public readonly List<KeyValuePair<string, int>> startingItems = new List<KeyValuePair<string, int>>();
+
+    readonly Dictionary<string, User> usersByAccount = new Dictionary<string, User>();
+    readonly Dictionary<HostID, User> gameHosts = new Dictionary<HostID, User>();
+    readonly List<NetServer> servers = new List<NetServer>();
+    long lastUseruid = 1000;
+    long lastGroupuid = 5000;
+    long lastItemuid = 90000;
+    readonly Random random = new Random();
+
+    public GameServers(string address)
+    {
+        this.address = address;
+    }
+
+    public void Start()
+    {
+        StartLogin();
+        StartGame();
+        StartChannel();
+        StartGuild();
+        StartMessenger();
+    }
+
+    public void Stop()
+    {
+        foreach (NetServer server in servers)
+            server.Stop();
+        servers.Clear();
+    }
+
+    NetServer Listen(ushort port, RmiStub stub, RmiProxy proxy)
+    {
+        var server = new NetServer();
+        server.AttachStub(stub);
+        server.AttachProxy(proxy);
+        var param = new StartServerParameter();
+        param.tcpPort = port;
+        param.localAddress = address;
+        param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
+        server.Start(param);
+        servers.Add(server);
+        Console.WriteLine("[servers] listening on {0}:{1} ({2})", address, port, stub.GetType().Namespace);
+        return server;
+    }
+
+    User Find(HostID host)
+    {
+        lock (gameHosts)
+        {
+            User user;
+            gameHosts.TryGetValue(host, out user);
+            return user;
+        }
+    }
+
+    void StartLogin()
+    {
+        var stub = new LoginServer_C2L.Stub();
+        var proxy = new LoginServer_L2C.Proxy();
+        stub.Req_Login = (remote, ctx, authkey, authorizer, deviceuid, nickname, testVersion, countAfterInstall, platform, os, clientversion, changePlatform) =>
+        {
+            User user;
+            lock (usersByAccount)
+            {
+                if (!usersByAccount.TryGetValue(authkey, out user))
+                {
+                    user = new User { useruid = ++lastUseruid, authkey = authkey };
+                    usersByAccount.Add(authkey, user);
+                }
+                user.token = random.Next(1, int.MaxValue);
+            }
+            Console.WriteLine("[login] Req_Login account {0} -> useruid {1}", authkey, user.useruid);
+            return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK, user.useruid, user.token, LoginUserState.Normal,
+                address, ServerInfo.gameserver_port, null, true, LoginUserType.Normal);
+        };
+        Listen(ServerInfo.loginserver_port, stub, proxy);
+    }
+
+    void StartGame()
+    {
+        var stub = new GameServer_C2S.Stub();
+        var proxy = new GameServer_S2C.Proxy();
+        NetServer server = null;
+        stub.Req_Login = (remote, ctx, useruid, token, platform, os) =>
+        {
+            User user = null;
+            lock (usersByAccount)
+                foreach (User u in usersByAccount.Values)
+                    if (u.useruid == useruid && u.token == token)
+                        user = u;
+            if (user == null)
+                return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.LoginTokenNotMatched, false);
+            lock (gameHosts)
+                gameHosts[remote] = user;
+            Console.WriteLine("[game] Req_Login useruid {0}, group {1}", useruid, user.group != null ? user.group.nickname : "(none)");
+            return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK, user.group != null);
+        };
+        stub.Req_CreateGroup = (remote, ctx, groupguid, nickname, userType) =>
+        {
+            User user = Find(remote);
+            if (user == null || string.IsNullOrEmpty(nickname))
+                return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.InvalidNicknameLength, null);
+            if (user.group != null)
+                return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.AlreadyGroupSelected, null);
+            var group = new GroupData { hostID = remote, groupuid = ++lastGroupuid, nickname = nickname, userType = userType,
+                signin_date = DateTime.Now, last_connect_date = DateTime.Now };
+            foreach (var item in startingItems)
+                group.inventory.Add(new InventoryItem(item.Key, item.Value) { uid = ++lastItemuid });
+            user.group = group;
+            Console.WriteLine("[game] Req_CreateGroup '{0}' -> group {1}", nickname, group.groupuid);
+            proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.OK, group);
+            return StartGameFor(proxy, remote, user);
+        };
+        stub.Req_SelectGroup = (remote, ctx, userType) =>
+        {
+            User user = Find(remote);
+            if (user == null || user.group == null)
+                return proxy.Ack_SelectGroup(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoGroupData, null);
+            user.group.hostID = remote;
+            user.group.last_connect_date = DateTime.Now;
+            Console.WriteLine("[game] Req_SelectGroup group {0} '{1}', {2} items", user.group.groupuid, user.group.nickname, user.group.inventory.Count);
+            // The group goes out without its items; they follow in Not_InventoryItems.
+            List<InventoryItem> items = user.group.inventory;
+            user.group.inventory = new List<InventoryItem>();
+            proxy.Ack_SelectGroup(remote, RmiContext.ReliableSend, ErrorCode.OK, user.group);
+            user.group.inventory = items;
+            proxy.Not_InventoryItems(remote, RmiContext.ReliableSend, items, true);
+            return StartGameFor(proxy, remote, user);
+        };
+        stub.Req_SelectPVPRanks = (remote, ctx, type, page) =>
+            proxy.Ack_SelectPVPRanks(remote, RmiContext.ReliableSend, type, 0, new List<PVPRankData>(), null);
+        stub.Req_RefreshFriendData = (remote, ctx) =>
+            proxy.Ack_RefreshFriendData(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<FriendData>());
+        stub.Req_AttendanceList = (remote, ctx) =>
+            proxy.Ack_AttendanceList(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<AttendanceState>());
+        stub.Req_EnterField = (remote, ctx, fieldAddress) =>
+        {
+            User user = Find(remote);
+            if (user == null || user.group == null)
+                return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, fieldAddress, false, 0, null, 0);
+            user.group.currentAddress = fieldAddress;
+            Console.WriteLine("[game] Req_EnterField group {0} -> channel server {1}:{2}", user.group.groupuid, address, ServerInfo.channelserver_port);
+            return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, true, 1, address, ServerInfo.channelserver_port);
+        };
+        server = Listen(ServerInfo.gameserver_port, stub, proxy);
+        server.ClientLeaveHandler = (info, error) => { lock (gameHosts) gameHosts.Remove(info.hostID); };
+    }
+
+    /// <summary>What the game server pushes once a group is chosen: quests, extra data, the other servers, start.</summary>
+    bool StartGameFor(GameServer_S2C.Proxy proxy, HostID remote, User user)
+    {
+        proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
+        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), new List<PlayCountData>(), new List<TimeRankPlayData>(),
+            new List<CoolTime>(), new GroupAddressData(), new List<DungeonAddress>(), new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
+            new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
+        proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
+        proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);
+        Console.WriteLine("[game] Not_StartGame group {0}", user.group.groupuid);
+        return proxy.Not_StartGame(remote, RmiContext.ReliableSend);
+    }
+
+    void StartChannel()
+    {
+        var stub = new ChannelServer_PIDL.Stub();
+        var proxy = new ChannelServer_PIDL.Proxy();
+        var channelUsers = new Dictionary<HostID, long>();
+        stub.Req_Login = (remote, ctx, useruid, platform, os) =>
+        {
+            lock (channelUsers)
+                channelUsers[remote] = useruid;
+            Console.WriteLine("[channel] Req_Login useruid {0}", useruid);
+            return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK);
+        };
+        stub.Req_EnterChannel = (remote, ctx, useruid) =>
+        {
+            var characters = new List<CharacterData>();
+            lock (usersByAccount)
+                foreach (User u in usersByAccount.Values)
+                    if (u.useruid == useruid && u.group != null)
+                        characters.AddRange(u.group.characterDatas);
+            Console.WriteLine("[channel] Req_EnterChannel useruid {0}", useruid);
+            var hosts = new ChannelHostID { channelGroupID = remote, clients = new[] { remote } };
+            return proxy.Ack_EnterChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, 1, hosts, characters);
+        };
+        Listen(ServerInfo.channelserver_port, stub, proxy);
+    }
+
+    void StartGuild()
+    {
+        var stub = new GuildServer_PIDL.Stub();
+        var proxy = new GuildServer_PIDL.Proxy();
+        stub.Req_Login = (remote, ctx, platform, os) =>
+        {
+            Console.WriteLine("[guild] Req_Login");
+            return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<GuildData>());
+        };
+        Listen(ServerInfo.guildserver_port, stub, proxy);
+    }
+
+    void StartMessenger()
+    {
+        var stub = new MessengerServer_PIDL.Stub();
+        var proxy = new MessengerServer_PIDL.Proxy();
+        stub.Req_Login = (remote, ctx, userData, platform, os) =>
+        {
+            Console.WriteLine("[messenger] Req_Login");
+            return true;
+        };
+        Listen(ServerInfo.messengerserver_port, stub, proxy);
+    }
+}

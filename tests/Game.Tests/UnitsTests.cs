@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Bolt;
+using Nettention.Proud;
+using Packet;
+using Starter.Servers;
+using UnityEngine;
+using Xunit;
+using FirebaseAuth = Starter.Auth.FirebaseAuth;
+
+/// <summary>The visual-script units, each defined and entered as a flow graph does.</summary>
+public class UnitsTests : IDisposable
+{
+    readonly NetServer server = new NetServer();
+    readonly LoginServer_C2L.Stub serverStub = new LoginServer_C2L.Stub();
+    readonly LoginServer_L2C.Proxy serverProxy = new LoginServer_L2C.Proxy();
+    GameManager gameManager;
+
+    public UnitsTests()
+    {
+        EngineLoop.Reset();
+    }
+
+    public void Dispose()
+    {
+        LoginServer.Disconnect();
+        server.Stop();
+        EngineLoop.Reset();
+    }
+
+    static T Defined<T>(T unit) where T : Bolt.Unit
+    {
+        unit.Define();
+        return unit;
+    }
+
+    static ushort ClosedPort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        ushort port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    void StartServer()
+    {
+        server.AttachStub(serverStub);
+        server.AttachProxy(serverProxy);
+        var param = new StartServerParameter();
+        param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
+        server.Start(param);
+    }
+
+    /// <summary>The login server the boot leaves: cloned from GameManager's server config by a first connect to port.</summary>
+    void CreateLoginServer(ushort port)
+    {
+        GameObject prefab = EngineLoop.CreatePrefab("LoginServer", typeof(LoginServer));
+        prefab.GetComponent<LoginServer>().LoginServerIP = "127.0.0.1";
+        var config = ScriptableObject.CreateInstance<ServersConfig>();
+        config.m_prefabs.Add(prefab);
+        gameManager = new GameObject("GameManager").AddComponent<GameManager>();
+        gameManager.serverConfig = config;
+        ServerInfo.loginserver_port = port;
+        LoginServer.Connect();
+        Assert.True(EngineLoop.RunUntil(() => !LoginServer.IsConnecting));
+    }
+
+    [Fact]
+    public void ConnectLoginServerUnitFailsWithNoServerAnsweringAndSucceedsWithOne()
+    {
+        CreateLoginServer(ClosedPort());
+        var unit = Defined(new ConnectLoginServerUnit());
+
+        Flow.New().Run(unit.input);
+        Assert.True(EngineLoop.RunUntil(() => unit.reachedOutputs.Count == 1));
+        Assert.Same(unit.out_failed, unit.reachedOutputs[0]);
+
+        StartServer();
+        ServerInfo.loginserver_port = server.Port;
+        Flow.New().Run(unit.input);
+        Assert.True(EngineLoop.RunUntil(() => unit.reachedOutputs.Count == 2));
+        Assert.Same(unit.out_success, unit.reachedOutputs[1]);
+    }
+
+    [Fact]
+    public void AccountChangeUnitSendsItsIdAndCodeToTheLoginServer()
+    {
+        string id = null, code = null;
+        serverStub.Req_AccountChange = (remote, ctx, authkey, askedId, askedCode, platform, os, changePlatform) =>
+        {
+            id = askedId;
+            code = askedCode;
+            return serverProxy.Ack_AccountChange(remote, RmiContext.ReliableSend, ErrorCode.OK);
+        };
+        StartServer();
+        new GameObject("FirebaseAuth").AddComponent<FirebaseAuth>();
+        CreateLoginServer(server.Port);
+        FirebaseAuth.Initialize();
+        gameManager.StartCoroutine(FirebaseAuth.SignInWithProviderAsync(AuthProviderType.Guest));
+        Assert.True(EngineLoop.RunUntil(() => FirebaseAuth.IsAuthorized && LoginServer.IsConnected));
+
+        var unit = Defined(new AccountChangeUnit());
+        unit.vi_id.defaultValue = "old-account";
+        unit.vi_code.defaultValue = "1234";
+        Flow.New().Run(unit.input);
+
+        Assert.True(EngineLoop.RunUntil(() => unit.reachedOutputs.Count == 1));
+        Assert.Same(unit.co_success, unit.reachedOutputs[0]);
+        Assert.Equal("old-account", id);
+        Assert.Equal("1234", code);
+    }
+
+    [Fact]
+    public void QuestStateListReturnsTheStatesOfItsTypeOrAll()
+    {
+        var quests = ScriptableObject.CreateInstance<QuestDataManager>();
+        quests.quests.Add(new QuestInfo { guid = "daily", eQuestType = EQuestType.Daily });
+        quests.quests.Add(new QuestInfo { guid = "epic", eQuestType = EQuestType.Epic });
+        QuestDataManager.instance = quests;
+        var acceptor = new GameObject("QuestAcceptor").AddComponent<QuestAcceptor>();
+        acceptor.questStateData = new QuestStateData();
+        acceptor.questStateData.AddQuestState(new QuestState { uid = 1, questGuid = "daily" });
+        acceptor.questStateData.AddQuestState(new QuestState { uid = 2, questGuid = "epic" });
+        var unit = Defined(new QuestStateList());
+
+        Assert.Equal(new[] { "daily" }, Flow.New().GetValue<List<QuestState>>(unit.out_questStates).Select(s => s.questGuid));
+        unit.in_questType.defaultValue = EQuestType.All;
+        Assert.Equal(new[] { "daily", "epic" }, Flow.New().GetValue<List<QuestState>>(unit.out_questStates).Select(s => s.questGuid));
+    }
+
+    [Fact]
+    public void MessageBoxUnitOfTypeYesNoFiresTheOutputOfThePressedButton()
+    {
+        var box = new GameObject("MessageBox").AddComponent<GUI_MessageBox>();
+        var unit = new MessageBoxUnit();
+        unit.boxType = MessageBoxUnit.Type.YesNo;
+        unit.Define();
+
+        Flow.New().Run(unit.input);
+        box.No();
+
+        Assert.Equal(new[] { unit.output_no }, unit.reachedOutputs);
+    }
+}
