@@ -73,6 +73,26 @@ public partial class GameManager : MonoBehaviour
         }
         instance = this;
         DontDestroyOnLoad(gameObject);
+        ReadCommandLine(Environment.GetCommandLineArgs());
+    }
+
+    /// <summary>
+    /// A dedicated server is started with "-clientmode DedicateServer -channel_ip IP -channel_port
+    /// PORT"; a client needs none of them.
+    /// </summary>
+    public static void ReadCommandLine(string[] args)
+    {
+        ClientMode mode;
+        ushort port;
+        for (int i = 0; i + 1 < args.Length; ++i)
+        {
+            if (args[i] == "-clientmode" && Enum.TryParse(args[i + 1], out mode))
+                clientmode = mode;
+            else if (args[i] == "-channel_ip")
+                channel_ip = args[i + 1];
+            else if (args[i] == "-channel_port" && ushort.TryParse(args[i + 1], out port))
+                channel_port = port;
+        }
     }
 
     void OnDestroy()
@@ -567,6 +587,12 @@ public partial class GameManager : MonoBehaviour
             OnUnitDestroy(unit);
     }
 
+    public static void OccurMonsterDie(Character monster, Character lastAttacker)
+    {
+        if (OnMonsterDie != null)
+            OnMonsterDie(monster, lastAttacker);
+    }
+
     public static void OccurOverKill(Character target)
     {
         if (OnOverKill != null)
@@ -640,8 +666,24 @@ public partial class GameManager : MonoBehaviour
     [NonSerialized]
     public Vector3 selectedTarget;
 
+    /// <summary>
+    /// The effect of a damage event whose prefab lives in a bundle: loaded, placed under the
+    /// effect root and destroyed after the event's destroyTime.
+    /// </summary>
     public void CreateEffect(DamageEvent damageEvent, Damage damage, Vector3 position)
     {
+        if (clientmode == ClientMode.DedicateServer)
+            return;
+        StartCoroutine(GetAssetAsync<GameObject>(damageEvent.effectPath, (prefab) =>
+        {
+            if (prefab == null)
+                return;
+            position.z = position.y - 0.05f;
+            GameObject effect = Instantiate(prefab, damage.GetGroupRoot(GameObjectGroup.Type.EffectRoot));
+            effect.transform.localPosition = position;
+            effect.transform.localScale = damageEvent.ScaleWithOwner(damage, damageEvent.scale);
+            Destroy(effect, damageEvent.destroyTime);
+        }));
     }
     #endregion
 

@@ -2408,6 +2408,7 @@ public class PlayController : GamePlayObject
 		{
 			enemy.OnDie -= Enemy_OnDie;
 		}
+		GameManager.OccurMonsterDie(enemy, lastAttacker);
 		foreach (KeyValuePair<string, NPCUnitData> item in m_npcdatas)
 		{
 			if (item.Value.character == enemy)

@@ -16,6 +16,7 @@ public class GameServers
         public string authkey;
         public GroupData group;
         public List<QuestState> quests = new List<QuestState>();
+        public List<DungeonAddress> openStages = new List<DungeonAddress>();
     }
 
     /// <summary>The address every server hands out for the others (game, channel, guild, messenger).</summary>
@@ -166,6 +167,19 @@ public class GameServers
             Console.WriteLine("[game] Req_EnterField group {0} -> channel server {1}:{2}", user.group.groupuid, address, ServerInfo.channelserver_port);
             return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, true, 1, address, ServerInfo.channelserver_port);
         };
+        stub.Req_OpenStage = (remote, ctx, stage) =>
+        {
+            User user = Find(remote);
+            if (user == null || user.group == null)
+                return proxy.Ack_OpenStage(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, stage);
+            lock (user.openStages)
+            {
+                if (user.openStages.Exists(r => r.DungeonGuid == stage.DungeonGuid && r.StageGuid == stage.StageGuid))
+                    return proxy.Ack_OpenStage(remote, RmiContext.ReliableSend, ErrorCode.AlreadyOpendStage, stage);
+                user.openStages.Add(stage);
+            }
+            return proxy.Ack_OpenStage(remote, RmiContext.ReliableSend, ErrorCode.OK, stage);
+        };
         server = Listen(ServerInfo.gameserver_port, stub, proxy);
         server.ClientLeaveHandler = (info, error) => { lock (gameHosts) gameHosts.Remove(info.hostID); };
     }
@@ -175,7 +189,7 @@ public class GameServers
     {
         proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
         proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), new List<PlayCountData>(), new List<TimeRankPlayData>(),
-            new List<CoolTime>(), new GroupAddressData(), new List<DungeonAddress>(), new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
+            new List<CoolTime>(), new GroupAddressData(), user.openStages, new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
             new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
         proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);

@@ -83,6 +83,7 @@ namespace Firebase.Auth
                 return Failed("The supplied credential is invalid.");
             providers.RemoveAll(r => r.ProviderId == credential.Provider);
             providers.Add(new ProviderInfo { ProviderId = credential.Provider, UserId = FirebaseAuth.LocalId(credential) });
+            FirebaseAuth.DefaultInstance.Save();
             return Task.FromResult(this);
         }
 
@@ -90,6 +91,7 @@ namespace Firebase.Auth
         {
             if (providers.RemoveAll(r => r.ProviderId == provider) == 0)
                 return Failed("The user is not linked with " + provider + ".");
+            FirebaseAuth.DefaultInstance.Save();
             return Task.FromResult(this);
         }
 
@@ -107,9 +109,43 @@ namespace Firebase.Auth
     /// </summary>
     public class FirebaseAuth
     {
+        const string SavedUserKey = "firebase.auth.user";
+
         public static FirebaseAuth DefaultInstance { get; } = new FirebaseAuth();
 
         public FirebaseUser CurrentUser { get; private set; }
+
+        /// <summary>
+        /// The signed-in user stays signed in across runs, kept in PlayerPrefs as
+        /// "userId|provider=providerUserId|...".
+        /// </summary>
+        FirebaseAuth()
+        {
+            string saved = UnityEngine.PlayerPrefs.GetString(SavedUserKey, string.Empty);
+            if (string.IsNullOrEmpty(saved))
+                return;
+            string[] parts = saved.Split('|');
+            CurrentUser = new FirebaseUser { UserId = parts[0] };
+            for (int i = 1; i < parts.Length; ++i)
+            {
+                int eq = parts[i].IndexOf('=');
+                if (eq > 0)
+                    CurrentUser.providers.Add(new ProviderInfo { ProviderId = parts[i].Substring(0, eq), UserId = parts[i].Substring(eq + 1) });
+            }
+        }
+
+        internal void Save()
+        {
+            string saved = string.Empty;
+            if (CurrentUser != null)
+            {
+                saved = CurrentUser.UserId;
+                foreach (ProviderInfo provider in CurrentUser.providers)
+                    saved += "|" + provider.ProviderId + "=" + provider.UserId;
+            }
+            UnityEngine.PlayerPrefs.SetString(SavedUserKey, saved);
+            UnityEngine.PlayerPrefs.Save();
+        }
 
         public event EventHandler StateChanged;
         public event EventHandler IdTokenChanged;
@@ -148,6 +184,7 @@ namespace Firebase.Auth
         void SetUser(FirebaseUser user)
         {
             CurrentUser = user;
+            Save();
             if (StateChanged != null)
                 StateChanged(this, EventArgs.Empty);
             if (IdTokenChanged != null)

@@ -1,0 +1,110 @@
+// Stand-in for the game's scene files (stubs/, not the engine's scenes): the root objects of each
+// scene with the components and inspector values the code reads.
+using System;
+using System.Collections.Generic;
+using Starter.Auth;
+using Starter.Messaging;
+using Starter.Servers;
+using TMPro;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Scenes
+{
+    public static void Build(Scene scene)
+    {
+        switch (scene.name)
+        {
+            case "Logo": new GameObject("Logo", typeof(Logo)); break;
+            case "Menu": BuildMenu(); break;
+            // The field's objects are made by the code as it enters the field (GamePlayInstanceManager).
+            case "Play": break;
+            default: Debug.LogWarningFormat("Scene '{0}' has no root objects here.", scene.name); break;
+        }
+    }
+
+    static T Root<T>(string name) where T : Component
+    {
+        return new GameObject(name, typeof(T)).GetComponent<T>();
+    }
+
+    static T Ui<T>(string name, Transform parent) where T : Component
+    {
+        var go = new GameObject(name, typeof(RectTransform), typeof(T));
+        go.transform.SetParent(parent, false);
+        return go.GetComponent<T>();
+    }
+
+    static void BuildMenu()
+    {
+        // Patch settings: the download server is the served folder (addresses relative to it).
+        var config = ScriptableObject.CreateInstance<GameConfig>();
+        config.patchUrl = string.Empty;
+        config.defaultLanguage = string.Empty;
+
+        var servers = ScriptableObject.CreateInstance<ServersConfig>();
+        servers.m_prefabs.Add(EngineLoop.CreatePrefab("LoginServer", typeof(LoginServer), typeof(DontDestroyObject)));
+        servers.m_prefabs.Add(EngineLoop.CreatePrefab("GameServer", typeof(GameServer), typeof(DontDestroyObject)));
+        servers.m_prefabs.Add(EngineLoop.CreatePrefab("ChannelServer", typeof(ChannelServer), typeof(DontDestroyObject)));
+        servers.m_prefabs.Add(EngineLoop.CreatePrefab("GuildServer", typeof(GuildServer), typeof(DontDestroyObject)));
+        servers.m_prefabs.Add(EngineLoop.CreatePrefab("MessengerServer", typeof(MessengerServer), typeof(DontDestroyObject)));
+
+        Root<GameManager>("GameManager").serverConfig = servers;
+        Root<LoginServer>("LoginServer");
+        Root<ObjectPoolManager>("ObjectPoolManager");
+        Root<AudioManager>("AudioManager");
+        var quests = Root<QuestAcceptor>("QuestAcceptor");
+        quests.questUnitMarkPath = "Assets/Prefabs/Quest/QuestUnitMark.prefab";
+        quests.acceptableMarkPath = "Assets/Prefabs/Quest/AcceptableMark.prefab";
+        quests.cantCompleteMarkPath = "Assets/Prefabs/Quest/CantCompleteMark.prefab";
+        quests.completableMarkPath = "Assets/Prefabs/Quest/CompletableMark.prefab";
+        quests.boardMarkPath = "Assets/Prefabs/Quest/BoardMark.prefab";
+        quests.lockMarkPath = "Assets/Prefabs/Quest/LockMark.prefab";
+        Root<DialogManager>("DialogManager");
+        Root<RewardManager>("RewardManager");
+        Root<Purchaser>("Purchaser");
+        new GameObject("SlangFilter", typeof(GameManager).Assembly.GetType("SlangFilter"));
+        Root<GameInitializer>("GameInitializer").gameConfig = config;
+        Root<GUISceneManager>("GUISceneManager").sceneList = new List<GUISceneData>();
+        Root<GoogleAuth>("GoogleAuth").gameConfig = config;
+        Root<GooglePlay>("GooglePlay");
+        Root<FirebaseAuth>("FirebaseAuth");
+        Root<FirebaseMessaging>("FirebaseMessaging");
+        new GameObject("Main Camera", typeof(Camera), typeof(AudioListener));
+
+        var canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
+
+        var patch = Ui<GUI_Patch>("GUI_Patch", canvas);
+        patch.config = config;
+        patch.assetBundleManifestNames = new List<string> { "Android" };
+        patch.progressGauge = Ui<Image>("Gauge", patch.transform);
+        patch.progressText = Ui<TextMeshProUGUI>("Progress", patch.transform);
+
+        var introObject = new GameObject("GUI_Intro", typeof(RectTransform), typeof(InternetReachabilityChecker), typeof(GUI_Intro));
+        introObject.transform.SetParent(canvas, false);
+        introObject.GetComponent<InternetReachabilityChecker>().checkURL = "loginserver.txt";
+        var intro = introObject.GetComponent<GUI_Intro>();
+        intro.guiPatch = patch;
+
+        // The provider buttons: a choice goes on to sign-in.
+        var selectProvider = Ui<GUI_SelectProvider>("GUI_SelectProvider", canvas);
+        selectProvider.OnSelected.AddPersistentListener(new UnityAction(() => intro.GoState("Authenticate")));
+
+        var nickname = Ui<GUI_CreateGroupNickname>("GUI_CreateGroupNickname", canvas);
+        nickname.textNickname = Ui<TMP_InputField>("Nickname", nickname.transform);
+        nickname.buttonCreate = Ui<Button>("Create", nickname.transform);
+
+        // The loading screen starts the game when the intro reaches its Loading state.
+        var loading = Ui<GUI_Loading>("GUI_Loading", canvas);
+        loading.ImageGuide = Ui<Image>("Guide", loading.transform);
+        loading.arrImageGuide = new[] { Resources.Load<Sprite>("LoadingGuide") };
+        loading.imageProgress = Ui<Image>("Progress", loading.transform);
+        loading.effect = Ui<Image>("Effect", loading.transform).rectTransform;
+        loading.progressPercent = Ui<TextMeshProUGUI>("Percent", loading.transform);
+        var loadingState = new GUI_Intro.StateInfo { state = GUI_Intro.State.Loading, OnEnterState = new UnityEvent(), OnExitState = new UnityEvent() };
+        loadingState.OnEnterState.AddPersistentListener(new UnityAction(loading.StartGame));
+        intro.stateInfos.Add(loadingState);
+    }
+}
