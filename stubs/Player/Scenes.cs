@@ -20,9 +20,23 @@ public static class Scenes
             case "Logo": new GameObject("Logo", typeof(Logo)); break;
             case "Menu": BuildMenu(); break;
             // The field's objects are made by the code as it enters the field (GamePlayInstanceManager).
-            case "Play": break;
+            case "Play": BuildPlay(); break;
             default: Debug.LogWarningFormat("Scene '{0}' has no root objects here.", scene.name); break;
         }
+    }
+
+    /// <summary>
+    /// The Play scene's camera and path finder, and the stages' prefabs the data tables name (Resources/Data/EnemyPatterns):
+    /// a fixed, empty background (its walkable grid is Resources/Prefabs/Background/Town_path).
+    /// </summary>
+    static void BuildPlay()
+    {
+        new GameObject("Main Camera", typeof(Camera), typeof(AudioListener)).tag = "MainCamera";
+        Root<STAstarPath>("A*");
+        var background = EngineLoop.CreatePrefab("Town", typeof(Background)).GetComponent<Background>();
+        background.HeightScaleToFit = false;
+        background.batchType = Background.BatchType.Fixed;
+        Resources.Register("Prefabs/Background/Town", background.gameObject);
     }
 
     static T Root<T>(string name) where T : Component

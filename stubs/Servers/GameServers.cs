@@ -21,6 +21,8 @@ public class GameServers
 
     /// <summary>The address every server hands out for the others (game, channel, guild, messenger).</summary>
     public readonly string address;
+    /// <summary>Where a new group starts and returns to: the default dungeon of the data tables (Resources/).</summary>
+    public DungeonAddress startingAddress;
     /// <summary>The items a new group starts with: item guid and count.</summary>
     public readonly List<KeyValuePair<string, int>> startingItems = new List<KeyValuePair<string, int>>();
 
@@ -35,6 +37,7 @@ public class GameServers
     public GameServers(string address)
     {
         this.address = address;
+        startingAddress = new DungeonAddress(UnityEngine.Resources.Load<DungeonData>("Data/DungeonData").defaultDungeonGuid);
     }
 
     public void Start()
@@ -128,7 +131,7 @@ public class GameServers
             if (user.group != null)
                 return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.AlreadyGroupSelected, null);
             var group = new GroupData { hostID = remote, groupuid = ++lastGroupuid, nickname = nickname, userType = userType,
-                signin_date = DateTime.Now, last_connect_date = DateTime.Now };
+                signin_date = DateTime.Now, last_connect_date = DateTime.Now, currentAddress = startingAddress };
             foreach (var item in startingItems)
                 group.inventory.Add(new InventoryItem(item.Key, item.Value) { uid = ++lastItemuid });
             user.group = group;
@@ -164,8 +167,15 @@ public class GameServers
             if (user == null || user.group == null)
                 return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, fieldAddress, false, 0, null, 0);
             user.group.currentAddress = fieldAddress;
-            Console.WriteLine("[game] Req_EnterField group {0} -> channel server {1}:{2}", user.group.groupuid, address, ServerInfo.channelserver_port);
+            Console.WriteLine("[game] Req_EnterField group {0} at {1}/{2} -> channel server {3}:{4}", user.group.groupuid,
+                fieldAddress.DungeonGuid, fieldAddress.StageGuid, address, ServerInfo.channelserver_port);
             return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, true, 1, address, ServerInfo.channelserver_port);
+        };
+        stub.Not_EnterChannelComplete = (remote, ctx) =>
+        {
+            User user = Find(remote);
+            Console.WriteLine("[game] Not_EnterChannelComplete group {0}", user != null && user.group != null ? user.group.groupuid : 0);
+            return true;
         };
         stub.Req_OpenStage = (remote, ctx, stage) =>
         {
@@ -189,7 +199,7 @@ public class GameServers
     {
         proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
         proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), new List<PlayCountData>(), new List<TimeRankPlayData>(),
-            new List<CoolTime>(), new GroupAddressData(), user.openStages, new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
+            new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
             new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
         proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);

@@ -7,6 +7,7 @@ using Xunit;
 public class GameplayTests : IDisposable
 {
     readonly GamePlayInstance field;
+    readonly GameManager.ClientMode clientmode = GameManager.clientmode;
 
     public GameplayTests()
     {
@@ -25,6 +26,7 @@ public class GameplayTests : IDisposable
     public void Dispose()
     {
         EngineLoop.Reset();
+        GameManager.clientmode = clientmode;
     }
 
     Character Spawn(long uid, int team, float x)

@@ -6,24 +6,9 @@ using UnityEngine;
 using Xunit;
 using FirebaseAuth = Starter.Auth.FirebaseAuth;
 
-public class ServersTests : IDisposable
+public class ServersTests : ServerTestSupport
 {
-    readonly NetServer server = new NetServer();
-    readonly LoginServer_C2L.Stub serverStub = new LoginServer_C2L.Stub();
-    readonly LoginServer_L2C.Proxy serverProxy = new LoginServer_L2C.Proxy();
     string askedAccount;
-
-    public ServersTests()
-    {
-        EngineLoop.Reset();
-    }
-
-    public void Dispose()
-    {
-        LoginServer.Disconnect();
-        server.Stop();
-        EngineLoop.Reset();
-    }
 
     /// <summary>
     /// A login server on loopback answering Req_Login with err, and the client signed in to
@@ -36,19 +21,10 @@ public class ServersTests : IDisposable
             askedAccount = authkey;
             return serverProxy.Ack_Login(remote, RmiContext.ReliableSend, err, 42L, 7, LoginUserState.Normal, "127.0.0.1", 10100, blockData, true, LoginUserType.Normal);
         };
-        server.AttachStub(serverStub);
-        server.AttachProxy(serverProxy);
-        var param = new StartServerParameter();
-        param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
-        server.Start(param);
+        StartServer();
         ServerInfo.loginserver_port = server.Port;
 
-        GameObject prefab = EngineLoop.CreatePrefab("LoginServer", typeof(LoginServer));
-        prefab.GetComponent<LoginServer>().LoginServerIP = "127.0.0.1";
-        var config = ScriptableObject.CreateInstance<ServersConfig>();
-        config.m_prefabs.Add(prefab);
-        var gameManager = new GameObject("GameManager").AddComponent<GameManager>();
-        gameManager.serverConfig = config;
+        var gameManager = CreateGameManager();
         new GameObject("FirebaseAuth").AddComponent<FirebaseAuth>();
         EngineLoop.RunFrames(1);
 

@@ -2,18 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Starter.Auth;
-using Starter.Messaging;
 using Starter.Servers;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The boot from the first scene to the field request, in process: the servers' stand-in on the
-/// client's ports (ServerInfo), the Menu scene's roots as the player builds them, the frame loop.
+/// The boot from the first scene to the game world, in process: the servers' stand-in on the
+/// client's ports (ServerInfo), the scenes' roots as the player builds them, the frame loop.
 /// </summary>
 [Collection("ServerPorts")]
 public class StartTests : IDisposable
@@ -38,7 +35,7 @@ public class StartTests : IDisposable
         Application.streamingAssetsPath = folder;
         Directory.SetCurrentDirectory(folder);
         Application.logMessageReceived += OnLog;
-        EngineLoop.SceneBuilder = scene => { if (scene.name == "Logo") new GameObject("Logo", typeof(Logo)); else if (scene.name == "Menu") BuildMenu(); };
+        EngineLoop.SceneBuilder = Scenes.Build;
         servers.startingItems.Add(new KeyValuePair<string, int>("item-potion", 3));
     }
 
@@ -82,57 +79,11 @@ public class StartTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => Logged(line), 20f), "no '" + line + "' in:\n" + string.Join("\n", log));
     }
 
-    static T Root<T>(string name) where T : Component
+    /// <summary>The field the channel server's Ack_EnterChannel has reached (the local player joins it then), or null.</summary>
+    static GamePlayInstance EnteredField()
     {
-        return new GameObject(name, typeof(T)).GetComponent<T>();
-    }
-
-    /// <summary>The Menu scene's roots, with the inspector values the boot reads.</summary>
-    static void BuildMenu()
-    {
-        var config = ScriptableObject.CreateInstance<GameConfig>();
-        config.patchUrl = config.defaultLanguage = string.Empty;
-        var serversConfig = ScriptableObject.CreateInstance<ServersConfig>();
-        foreach (Type server in new[] { typeof(LoginServer), typeof(GameServer), typeof(ChannelServer), typeof(GuildServer), typeof(MessengerServer) })
-            serversConfig.m_prefabs.Add(EngineLoop.CreatePrefab(server.Name, server, typeof(DontDestroyObject)));
-        Root<GameManager>("GameManager").serverConfig = serversConfig;
-        Root<LoginServer>("LoginServer");
-        Root<GameInitializer>("GameInitializer").gameConfig = config;
-        Root<GUISceneManager>("GUISceneManager").sceneList = new List<GUISceneData>();
-        Root<GoogleAuth>("GoogleAuth").gameConfig = config;
-        Root<GooglePlay>("GooglePlay");
-        Root<FirebaseAuth>("FirebaseAuth");
-        Root<FirebaseMessaging>("FirebaseMessaging");
-        Root<ObjectPoolManager>("ObjectPoolManager");
-        Root<AudioManager>("AudioManager");
-        var quests = Root<QuestAcceptor>("QuestAcceptor");
-        quests.questUnitMarkPath = quests.acceptableMarkPath = quests.cantCompleteMarkPath = "Assets/Prefabs/Quest/Mark.prefab";
-        quests.completableMarkPath = quests.boardMarkPath = quests.lockMarkPath = "Assets/Prefabs/Quest/Mark.prefab";
-        Root<DialogManager>("DialogManager");
-        Root<RewardManager>("RewardManager");
-        Root<Purchaser>("Purchaser");
-        new GameObject("SlangFilter", typeof(GameManager).Assembly.GetType("SlangFilter"));
-        new GameObject("Main Camera", typeof(Camera), typeof(AudioListener));
-
-        var patch = Root<GUI_Patch>("GUI_Patch");
-        patch.config = config;
-        patch.assetBundleManifestNames = new List<string> { "Android" };
-        patch.progressGauge = Root<Image>("Gauge");
-        var introObject = new GameObject("GUI_Intro", typeof(InternetReachabilityChecker), typeof(GUI_Intro));
-        introObject.GetComponent<InternetReachabilityChecker>().checkURL = "loginserver.txt";
-        var intro = introObject.GetComponent<GUI_Intro>();
-        intro.guiPatch = patch;
-        Root<GUI_SelectProvider>("GUI_SelectProvider").OnSelected.AddPersistentListener(new UnityAction(() => intro.GoState("Authenticate")));
-        var nickname = Root<GUI_CreateGroupNickname>("GUI_CreateGroupNickname");
-        nickname.textNickname = Root<TMP_InputField>("Nickname");
-        var loading = Root<GUI_Loading>("GUI_Loading");
-        loading.ImageGuide = Root<Image>("Guide");
-        loading.arrImageGuide = new[] { Resources.Load<Sprite>("LoadingGuide") };
-        loading.imageProgress = new GameObject("Progress", typeof(RectTransform), typeof(Image)).GetComponent<Image>();
-        loading.effect = new GameObject("Effect", typeof(RectTransform)).GetComponent<RectTransform>();
-        var loadingState = new GUI_Intro.StateInfo { state = GUI_Intro.State.Loading, OnEnterState = new UnityEvent(), OnExitState = new UnityEvent() };
-        loadingState.OnEnterState.AddPersistentListener(new UnityAction(loading.StartGame));
-        intro.stateInfos.Add(loadingState);
+        GamePlayInstance field = GamePlayInstanceManager.instance.GetLocalInstance();
+        return field != null && field.channelHostID != null ? field : null;
     }
 
     [Fact]
@@ -148,8 +99,11 @@ public class StartTests : IDisposable
         UnityEngine.Object.FindObjectOfType<TMP_InputField>().text = "Hero";
         UnityEngine.Object.FindObjectOfType<GUI_CreateGroupNickname>().CreateGroup();
         UnityEngine.Object.FindObjectOfType<GUI_Intro>().GoNext();
-        Assert.True(EngineLoop.RunUntil(() => ChannelServer.IsConnected, 20f));
+        Assert.True(EngineLoop.RunUntil(() => EnteredField() != null, 20f), string.Join("\n", log));
+        GamePlayInstance firstField = EnteredField();
         Assert.True(GameServer.instance.IsFirstLogin);
+        Assert.True(GameServer.instance.IsGameStartable);
+        Assert.Equal("dungeon-town", GameManager.currentDungeon.guid);
         Assert.Equal("Hero", GameSaveData.instance.playerData.user_name);
 
         // Back to the title: the saved provider signs in again and the group is selected.
@@ -157,7 +111,7 @@ public class StartTests : IDisposable
         GameManager.ReturnToTitle();
         WaitFor("EnterState : WaitGameStart");
         UnityEngine.Object.FindObjectOfType<GUI_Intro>().GoState("Login");
-        Assert.True(EngineLoop.RunUntil(() => ChannelServer.IsConnected, 20f));
+        Assert.True(EngineLoop.RunUntil(() => EnteredField() != null && EnteredField() != firstField, 20f), string.Join("\n", log));
 
         Assert.False(GameServer.instance.IsFirstLogin);
         Assert.True(GameServer.instance.IsGameStartable);

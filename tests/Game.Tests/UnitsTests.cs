@@ -12,24 +12,9 @@ using Xunit;
 using FirebaseAuth = Starter.Auth.FirebaseAuth;
 
 /// <summary>The visual-script units, each defined and entered as a flow graph does.</summary>
-public class UnitsTests : IDisposable
+public class UnitsTests : ServerTestSupport
 {
-    readonly NetServer server = new NetServer();
-    readonly LoginServer_C2L.Stub serverStub = new LoginServer_C2L.Stub();
-    readonly LoginServer_L2C.Proxy serverProxy = new LoginServer_L2C.Proxy();
     GameManager gameManager;
-
-    public UnitsTests()
-    {
-        EngineLoop.Reset();
-    }
-
-    public void Dispose()
-    {
-        LoginServer.Disconnect();
-        server.Stop();
-        EngineLoop.Reset();
-    }
 
     static T Defined<T>(T unit) where T : Bolt.Unit
     {
@@ -46,24 +31,10 @@ public class UnitsTests : IDisposable
         return port;
     }
 
-    void StartServer()
-    {
-        server.AttachStub(serverStub);
-        server.AttachProxy(serverProxy);
-        var param = new StartServerParameter();
-        param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
-        server.Start(param);
-    }
-
     /// <summary>The login server the boot leaves: cloned from GameManager's server config by a first connect to port.</summary>
     void CreateLoginServer(ushort port)
     {
-        GameObject prefab = EngineLoop.CreatePrefab("LoginServer", typeof(LoginServer));
-        prefab.GetComponent<LoginServer>().LoginServerIP = "127.0.0.1";
-        var config = ScriptableObject.CreateInstance<ServersConfig>();
-        config.m_prefabs.Add(prefab);
-        gameManager = new GameObject("GameManager").AddComponent<GameManager>();
-        gameManager.serverConfig = config;
+        gameManager = CreateGameManager();
         ServerInfo.loginserver_port = port;
         LoginServer.Connect();
         Assert.True(EngineLoop.RunUntil(() => !LoginServer.IsConnecting));
