@@ -563,6 +563,7 @@ public partial class GameManager : MonoBehaviour
     {
         if (myPlayerData != null && groupuid == myPlayerData.groupuid)
         {
+            myPlayerData.character = spawned;
             spawned.OnDie += (died, lastAttacker) =>
             {
                 if (OnPlayerDie != null)

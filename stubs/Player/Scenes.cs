@@ -37,6 +37,22 @@ public static class Scenes
         background.HeightScaleToFit = false;
         background.batchType = Background.BatchType.Fixed;
         Resources.Register("Prefabs/Background/Town", background.gameObject);
+
+        // The characters' prefabs the data tables name (Resources/Data/CharacterDataManager): a body with its
+        // status, controllers and a blank sprite.
+        var hero = EngineLoop.CreatePrefab("Hero", typeof(Status), typeof(Character), typeof(Controller_AI), typeof(Controller_User));
+        new GameObject("Sprite", typeof(SpriteRenderer), typeof(Animator)).transform.SetParent(hero.transform, false);
+        Resources.Register("Prefabs/Character/Hero", hero);
+
+        // The name and health bar a character is given as it spawns (PlayController.SetAboveHeadInfo).
+        var aboveHead = EngineLoop.CreatePrefab("AboveHeadInfo", typeof(RectTransform), typeof(GUI_InfoAboveHead)).GetComponent<GUI_InfoAboveHead>();
+        var characterInfo = Ui<RectTransform>("Character", aboveHead.transform);
+        aboveHead.characterObject = new ObjectInfo { rootObject = characterInfo.gameObject,
+            name = Ui<TextMeshProUGUI>("Name", characterInfo), hpGauge = Ui<Image>("HP", characterInfo) };
+        aboveHead.enemyObject = new ObjectInfo();
+        aboveHead.npcObject = new ObjectInfo();
+        aboveHead.doorObject = new ObjectInfo();
+        Resources.Register("Prefab/ETC/AboveHeadInfo", aboveHead.gameObject);
     }
 
     static T Root<T>(string name) where T : Component

@@ -25,6 +25,8 @@ public class GameServers
     public DungeonAddress startingAddress;
     /// <summary>The items a new group starts with: item guid and count.</summary>
     public readonly List<KeyValuePair<string, int>> startingItems = new List<KeyValuePair<string, int>>();
+    /// <summary>The character item a new group is given and sets in its main slot: the first character of the item tables (Resources/).</summary>
+    public string startingCharacter;
 
     readonly Dictionary<string, User> usersByAccount = new Dictionary<string, User>();
     readonly Dictionary<HostID, User> gameHosts = new Dictionary<HostID, User>();
@@ -38,6 +40,8 @@ public class GameServers
     {
         this.address = address;
         startingAddress = new DungeonAddress(UnityEngine.Resources.Load<DungeonData>("Data/DungeonData").defaultDungeonGuid);
+        ItemInfo character = Array.Find(UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"), r => r.type == ItemInfo.ItemType.Character);
+        startingCharacter = character != null ? character.guid : null;
     }
 
     public void Start()
@@ -134,6 +138,13 @@ public class GameServers
                 signin_date = DateTime.Now, last_connect_date = DateTime.Now, currentAddress = startingAddress };
             foreach (var item in startingItems)
                 group.inventory.Add(new InventoryItem(item.Key, item.Value) { uid = ++lastItemuid });
+            if (!string.IsNullOrEmpty(startingCharacter))
+            {
+                var characterItem = new InventoryItem(startingCharacter, 1) { uid = ++lastItemuid };
+                group.inventory.Add(characterItem);
+                group.equipments.Add(new Packet.Equipment { owneruid = group.groupuid, slot_type = "character", slot_name = "main", itemuid = characterItem.uid, id = (byte)CharacterGroup.Default });
+                group.characterDatas.Add(new CharacterData { itemuid = characterItem.uid, health = 1f, mana = 1f });
+            }
             user.group = group;
             Console.WriteLine("[game] Req_CreateGroup '{0}' -> group {1}", nickname, group.groupuid);
             proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.OK, group);
@@ -228,7 +239,10 @@ public class GameServers
                         characters.AddRange(u.group.characterDatas);
             Console.WriteLine("[channel] Req_EnterChannel useruid {0}", useruid);
             var hosts = new ChannelHostID { channelGroupID = remote, clients = new[] { remote } };
-            return proxy.Ack_EnterChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, 1, hosts, characters);
+            proxy.Ack_EnterChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, 1, hosts, characters);
+            // No dedicated server loads this channel: it is ready once the client has entered.
+            Console.WriteLine("[channel] Not_LoadFinishChannel channel 1");
+            return proxy.Not_LoadFinishChannel(remote, RmiContext.ReliableSend, 1, UnityEngine.Vector3.zero);
         };
         Listen(ServerInfo.channelserver_port, stub, proxy);
     }
