@@ -248,25 +248,10 @@ public partial class GameManager : MonoBehaviour
         if (!string.IsNullOrEmpty(AssetBundles.AssetBundleManager.BaseDownloadingURL))
             asset = AssetBundles.AssetBundleManager.LoadAsset<T>(bundleName.ToLower() + ".unity3d", name, assetPath);
         if (asset == null)
-            asset = Resources.Load<T>(ResourcePathOf(assetPath));
+            asset = Resources.Load<T>(assetPath.AssetPathToResourcePath());
         yield return null;
         if (onLoaded != null)
             onLoaded(asset);
-    }
-
-    /// <summary>
-    /// "Assets/Data/ItemManager.asset" is kept as "Data/ItemManager" under Resources/.
-    /// </summary>
-    private static string ResourcePathOf(string assetPath)
-    {
-        string path = assetPath.Replace('\\', '/');
-        int resources = path.LastIndexOf("/Resources/");
-        if (resources >= 0)
-            path = path.Substring(resources + "/Resources/".Length);
-        else if (path.StartsWith("Assets/"))
-            path = path.Substring("Assets/".Length);
-        int dot = path.LastIndexOf('.');
-        return dot > path.LastIndexOf('/') ? path.Substring(0, dot) : path;
     }
 
     public IEnumerator LoadAssetcompleted(string bundleName, string assetPath, Action<bool> onLoaded)
