@@ -39,8 +39,8 @@ public static class Scenes
         Resources.Register("Prefabs/Background/Town", background.gameObject);
 
         // The characters' prefabs the data tables name (Resources/Data/CharacterDataManager): a body with its
-        // status, controllers and a blank sprite.
-        var hero = EngineLoop.CreatePrefab("Hero", typeof(Status), typeof(Character), typeof(Controller_AI), typeof(Controller_User));
+        // status, controllers, a melee attack with its default arc (no damage table entry) and a blank sprite.
+        var hero = EngineLoop.CreatePrefab("Hero", typeof(Status), typeof(Character), typeof(MeleeAttack), typeof(Controller_AI), typeof(Controller_User));
         new GameObject("Sprite", typeof(SpriteRenderer), typeof(Animator)).transform.SetParent(hero.transform, false);
         Resources.Register("Prefabs/Character/Hero", hero);
 

@@ -17,6 +17,21 @@ public class GameServers
         public GroupData group;
         public List<QuestState> quests = new List<QuestState>();
         public List<DungeonAddress> openStages = new List<DungeonAddress>();
+        /// <summary>Where the client last put each of its characters in the channel (Not_ResetPosition), by character uid.</summary>
+        public Dictionary<long, UnityEngine.Vector3> positions = new Dictionary<long, UnityEngine.Vector3>();
+
+        /// <summary>Keeps the health and mana the client reports, in place of the character's entry with the same item uid.</summary>
+        public void UpdateCharacter(CharacterData data)
+        {
+            if (group == null || data == null)
+                return;
+            lock (group.characterDatas)
+            {
+                int index = group.characterDatas.FindIndex(r => r.itemuid == data.itemuid);
+                if (index >= 0)
+                    group.characterDatas[index] = data;
+            }
+        }
     }
 
     /// <summary>The address every server hands out for the others (game, channel, guild, messenger).</summary>
@@ -73,6 +88,15 @@ public class GameServers
         servers.Add(server);
         Console.WriteLine("[servers] listening on {0}:{1} ({2})", address, port, stub.GetType().Namespace);
         return server;
+    }
+
+    User FindByUseruid(long useruid)
+    {
+        lock (usersByAccount)
+            foreach (User u in usersByAccount.Values)
+                if (u.useruid == useruid)
+                    return u;
+        return null;
     }
 
     User Find(HostID host)
@@ -201,6 +225,25 @@ public class GameServers
             }
             return proxy.Ack_OpenStage(remote, RmiContext.ReliableSend, ErrorCode.OK, stage);
         };
+        stub.Not_UpdateCharacterData = (remote, ctx, characterDatas) =>
+        {
+            User user = Find(remote);
+            if (user == null)
+                return false;
+            foreach (CharacterData data in characterDatas)
+                user.UpdateCharacter(data);
+            return true;
+        };
+        stub.Not_SaveGroupState = (remote, ctx, fieldAddress, characterData) =>
+        {
+            User user = Find(remote);
+            if (user == null || user.group == null)
+                return false;
+            user.group.currentAddress = fieldAddress;
+            user.UpdateCharacter(characterData);
+            Console.WriteLine("[game] Not_SaveGroupState group {0} at {1}/{2}", user.group.groupuid, fieldAddress.DungeonGuid, fieldAddress.StageGuid);
+            return true;
+        };
         server = Listen(ServerInfo.gameserver_port, stub, proxy);
         server.ClientLeaveHandler = (info, error) => { lock (gameHosts) gameHosts.Remove(info.hostID); };
     }
@@ -243,6 +286,29 @@ public class GameServers
             // No dedicated server loads this channel: it is ready once the client has entered.
             Console.WriteLine("[channel] Not_LoadFinishChannel channel 1");
             return proxy.Not_LoadFinishChannel(remote, RmiContext.ReliableSend, 1, UnityEngine.Vector3.zero);
+        };
+        stub.Not_ResetPosition = (remote, ctx, channeluid, characterUid, position) =>
+        {
+            long useruid;
+            lock (channelUsers)
+                channelUsers.TryGetValue(remote, out useruid);
+            User user = FindByUseruid(useruid);
+            if (user == null)
+                return false;
+            lock (user.positions)
+                user.positions[characterUid] = position;
+            return true;
+        };
+        stub.Not_UpdateCharacterData = (remote, ctx, channeluid, groupuid, characterData) =>
+        {
+            long useruid;
+            lock (channelUsers)
+                channelUsers.TryGetValue(remote, out useruid);
+            User user = FindByUseruid(useruid);
+            if (user == null)
+                return false;
+            user.UpdateCharacter(characterData);
+            return true;
         };
         Listen(ServerInfo.channelserver_port, stub, proxy);
     }

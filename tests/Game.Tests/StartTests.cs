@@ -106,6 +106,7 @@ public class StartTests : IDisposable
         Assert.Equal("dungeon-town", GameManager.currentDungeon.guid);
         Assert.Equal("Hero", GameSaveData.instance.playerData.user_name);
         Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !firstField.playController.IsLoading(), 20f), string.Join("\n", log));
+        Assert.Equal(1.35f, GameManager.character.AttackRange, 3);
 
         // Back to the title: the saved provider signs in again and the group is selected.
         lock (log) log.Clear();
