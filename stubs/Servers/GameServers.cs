@@ -139,12 +139,8 @@ public class GameServers
         NetServer server = null;
         stub.Req_Login = (remote, ctx, useruid, token, platform, os) =>
         {
-            User user = null;
-            lock (usersByAccount)
-                foreach (User u in usersByAccount.Values)
-                    if (u.useruid == useruid && u.token == token)
-                        user = u;
-            if (user == null)
+            User user = FindByUseruid(useruid);
+            if (user == null || user.token != token)
                 return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.LoginTokenNotMatched, false);
             lock (gameHosts)
                 gameHosts[remote] = user;
@@ -276,10 +272,9 @@ public class GameServers
         stub.Req_EnterChannel = (remote, ctx, useruid) =>
         {
             var characters = new List<CharacterData>();
-            lock (usersByAccount)
-                foreach (User u in usersByAccount.Values)
-                    if (u.useruid == useruid && u.group != null)
-                        characters.AddRange(u.group.characterDatas);
+            User user = FindByUseruid(useruid);
+            if (user != null && user.group != null)
+                characters.AddRange(user.group.characterDatas);
             Console.WriteLine("[channel] Req_EnterChannel useruid {0}", useruid);
             var hosts = new ChannelHostID { channelGroupID = remote, clients = new[] { remote } };
             proxy.Ack_EnterChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, 1, hosts, characters);
