@@ -610,13 +610,21 @@ public partial class GameManager : MonoBehaviour
             OnAutoPlaying(show, type, questGuid);
     }
 
+    /// <summary>
+    /// The local character hunts (its saved auto-play becomes Hunt); its AI tells the screens.
+    /// </summary>
     public void HuntAuto()
     {
-        AutoPlaying(true, AutoPlayType.Hunt, string.Empty);
+        GameSaveData.instance.playerData.autoPlayData = new AutoPlayData { type = AutoPlayType.Hunt };
+        if (character != null)
+            character.RefreshAutoPlay();
     }
 
     public void StopHuntAuto()
     {
+        GameSaveData.instance.playerData.autoPlayData = null;
+        if (character != null)
+            character.RefreshAutoPlay();
         AutoPlaying(false, AutoPlayType.None, string.Empty);
     }
 

@@ -39,10 +39,35 @@ public static class Scenes
         Resources.Register("Prefabs/Background/Town", background.gameObject);
 
         // The characters' prefabs the data tables name (Resources/Data/CharacterDataManager): a body with its
-        // status, controllers, a melee attack with its default arc (no damage table entry) and a blank sprite.
+        // status, controllers, a melee attack (Resources/Data/DamageDataManager) and a blank sprite
+        // whose attack and die clips hand their moments to the character (SendAnimEventToCharacter -> Character.OnAttackEvent, OnDieEvent).
+        var controller = new RuntimeAnimatorController();
+        foreach (string trigger in new[] { "attack", "die" })
+            controller.parameters.Add(new AnimatorControllerParameter { name = trigger, type = AnimatorControllerParameterType.Trigger });
+        controller.animationClips = new[] { new AnimationClip { name = "Wait", isLooping = true }, new AnimationClip { name = "attack", length = 0.5f,
+            events = new[] { new AnimationEvent { time = 0.2f, functionName = "SendEvent", stringParameter = "OnAttackEvent", floatParameter = 1f } } },
+            new AnimationClip { name = "die", length = 0.5f, events = new[] { new AnimationEvent { time = 0.5f, functionName = "SendEvent", stringParameter = "OnDieEvent" } } } };
         var hero = EngineLoop.CreatePrefab("Hero", typeof(Status), typeof(Character), typeof(MeleeAttack), typeof(Controller_AI), typeof(Controller_User));
-        new GameObject("Sprite", typeof(SpriteRenderer), typeof(Animator)).transform.SetParent(hero.transform, false);
+        var slime = EngineLoop.CreatePrefab("Slime", typeof(Status), typeof(Character), typeof(MeleeAttack), typeof(Controller_AI));
+        slime.layer = LayerMask.NameToLayer("Enemy");
+        slime.GetComponent<Controller_AI>().AI_Type = Controller_AI.Type.NoFirstAttack;
+        foreach (var body in new[] { hero, slime })
+        {
+            body.GetComponent<MeleeAttack>().damageID = 1;
+            var sprite = new GameObject("Sprite", typeof(SpriteRenderer), typeof(Animator), typeof(SendAnimEventToCharacter));
+            sprite.GetComponent<Animator>().runtimeAnimatorController = controller;
+            sprite.transform.SetParent(body.transform, false);
+        }
         Resources.Register("Prefabs/Character/Hero", hero);
+        Resources.Register("Prefabs/Character/Slime", slime);
+        var portal = EngineLoop.CreatePrefab("Portal", typeof(NPC_Door));
+        portal.layer = LayerMask.NameToLayer("Door");
+        Resources.Register("Prefabs/Door/Portal", portal);
+
+        // The numbers a hit, a heal or a reward shows above a character: plain text popups.
+        var popup = EngineLoop.CreatePrefab("DamageText", typeof(RectTransform));
+        Ui<TextMeshProUGUI>("Text", popup.transform);
+        Root<DamagePopup>("DamagePopup").normalDamage = popup;
 
         // The name and health bar a character is given as it spawns (PlayController.SetAboveHeadInfo).
         var aboveHead = EngineLoop.CreatePrefab("AboveHeadInfo", typeof(RectTransform), typeof(GUI_InfoAboveHead)).GetComponent<GUI_InfoAboveHead>();
@@ -83,6 +108,8 @@ public static class Scenes
 
         Root<GameManager>("GameManager").serverConfig = servers;
         Root<LoginServer>("LoginServer");
+        // The pool's damage object (ObjectPoolManager.Initialize): what an attack's hit is made of.
+        Resources.Register("Prefab/ETC/DamagePrefab", EngineLoop.CreatePrefab("DamagePrefab", typeof(Damage), typeof(AudioSource)));
         Root<ObjectPoolManager>("ObjectPoolManager");
         Root<AudioManager>("AudioManager");
         var quests = Root<QuestAcceptor>("QuestAcceptor");

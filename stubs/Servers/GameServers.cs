@@ -38,6 +38,8 @@ public class GameServers
     public readonly string address;
     /// <summary>Where a new group starts and returns to: the default dungeon of the data tables (Resources/).</summary>
     public DungeonAddress startingAddress;
+    /// <summary>The dungeons of the data tables (Resources/): whether a stage is played on the channel server, what its enemies give.</summary>
+    readonly DungeonData dungeonData;
     /// <summary>The items a new group starts with: item guid and count.</summary>
     public readonly List<KeyValuePair<string, int>> startingItems = new List<KeyValuePair<string, int>>();
     /// <summary>The character item a new group is given and sets in its main slot: the first character of the item tables (Resources/).</summary>
@@ -54,7 +56,8 @@ public class GameServers
     public GameServers(string address)
     {
         this.address = address;
-        startingAddress = new DungeonAddress(UnityEngine.Resources.Load<DungeonData>("Data/DungeonData").defaultDungeonGuid);
+        dungeonData = UnityEngine.Resources.Load<DungeonData>("Data/DungeonData");
+        startingAddress = new DungeonAddress(dungeonData.defaultDungeonGuid);
         ItemInfo character = Array.Find(UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"), r => r.type == ItemInfo.ItemType.Character);
         startingCharacter = character != null ? character.guid : null;
     }
@@ -97,6 +100,27 @@ public class GameServers
                 if (u.useruid == useruid)
                     return u;
         return null;
+    }
+
+    /// <summary>The stage of the data tables the client plays at that address (a dungeon's own address: its start stage),
+    /// or null when the dungeon or stage is not there.</summary>
+    EnemyGroup FindStage(DungeonAddress address)
+    {
+        if (address == (DungeonAddress)null)
+            return null;
+        Dungeon dungeon = dungeonData.dungeons.Find(r => r.guid == address.DungeonGuid);
+        if (dungeon == null || dungeon.enemyPattern == null)
+            return null;
+        if (address.type == DungeonAddress.AddressType.ToDungeon)
+            return dungeon.enemyPattern.startStage;
+        return dungeon.enemyPattern.stages.Find(r => r.guid == address.StageGuid);
+    }
+
+    /// <summary>The character item in the group's main slot (the default character group), or null.</summary>
+    static InventoryItem FindMainCharacter(GroupData group)
+    {
+        Packet.Equipment main = group.equipments.Find(r => r.slot_type == "character" && r.slot_name == "main" && r.id == (byte)CharacterGroup.Default);
+        return main != null ? group.inventory.Find(r => r.uid == main.itemuid) : null;
     }
 
     User Find(HostID host)
@@ -198,6 +222,16 @@ public class GameServers
             if (user == null || user.group == null)
                 return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, fieldAddress, false, 0, null, 0);
             user.group.currentAddress = fieldAddress;
+            EnemyGroup stage = FindStage(fieldAddress);
+            if (stage != null && !stage.useChannel)
+            {
+                // The client plays this stage itself (its enemies, their kills): no channel server address. The uid
+                // still names the field's play instance: the client drops the instance it is leaving only when that
+                // uid is not 0 (Ack_EnterField's DelayedLoadField).
+                Console.WriteLine("[game] Req_EnterField group {0} at {1}/{2} -> played by the client, no channel server", user.group.groupuid,
+                    fieldAddress.DungeonGuid, fieldAddress.StageGuid);
+                return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, false, 1, null, 0);
+            }
             Console.WriteLine("[game] Req_EnterField group {0} at {1}/{2} -> channel server {3}:{4}", user.group.groupuid,
                 fieldAddress.DungeonGuid, fieldAddress.StageGuid, address, ServerInfo.channelserver_port);
             return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, true, 1, address, ServerInfo.channelserver_port);
@@ -207,6 +241,26 @@ public class GameServers
             User user = Find(remote);
             Console.WriteLine("[game] Not_EnterChannelComplete group {0}", user != null && user.group != null ? user.group.groupuid : 0);
             return true;
+        };
+        stub.Req_KillMonster = (remote, ctx, monster_guid, position, championMonsterID) =>
+        {
+            User user = Find(remote);
+            if (user == null || user.group == null)
+                return proxy.Ack_KillMonster(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, new List<ReservedDropItemData>(), null, 0);
+            EnemyGroup stage = FindStage(user.group.currentAddress);
+            EnemyData enemy = stage != null ? stage.FindEnemyData(monster_guid) : null;
+            if (enemy == null)
+                return proxy.Ack_KillMonster(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoMonsterData, new List<ReservedDropItemData>(), null, 0);
+            InventoryItem character = FindMainCharacter(user.group);
+            if (character == null)
+                return proxy.Ack_KillMonster(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoCharacterItem, new List<ReservedDropItemData>(), null, 0);
+            // Only the experience grows; levelling up is the client's own request (Req_ItemLevelUp).
+            character.SetByMarshal(character.Count, character.Level, character.Grade, character.Exp + enemy.exp, character.ExpireDate);
+            var change = new ItemChangeData();
+            change.AddChangedItem(character);
+            Console.WriteLine("[game] Req_KillMonster group {0} killed {1} ({2}) -> character item {3} exp +{4} = {5}", user.group.groupuid,
+                enemy.guid, enemy.ID, character.uid, enemy.exp, character.Exp);
+            return proxy.Ack_KillMonster(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<ReservedDropItemData>(), change, enemy.exp);
         };
         stub.Req_OpenStage = (remote, ctx, stage) =>
         {
@@ -262,6 +316,8 @@ public class GameServers
         var stub = new ChannelServer_PIDL.Stub();
         var proxy = new ChannelServer_PIDL.Proxy();
         var channelUsers = new Dictionary<HostID, long>();
+        // The channel each user is in, by useruid: from Req_EnterChannel until Req_LeaveChannel.
+        var channelOf = new Dictionary<long, long>();
         stub.Req_Login = (remote, ctx, useruid, platform, os) =>
         {
             lock (channelUsers)
@@ -275,12 +331,27 @@ public class GameServers
             User user = FindByUseruid(useruid);
             if (user != null && user.group != null)
                 characters.AddRange(user.group.characterDatas);
+            lock (channelOf)
+                channelOf[useruid] = 1;
             Console.WriteLine("[channel] Req_EnterChannel useruid {0}", useruid);
             var hosts = new ChannelHostID { channelGroupID = remote, clients = new[] { remote } };
             proxy.Ack_EnterChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, 1, hosts, characters);
             // No dedicated server loads this channel: it is ready once the client has entered.
             Console.WriteLine("[channel] Not_LoadFinishChannel channel 1");
             return proxy.Not_LoadFinishChannel(remote, RmiContext.ReliableSend, 1, UnityEngine.Vector3.zero);
+        };
+        stub.Req_LeaveChannel = (remote, ctx, useruid) =>
+        {
+            long channeluid;
+            bool inChannel;
+            lock (channelOf)
+                inChannel = channelOf.Remove(useruid, out channeluid);
+            if (!inChannel)
+                return proxy.Ack_LeaveChannel(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoChannel, 0);
+            Console.WriteLine("[channel] Req_LeaveChannel useruid {0} from channel {1}", useruid, channeluid);
+            // The client may already have hung up (it leaves for a field without a channel server).
+            proxy.Ack_LeaveChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, channeluid);
+            return true;
         };
         stub.Not_ResetPosition = (remote, ctx, channeluid, characterUid, position) =>
         {

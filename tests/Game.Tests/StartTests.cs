@@ -17,12 +17,13 @@ public class StartTests : IDisposable
 {
     readonly string folder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
     readonly string startDirectory = Directory.GetCurrentDirectory();
-    readonly GameServers servers = new GameServers("127.0.0.1");
+    readonly GameServers servers;
     readonly List<string> log = new List<string>();
 
     public StartTests()
     {
         EngineLoop.Reset();
+        servers = new GameServers("127.0.0.1");
         SignOut();
         GameManager.clientmode = GameManager.ClientMode.Client;
         Directory.CreateDirectory(Path.Combine(folder, "Android"));
@@ -86,8 +87,8 @@ public class StartTests : IDisposable
         return field != null && field.channelHostID != null ? field : null;
     }
 
-    [Fact]
-    public void FirstLoginCreatesTheGroupAndTheNextStartSelectsIt()
+    /// <summary>First start to the town, as README's "Start" types it: guest, login, nickname.</summary>
+    GamePlayInstance BootToTheTown()
     {
         servers.Start();
         SceneManager.LoadScene("Logo");
@@ -100,7 +101,13 @@ public class StartTests : IDisposable
         UnityEngine.Object.FindObjectOfType<GUI_CreateGroupNickname>().CreateGroup();
         UnityEngine.Object.FindObjectOfType<GUI_Intro>().GoNext();
         Assert.True(EngineLoop.RunUntil(() => EnteredField() != null, 20f), string.Join("\n", log));
-        GamePlayInstance firstField = EnteredField();
+        return EnteredField();
+    }
+
+    [Fact]
+    public void FirstLoginCreatesTheGroupAndTheNextStartSelectsIt()
+    {
+        GamePlayInstance firstField = BootToTheTown();
         Assert.True(GameServer.instance.IsFirstLogin);
         Assert.True(GameServer.instance.IsGameStartable);
         Assert.Equal("dungeon-town", GameManager.currentDungeon.guid);
@@ -121,6 +128,23 @@ public class StartTests : IDisposable
         InventoryItem potion = GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == "item-potion");
         Assert.NotNull(potion);
         Assert.Equal(3, potion.Count);
+    }
+
+    [Fact]
+    public void TheTownDoorLeadsToTheFieldWhereTheHeroHuntsDownItsMonster()
+    {
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<NPC_Door>() != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Func<Character> slime = () => Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime");
+        Assert.True(EngineLoop.RunUntil(() => slime() != null && GameManager.character != null, 20f), string.Join("\n", log));
+        Assert.Equal("dungeon-field", GameManager.currentDungeon.guid);
+
+        GameManager.instance.HuntAuto();
+        Func<InventoryItem> hero = () => GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == "item-hero");
+        Assert.True(EngineLoop.RunUntil(() => hero().Exp > 0, 20f), string.Join("\n", log));
+        Assert.Equal(30, hero().Exp);
+        Assert.True(GameManager.character.status.CurrentHealth < GameManager.character.status.MaxHealth);
     }
 
     [Fact]

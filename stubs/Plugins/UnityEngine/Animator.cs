@@ -1,5 +1,7 @@
-// Stand-in for the engine's Animator and its state types (stubs/, not the engine's code): parameters and the current state are what the code set; state time runs with Time.time.
+// Stand-in for the engine's Animator and its state types (stubs/, not the engine's code): parameters and the current state are what the code set; each frame a trigger enters the state of its name, clip events fire and a finished clip goes back to the first state.
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -22,10 +24,21 @@ namespace UnityEngine
 		public float normalizedTime { get { return clipLength > 0 ? time / clipLength : 1f; } }
 	}
 
+	/// <summary>A call made by a clip when its state's time passes the event's time.</summary>
+	public class AnimationEvent
+	{
+		public float time;
+		public string functionName;
+		public float floatParameter;
+		public int intParameter;
+		public string stringParameter;
+	}
+
 	public class AnimationClip : Object
 	{
 		public float length = 1f;
 		public bool isLooping;
+		public AnimationEvent[] events = new AnimationEvent[0];
 	}
 
 	/// <summary>The states of an animator, one per clip of the same name, its parameters and its state scripts.</summary>
@@ -38,15 +51,27 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
+		static readonly List<Animator> s_Animators = new List<Animator>();
+		static readonly Dictionary<(Type, string), Type> s_EventParameters = new Dictionary<(Type, string), Type>();
 		readonly Dictionary<int, float> floats = new Dictionary<int, float>();
 		readonly Dictionary<int, int> ints = new Dictionary<int, int>();
 		readonly HashSet<int> triggers = new HashSet<int>();
 		readonly Dictionary<int, float> layerWeights = new Dictionary<int, float>();
 		RuntimeAnimatorController controller;
 		AnimationClip state;
-		float stateStart;
+		float stateTime;
+		// Counts the state entries, so that a state change made by an event stops the later ones.
+		[NonSerialized] int stateEntries;
+		// The state's events at its start time have not fired yet.
+		bool eventsAtStart;
 
 		public float speed = 1f;
+
+		// Every animator made, by AddComponent or Instantiate, is ticked by the frame loop.
+		public Animator()
+		{
+			s_Animators.Add(this);
+		}
 
 		public RuntimeAnimatorController runtimeAnimatorController
 		{
@@ -110,7 +135,9 @@ namespace UnityEngine
 			var old = StateInfo();
 			bool hadState = state != null;
 			state = clip;
-			stateStart = Time.time - normalizedTime * clip.length / (speed != 0 ? speed : 1f);
+			stateTime = normalizedTime * clip.length;
+			stateEntries++;
+			eventsAtStart = true;
 			if (controller == null) return;
 			var entered = StateInfo();
 			foreach (var b in controller.behaviours)
@@ -125,9 +152,103 @@ namespace UnityEngine
 			var info = new AnimatorStateInfo();
 			if (state == null) return info;
 			info.clipLength = state.length;
-			info.time = (Time.time - stateStart) * speed;
+			info.time = stateTime;
 			if (!state.isLooping && info.time > info.clipLength) info.time = info.clipLength;
 			return info;
+		}
+
+		// Once a frame, after Update: the animators that are enabled on active objects move on.
+		internal static void UpdateAll()
+		{
+			s_Animators.RemoveAll(a => a.m_Destroyed);
+			foreach (Animator a in s_Animators.ToArray())
+				if (a.Live()) a.Tick(Time.deltaTime * a.speed);
+		}
+
+		bool Live()
+		{
+			return enabled && !m_Destroyed && controller != null && !ReferenceEquals(m_GameObject, null)
+				&& !m_GameObject.m_IsPrefab && m_GameObject.activeInHierarchy;
+		}
+
+		void Tick(float delta)
+		{
+			// A set trigger named as a state enters that state; other triggers stay set.
+			foreach (AnimationClip clip in controller.animationClips)
+				if (clip != null && triggers.Remove(StringToHash(clip.name)))
+				{
+					EnterState(clip, 0f);
+					break;
+				}
+			if (state == null || !Live()) return;
+
+			AnimationClip current = state;
+			int entries = stateEntries;
+			float from = stateTime;
+			bool atStart = eventsAtStart;
+			stateTime += delta;
+			eventsAtStart = false;
+			FireEvents(from, stateTime, atStart, entries);
+			if (stateEntries != entries || !Live()) return;
+
+			// A clip that does not loop goes back to the first state once played (exit time).
+			AnimationClip first = controller.animationClips.Length > 0 ? controller.animationClips[0] : null;
+			if (!current.isLooping && stateTime >= current.length && first != null && current != first)
+				EnterState(first, 0f);
+		}
+
+		// The events whose time lies in (from, to], per loop for a looping clip, in the clip's order.
+		void FireEvents(float from, float to, bool includeFrom, int entries)
+		{
+			AnimationEvent[] events = state.events;
+			if (events == null || events.Length == 0 || to < from) return;
+			float length = state.length;
+			bool loops = state.isLooping && length > 0f;
+			int firstLoop = loops ? (int)Math.Floor(from / length) : 0;
+			int lastLoop = loops ? (int)Math.Floor(to / length) : 0;
+			for (int loop = firstLoop; loop <= lastLoop; loop++)
+				foreach (AnimationEvent e in events)
+				{
+					if (e == null) continue;
+					float t = loop * length + e.time;
+					if (t > to || t < from || t == from && !includeFrom) continue;
+					SendEvent(e);
+					if (stateEntries != entries || !Live()) return;
+				}
+		}
+
+		// Sent to the scripts on the animator's own object; each receives the parameter its method
+		// takes: the event itself, its float, int or string, or nothing.
+		void SendEvent(AnimationEvent e)
+		{
+			if (string.IsNullOrEmpty(e.functionName)) return;
+			foreach (Component c in m_GameObject.m_Components.ToArray())
+			{
+				var b = c as MonoBehaviour;
+				if (b == null || b.m_Destroyed) continue;
+				Type type = EventParameter(b.GetType(), e.functionName);
+				object argument = e.floatParameter;
+				if (type == typeof(AnimationEvent)) argument = e;
+				else if (type == typeof(int)) argument = e.intParameter;
+				else if (type == typeof(string)) argument = e.stringParameter;
+				EngineLoop.SendMessage(b, e.functionName, argument);
+			}
+		}
+
+		// The parameter type of the method a message of that name calls (the one with the most
+		// parameters, up to one), or null.
+		static Type EventParameter(Type type, string name)
+		{
+			Type found;
+			if (s_EventParameters.TryGetValue((type, name), out found)) return found;
+			MethodInfo best = null;
+			for (Type t = type; t != null && best == null; t = t.BaseType)
+				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (m.Name == name && !m.IsGenericMethodDefinition && m.GetParameters().Length <= 1 && (best == null || m.GetParameters().Length > best.GetParameters().Length))
+						best = m;
+			found = best != null && best.GetParameters().Length == 1 ? best.GetParameters()[0].ParameterType : null;
+			s_EventParameters[(type, name)] = found;
+			return found;
 		}
 
 		public T GetBehaviour<T>() where T : StateMachineBehaviour

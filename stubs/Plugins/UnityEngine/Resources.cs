@@ -67,9 +67,11 @@ namespace UnityEngine
             {
                 if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
                 {
-                    var so = ScriptableObject.CreateInstance(type);
+                    // Awake and OnEnable run once the fields are read, as for a loaded asset.
+                    var so = (ScriptableObject)Activator.CreateInstance(type, true);
                     JsonUtility.FromJsonOverwrite(File.ReadAllText(file), so);
                     so.name = name;
+                    EngineLoop.ScriptableObjectCreated(so);
                     return so;
                 }
                 if (type.IsAssignableFrom(typeof(TextAsset)))
