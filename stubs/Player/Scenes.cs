@@ -27,7 +27,7 @@ public static class Scenes
 
     /// <summary>
     /// The Play scene's camera and path finder, and the stages' prefabs the data tables name (Resources/Data/EnemyPatterns):
-    /// a fixed, empty background (its walkable grid is Resources/Prefabs/Background/Town_path).
+    /// a fixed background with a blank floor (its walkable grid is Resources/Prefabs/Background/Town_path).
     /// </summary>
     static void BuildPlay()
     {
@@ -36,17 +36,29 @@ public static class Scenes
         var background = EngineLoop.CreatePrefab("Town", typeof(Background)).GetComponent<Background>();
         background.HeightScaleToFit = false;
         background.batchType = Background.BatchType.Fixed;
+        // Its one floor piece, a blank sprite as wide and high as the walkable grid (8 by 2 units around the origin).
+        var floor = new GameObject("Floor", typeof(SpriteRenderer));
+        floor.transform.SetParent(background.transform, false);
+        floor.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Prefabs/Background/Town_floor");
+        floor.transform.localScale = new Vector3(8f / floor.GetComponent<SpriteRenderer>().sprite.bounds.size.x, 2f / floor.GetComponent<SpriteRenderer>().sprite.bounds.size.y, 1f);
         Resources.Register("Prefabs/Background/Town", background.gameObject);
 
         // The characters' prefabs the data tables name (Resources/Data/CharacterDataManager): a body with its
-        // status, controllers, a melee attack (Resources/Data/DamageDataManager) and a blank sprite
-        // whose attack and die clips hand their moments to the character (SendAnimEventToCharacter -> Character.OnAttackEvent, OnDieEvent).
+        // status, controllers, a melee attack (Resources/Data/DamageDataManager) and a blank sprite whose animator
+        // has the states the code triggers, their state scripts (the move state walks the path), and the attack
+        // and die clips' events handed to the character (SendAnimEventToCharacter -> OnAttackEvent, OnDieEvent).
         var controller = new RuntimeAnimatorController();
-        foreach (string trigger in new[] { "attack", "die" })
+        foreach (string trigger in new[] { "move", "arrive", "wait", "attack", "die" })
             controller.parameters.Add(new AnimatorControllerParameter { name = trigger, type = AnimatorControllerParameterType.Trigger });
-        controller.animationClips = new[] { new AnimationClip { name = "Wait", isLooping = true }, new AnimationClip { name = "attack", length = 0.5f,
-            events = new[] { new AnimationEvent { time = 0.2f, functionName = "SendEvent", stringParameter = "OnAttackEvent", floatParameter = 1f } } },
+        controller.animationClips = new[] { new AnimationClip { name = "Wait", isLooping = true }, new AnimationClip { name = "move", isLooping = true },
+            new AnimationClip { name = "attack", length = 0.5f,
+                events = new[] { new AnimationEvent { time = 0.2f, functionName = "SendEvent", stringParameter = "OnAttackEvent", floatParameter = 1f } } },
             new AnimationClip { name = "die", length = 0.5f, events = new[] { new AnimationEvent { time = 0.5f, functionName = "SendEvent", stringParameter = "OnDieEvent" } } } };
+        controller.behaviours["Wait"] = new List<StateMachineBehaviour> { ScriptableObject.CreateInstance<CharacterWaitBehaviour>() };
+        controller.behaviours["move"] = new List<StateMachineBehaviour> { ScriptableObject.CreateInstance<CharacterMoveBehaviour>() };
+        controller.behaviours["attack"] = new List<StateMachineBehaviour> { ScriptableObject.CreateInstance<CharacterAttackBehaviour>() };
+        controller.transitions["arrive"] = "Wait";
+        controller.transitions["wait"] = "Wait";
         var hero = EngineLoop.CreatePrefab("Hero", typeof(Status), typeof(Character), typeof(MeleeAttack), typeof(Controller_AI), typeof(Controller_User));
         var slime = EngineLoop.CreatePrefab("Slime", typeof(Status), typeof(Character), typeof(MeleeAttack), typeof(Controller_AI));
         slime.layer = LayerMask.NameToLayer("Enemy");
@@ -55,8 +67,8 @@ public static class Scenes
         {
             body.GetComponent<MeleeAttack>().damageID = 1;
             var sprite = new GameObject("Sprite", typeof(SpriteRenderer), typeof(Animator), typeof(SendAnimEventToCharacter));
-            sprite.GetComponent<Animator>().runtimeAnimatorController = controller;
             sprite.transform.SetParent(body.transform, false);
+            sprite.GetComponent<Animator>().runtimeAnimatorController = controller;
         }
         Resources.Register("Prefabs/Character/Hero", hero);
         Resources.Register("Prefabs/Character/Slime", slime);

@@ -116,6 +116,15 @@ public class GameServers
         return dungeon.enemyPattern.stages.Find(r => r.guid == address.StageGuid);
     }
 
+    /// <summary>The uid of the channel that plays the stage at that address: this server (1), the dungeon's and the stage's
+    /// table ids, channel 1; the client reads the stage back from it (ChannelUID.GetAddressPart).</summary>
+    long ChannelUidOf(DungeonAddress address)
+    {
+        EnemyGroup stage = FindStage(address);
+        Dungeon dungeon = stage != null ? dungeonData.dungeons.Find(r => r.guid == address.DungeonGuid) : null;
+        return ChannelUID.MakeChannelUID(1, dungeon != null ? dungeon.dungeonid : 0, stage != null ? stage.stageid : 0, 1);
+    }
+
     /// <summary>The character item in the group's main slot (the default character group), or null.</summary>
     static InventoryItem FindMainCharacter(GroupData group)
     {
@@ -226,15 +235,14 @@ public class GameServers
             if (stage != null && !stage.useChannel)
             {
                 // The client plays this stage itself (its enemies, their kills): no channel server address. The uid
-                // still names the field's play instance: the client drops the instance it is leaving only when that
-                // uid is not 0 (Ack_EnterField's DelayedLoadField).
+                // still names the field's play instance and its stage.
                 Console.WriteLine("[game] Req_EnterField group {0} at {1}/{2} -> played by the client, no channel server", user.group.groupuid,
                     fieldAddress.DungeonGuid, fieldAddress.StageGuid);
-                return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, false, 1, null, 0);
+                return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, false, ChannelUidOf(fieldAddress), null, 0);
             }
             Console.WriteLine("[game] Req_EnterField group {0} at {1}/{2} -> channel server {3}:{4}", user.group.groupuid,
                 fieldAddress.DungeonGuid, fieldAddress.StageGuid, address, ServerInfo.channelserver_port);
-            return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, true, 1, address, ServerInfo.channelserver_port);
+            return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, fieldAddress, true, ChannelUidOf(fieldAddress), address, ServerInfo.channelserver_port);
         };
         stub.Not_EnterChannelComplete = (remote, ctx) =>
         {
@@ -331,14 +339,15 @@ public class GameServers
             User user = FindByUseruid(useruid);
             if (user != null && user.group != null)
                 characters.AddRange(user.group.characterDatas);
+            long channeluid = ChannelUidOf(user != null && user.group != null ? user.group.currentAddress : null);
             lock (channelOf)
-                channelOf[useruid] = 1;
+                channelOf[useruid] = channeluid;
             Console.WriteLine("[channel] Req_EnterChannel useruid {0}", useruid);
             var hosts = new ChannelHostID { channelGroupID = remote, clients = new[] { remote } };
-            proxy.Ack_EnterChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, 1, hosts, characters);
+            proxy.Ack_EnterChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, channeluid, hosts, characters);
             // No dedicated server loads this channel: it is ready once the client has entered.
-            Console.WriteLine("[channel] Not_LoadFinishChannel channel 1");
-            return proxy.Not_LoadFinishChannel(remote, RmiContext.ReliableSend, 1, UnityEngine.Vector3.zero);
+            Console.WriteLine("[channel] Not_LoadFinishChannel channel {0}", channeluid);
+            return proxy.Not_LoadFinishChannel(remote, RmiContext.ReliableSend, channeluid, UnityEngine.Vector3.zero);
         };
         stub.Req_LeaveChannel = (remote, ctx, useruid) =>
         {

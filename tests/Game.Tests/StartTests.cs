@@ -144,6 +144,8 @@ public class StartTests : IDisposable
         Func<InventoryItem> hero = () => GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == "item-hero");
         Assert.True(EngineLoop.RunUntil(() => hero().Exp > 0, 20f), string.Join("\n", log));
         Assert.Equal(30, hero().Exp);
+        // The hero walked the field's path up to the monster, which fought back.
+        Assert.True(GameManager.character.position.x > 1f, GameManager.character.position.ToString());
         Assert.True(GameManager.character.status.CurrentHealth < GameManager.character.status.MaxHealth);
     }
 

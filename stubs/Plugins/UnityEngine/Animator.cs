@@ -18,6 +18,7 @@ namespace UnityEngine
 	{
 		internal float time;
 		internal float clipLength;
+		internal string stateName;
 
 		public float length { get { return clipLength; } }
 		/// <summary>Whole loops done plus the fraction of the current one.</summary>
@@ -41,12 +42,14 @@ namespace UnityEngine
 		public AnimationEvent[] events = new AnimationEvent[0];
 	}
 
-	/// <summary>The states of an animator, one per clip of the same name, its parameters and its state scripts.</summary>
+	/// <summary>The states of an animator, one per clip of the same name, its parameters, the scripts of each
+	/// state (by state name; each animator runs its own copies) and the triggers that lead to a state of another name.</summary>
 	public class RuntimeAnimatorController : Object
 	{
 		public AnimationClip[] animationClips = new AnimationClip[0];
 		public List<AnimatorControllerParameter> parameters = new List<AnimatorControllerParameter>();
-		public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();
+		public Dictionary<string, List<StateMachineBehaviour>> behaviours = new Dictionary<string, List<StateMachineBehaviour>>();
+		public Dictionary<string, string> transitions = new Dictionary<string, string>();
 	}
 
 	public class Animator : Behaviour
@@ -58,6 +61,8 @@ namespace UnityEngine
 		readonly HashSet<int> triggers = new HashSet<int>();
 		readonly Dictionary<int, float> layerWeights = new Dictionary<int, float>();
 		RuntimeAnimatorController controller;
+		readonly Dictionary<string, List<StateMachineBehaviour>> scripts = new Dictionary<string, List<StateMachineBehaviour>>();
+		[NonSerialized] RuntimeAnimatorController scriptsOf;
 		AnimationClip state;
 		float stateTime;
 		// Counts the state entries, so that a state change made by an event stops the later ones.
@@ -115,6 +120,7 @@ namespace UnityEngine
 			ints.Clear();
 			triggers.Clear();
 			state = null;
+			scriptsOf = null;
 			if (controller != null && controller.animationClips.Length > 0)
 				EnterState(controller.animationClips[0], 0f);
 		}
@@ -138,13 +144,29 @@ namespace UnityEngine
 			stateTime = normalizedTime * clip.length;
 			stateEntries++;
 			eventsAtStart = true;
-			if (controller == null) return;
+			// A prefab's animator does not run its state scripts.
+			if (controller == null || ReferenceEquals(m_GameObject, null) || m_GameObject.m_IsPrefab) return;
 			var entered = StateInfo();
-			foreach (var b in controller.behaviours)
-			{
-				if (hadState) b.OnStateExit(this, old, 0);
+			if (hadState)
+				foreach (var b in Scripts(old.stateName))
+					b.OnStateExit(this, old, 0);
+			foreach (var b in Scripts(clip.name))
 				b.OnStateEnter(this, entered, 0);
+		}
+
+		// This animator's copies of the controller's state scripts, made the first time they are needed.
+		List<StateMachineBehaviour> Scripts(string stateName)
+		{
+			if (!ReferenceEquals(scriptsOf, controller))
+			{
+				scripts.Clear();
+				scriptsOf = controller;
+				if (controller != null)
+					foreach (var entry in controller.behaviours)
+						scripts[entry.Key] = entry.Value.ConvertAll(b => Instantiate(b));
 			}
+			List<StateMachineBehaviour> list;
+			return stateName != null && scripts.TryGetValue(stateName, out list) ? list : new List<StateMachineBehaviour>();
 		}
 
 		AnimatorStateInfo StateInfo()
@@ -152,6 +174,7 @@ namespace UnityEngine
 			var info = new AnimatorStateInfo();
 			if (state == null) return info;
 			info.clipLength = state.length;
+			info.stateName = state.name;
 			info.time = stateTime;
 			if (!state.isLooping && info.time > info.clipLength) info.time = info.clipLength;
 			return info;
@@ -173,13 +196,19 @@ namespace UnityEngine
 
 		void Tick(float delta)
 		{
-			// A set trigger named as a state enters that state; other triggers stay set.
+			// A set trigger named as a state, or leading to one, enters that state; other triggers stay set.
 			foreach (AnimationClip clip in controller.animationClips)
-				if (clip != null && triggers.Remove(StringToHash(clip.name)))
+			{
+				string trigger = clip == null ? null : triggers.Contains(StringToHash(clip.name)) ? clip.name : null;
+				foreach (var t in controller.transitions)
+					if (trigger == null && clip != null && t.Value == clip.name && triggers.Contains(StringToHash(t.Key)))
+						trigger = t.Key;
+				if (trigger != null && triggers.Remove(StringToHash(trigger)))
 				{
 					EnterState(clip, 0f);
 					break;
 				}
+			}
 			if (state == null || !Live()) return;
 
 			AnimationClip current = state;
@@ -190,6 +219,11 @@ namespace UnityEngine
 			eventsAtStart = false;
 			FireEvents(from, stateTime, atStart, entries);
 			if (stateEntries != entries || !Live()) return;
+			foreach (var b in Scripts(current.name).ToArray())
+			{
+				b.OnStateUpdate(this, StateInfo(), 0);
+				if (stateEntries != entries || !Live()) return;
+			}
 
 			// A clip that does not loop goes back to the first state once played (exit time).
 			AnimationClip first = controller.animationClips.Length > 0 ? controller.animationClips[0] : null;
@@ -253,9 +287,10 @@ namespace UnityEngine
 
 		public T GetBehaviour<T>() where T : StateMachineBehaviour
 		{
-			if (controller == null) return null;
-			foreach (var b in controller.behaviours)
-				if (b is T) return (T)b;
+			Scripts(null);
+			foreach (var list in scripts.Values)
+				foreach (var b in list)
+					if (b is T) return (T)b;
 			return null;
 		}
 	}
