@@ -1,6 +1,7 @@
 // Stand-in for the engine's Animator and its state types (stubs/, not the engine's code): parameters and the current state are what the code set; each frame a trigger enters the state of its name, clip events fire and a finished clip goes back to the first state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -55,7 +56,6 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		static readonly List<Animator> s_Animators = new List<Animator>();
-		static readonly Dictionary<(Type, string), Type> s_EventParameters = new Dictionary<(Type, string), Type>();
 		readonly Dictionary<int, float> floats = new Dictionary<int, float>();
 		readonly Dictionary<int, int> ints = new Dictionary<int, int>();
 		readonly HashSet<int> triggers = new HashSet<int>();
@@ -199,15 +199,13 @@ namespace UnityEngine
 			// A set trigger named as a state, or leading to one, enters that state; other triggers stay set.
 			foreach (AnimationClip clip in controller.animationClips)
 			{
-				string trigger = clip == null ? null : triggers.Contains(StringToHash(clip.name)) ? clip.name : null;
-				foreach (var t in controller.transitions)
-					if (trigger == null && clip != null && t.Value == clip.name && triggers.Contains(StringToHash(t.Key)))
-						trigger = t.Key;
-				if (trigger != null && triggers.Remove(StringToHash(trigger)))
-				{
-					EnterState(clip, 0f);
-					break;
-				}
+				if (clip == null) continue;
+				string trigger = triggers.Contains(StringToHash(clip.name)) ? clip.name
+					: controller.transitions.Where(t => t.Value == clip.name && triggers.Contains(StringToHash(t.Key))).Select(t => t.Key).FirstOrDefault();
+				if (trigger == null) continue;
+				triggers.Remove(StringToHash(trigger));
+				EnterState(clip, 0f);
+				break;
 			}
 			if (state == null || !Live()) return;
 
@@ -260,29 +258,14 @@ namespace UnityEngine
 			{
 				var b = c as MonoBehaviour;
 				if (b == null || b.m_Destroyed) continue;
-				Type type = EventParameter(b.GetType(), e.functionName);
+				MethodInfo m = EngineLoop.FindMethod(b.GetType(), e.functionName, 1);
+				Type type = m != null && m.GetParameters().Length == 1 ? m.GetParameters()[0].ParameterType : null;
 				object argument = e.floatParameter;
 				if (type == typeof(AnimationEvent)) argument = e;
 				else if (type == typeof(int)) argument = e.intParameter;
 				else if (type == typeof(string)) argument = e.stringParameter;
 				EngineLoop.SendMessage(b, e.functionName, argument);
 			}
-		}
-
-		// The parameter type of the method a message of that name calls (the one with the most
-		// parameters, up to one), or null.
-		static Type EventParameter(Type type, string name)
-		{
-			Type found;
-			if (s_EventParameters.TryGetValue((type, name), out found)) return found;
-			MethodInfo best = null;
-			for (Type t = type; t != null && best == null; t = t.BaseType)
-				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (m.Name == name && !m.IsGenericMethodDefinition && m.GetParameters().Length <= 1 && (best == null || m.GetParameters().Length > best.GetParameters().Length))
-						best = m;
-			found = best != null && best.GetParameters().Length == 1 ? best.GetParameters()[0].ParameterType : null;
-			s_EventParameters[(type, name)] = found;
-			return found;
 		}
 
 		public T GetBehaviour<T>() where T : StateMachineBehaviour

@@ -428,7 +428,7 @@ namespace UnityEngine
 
         // ---- messages ----
 
-        static MethodInfo FindMethod(Type type, string name, int argCount)
+        internal static MethodInfo FindMethod(Type type, string name, int argCount)
         {
             var key = (type, name, argCount);
             MethodInfo found;
