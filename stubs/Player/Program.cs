@@ -1,9 +1,11 @@
 // Stand-in for the engine's player (stubs/, not the engine's code): sets the application's paths,
 // builds each scene's root objects, runs frames and takes typed input, one line each:
 //   call Type.Method args...   calls that public method on the live component of that type, or the static one
+//   call NAME/Type.Method ...  the same on the live component of that type on the object of that name
+//                              (NAME#N: the Nth object of that name, for rows copied from one prefab)
 //   event NAME                 sends that UI game event
 //   wait SECONDS               runs frames for that long before the next line
-//   show Type                  prints the public state of the live component of that type (or its statics)
+//   show [NAME/]Type           prints the public state of the live component of that type (or its statics)
 //   quit
 // Usage: dotnet run --project stubs/Player [-- --data DIR]
 using System;
@@ -94,13 +96,34 @@ public static class Program
         throw new ArgumentException("no type " + name);
     }
 
-    static object LiveInstance(Type type)
+    static object LiveInstance(Type type, string objectName)
     {
-        return typeof(UnityEngine.Object).IsAssignableFrom(type) ? (object)UnityEngine.Object.FindObjectOfType(type, true) : null;
+        if (!typeof(Component).IsAssignableFrom(type))
+            return typeof(UnityEngine.Object).IsAssignableFrom(type) ? (object)UnityEngine.Object.FindObjectOfType(type, true) : null;
+        // NAME#N: the Nth live object of that name (rows are copies of one prefab).
+        int index = 1, n, hash = objectName != null ? objectName.LastIndexOf('#') : -1;
+        if (hash > 0 && int.TryParse(objectName.Substring(hash + 1), out n))
+        {
+            index = n;
+            objectName = objectName.Substring(0, hash);
+        }
+        return UnityEngine.Object.FindObjectsOfType(type, true).Cast<Component>().Where(c => objectName == null || c.gameObject.name == objectName).ElementAtOrDefault(index - 1);
+    }
+
+    /// <summary>Splits "NAME/Type" into the object's name (null without one) and the type's name.</summary>
+    static string ObjectName(ref string target)
+    {
+        int slash = target.IndexOf('/');
+        if (slash < 0)
+            return null;
+        string objectName = target.Substring(0, slash);
+        target = target.Substring(slash + 1);
+        return objectName;
     }
 
     static void Call(string target, string[] args)
     {
+        string objectName = ObjectName(ref target);
         int dot = target.LastIndexOf('.');
         Type type = FindType(target.Substring(0, dot));
         string name = target.Substring(dot + 1);
@@ -111,9 +134,9 @@ public static class Program
         object instance = null;
         if (!method.IsStatic)
         {
-            instance = LiveInstance(type);
+            instance = LiveInstance(type, objectName);
             if (instance == null)
-                throw new ArgumentException("no live " + type.Name);
+                throw new ArgumentException("no live " + (objectName != null ? objectName + "/" : "") + type.Name);
         }
         ParameterInfo[] parameters = method.GetParameters();
         var values = new object[parameters.Length];
@@ -140,8 +163,9 @@ public static class Program
 
     static void Show(string typeName)
     {
+        string objectName = ObjectName(ref typeName);
         Type type = FindType(typeName);
-        object instance = LiveInstance(type);
+        object instance = LiveInstance(type, objectName);
         BindingFlags flags = BindingFlags.Public | (instance != null ? BindingFlags.Instance : BindingFlags.Static);
         Console.WriteLine(type.Name + (instance != null ? " (live)" : " (static)"));
         foreach (FieldInfo field in type.GetFields(flags))

@@ -1,7 +1,9 @@
 // Stand-in for the game's scene files (stubs/, not the engine's scenes): the root objects of each
-// scene with the components and inspector values the code reads.
+// scene with the components and inspector values the code reads. The window scenes GUISceneManager
+// opens are built by their areas' files (Scenes.<Area>.cs), each registering its scenes with Window.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Starter.Auth;
 using Starter.Messaging;
 using Starter.Servers;
@@ -11,17 +13,35 @@ using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public static class Scenes
+public static partial class Scenes
 {
+    /// <summary>The window scenes by name, each with what builds its roots; set by the areas' static fields.</summary>
+    static Dictionary<string, Action> s_Windows;
+
+    /// <summary>Lists a window scene for GUISceneManager (the Menu scene's sceneList) with what builds its roots.</summary>
+    static bool Window(string sceneName, Action build)
+    {
+        if (s_Windows == null)
+            s_Windows = new Dictionary<string, Action>();
+        s_Windows[sceneName] = build;
+        return true;
+    }
+
     public static void Build(Scene scene)
     {
+        Action window;
         switch (scene.name)
         {
             case "Logo": new GameObject("Logo", typeof(Logo)); break;
             case "Menu": BuildMenu(); break;
             // The field's objects are made by the code as it enters the field (GamePlayInstanceManager).
             case "Play": BuildPlay(); break;
-            default: Debug.LogWarningFormat("Scene '{0}' has no root objects here.", scene.name); break;
+            default:
+                if (s_Windows != null && s_Windows.TryGetValue(scene.name, out window))
+                    window();
+                else
+                    Debug.LogWarningFormat("Scene '{0}' has no root objects here.", scene.name);
+                break;
         }
     }
 
@@ -136,7 +156,11 @@ public static class Scenes
         Root<Purchaser>("Purchaser");
         new GameObject("SlangFilter", typeof(GameManager).Assembly.GetType("SlangFilter"));
         Root<GameInitializer>("GameInitializer").gameConfig = config;
-        Root<GUISceneManager>("GUISceneManager").sceneList = new List<GUISceneData>();
+        var windows = Root<GUISceneManager>("GUISceneManager");
+        windows.sceneList = (s_Windows != null ? s_Windows.Keys : Enumerable.Empty<string>()).Select(r => new GUISceneData { sceneName = r }).ToList();
+        // The message boxes live with the scene manager, which outlives the Menu scene (one of each category).
+        MessageBox("MessageBox", GUI_MessageBox.Category.Normal, windows.transform);
+        MessageBox("TopDownMessageBox", GUI_MessageBox.Category.TopDown, windows.transform);
         Root<GoogleAuth>("GoogleAuth").gameConfig = config;
         Root<GooglePlay>("GooglePlay");
         Root<FirebaseAuth>("FirebaseAuth");
@@ -175,5 +199,33 @@ public static class Scenes
         var loadingState = new GUI_Intro.StateInfo { state = GUI_Intro.State.Loading, OnEnterState = new UnityEvent(), OnExitState = new UnityEvent() };
         loadingState.OnEnterState.AddPersistentListener(new UnityAction(loading.StartGame));
         intro.stateInfos.Add(loadingState);
+    }
+
+    /// <summary>
+    /// A message box of one category with its texts and buttons; the typed `call GUI_MessageBox.Yes` (No, OK, Cancel,
+    /// Close, Custom_Red ...) presses one. Drawn as a log line: its title, message and the buttons it shows.
+    /// </summary>
+    static void MessageBox(string name, GUI_MessageBox.Category category, Transform parent)
+    {
+        var box = Ui<GUI_MessageBox>(name, parent);
+        box.m_category = category;
+        box.textTitle = Ui<TextMeshProUGUI>("Title", box.transform);
+        box.textMessage = Ui<TextMeshProUGUI>("Message", box.transform);
+        box.buttonOK = Ui<Button>("OK", box.transform).gameObject;
+        box.buttonYes = Ui<Button>("Yes", box.transform).gameObject;
+        box.buttonNo = Ui<Button>("No", box.transform).gameObject;
+        box.buttonCancel = Ui<Button>("Cancel", box.transform).gameObject;
+        box.buttonClose = Ui<Button>("Close", box.transform).gameObject;
+        box.buttonCustomRed = Ui<Button>("Custom_Red", box.transform).gameObject;
+        box.textButtonCustomRed = Ui<TextMeshProUGUI>("Text", box.buttonCustomRed.transform);
+        box.buttonCustomBlue = Ui<Button>("Custom_Blue", box.transform).gameObject;
+        box.textButtonCustomBlue = Ui<TextMeshProUGUI>("Text", box.buttonCustomBlue.transform);
+        box.buttonCustomYellow = Ui<Button>("Custom_Yellow", box.transform).gameObject;
+        box.textButtonCustomYellow = Ui<TextMeshProUGUI>("Text", box.buttonCustomYellow.transform);
+        box.OnShow = new UnityEvent();
+        box.OnHide = new UnityEvent();
+        box.OnShow.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[{0}] {1}: {2} [{3}]", name, box.textTitle.text, box.textMessage.text,
+            string.Join(" ", new[] { box.buttonOK, box.buttonYes, box.buttonNo, box.buttonCancel, box.buttonClose, box.buttonCustomRed, box.buttonCustomBlue, box.buttonCustomYellow }
+                .Where(r => r.activeSelf).Select(r => r.name)))));
     }
 }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using Nettention.Proud;
 using Packet;
 
-public class GameServers
+public partial class GameServers
 {
     /// <summary>One account's state: who it is and the group (character) it holds.</summary>
     public class User
@@ -53,6 +53,24 @@ public class GameServers
     long lastItemuid = 90000;
     readonly Random random = new Random();
 
+    // Each server's two PIDL halves; the areas' files (GameServers.<Area>.cs) set their handlers on them.
+    readonly LoginServer_C2L.Stub loginStub = new LoginServer_C2L.Stub();
+    readonly LoginServer_L2C.Proxy loginProxy = new LoginServer_L2C.Proxy();
+    readonly GameServer_C2S.Stub gameStub = new GameServer_C2S.Stub();
+    readonly GameServer_S2C.Proxy gameProxy = new GameServer_S2C.Proxy();
+    readonly ChannelServer_PIDL.Stub channelStub = new ChannelServer_PIDL.Stub();
+    readonly ChannelServer_PIDL.Proxy channelProxy = new ChannelServer_PIDL.Proxy();
+    readonly GuildServer_PIDL.Stub guildStub = new GuildServer_PIDL.Stub();
+    readonly GuildServer_PIDL.Proxy guildProxy = new GuildServer_PIDL.Proxy();
+    readonly MessengerServer_PIDL.Stub messengerStub = new MessengerServer_PIDL.Stub();
+    readonly MessengerServer_PIDL.Proxy messengerProxy = new MessengerServer_PIDL.Proxy();
+
+    /// <summary>What the game server also pushes to a group that starts the game, before Not_StartGame (the areas add theirs).</summary>
+    event Action<HostID, User> GameStarting;
+
+    /// <summary>The console's commands (one line each: the name, then its words), each area adding its own.</summary>
+    readonly Dictionary<string, Action<string[]>> commands = new Dictionary<string, Action<string[]>>();
+
     public GameServers(string address)
     {
         this.address = address;
@@ -62,13 +80,61 @@ public class GameServers
         startingCharacter = character != null ? character.guid : null;
     }
 
+    // The areas' handlers and console commands (GameServers.<Area>.cs), set after the boot's own.
+    partial void RegisterItems();
+    partial void RegisterShop();
+    partial void RegisterQuests();
+    partial void RegisterCombat();
+    partial void RegisterDungeons();
+    partial void RegisterGuild();
+    partial void RegisterMail();
+    partial void RegisterSocial();
+    partial void RegisterAccount();
+    partial void RegisterPushes();
+    partial void RegisterCheats();
+    partial void RegisterChannel();
+    partial void RegisterPVP();
+
+    /// <summary>Runs one console line: a command of an area, with its words. Returns false for an unknown command.</summary>
+    public bool Command(string line)
+    {
+        string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        Action<string[]> command;
+        if (words.Length == 0 || !commands.TryGetValue(words[0], out command))
+        {
+            Console.WriteLine("[servers] unknown command: {0}", line);
+            return false;
+        }
+        try { command(words); }
+        catch (Exception e) { Console.WriteLine("[servers] {0}: {1}", words[0], e.Message); }
+        return true;
+    }
+
     public void Start()
     {
-        StartLogin();
-        StartGame();
-        StartChannel();
-        StartGuild();
-        StartMessenger();
+        SetLoginHandlers();
+        SetGameHandlers();
+        SetChannelHandlers();
+        SetGuildHandlers();
+        SetMessengerHandlers();
+        RegisterItems();
+        RegisterShop();
+        RegisterQuests();
+        RegisterCombat();
+        RegisterDungeons();
+        RegisterGuild();
+        RegisterMail();
+        RegisterSocial();
+        RegisterAccount();
+        RegisterPushes();
+        RegisterCheats();
+        RegisterChannel();
+        RegisterPVP();
+        Listen(ServerInfo.loginserver_port, loginStub, loginProxy);
+        Listen(ServerInfo.gameserver_port, gameStub, gameProxy).ClientLeaveHandler = (info, error) => { lock (gameHosts) gameHosts.Remove(info.hostID); };
+        Listen(ServerInfo.channelserver_port, channelStub, channelProxy);
+        Listen(ServerInfo.guildserver_port, guildStub, guildProxy);
+        Listen(ServerInfo.messengerserver_port, messengerStub, messengerProxy);
     }
 
     public void Stop()
@@ -142,10 +208,10 @@ public class GameServers
         }
     }
 
-    void StartLogin()
+    void SetLoginHandlers()
     {
-        var stub = new LoginServer_C2L.Stub();
-        var proxy = new LoginServer_L2C.Proxy();
+        var stub = loginStub;
+        var proxy = loginProxy;
         stub.Req_Login = (remote, ctx, authkey, authorizer, deviceuid, nickname, testVersion, countAfterInstall, platform, os, clientversion, changePlatform) =>
         {
             User user;
@@ -162,14 +228,12 @@ public class GameServers
             return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK, user.useruid, user.token, LoginUserState.Normal,
                 address, ServerInfo.gameserver_port, null, true, LoginUserType.Normal);
         };
-        Listen(ServerInfo.loginserver_port, stub, proxy);
     }
 
-    void StartGame()
+    void SetGameHandlers()
     {
-        var stub = new GameServer_C2S.Stub();
-        var proxy = new GameServer_S2C.Proxy();
-        NetServer server = null;
+        var stub = gameStub;
+        var proxy = gameProxy;
         stub.Req_Login = (remote, ctx, useruid, token, platform, os) =>
         {
             User user = FindByUseruid(useruid);
@@ -187,6 +251,10 @@ public class GameServers
                 return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.InvalidNicknameLength, null);
             if (user.group != null)
                 return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.AlreadyGroupSelected, null);
+            lock (usersByAccount)
+                foreach (User other in usersByAccount.Values)
+                    if (other.group != null && other.group.nickname == nickname)
+                        return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.NicknameConflict, null);
             var group = new GroupData { hostID = remote, groupuid = ++lastGroupuid, nickname = nickname, userType = userType,
                 signin_date = DateTime.Now, last_connect_date = DateTime.Now, currentAddress = startingAddress };
             foreach (var item in startingItems)
@@ -302,8 +370,6 @@ public class GameServers
             Console.WriteLine("[game] Not_SaveGroupState group {0} at {1}/{2}", user.group.groupuid, fieldAddress.DungeonGuid, fieldAddress.StageGuid);
             return true;
         };
-        server = Listen(ServerInfo.gameserver_port, stub, proxy);
-        server.ClientLeaveHandler = (info, error) => { lock (gameHosts) gameHosts.Remove(info.hostID); };
     }
 
     /// <summary>What the game server pushes once a group is chosen: quests, extra data, the other servers, start.</summary>
@@ -315,14 +381,16 @@ public class GameServers
             new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
         proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);
+        if (GameStarting != null)
+            GameStarting(remote, user);
         Console.WriteLine("[game] Not_StartGame group {0}", user.group.groupuid);
         return proxy.Not_StartGame(remote, RmiContext.ReliableSend);
     }
 
-    void StartChannel()
+    void SetChannelHandlers()
     {
-        var stub = new ChannelServer_PIDL.Stub();
-        var proxy = new ChannelServer_PIDL.Proxy();
+        var stub = channelStub;
+        var proxy = channelProxy;
         var channelUsers = new Dictionary<HostID, long>();
         // The channel each user is in, by useruid: from Req_EnterChannel until Req_LeaveChannel.
         var channelOf = new Dictionary<long, long>();
@@ -385,30 +453,27 @@ public class GameServers
             user.UpdateCharacter(characterData);
             return true;
         };
-        Listen(ServerInfo.channelserver_port, stub, proxy);
     }
 
-    void StartGuild()
+    void SetGuildHandlers()
     {
-        var stub = new GuildServer_PIDL.Stub();
-        var proxy = new GuildServer_PIDL.Proxy();
+        var stub = guildStub;
+        var proxy = guildProxy;
         stub.Req_Login = (remote, ctx, platform, os) =>
         {
             Console.WriteLine("[guild] Req_Login");
             return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<GuildData>());
         };
-        Listen(ServerInfo.guildserver_port, stub, proxy);
     }
 
-    void StartMessenger()
+    void SetMessengerHandlers()
     {
-        var stub = new MessengerServer_PIDL.Stub();
-        var proxy = new MessengerServer_PIDL.Proxy();
+        var stub = messengerStub;
+        var proxy = messengerProxy;
         stub.Req_Login = (remote, ctx, userData, platform, os) =>
         {
             Console.WriteLine("[messenger] Req_Login");
             return true;
         };
-        Listen(ServerInfo.messengerserver_port, stub, proxy);
     }
 }
