@@ -67,6 +67,13 @@ public partial class GameServers
 
     /// <summary>What the game server also pushes to a group that starts the game, before Not_StartGame (the areas add theirs).</summary>
     event Action<HostID, User> GameStarting;
+    /// <summary>What else a monster's kill brings (the areas add theirs): the killer, the enemy, the item change and drops it answers with.</summary>
+    event Action<HostID, User, EnemyData, ItemChangeData, List<ReservedDropItemData>> MonsterKilled;
+    /// <summary>A client that leaves the game server (the areas tell the others).</summary>
+    event Action<HostID, User> GameLeft;
+
+    /// <summary>The item tables (Resources/Data/ItemInfos) by guid.</summary>
+    readonly Dictionary<string, ItemInfo> itemInfos = new Dictionary<string, ItemInfo>();
 
     /// <summary>The console's commands (one line each: the name, then its words), each area adding its own.</summary>
     readonly Dictionary<string, Action<string[]>> commands = new Dictionary<string, Action<string[]>>();
@@ -78,6 +85,81 @@ public partial class GameServers
         startingAddress = new DungeonAddress(dungeonData.defaultDungeonGuid);
         ItemInfo character = Array.Find(UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"), r => r.type == ItemInfo.ItemType.Character);
         startingCharacter = character != null ? character.guid : null;
+        foreach (ItemInfo info in UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"))
+            itemInfos[info.guid] = info;
+    }
+
+    /// <summary>Adds count of the item to the group's inventory, onto its stack when the item stacks, else as new items; records the change.</summary>
+    InventoryItem GiveItem(GroupData group, string guid, int count, ItemChangeData change)
+    {
+        ItemInfo info;
+        itemInfos.TryGetValue(guid, out info);
+        lock (group.inventory)
+        {
+            InventoryItem item = info != null && info.stackable ? group.inventory.Find(r => r.item_guid == guid) : null;
+            if (item != null)
+            {
+                item.SetByMarshal(item.Count + count, item.Level, item.Grade, item.Exp, item.ExpireDate);
+                change.AddChangedItem(item);
+                return item;
+            }
+            for (int i = 0; i < (info != null && info.stackable ? 1 : count); i++)
+            {
+                item = new InventoryItem(guid, info != null && info.stackable ? count : 1) { uid = ++lastItemuid };
+                group.inventory.Add(item);
+                change.AddChangedItem(item);
+            }
+            return item;
+        }
+    }
+
+    /// <summary>Takes count of the item (by guid) from the group's inventory, removing what runs out; false, taking nothing, when it holds fewer.</summary>
+    bool TakeItem(GroupData group, string guid, int count, ItemChangeData change)
+    {
+        lock (group.inventory)
+        {
+            List<InventoryItem> held = group.inventory.FindAll(r => r.item_guid == guid);
+            int total = 0;
+            held.ForEach(r => total += r.Count);
+            if (total < count)
+                return false;
+            foreach (InventoryItem item in held)
+            {
+                if (count <= 0)
+                    break;
+                int taken = Math.Min(count, item.Count);
+                count -= taken;
+                if (taken == item.Count)
+                {
+                    group.inventory.Remove(item);
+                    change.AddRemoveItemUID(item.uid);
+                }
+                else
+                {
+                    item.SetByMarshal(item.Count - taken, item.Level, item.Grade, item.Exp, item.ExpireDate);
+                    change.AddChangedItem(item);
+                }
+            }
+            return true;
+        }
+    }
+
+    /// <summary>Pays every price from the group's inventory; false, paying nothing, when one of them is short.</summary>
+    bool Pay(GroupData group, IEnumerable<Price> prices, ItemChangeData change)
+    {
+        lock (group.inventory)
+        {
+            foreach (Price price in prices)
+            {
+                int held = 0;
+                group.inventory.FindAll(r => r.item_guid == price.item_guid).ForEach(r => held += r.Count);
+                if (held < price.count)
+                    return false;
+            }
+            foreach (Price price in prices)
+                TakeItem(group, price.item_guid, price.count, change);
+            return true;
+        }
     }
 
     // The areas' handlers and console commands (GameServers.<Area>.cs), set after the boot's own.
@@ -131,7 +213,13 @@ public partial class GameServers
         RegisterChannel();
         RegisterPVP();
         Listen(ServerInfo.loginserver_port, loginStub, loginProxy);
-        Listen(ServerInfo.gameserver_port, gameStub, gameProxy).ClientLeaveHandler = (info, error) => { lock (gameHosts) gameHosts.Remove(info.hostID); };
+        Listen(ServerInfo.gameserver_port, gameStub, gameProxy).ClientLeaveHandler = (info, error) =>
+        {
+            User user = Find(info.hostID);
+            lock (gameHosts) gameHosts.Remove(info.hostID);
+            if (user != null && GameLeft != null)
+                GameLeft(info.hostID, user);
+        };
         Listen(ServerInfo.channelserver_port, channelStub, channelProxy);
         Listen(ServerInfo.guildserver_port, guildStub, guildProxy);
         Listen(ServerInfo.messengerserver_port, messengerStub, messengerProxy);
@@ -164,6 +252,16 @@ public partial class GameServers
         lock (usersByAccount)
             foreach (User u in usersByAccount.Values)
                 if (u.useruid == useruid)
+                    return u;
+        return null;
+    }
+
+    /// <summary>The user whose group has that nickname, or null.</summary>
+    User FindByNickname(string nickname)
+    {
+        lock (usersByAccount)
+            foreach (User u in usersByAccount.Values)
+                if (u.group != null && u.group.nickname == nickname)
                     return u;
         return null;
     }
@@ -251,10 +349,8 @@ public partial class GameServers
                 return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.InvalidNicknameLength, null);
             if (user.group != null)
                 return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.AlreadyGroupSelected, null);
-            lock (usersByAccount)
-                foreach (User other in usersByAccount.Values)
-                    if (other.group != null && other.group.nickname == nickname)
-                        return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.NicknameConflict, null);
+            if (FindByNickname(nickname) != null)
+                return proxy.Ack_CreateGroup(remote, RmiContext.ReliableSend, ErrorCode.NicknameConflict, null);
             var group = new GroupData { hostID = remote, groupuid = ++lastGroupuid, nickname = nickname, userType = userType,
                 signin_date = DateTime.Now, last_connect_date = DateTime.Now, currentAddress = startingAddress };
             foreach (var item in startingItems)
@@ -334,9 +430,12 @@ public partial class GameServers
             character.SetByMarshal(character.Count, character.Level, character.Grade, character.Exp + enemy.exp, character.ExpireDate);
             var change = new ItemChangeData();
             change.AddChangedItem(character);
+            var drops = new List<ReservedDropItemData>();
+            if (MonsterKilled != null)
+                MonsterKilled(remote, user, enemy, change, drops);
             Console.WriteLine("[game] Req_KillMonster group {0} killed {1} ({2}) -> character item {3} exp +{4} = {5}", user.group.groupuid,
                 enemy.guid, enemy.ID, character.uid, enemy.exp, character.Exp);
-            return proxy.Ack_KillMonster(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<ReservedDropItemData>(), change, enemy.exp);
+            return proxy.Ack_KillMonster(remote, RmiContext.ReliableSend, ErrorCode.OK, drops, change, enemy.exp);
         };
         stub.Req_OpenStage = (remote, ctx, stage) =>
         {
