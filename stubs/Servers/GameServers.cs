@@ -9,7 +9,7 @@ using Packet;
 public partial class GameServers
 {
     /// <summary>One account's state: who it is and the group (character) it holds.</summary>
-    public class User
+    public partial class User
     {
         public long useruid;
         public int token;
