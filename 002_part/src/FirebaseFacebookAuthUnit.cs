@@ -37,7 +37,7 @@ public class FirebaseFacebookAuthUnit : Bolt.Unit
         {
             // Listeners are added before the async call so that a fast result is not lost.
             RegistCallback();
-            FirebaseAuth.SignInWithFacebookAsync();
+            FirebaseAuth.instance.StartCoroutine(FirebaseAuth.SignInWithFacebookAsync());
         }
     }
 

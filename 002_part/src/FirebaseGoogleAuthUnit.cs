@@ -37,7 +37,7 @@ public class FirebaseGoogleAuthUnit : Bolt.Unit
         {
             // Listeners are added before the async call so that a fast result is not lost.
             RegistCallback();
-            FirebaseAuth.SignInWithGoogleAsync();
+            FirebaseAuth.instance.StartCoroutine(FirebaseAuth.SignInWithGoogleAsync());
         }
     }
 

@@ -37,7 +37,7 @@ public class FirebaseGooglePlayAuthUnit : Bolt.Unit
         {
             // Listeners are added before the async call so that a fast result is not lost.
             RegistCallback();
-            FirebaseAuth.SignInWithGooglePlayAsync();
+            FirebaseAuth.instance.StartCoroutine(FirebaseAuth.SignInWithGooglePlayAsync());
         }
     }
 

@@ -37,7 +37,7 @@ public class FirebaseGuestAuthUnit : Bolt.Unit
         {
             // Listeners are added before the async call so that a fast result is not lost.
             RegistCallback();
-            FirebaseAuth.SignInWithGuestAsync();
+            FirebaseAuth.instance.StartCoroutine(FirebaseAuth.SignInWithGuestAsync());
         }
     }
 

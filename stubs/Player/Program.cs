@@ -6,6 +6,7 @@
 //   event NAME                 sends that UI game event
 //   wait SECONDS               runs frames for that long before the next line
 //   show [NAME/]Type           prints the public state of the live component of that type (or its statics)
+//   unit Type [INPUT] [name=value ...]  does a graph's part for one visual-script unit (Program.Units.cs)
 //   quit
 // Usage: dotnet run --project stubs/Player [-- --data DIR]
 using System;
@@ -18,7 +19,7 @@ using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public static class Program
+public static partial class Program
 {
     static readonly ConcurrentQueue<string> s_Input = new ConcurrentQueue<string>();
     static float s_WaitUntil;
@@ -59,6 +60,7 @@ public static class Program
             double now = clock.Elapsed.TotalSeconds;
             EngineLoop.Step((float)(now - last));
             last = now;
+            PollUnits();
         }
         return 0;
     }
@@ -77,6 +79,7 @@ public static class Program
                 case "event": DoozyUI.UIManager.SendGameEvent(words[1]); break;
                 case "wait": s_WaitUntil = Time.unscaledTime + float.Parse(words[1], CultureInfo.InvariantCulture); break;
                 case "show": Show(words[1]); break;
+                case "unit": RunUnit(words.Skip(1).ToArray()); break;
                 case "quit": Application.Quit(); break;
                 default: Console.WriteLine("unknown command: " + words[0]); break;
             }

@@ -116,4 +116,22 @@ public class UnitsTests : ServerTestSupport
 
         Assert.Equal(new[] { unit.output_no }, unit.reachedOutputs);
     }
+
+    [Fact]
+    public void SignInUnitsLeaveThroughSuccessOnceTheProviderHasSignedIn()
+    {
+        new GameObject("FirebaseAuth").AddComponent<FirebaseAuth>();
+        new GameObject("GooglePlay").AddComponent<Starter.Auth.GooglePlay>();
+        EngineLoop.RunFor(0.1f);
+        FirebaseAuth.Initialize();
+        var guest = Defined(new FirebaseGuestAuthUnit());
+        var googlePlay = Defined(new GooglePlayUnit());
+
+        Flow.New().Run(guest.input);
+        Flow.New().Run(googlePlay.input);
+
+        Assert.True(EngineLoop.RunUntil(() => guest.reachedOutputs.Count == 1 && googlePlay.reachedOutputs.Count == 1));
+        Assert.Same(guest.co_success, guest.reachedOutputs[0]);
+        Assert.Same(googlePlay.co_success, googlePlay.reachedOutputs[0]);
+    }
 }

@@ -159,8 +159,7 @@ namespace Starter.Auth
             client = AN_GoogleSignIn.GetClient(gso);
 
             SA.Android.Utilities.AN_Logger.Log("Starting the default Sign in flow");
-            // Silent sign-in only. On success no event is raised here; callers read IsLoginDone
-            // and IsLoginSuccess.
+            // Silent sign-in only.
             client.SilentSignIn((signInResult) =>
             {
                 SA.Android.Utilities.AN_Logger.Log("Sign In StatusCode: " + signInResult.StatusCode);
@@ -169,6 +168,7 @@ namespace Starter.Auth
                 {
                     AuthKey = signInResult.Account.GetServerAuthCode();
                     IsLoginSuccess = true;
+                    OnLoginSuccess.Invoke();
                     SA.Android.Utilities.AN_Logger.Log("SignIn Succeeded");
                 }
                 else
