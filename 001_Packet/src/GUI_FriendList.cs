@@ -131,7 +131,7 @@ public class GUI_FriendList : GUI_List
 
     public override void InitList(GameObject gui, int index)
     {
-        GUIData_Friend friendData = gui.GetComponentInChildren<GUIData_Friend>();
+        GUIData_Friend friendData = gui.GetComponentInChildren<GUIData_Friend>(true);
         if(friendData == null)
         {
             gui.SetActive(false);

@@ -41,7 +41,7 @@ public class GUI_PartyMemberList : GUI_List
             return;
         }
 
-        GUIData_PartyMember guiData = gui.GetComponentInChildren<GUIData_PartyMember>();
+        GUIData_PartyMember guiData = gui.GetComponentInChildren<GUIData_PartyMember>(true);
         if (guiData == null)
         {
             gui.SetActive(false);

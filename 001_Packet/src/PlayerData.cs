@@ -330,16 +330,25 @@ public class PlayerData
     {
         friends.RemoveAll(r => r.groupuid == data.groupuid);
         friends.Add(data);
+        FriendListChanged();
     }
 
     public void RemoveFriendData(long friendgroupuid)
     {
         friends.RemoveAll(r => r.groupuid == friendgroupuid);
+        FriendListChanged();
     }
 
     public void ResetFriendDatas(List<FriendData> datas)
     {
         friends = datas != null ? datas : new List<FriendData>();
+        FriendListChanged();
+    }
+
+    static void FriendListChanged()
+    {
+        if (Starter.API.Friend.Event.ListChanged != null)
+            Starter.API.Friend.Event.ListChanged();
     }
 
     public void SetPartyData(PartyData partyData)

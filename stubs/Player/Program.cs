@@ -127,8 +127,13 @@ public static class Program
         int dot = target.LastIndexOf('.');
         Type type = FindType(target.Substring(0, dot));
         string name = target.Substring(dot + 1);
+        // The overload the typed words fill best: every required parameter given (a missing one is null, as a button's
+        // event data), then words that convert from text.
         MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-            .FirstOrDefault(m => m.Name == name && m.GetParameters().Count(p => !p.IsOptional) <= args.Length && m.GetParameters().Length >= args.Length);
+            .Where(m => m.Name == name && m.GetParameters().Length >= args.Length)
+            .OrderBy(m => m.GetParameters().Count(p => !p.IsOptional) > args.Length)
+            .ThenBy(m => m.GetParameters().Take(args.Length).Count(p => p.ParameterType != typeof(string) && !p.ParameterType.IsPrimitive && !p.ParameterType.IsEnum))
+            .FirstOrDefault();
         if (method == null)
             throw new ArgumentException("no public method " + target + " taking " + args.Length + " arguments");
         object instance = null;
@@ -141,7 +146,7 @@ public static class Program
         ParameterInfo[] parameters = method.GetParameters();
         var values = new object[parameters.Length];
         for (int i = 0; i < parameters.Length; i++)
-            values[i] = i < args.Length ? Convert(args[i], parameters[i].ParameterType) : parameters[i].DefaultValue;
+            values[i] = i < args.Length ? Convert(args[i], parameters[i].ParameterType) : parameters[i].IsOptional ? parameters[i].DefaultValue : null;
         object result = method.Invoke(instance, values);
         if (method.ReturnType != typeof(void))
         {

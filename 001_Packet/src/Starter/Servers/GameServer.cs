@@ -504,6 +504,7 @@ namespace Starter.Servers
             m_GSstub.Ack_AcceptFriend = new GameServer_S2C.Stub.Ack_AcceptFriendDelegate(this.Ack_AcceptFriend);
             m_GSstub.Ack_RejectFriend = new GameServer_S2C.Stub.Ack_RejectFriendDelegate(this.Ack_RejectFriend);
             m_GSstub.Ack_RemoveFriend = new GameServer_S2C.Stub.Ack_RemoveFriendDelegate(this.Ack_RemoveFriend);
+            m_GSstub.Ack_CancelFriendRequest = new GameServer_S2C.Stub.Ack_CancelFriendRequestDelegate(this.Ack_CancelFriendRequest);
             m_GSstub.Ack_DynamicLinkAddToFriend = new GameServer_S2C.Stub.Ack_DynamicLinkAddToFriendDelegate(this.Ack_DynamicLinkAddToFriend);
             m_GSstub.Not_FriendDataChanged = new GameServer_S2C.Stub.Not_FriendDataChangedDelegate(this.Not_FriendDataChanged);
             m_GSstub.Ack_SearchFriend = new GameServer_S2C.Stub.Ack_SearchFriendDelegate(this.Ack_SearchFriend);
@@ -1938,6 +1939,18 @@ namespace Starter.Servers
             }
 
             GameSaveData.instance.playerData.RemoveFriendData(removedgroupuid);
+            return true;
+        }
+
+        bool Ack_CancelFriendRequest(HostID remote, RmiContext rmiContext, Packet.ErrorCode err, long friendgroupuid)
+        {
+            if (err != Packet.ErrorCode.OK)
+            {
+                ShowErrorMessage(err);
+                return true;
+            }
+
+            GameSaveData.instance.playerData.RemoveFriendData(friendgroupuid);
             return true;
         }
 

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Nettention.Proud;
+using Packet;
+using Starter.Servers;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Friends, parties and chat between the client (Hero) and a second player (Bob), who is driven through the project's
+/// own PIDL halves over NetClients: login, game and messenger servers.
+/// </summary>
+[Collection("ServerPorts")]
+public class SocialTests : BootTestSupport
+{
+    /// <summary>The second player: its connections, and the calls the servers sent it, by name.</summary>
+    class OtherPlayer : IDisposable
+    {
+        public readonly NetClient login = new NetClient(), game = new NetClient(), messenger = new NetClient();
+        public readonly LoginServer_C2L.Proxy loginProxy = new LoginServer_C2L.Proxy();
+        public readonly LoginServer_L2C.Stub loginStub = new LoginServer_L2C.Stub();
+        public readonly GameServer_C2S.Proxy gameProxy = new GameServer_C2S.Proxy();
+        public readonly GameServer_S2C.Stub gameStub = new GameServer_S2C.Stub();
+        public readonly MessengerServer_PIDL.Proxy messengerProxy = new MessengerServer_PIDL.Proxy();
+        public readonly MessengerServer_PIDL.Stub messengerStub = new MessengerServer_PIDL.Stub();
+        public readonly List<string> received = new List<string>();
+        public long useruid, groupuid;
+        int token;
+
+        public void Pump()
+        {
+            login.FrameMove();
+            game.FrameMove();
+            messenger.FrameMove();
+        }
+
+        bool Join(NetClient client, RmiProxy proxy, RmiStub stub, ushort port)
+        {
+            client.AttachProxy(proxy);
+            client.AttachStub(stub);
+            var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = port };
+            param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
+            client.Connect(param);
+            return EngineLoop.RunUntil(() => { Pump(); return client.HasServerConnection(); }, 10f);
+        }
+
+        /// <summary>Signs in as a new guest and creates the group with that nickname; connects to the messenger server.</summary>
+        public void SignIn(string nickname)
+        {
+            loginStub.Ack_Login = (r, c, err, uid, tok, state, ip, port, block, tos, type) => { useruid = uid; token = tok; return true; };
+            Assert.True(Join(login, loginProxy, loginStub, ServerInfo.loginserver_port));
+            loginProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, "account-" + nickname, 0, "device", nickname, 0, 0, RuntimePlatform.Android, "os", "1.0.0", false);
+            Assert.True(EngineLoop.RunUntil(() => { Pump(); return token != 0; }, 10f));
+
+            gameStub.Ack_Login = (r, c, err, exist) => gameProxy.Req_CreateGroup(HostID.HostID_Server, RmiContext.ReliableSend, "item-group", nickname, UserType.Normal);
+            gameStub.Ack_CreateGroup = (r, c, err, group) => { groupuid = group.groupuid; return true; };
+            Assert.True(Join(game, gameProxy, gameStub, ServerInfo.gameserver_port));
+            gameProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, token, RuntimePlatform.Android, "os");
+            Assert.True(EngineLoop.RunUntil(() => { Pump(); return groupuid != 0; }, 10f));
+
+            Assert.True(Join(messenger, messengerProxy, messengerStub, ServerInfo.messengerserver_port));
+            messengerProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend,
+                new MessengerUserData { useruid = useruid, groupuid = groupuid, nickname = nickname }, RuntimePlatform.Android, "os");
+        }
+
+        public void Dispose()
+        {
+            login.Disconnect();
+            game.Disconnect();
+            messenger.Disconnect();
+        }
+    }
+
+    readonly OtherPlayer bob = new OtherPlayer();
+
+    public override void Dispose()
+    {
+        bob.Dispose();
+        base.Dispose();
+    }
+
+    /// <summary>Hero in the town (the client), then Bob signed in; the window opened on the client.</summary>
+    void BootBoth(string window)
+    {
+        BootToTheTown("Hero");
+        bob.SignIn("Bob");
+        GUISceneManager.instance.OpenWindow(window);
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find(window) != null || UnityEngine.Object.FindObjectOfType<GUI_ChatWindow>() != null, 10f));
+    }
+
+    bool Until(Func<bool> done)
+    {
+        return EngineLoop.RunUntil(() => { bob.Pump(); return done(); }, 10f);
+    }
+
+    [Fact]
+    public void AFriendSearchedByTagAndRequestedIsAcceptedOnTheOtherSideAndBothListsShowIt()
+    {
+        BootBoth("GUI_Friend");
+        var search = GameObject.Find("SearchList").GetComponent<GUI_FriendList>();
+        // An unknown name is answered with no result.
+        search.Search("Nobody#" + string.Format("{0:X5}", bob.groupuid));
+        WaitFor("[MessageBox] Notice: ErrorCode/ThereIsNoResultSearchFriend [OK]");
+        Assert.Empty(Array.FindAll(UnityEngine.Object.FindObjectsOfType<GUIData_Friend>(), r => r.FriendData != null));
+
+        FriendData requested = null;
+        bob.gameStub.Not_FriendRequested = (r, c, friend) => { requested = friend; return true; };
+        EngineLoop.RunFor(1.1f);
+        search.Search("Bob#" + string.Format("{0:X5}", bob.groupuid));
+        WaitFor("[SearchList] Bob#" + string.Format("{0:X5}", bob.groupuid) + " Removed Online");
+        GameObject.Find("Found").GetComponent<GUIData_Friend>().RequestFriend(false);
+        Assert.True(Until(() => requested != null), string.Join("\n", log));
+        Assert.Equal("Hero", requested.nickname);
+        Assert.Equal(FriendData.Progress.Receiving, requested.progress);
+        Assert.True(Starter.API.Friend.IsRequesting(bob.groupuid));
+
+        FriendData accepted = null;
+        bob.gameStub.Ack_AcceptFriend = (r, c, err, friend) => { accepted = friend; return true; };
+        bob.gameProxy.Req_AcceptFriend(HostID.HostID_Server, RmiContext.ReliableSend, requested.groupuid);
+        WaitFor("[GUI_FriendList] Bob#" + string.Format("{0:X5}", bob.groupuid) + " Accepted Online");
+        Assert.True(Until(() => accepted != null));
+        Assert.Equal(FriendData.Progress.Accepted, accepted.progress);
+        Assert.True(Starter.API.Friend.IsFriend(bob.groupuid));
+    }
+
+    [Fact]
+    public void APartyInviteAcceptedShowsBothMembersAndLeavingBreaksTheParty()
+    {
+        BootBoth("GUI_Party");
+        bool broken = false;
+        bob.gameStub.Ack_InviteParty = (r, c, err, groupuid, party) => true;
+        bob.gameStub.Not_PartyMemberInvited = (r, c, members) => true;
+        bob.gameStub.Not_PartyIsBroken = (r, c) => broken = true;
+        bob.gameProxy.Req_InviteParty(HostID.HostID_Server, RmiContext.ReliableSend, GameSaveData.instance.playerData.groupuid);
+        WaitFor("[TopDownMessageBox] Notice: PartyInviteByUser [Yes No]");
+
+        UnityEngine.Object.FindObjectsOfType<GUI_MessageBox>().First(r => r.name == "TopDownMessageBox").Yes();
+        WaitFor("[GUI_PartyMemberList] Bob (leader), Hero");
+        Assert.True(Starter.API.Party.IsMember(bob.groupuid));
+        Assert.False(Starter.API.Party.IsLeader(GameSaveData.instance.playerData.groupuid));
+
+        UnityEngine.Object.FindObjectOfType<GUIData_Party>().Leave();
+        Assert.True(Until(() => broken), string.Join("\n", log));
+        Assert.False(Starter.API.Party.IsParty);
+    }
+
+    [Fact]
+    public void AWhisperIsReceivedWithTheSenderTheServerFilledIn()
+    {
+        BootBoth("GUI_Chat");
+        Assert.True(Until(() => Starter.API.Messenger.IsConnected));
+        bob.messengerStub.Ack_Chat = (r, c, err, chat, receiver) => true;
+        bob.messengerProxy.Req_Chat(HostID.HostID_Server, RmiContext.ReliableSend,
+            new ChatData { type = ChatData.ChatType.OnevsOne, message = "hi" }, GameSaveData.instance.playerData.groupuid);
+
+        WaitFor("[GUI_WhisperUserList] Bob#" + string.Format("{0:X5}", bob.groupuid) + ": hi");
+        LocalChatData line = Starter.API.Messenger.GetWhisperChatList(bob.groupuid)[0];
+        Assert.Equal("Bob", line.chatData.chatUserData.nickname);
+        Assert.Equal("hi", line.chatData.message);
+    }
+}
