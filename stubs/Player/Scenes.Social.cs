@@ -12,7 +12,7 @@ public static partial class Scenes
 
     /// <summary>
     /// The friend window (event OpenWindow_GUI_Friend): the friend list (friends, requests sent and received; two rows
-    /// "Friend"), the search results (two rows "Found") and the new-request notice.
+    /// "Friend"), the search results (two rows "Found"), the invite link button and the new-request notice.
     /// </summary>
     static void BuildFriends()
     {
@@ -23,6 +23,8 @@ public static partial class Scenes
         var search = Ui<GUI_FriendList>("SearchList", window);
         search.showSearchResult = true;
         FriendRows(search, "Found");
+        // The invite button: shares a link that adds this player as a friend of whoever opens it.
+        Ui<GUI_DynamicLinkEvent>("GUI_DynamicLinkEvent", window);
         var notice = Ui<GUI_FriendNotify>("GUI_FriendNotify", window);
         notice.checkProcess.Add(Packet.FriendData.Progress.Receiving);
         notice.activeEvent.AddPersistentListener(new UnityAction(() => Debug.Log("[GUI_FriendNotify] a friend request waits")));

@@ -165,6 +165,7 @@ public static partial class Scenes
         Root<GooglePlay>("GooglePlay");
         Root<FirebaseAuth>("FirebaseAuth");
         Root<FirebaseMessaging>("FirebaseMessaging");
+        Root<FirebaseDynamicLinks>("FirebaseDynamicLinks").kDynamicLinksDomain = "https://links.example";
         new GameObject("Main Camera", typeof(Camera), typeof(AudioListener));
 
         var canvas = new GameObject("Canvas", typeof(RectTransform)).transform;

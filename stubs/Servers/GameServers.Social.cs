@@ -259,6 +259,24 @@ public partial class GameServers
             return true;
         };
 
+        // A shared invite link opened by another player: the two become friends (the link's sender asked for it by sharing).
+        stub.Req_DynamicLinkAddToFriend = (remote, ctx, targetgroupuid) =>
+        {
+            User user = Find(remote);
+            User target = FindByGroupuid(targetgroupuid);
+            FriendData.Progress progress;
+            ErrorCode err = user == null || user.group == null ? ErrorCode.GroupIsNoSelectedYet : target == null ? ErrorCode.CanNotFindGroupForRequestFriend
+                : target == user ? ErrorCode.CanNotRequestFriendToMySelf
+                : user.friends.TryGetValue(targetgroupuid, out progress) && progress == FriendData.Progress.Accepted ? ErrorCode.AlreadyExistFriend : ErrorCode.OK;
+            Console.WriteLine("[game] Req_DynamicLinkAddToFriend group {0} -> {1}: {2}", user != null && user.group != null ? user.group.groupuid : 0, targetgroupuid, err);
+            if (err != ErrorCode.OK)
+                return proxy.Ack_DynamicLinkAddToFriend(remote, RmiContext.ReliableSend, err, null);
+            user.friends[targetgroupuid] = target.friends[user.group.groupuid] = FriendData.Progress.Accepted;
+            proxy.Ack_DynamicLinkAddToFriend(remote, RmiContext.ReliableSend, ErrorCode.OK, FriendOf(user, target, FriendData.Progress.Accepted));
+            FriendChanged(target, user, FriendData.Progress.Accepted);
+            return true;
+        };
+
         // Parties: an invite makes the inviter's party (it leads it) and waits for the invitee's answer.
         stub.Req_InviteParty = (remote, ctx, groupuid) =>
         {

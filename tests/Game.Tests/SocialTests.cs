@@ -102,7 +102,7 @@ public class SocialTests : BootTestSupport
         // An unknown name is answered with no result.
         search.Search("Nobody#" + string.Format("{0:X5}", bob.groupuid));
         WaitFor("[MessageBox] Notice: ErrorCode/ThereIsNoResultSearchFriend [OK]");
-        Assert.Empty(Array.FindAll(UnityEngine.Object.FindObjectsOfType<GUIData_Friend>(), r => r.FriendData != null));
+        Assert.Empty(Array.FindAll(UnityEngine.Object.FindObjectsOfType<GUIData_Friend>(), r => r.name == "Found" && r.FriendData != null));
 
         FriendData requested = null;
         bob.gameStub.Not_FriendRequested = (r, c, friend) => { requested = friend; return true; };
@@ -125,6 +125,29 @@ public class SocialTests : BootTestSupport
     }
 
     [Fact]
+    public void ACancelledRequestLeavesBothListsAndAFriendRemovedByTheOtherShowsAsRemovedByFriend()
+    {
+        BootBoth("GUI_Friend");
+        bob.gameStub.Not_FriendRequested = (r, c, friend) => true;
+        bool changed = false;
+        bob.gameStub.Not_FriendDataChanged = (r, c, friend) => changed = friend.progress == FriendData.Progress.Removed;
+        Starter.API.Friend.Request(bob.groupuid, "Bob", false);
+        Assert.True(EngineLoop.RunUntil(() => Starter.API.Friend.IsRequesting(bob.groupuid), 10f));
+        Starter.API.Friend.CancelRequest(bob.groupuid, "Bob", false);
+        Assert.True(Until(() => changed && Starter.API.Friend.Find(bob.groupuid) == null), string.Join("\n", log));
+
+        // Friends again through Bob's request, then Bob removes Hero.
+        bob.gameStub.Ack_RequestFriend = (r, c, err, friend) => true;
+        bob.gameStub.Ack_RemoveFriend = (r, c, err, groupuid) => true;
+        bob.gameProxy.Req_RequestFriend(HostID.HostID_Server, RmiContext.ReliableSend, GameSaveData.instance.playerData.groupuid);
+        WaitFor("[TopDownMessageBox] Notice: FriendRequested [Yes No]");
+        UnityEngine.Object.FindObjectsOfType<GUI_MessageBox>().First(r => r.name == "TopDownMessageBox").Yes();
+        Assert.True(EngineLoop.RunUntil(() => Starter.API.Friend.IsFriend(bob.groupuid), 10f));
+        bob.gameProxy.Req_RemoveFriend(HostID.HostID_Server, RmiContext.ReliableSend, GameSaveData.instance.playerData.groupuid);
+        WaitFor("[GUI_FriendList] Bob#" + string.Format("{0:X5}", bob.groupuid) + " RemovedByFriend Online");
+    }
+
+    [Fact]
     public void APartyInviteAcceptedShowsBothMembersAndLeavingBreaksTheParty()
     {
         BootBoth("GUI_Party");
@@ -143,6 +166,19 @@ public class SocialTests : BootTestSupport
         UnityEngine.Object.FindObjectOfType<GUIData_Party>().Leave();
         Assert.True(Until(() => broken), string.Join("\n", log));
         Assert.False(Starter.API.Party.IsParty);
+    }
+
+    [Fact]
+    public void AMemberWhoLeavesTheGameLeavesTheParty()
+    {
+        BootBoth("GUI_Party");
+        bob.gameStub.Ack_AcceptParty = (r, c, err, party) => true;
+        bob.gameStub.Not_PartyInvited = (r, c, inviter) => bob.gameProxy.Req_AcceptParty(HostID.HostID_Server, RmiContext.ReliableSend, inviter.GroupUID);
+        Starter.API.Party.Invite(bob.groupuid, "Bob", false);
+        Assert.True(Until(() => Starter.API.Party.IsMember(bob.groupuid)), string.Join("\n", log));
+
+        bob.game.Disconnect();
+        Assert.True(EngineLoop.RunUntil(() => !Starter.API.Party.IsParty, 10f), string.Join("\n", log));
     }
 
     [Fact]

@@ -77,6 +77,13 @@ namespace Firebase.DynamicLinks
     {
         public static event EventHandler<ReceivedDynamicLinkEventArgs> DynamicLinkReceived;
 
+        /// <summary>A link the device opened with the app (typed on the player, as a person taps a shared link): the app is told of it.</summary>
+        public static void Receive(string url)
+        {
+            if (DynamicLinkReceived != null)
+                DynamicLinkReceived(null, new ReceivedDynamicLinkEventArgs(new ReceivedDynamicLink { Url = new Uri(url) }));
+        }
+
         public static Task<ShortDynamicLink> GetShortLinkAsync(DynamicLinkComponents components, DynamicLinkOptions options)
         {
             int length = options != null && options.PathLength == DynamicLinkPathLength.Unguessable ? 17 : 4;
