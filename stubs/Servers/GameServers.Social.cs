@@ -372,12 +372,13 @@ public partial class GameServers
             proxy.Not_PartyInvitePolicyChanged(OtherMembers(user.party, user), RmiContext.ReliableSend, isAnyoneCanInvite);
             return proxy.Ack_SetPartyInviteOption(remote, RmiContext.ReliableSend, ErrorCode.OK, isAnyoneCanInvite);
         };
-        // A member who leaves the game leaves its party; its open invites go.
+        // A member who leaves the game leaves its party; its open invites go, and chat no longer reaches it.
         GameLeft += (remote, user) =>
         {
             if (user.group != null && user.party != null)
                 LeaveParty(user);
             user.partyInvites.Clear();
+            user.messengerHost = user.channelHost = HostID.HostID_None;
         };
 
         // Party chat through the game server: the sender shows its own line, the other members get it.
