@@ -86,7 +86,7 @@ public class SocialTests : BootTestSupport
         BootToTheTown("Hero");
         bob.SignIn("Bob");
         GUISceneManager.instance.OpenWindow(window);
-        Assert.True(EngineLoop.RunUntil(() => GameObject.Find(window) != null || UnityEngine.Object.FindObjectOfType<GUI_ChatWindow>() != null, 10f));
+        WaitFor("GUIScene Open : " + window);
     }
 
     bool Until(Func<bool> done)
