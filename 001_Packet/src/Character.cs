@@ -1577,6 +1577,8 @@ public class Character : Unit
 			unit.SendMessage("Talk", SendMessageOptions.DontRequireReceiver);
 		}
 
+		Starter.Servers.GameServer.Proxy.Req_Talk(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, unit.address);
+
 		if (OnTalk != null)
 		{
 			OnTalk(this, unit);

@@ -203,6 +203,7 @@ public partial class GameManager : MonoBehaviour
         yield return LoadData<InventorySlotCountData>(r => InventorySlotCountData.instance = r);
         yield return LoadData<CardSlotEquipConditionData>(r => CardSlotEquipConditionData.instance = r);
         yield return LoadData<PVPDataManager>(r => PVPDataManager.instance = r);
+        yield return LoadData<VoiceManager>(r => VoiceManager.instance = r);
     }
 
     private IEnumerator LoadData<T>(Action<T> onLoaded) where T : ScriptableObject
@@ -565,6 +566,12 @@ public partial class GameManager : MonoBehaviour
     {
         if (OnUnitSpawn != null)
             OnUnitSpawn(spawned);
+    }
+
+    public static void OccurUnitSpawn(Unit unit)
+    {
+        if (OnUnitSpawn != null)
+            OnUnitSpawn(unit);
     }
 
     public void OccurUnitDestroyEvent(Unit unit)

@@ -186,6 +186,7 @@ public class PlayController : GamePlayObject
 		backgroundRoot = GetGroupRoot(GameObjectGroup.Type.BackgroundRoot);
 		enemyMgr = GetComponent<EnemyManager>();
 		enemyMgr.OnMonsterSpawn += EnemyMgr_OnMonsterSpawn;
+		enemyMgr.OnUnitSpawn += GameManager.OccurUnitSpawn;
 		enemyMgr.OnMonsterDie += EnemyMgr_OnMonsterDie;
 		if (GameManager.clientmode == GameManager.ClientMode.Client)
 		{
@@ -227,6 +228,7 @@ public class PlayController : GamePlayObject
 		if (enemyMgr != null)
 		{
 			enemyMgr.OnMonsterSpawn -= EnemyMgr_OnMonsterSpawn;
+			enemyMgr.OnUnitSpawn -= GameManager.OccurUnitSpawn;
 			enemyMgr.OnMonsterDie -= EnemyMgr_OnMonsterDie;
 		}
 		if (GameManager.clientmode == GameManager.ClientMode.Client)

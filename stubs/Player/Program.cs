@@ -157,6 +157,8 @@ public static class Program
     static object Convert(string text, Type type)
     {
         if (type == typeof(string)) return text;
+        // A unit or other component argument: the live one on the object of that name (a touch on it).
+        if (typeof(Component).IsAssignableFrom(type)) return LiveInstance(type, text);
         if (type.IsEnum) return Enum.Parse(type, text, true);
         return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }

@@ -138,7 +138,8 @@ public static partial class Scenes
         servers.m_prefabs.Add(EngineLoop.CreatePrefab("GuildServer", typeof(GuildServer), typeof(DontDestroyObject)));
         servers.m_prefabs.Add(EngineLoop.CreatePrefab("MessengerServer", typeof(MessengerServer), typeof(DontDestroyObject)));
 
-        Root<GameManager>("GameManager").serverConfig = servers;
+        var gameManager = Root<GameManager>("GameManager");
+        gameManager.serverConfig = servers;
         Root<LoginServer>("LoginServer");
         // The pool's damage object (ObjectPoolManager.Initialize): what an attack's hit is made of.
         Resources.Register("Prefab/ETC/DamagePrefab", EngineLoop.CreatePrefab("DamagePrefab", typeof(Damage), typeof(AudioSource)));
@@ -151,7 +152,7 @@ public static partial class Scenes
         quests.completableMarkPath = "Assets/Prefabs/Quest/CompletableMark.prefab";
         quests.boardMarkPath = "Assets/Prefabs/Quest/BoardMark.prefab";
         quests.lockMarkPath = "Assets/Prefabs/Quest/LockMark.prefab";
-        Root<DialogManager>("DialogManager");
+        DialogBox(gameManager.transform);
         Root<RewardManager>("RewardManager");
         Root<Purchaser>("Purchaser");
         new GameObject("SlangFilter", typeof(GameManager).Assembly.GetType("SlangFilter"));

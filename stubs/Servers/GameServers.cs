@@ -36,7 +36,7 @@ public partial class GameServers
 
     /// <summary>The address every server hands out for the others (game, channel, guild, messenger).</summary>
     public readonly string address;
-    /// <summary>Where a new group starts and returns to: the default dungeon of the data tables (Resources/).</summary>
+    /// <summary>Where a new group starts and returns to: the start stage of the default dungeon of the data tables (Resources/), which the client builds its units' addresses from.</summary>
     public DungeonAddress startingAddress;
     /// <summary>The dungeons of the data tables (Resources/): whether a stage is played on the channel server, what its enemies give.</summary>
     readonly DungeonData dungeonData;
@@ -82,7 +82,7 @@ public partial class GameServers
     {
         this.address = address;
         dungeonData = UnityEngine.Resources.Load<DungeonData>("Data/DungeonData");
-        startingAddress = new DungeonAddress(dungeonData.defaultDungeonGuid);
+        startingAddress = new DungeonAddress(dungeonData.defaultDungeonGuid, FindStage(new DungeonAddress(dungeonData.defaultDungeonGuid)).guid);
         ItemInfo character = Array.Find(UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"), r => r.type == ItemInfo.ItemType.Character);
         startingCharacter = character != null ? character.guid : null;
         foreach (ItemInfo info in UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"))
