@@ -1,6 +1,6 @@
 // Stand-in for the game servers' quests (stubs/, not the game's server code): each group's quest states from
 // Resources/Data/QuestData.json, its first quests, talks and kills counted, accept, complete with reward, give up,
-// tracking, the board's quests and the tutorial state.
+// tracking and the board's quests.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -12,7 +12,6 @@ public partial class GameServers
     {
         /// <summary>The guids of the quests the group has completed (repeatable ones are not kept).</summary>
         public List<string> completedQuests = new List<string>();
-        public int tutorialState;
     }
 
     QuestDataManager questData;
@@ -211,15 +210,6 @@ public partial class GameServers
                 board.Add(new BoardQuest { uid = board.Count + 1, questguid = info.guid });
             Console.WriteLine("[game] Req_BoardQuestList group {0} at {1}: {2}", user.group.groupuid, npcguid, string.Join(", ", board.ConvertAll(r => r.questguid)));
             return proxy.Ack_BoardQuestList(remote, RmiContext.ReliableSend, ErrorCode.OK, npcguid, board);
-        };
-        stub.Req_UpdateTutorialState = (remote, ctx, state) =>
-        {
-            User user = Find(remote);
-            if (user == null || user.group == null)
-                return proxy.Ack_UpdateTutorialState(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet);
-            user.tutorialState = state;
-            Console.WriteLine("[game] Req_UpdateTutorialState group {0} -> {1}", user.group.groupuid, state);
-            return proxy.Ack_UpdateTutorialState(remote, RmiContext.ReliableSend, ErrorCode.OK);
         };
 
         // No dedicated server plays the town's channel here: its units (the NPCs of the stage's table) are placed

@@ -38,4 +38,78 @@ public class QuestsTests : BootTestSupport
         Assert.Equal("quest-epic-1", QuestAcceptor.instance.GetTrackingQuest().questGuid);
         Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.GetQuestMarkUnit(Elder()), 5f), string.Join("\n", log));
     }
+
+    /// <summary>The quest window's row of that quest, or null.</summary>
+    static GUIData_Quest Row(string questGuid)
+    {
+        return Array.Find(UnityEngine.Object.FindObjectsOfType<GUIData_Quest>(), r => r.questGuid == questGuid);
+    }
+
+    /// <summary>The hero walks to the unit and talks to it, as a touch on it does.</summary>
+    void TalkTo(Unit unit)
+    {
+        GameManager.character.MoveToTarget(unit);
+    }
+
+    [Fact]
+    public void TheElderOffersTheHuntWhichTheFieldsKillCompletesForItsReward()
+    {
+        GamePlayInstance town = BootToTheElder();
+        TalkTo(Elder());
+        Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.HasQuest("quest-hunt"), 10f), string.Join("\n", log));
+        // The talk counted the first epic quest's talk and showed the elder's dialog.
+        Assert.True(QuestAcceptor.instance.IsComplete("quest-epic-1"));
+        Assert.Equal("Dialog/Speech/speech-elder-1", UnityEngine.Object.FindObjectOfType<GUI_Dialog>().speechContent.text);
+        // Its reward is taken from the quest window, and the epic chain's next quest follows.
+        GUISceneManager.instance.OpenWindow("GUI_Quest");
+        Assert.True(EngineLoop.RunUntil(() => Row("quest-epic-1") != null, 5f), string.Join("\n", log));
+        Row("quest-epic-1").Complete();
+        Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.HasQuest("quest-epic-2"), 5f), string.Join("\n", log));
+        Assert.True(QuestAcceptor.instance.IsCompleted("quest-epic-1"));
+        Assert.Equal(100, Gold());
+        GUISceneManager.instance.CloseWindow("GUI_Quest");
+
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime") && GameManager.character != null, 20f), string.Join("\n", log));
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.IsComplete("quest-hunt"), 20f), string.Join("\n", log));
+        Assert.True(QuestAcceptor.instance.IsComplete("quest-epic-2"));
+        Assert.Equal(1, QuestAcceptor.instance.GetQuestState("quest-daily").subQuests[0].count);
+
+        // Back in the town, the elder takes the hunt in and the servers give its reward.
+        GameManager.instance.StopHuntAuto();
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-town" && Elder() != null && GameManager.character != null && EnteredField() != null && !EnteredField().playController.IsLoading(), 20f), string.Join("\n", log));
+        TalkTo(Elder());
+        Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.IsCompleted("quest-hunt"), 10f), string.Join("\n", log));
+        Assert.False(QuestAcceptor.instance.HasQuest("quest-hunt"));
+        Assert.Equal(150, Gold());
+    }
+
+    [Fact]
+    public void AQuestIsGivenUpOnlyWhenTakenFromAnNpcAndAnUnfinishedOneIsNotSentToComplete()
+    {
+        BootToTheElder();
+        TalkTo(Elder());
+        Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.HasQuest("quest-hunt"), 10f), string.Join("\n", log));
+        GUISceneManager.instance.OpenWindow("GUI_Quest");
+        Assert.True(EngineLoop.RunUntil(() => Row("quest-hunt") != null, 5f), string.Join("\n", log));
+
+        // The daily quest is not done: its completion is not sent.
+        Row("quest-daily").Complete();
+        Assert.False(GameServer.Proxy.IsAckWaiting(GameServer_C2S.Common.Req_CompleteQuest));
+
+        // The epic quest was not taken from an NPC: the servers refuse to drop it.
+        Row("quest-epic-1").Forgive();
+        WaitFor("[MessageBox] Notice: ErrorCode/CannotForgiveQuestType [OK]");
+        UnityEngine.Object.FindObjectOfType<GUI_MessageBox>().OK();
+        Assert.True(QuestAcceptor.instance.HasQuest("quest-epic-1"));
+
+        Row("quest-hunt").GetComponent<GUIExt_Quest_Forgive>().QuestForgive();
+        UnityEngine.Object.FindObjectOfType<GUI_MessageBox>().Yes();
+        Assert.True(EngineLoop.RunUntil(() => !QuestAcceptor.instance.HasQuest("quest-hunt"), 5f), string.Join("\n", log));
+        // The elder offers it again.
+        Assert.True(QuestAcceptor.instance.IsAcceptable("quest-hunt"));
+        Assert.True(EngineLoop.RunUntil(() => Elder().questCategory == QuestAcceptor.UnitCategory.Request, 5f));
+    }
 }

@@ -531,6 +531,7 @@ namespace Starter.Servers
             m_GSstub.Ack_CompleteQuest = new GameServer_S2C.Stub.Ack_CompleteQuestDelegate(this.Ack_CompleteQuest);
             m_GSstub.Not_QuestUpdated = new GameServer_S2C.Stub.Not_QuestUpdatedDelegate(this.Not_QuestUpdated);
             m_GSstub.Ack_RefreshQuestList = new GameServer_S2C.Stub.Ack_RefreshQuestListDelegate(this.Ack_RefreshQuestList);
+            m_GSstub.Ack_QuestList = new GameServer_S2C.Stub.Ack_QuestListDelegate(this.Ack_QuestList);
             m_GSstub.Ack_BoardQuestList = new GameServer_S2C.Stub.Ack_BoardQuestListDelegate(this.Ack_BoardQuestList);
             m_GSstub.Ack_ForgiveQuest = new GameServer_S2C.Stub.Ack_ForgiveQuestDelegate(this.Ack_ForgiveQuest);
             m_GSstub.Ack_QuestTracking = new GameServer_S2C.Stub.Ack_QuestTrackingDelegate(this.Ack_QuestTracking);
@@ -2248,6 +2249,21 @@ namespace Starter.Servers
             }
 
             QuestAcceptor.instance.ApplyServerData(quests, completedQuests);
+            return true;
+        }
+
+        /// <summary>
+        /// The quest list asked for again after a failed accept or complete: the server's states resync the held ones.
+        /// </summary>
+        bool Ack_QuestList(HostID remote, RmiContext rmiContext, Packet.ErrorCode err, List<QuestState> quests)
+        {
+            if (err != Packet.ErrorCode.OK)
+            {
+                ShowErrorMessage(err);
+                return true;
+            }
+
+            QuestAcceptor.instance.ApplyServerData(quests);
             return true;
         }
 
