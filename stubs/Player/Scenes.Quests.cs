@@ -47,9 +47,9 @@ public static partial class Scenes
     }
 
     /// <summary>A quest row: title, one sub-quest line, and its tracking and give-up buttons.</summary>
-    static GUIData_Quest QuestRow(Transform parent)
+    static GUIData_Quest QuestRow(string name, Transform parent)
     {
-        var row = Ui<GUIData_Quest>("Quest", parent);
+        var row = Ui<GUIData_Quest>(name, parent);
         row.guiTitle = Ui<TextMeshProUGUI>("Title", row.transform);
         var sub = Ui<RectTransform>("SubQuest", row.transform);
         Ui<TextMeshProUGUI>("Text", sub);
@@ -80,11 +80,11 @@ public static partial class Scenes
     {
         var list = Root<GUI_QuestList>("GUI_QuestList");
         list.ListRefreshed = new UnityEvent();
-        var rows = new[] { QuestRow(list.transform), QuestRow(list.transform), QuestRow(list.transform) };
+        var rows = new[] { QuestRow("Quest", list.transform), QuestRow("Quest", list.transform), QuestRow("Quest", list.transform) };
         typeof(GUI_QuestList).GetField("guiQuests", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(list, rows);
     }
 
-    /// <summary>The quest board (opened by a board NPC's talk): a row per quest the board offers.</summary>
+    /// <summary>The quest board (opened by a board NPC's talk): a row per quest the board offers (BoardQuest#1 ...).</summary>
     static void BuildQuestBoard()
     {
         var board = Root<GUI_BoardQuestList>("GUI_BoardQuestList");
@@ -92,6 +92,6 @@ public static partial class Scenes
         board.ListEmpty = new UnityEvent();
         board.ListNotEmpty = new UnityEvent();
         board.paged = false;
-        board.guiElements = new[] { QuestRow(board.transform).gameObject, QuestRow(board.transform).gameObject };
+        board.guiElements = new[] { QuestRow("BoardQuest", board.transform).gameObject, QuestRow("BoardQuest", board.transform).gameObject };
     }
 }
