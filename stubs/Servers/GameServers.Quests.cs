@@ -197,6 +197,7 @@ public partial class GameServers
             User user = Find(remote);
             if (user == null || user.group == null)
                 return proxy.Ack_QuestList(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, new List<QuestState>());
+            Console.WriteLine("[game] Req_QuestList group {0}: {1} quests", user.group.groupuid, user.quests.Count);
             return proxy.Ack_QuestList(remote, RmiContext.ReliableSend, ErrorCode.OK, user.quests);
         };
         // The board's quests: the repeat quests that NPC gives, open (0) unless the group holds one.
