@@ -38,11 +38,12 @@ public class GUI_GuildMemberList : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Assumes the player has guild data. A null result here throws.
+	/// Returns early with no guild data (the player left or was dropped).
 	/// </summary>
 	void Refresh() {
 
 		var data = GameSaveData.instance.GetMyGuildData();
+		if (data == null) return;
 
 		// A case-sensitive substring match on nickname.
 		var memberList = data.members.FindAll(r => {

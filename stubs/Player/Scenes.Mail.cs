@@ -29,15 +29,20 @@ public static partial class Scenes
         var element = view.gameObject.AddComponent<DoozyUI.UIElement>();
         element.elementName = "Mail";
         element.Hide(true);
-        System.Action<string> onEvent = null;
+        OnGameEvent(element, "ShowMail", () => element.Show(true));
+        OnGameEvent(element, "ShowMailList", () => element.Hide(true));
+    }
+
+    /// <summary>What the scene does on a game event it listens for, while its object lives.</summary>
+    static void OnGameEvent(Component owner, string name, Action action)
+    {
+        Action<string> onEvent = null;
         onEvent = gameEvent =>
         {
-            if (element == null)
+            if (owner == null)
                 DoozyUI.UIManager.OnGameEventMessage -= onEvent;
-            else if (gameEvent == "ShowMail")
-                element.Show(true);
-            else if (gameEvent == "ShowMailList")
-                element.Hide(true);
+            else if (gameEvent == name)
+                action();
         };
         DoozyUI.UIManager.OnGameEventMessage += onEvent;
     }

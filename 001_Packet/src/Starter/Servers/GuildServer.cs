@@ -197,7 +197,7 @@ namespace Starter.Servers
             GameManager.instance.RefreshGuildData();
 
             // 나를 강퇴시킨경우.
-            if( guildData.guilduid == GameSaveData.instance.playerData.groupuid )
+            if( !guildData.members.Exists(r => r.groupuid == GameSaveData.instance.playerData.groupuid) )
             {
                 DoozyUI.UIManager.SendGameEvent("BeginGuild");
             }
