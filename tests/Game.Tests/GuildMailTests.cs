@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using Nettention.Proud;
+using Packet;
+using Starter.Servers;
+using TMPro;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Mail typed on the servers' console, taken and deleted from the mail list; the guild with two members.</summary>
@@ -71,5 +77,207 @@ public class GuildMailTests : BootTestSupport
         MailRows()[0].TakeItem();
         WaitFor("[MessageBox] Notice: ErrorCode/MailTakeItemInventoryFull [OK]");
         Assert.Single(GameSaveData.instance.mailDataManager.mails);
+    }
+
+    /// <summary>
+    /// A second member, driven through the project's own PIDL proxies over NetClients (the client's servers are
+    /// singletons): a guest that logs in, creates its group and talks to the guild server.
+    /// </summary>
+    sealed class Member : IDisposable
+    {
+        public readonly NetClient login = new NetClient(), game = new NetClient(), guild = new NetClient();
+        public readonly LoginServer_C2L.Proxy loginProxy = new LoginServer_C2L.Proxy();
+        public readonly LoginServer_L2C.Stub loginStub = new LoginServer_L2C.Stub();
+        public readonly GameServer_C2S.Proxy gameProxy = new GameServer_C2S.Proxy();
+        public readonly GameServer_S2C.Stub gameStub = new GameServer_S2C.Stub();
+        public readonly GuildServer_PIDL.Proxy guildProxy = new GuildServer_PIDL.Proxy();
+        public readonly GuildServer_PIDL.Stub guildStub = new GuildServer_PIDL.Stub();
+        public GroupData group;
+        public readonly List<string> acks = new List<string>();
+
+        public Member(string nickname)
+        {
+            long useruid = 0;
+            int token = 0;
+            loginStub.Ack_Login = (r, c, err, uid, tok, state, ip, port, block, tos, type) => { useruid = uid; token = tok; return true; };
+            Join(login, ServerInfo.loginserver_port, loginProxy, loginStub);
+            loginProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, "member-" + nickname, 0, "device", nickname, 0, 0, RuntimePlatform.Android, "os", "1.0.0", false);
+            Pump(() => useruid != 0);
+            bool loggedIn = false;
+            gameStub.Ack_Login = (r, c, err, exist) => loggedIn = true;
+            gameStub.Ack_CreateGroup = (r, c, err, data) => { group = data; return true; };
+            Join(game, ServerInfo.gameserver_port, gameProxy, gameStub);
+            gameProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, token, RuntimePlatform.Android, "os");
+            Pump(() => loggedIn);
+            gameProxy.Req_CreateGroup(HostID.HostID_Server, RmiContext.ReliableSend, "item-group", nickname, UserType.Normal);
+            Pump(() => group != null);
+            guildStub.Ack_JoinGuild = (r, c, err, data) => Ack("Join " + err);
+            guildStub.Ack_DonateMoneyToGuild = (r, c, err, change, data) => Ack("Donate " + err);
+            guildStub.Ack_RefreshGuildDatas = (r, c, err, datas) => Ack("Refresh " + datas.Sum(g => g.members.Count));
+            guildStub.Ack_DropoutGuildMember = (r, c, err, data) => Ack("Dropout " + err + " " + data.members.Count);
+            Join(guild, ServerInfo.guildserver_port, guildProxy, guildStub);
+        }
+
+        bool Ack(string line)
+        {
+            lock (acks) acks.Add(line);
+            return true;
+        }
+
+        void Join(NetClient client, ushort port, RmiProxy proxy, RmiStub stub)
+        {
+            bool joined = false;
+            client.AttachProxy(proxy);
+            client.AttachStub(stub);
+            client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == ErrorType.Ok;
+            var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = port };
+            param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
+            client.Connect(param);
+            Pump(() => joined);
+        }
+
+        /// <summary>Runs frames of the first client while this member's calls arrive, until done.</summary>
+        public void Pump(Func<bool> done)
+        {
+            Assert.True(EngineLoop.RunUntil(() =>
+            {
+                foreach (NetClient client in new[] { login, game, guild })
+                    client.FrameMove();
+                return done();
+            }, 20f), "the second member waited in vain");
+        }
+
+        public bool Acked(string line)
+        {
+            lock (acks) return acks.Contains(line);
+        }
+
+        public void Dispose()
+        {
+            guild.Disconnect();
+            game.Disconnect();
+            login.Disconnect();
+        }
+    }
+
+    static T Live<T>(string name) where T : Component
+    {
+        return UnityEngine.Object.FindObjectsOfType<T>(true).FirstOrDefault(r => r.gameObject.name == name);
+    }
+
+    /// <summary>The first client opens the guild window and creates a guild there, paying its cost.</summary>
+    GuildData CreateGuild(string name)
+    {
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_Guild");
+        Assert.True(EngineLoop.RunUntil(() => Live<DoozyUI.UIElement>("GuildBegin") != null && Live<DoozyUI.UIElement>("GuildBegin").isVisible, 20f), string.Join("\n", log));
+        var creation = UnityEngine.Object.FindObjectOfType<GUI_GuildCreation>();
+        creation.SelectPattern(1);
+        creation.SelectEdge(0);
+        creation.guildName.text = name;
+        creation.CreateGuild();
+        Assert.True(EngineLoop.RunUntil(() => Live<DoozyUI.UIElement>("GuildMain").isVisible, 20f), string.Join("\n", log));
+        return Starter.API.Guild.GuildData;
+    }
+
+    [Fact]
+    public void AGuildCreatedByOneClientIsJoinedByASecondWhoseDonationAndDropoutEveryWindowShows()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        BootToTheTown();
+        GuildData guild = CreateGuild("Knights");
+        Assert.Equal("Knights", guild.guildName);
+        Assert.Equal(900, Held("item-gold"));
+        Assert.Equal("Knights", Live<TextMeshProUGUI>("MainName").text);
+
+        using (var ann = new Member("Ann"))
+        {
+            ann.guildProxy.Req_JoinGuild(HostID.HostID_Server, RmiContext.ReliableSend, guild.guilduid, ann.group.groupuid);
+            ann.Pump(() => ann.Acked("Join OK"));
+            Assert.True(EngineLoop.RunUntil(() => Live<TextMeshProUGUI>("MainMembers").text == "2/10", 20f), string.Join("\n", log));
+
+            long gold = ann.group.inventory.Find(r => r.item_guid == "item-gold").uid;
+            ann.guildProxy.Req_DonateMoneyToGuild(HostID.HostID_Server, RmiContext.ReliableSend, guild.guilduid, ann.group.groupuid, gold, 300);
+            ann.Pump(() => ann.Acked("Donate OK"));
+            Assert.True(EngineLoop.RunUntil(() => Live<TextMeshProUGUI>("MainMoney").text == "300", 20f), string.Join("\n", log));
+
+            // The manager drops the member out from the member list; the dropped member is told too.
+            Func<GUIData_GuildMember> annRow = () => UnityEngine.Object.FindObjectsOfType<GUIData_GuildMember>().FirstOrDefault(r => r.guildMember != null && r.guildMember.groupNickname == "Ann");
+            Assert.True(EngineLoop.RunUntil(() => annRow() != null, 20f));
+            annRow().OnClick_DropoutGuildMember();
+            ann.Pump(() => ann.Acked("Dropout OK 1"));
+            Assert.True(EngineLoop.RunUntil(() => Live<TextMeshProUGUI>("MainMembers").text == "1/10", 20f), string.Join("\n", log));
+        }
+    }
+
+    [Fact]
+    public void GuildRulesAnEmptyNameAttendanceOnceADayAndALevelUpPaidFromTheGuildsMoney()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-potion", 40));
+        BootToTheTown();
+        var errors = new List<string>();
+        Action<string> onError = errors.Add;
+        GameManager.OnErrorMessage += onError;
+        try
+        {
+            DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_Guild");
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUI_GuildCreation>() != null, 20f), string.Join("\n", log));
+            UnityEngine.Object.FindObjectOfType<GUI_GuildCreation>().CreateGuild();
+            Assert.Equal(new[] { "Error_ThereIsNoGuildName" }, errors);
+        }
+        finally { GameManager.OnErrorMessage -= onError; }
+        EngineLoop.RunFor(0.5f);
+        Assert.Null(Starter.API.Guild.GuildData);
+        Assert.Equal(1000, Held("item-gold"));
+
+        GuildData guild = CreateGuild("Knights");
+        var main = UnityEngine.Object.FindObjectOfType<GUI_GuildMain>();
+        main.Attendace();
+        Assert.True(EngineLoop.RunUntil(() => Live<TextMeshProUGUI>("AttendanceExp").text == "10", 20f), string.Join("\n", log));
+        main.Attendace();
+        WaitFor("[MessageBox] Notice: ErrorCode/AttendedToday [OK]");
+        UnityEngine.Object.FindObjectOfType<GUI_MessageBox>().OK();
+
+        // 40 of the 43 potions give 40 experience, 300 gold the money the next level costs (200).
+        Live<InputField>("ItemAmount").text = "40";
+        Live<GUIData_GuildDonationAndLevelUp>("ItemDonation").OnClick_DonationItem();
+        Assert.True(EngineLoop.RunUntil(() => Starter.API.Guild.GuildData.guildExp == 50, 20f), string.Join("\n", log));
+        Live<InputField>("GoldAmount").text = "300";
+        Live<GUIData_GuildDonationAndLevelUp>("GoldDonation").OnClick_Donation();
+        Assert.True(EngineLoop.RunUntil(() => Starter.API.Guild.GuildData.money == 300, 20f), string.Join("\n", log));
+        Assert.Equal(600, Held("item-gold"));
+        Assert.Equal(3, Held("item-potion"));
+
+        Live<GUIData_GuildDonationAndLevelUp>("LevelUp").OnClick_LevelUp();
+        Assert.True(EngineLoop.RunUntil(() => Live<TextMeshProUGUI>("MainLevel").text == "LV.2", 20f), string.Join("\n", log));
+        Assert.Equal("100", Live<TextMeshProUGUI>("MainMoney").text);
+    }
+
+    [Fact]
+    public void AMemberJoinsAnotherGroupsGuildFromTheListAndLeavesFromItsOwnRowBackToTheBeginWindow()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        BootToTheTown();
+        using (var ann = new Member("Ann"))
+        {
+            ann.guildProxy.Req_CreateGuild(HostID.HostID_Server, RmiContext.ReliableSend, ann.group.groupuid, "Knights", 0, 1);
+            // The first client is sent the guilds once the guild is made.
+            ann.Pump(() => GameSaveData.instance.guildDatas.Count == 1);
+
+            DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_Guild");
+            Func<GUIData_Guild> row = () => UnityEngine.Object.FindObjectsOfType<GUIData_Guild>().FirstOrDefault(r => r.guildData != null);
+            Assert.True(EngineLoop.RunUntil(() => row() != null, 20f), string.Join("\n", log));
+            Assert.Equal("Knights", row().guildName.text);
+            row().OnClick_Join();
+            Assert.True(EngineLoop.RunUntil(() => Live<DoozyUI.UIElement>("GuildMain").isVisible && Live<TextMeshProUGUI>("MainMembers").text == "2/10", 20f), string.Join("\n", log));
+            Assert.Equal("Ann", Live<TextMeshProUGUI>("MainLeader").text);
+
+            Func<GUIData_GuildMember> own = () => UnityEngine.Object.FindObjectsOfType<GUIData_GuildMember>().FirstOrDefault(r => r.guildMember != null && r.guildMember.groupNickname == "Hero");
+            Assert.True(EngineLoop.RunUntil(() => own() != null, 20f));
+            own().OnClick_DropoutGuildMember();
+            Assert.True(EngineLoop.RunUntil(() => Live<DoozyUI.UIElement>("GuildBegin").isVisible, 20f), string.Join("\n", log));
+            Assert.Null(Starter.API.Guild.GuildData);
+            ann.Pump(() => ann.Acked("Refresh 1"));
+        }
     }
 }
