@@ -45,12 +45,7 @@ public partial class GameServers
                     : !Pay(user.group, new[] { table.createGuildCost }, change) ? ErrorCode.NotEnoughGold : ErrorCode.OK;
                 Console.WriteLine("[guild] Req_CreateGuild '{0}' by group {1} -> {2}", guildName, groupuid, error);
                 if (error != ErrorCode.OK)
-                {
-                    proxy.Ack_CreateGuild(remote, RmiContext.ReliableSend, error, null, null);
-                    if (user != null)
-                        gameProxy.Ack_CreateGuild(user.group.hostID, RmiContext.ReliableSend, error, null, null);
-                    return true;
-                }
+                    return proxy.Ack_CreateGuild(remote, RmiContext.ReliableSend, error, null, null);
                 var guild = new GuildData { guilduid = ++lastGuilduid, groupuid = groupuid, useruid = user.useruid, guildName = guildName,
                     guildDescription = string.Empty, guildLevel = 1, markPattern = markPattern, markEdge = markEdge, lastConnectDate = DateTime.Now };
                 guild.members.Add(MemberOf(user, guild, GuildMember.positionType.Manager));
