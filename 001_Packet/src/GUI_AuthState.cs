@@ -81,7 +81,7 @@ public class GUI_AuthState : MonoBehaviour
 
 	private void OnLinkFailed()
 	{
-		this.ProviderInstance.LogoutProcess();
+		StartCoroutine(this.ProviderInstance.LogoutProcess());
 		Debug.LogError("Account link failed.");
 		Starter.API.UI.MessageBox.ShowOK(I2.Loc.ScriptLocalization.Get("Notice"), I2.Loc.ScriptLocalization.Get("Option_LinkAccount_LinkFiledLinkedProvider"));
 	}

@@ -163,6 +163,7 @@ public static partial class Scenes
         MessageBox("TopDownMessageBox", GUI_MessageBox.Category.TopDown, windows.transform);
         Root<GoogleAuth>("GoogleAuth").gameConfig = config;
         Root<GooglePlay>("GooglePlay");
+        Root<Starter.Auth.Facebook>("Facebook");
         Root<FirebaseAuth>("FirebaseAuth");
         Root<FirebaseMessaging>("FirebaseMessaging");
         new GameObject("Main Camera", typeof(Camera), typeof(AudioListener));
@@ -185,9 +186,29 @@ public static partial class Scenes
         var selectProvider = Ui<GUI_SelectProvider>("GUI_SelectProvider", canvas);
         selectProvider.OnSelected.AddPersistentListener(new UnityAction(() => intro.GoState("Authenticate")));
 
+        // The login's cases: the terms of service to accept, the notice of a blocked account (shown in the Blocked
+        // state), the account change by ID and code (after the nickname, the first input field).
+        var terms = Ui<GUI_TermsOfService>("GUI_TermsOfService", canvas);
+        terms.termsOfService = Ui<Toggle>("Terms", terms.transform);
+        terms.personalInformationProtectionPolicy = Ui<Toggle>("Privacy", terms.transform);
+        var blocked = Ui<GUI_LoginBlockNotify>("GUI_LoginBlockNotify", canvas);
+        blocked.m_textLarge = Ui<TextMeshProUGUI>("Date", blocked.transform);
+        blocked.m_textComment = Ui<TextMeshProUGUI>("Comment", blocked.transform);
+        blocked.gameObject.SetActive(false);
+        var blockedState = new GUI_Intro.StateInfo { state = GUI_Intro.State.Blocked, OnEnterState = new UnityEvent(), OnExitState = new UnityEvent() };
+        blockedState.OnEnterState.AddPersistentListener(new UnityAction(() =>
+        {
+            blocked.m_loginserver = LoginServer.instance;
+            blocked.gameObject.SetActive(true);
+            Debug.LogFormat("[GUI_LoginBlockNotify] {0} {1}", blocked.m_textLarge.text, blocked.m_textComment.text);
+        }));
+        intro.stateInfos.Add(blockedState);
         var nickname = Ui<GUI_CreateGroupNickname>("GUI_CreateGroupNickname", canvas);
         nickname.textNickname = Ui<TMP_InputField>("Nickname", nickname.transform);
         nickname.buttonCreate = Ui<Button>("Create", nickname.transform);
+        var accountChange = Ui<GUI_AccountChange>("GUI_AccountChange", canvas);
+        accountChange.input_ID = Ui<TMP_InputField>("ID", accountChange.transform);
+        accountChange.input_Code = Ui<TMP_InputField>("Code", accountChange.transform);
 
         // The loading screen starts the game when the intro reaches its Loading state.
         var loading = Ui<GUI_Loading>("GUI_Loading", canvas);

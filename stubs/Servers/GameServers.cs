@@ -322,9 +322,15 @@ public partial class GameServers
                 }
                 user.token = random.Next(1, int.MaxValue);
             }
+            ErrorCode err = CheckLogin(user, platform, changePlatform);
+            if (err != ErrorCode.OK)
+            {
+                Console.WriteLine("[login] Req_Login account {0} -> {1}", authkey, err);
+                return proxy.Ack_Login(remote, RmiContext.ReliableSend, err, user.useruid, 0, LoginUserState.Block, null, 0, user.block, false, user.loginUserType);
+            }
             Console.WriteLine("[login] Req_Login account {0} -> useruid {1}", authkey, user.useruid);
             return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK, user.useruid, user.token, LoginUserState.Normal,
-                address, ServerInfo.gameserver_port, null, true, LoginUserType.Normal);
+                address, ServerInfo.gameserver_port, null, user.termsAccepted, user.loginUserType);
         };
     }
 
@@ -387,8 +393,6 @@ public partial class GameServers
             proxy.Ack_SelectPVPRanks(remote, RmiContext.ReliableSend, type, 0, new List<PVPRankData>(), null);
         stub.Req_RefreshFriendData = (remote, ctx) =>
             proxy.Ack_RefreshFriendData(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<FriendData>());
-        stub.Req_AttendanceList = (remote, ctx) =>
-            proxy.Ack_AttendanceList(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<AttendanceState>());
         stub.Req_EnterField = (remote, ctx, fieldAddress) =>
         {
             User user = Find(remote);

@@ -84,13 +84,17 @@ namespace Firebase.Auth
             providers.RemoveAll(r => r.ProviderId == credential.Provider);
             providers.Add(new ProviderInfo { ProviderId = credential.Provider, UserId = FirebaseAuth.LocalId(credential) });
             FirebaseAuth.DefaultInstance.Save();
+            UnityEngine.PlayerPrefs.SetString(FirebaseAuth.LinkKey(FirebaseAuth.LocalId(credential)), UserId);
             return Task.FromResult(this);
         }
 
         public Task<FirebaseUser> UnlinkAsync(string provider)
         {
-            if (providers.RemoveAll(r => r.ProviderId == provider) == 0)
+            ProviderInfo linked = providers.Find(r => r.ProviderId == provider);
+            if (linked == null)
                 return Failed("The user is not linked with " + provider + ".");
+            providers.Remove(linked);
+            UnityEngine.PlayerPrefs.DeleteKey(FirebaseAuth.LinkKey(linked.UserId));
             FirebaseAuth.DefaultInstance.Save();
             return Task.FromResult(this);
         }
@@ -105,7 +109,8 @@ namespace Firebase.Auth
 
     /// <summary>
     /// One local account per credential: the user id is derived from the provider and its token,
-    /// so signing in again with the same token gives the same user.
+    /// so signing in again with the same token gives the same user; a credential linked to a user
+    /// signs in as that user (the links made on this device are kept in PlayerPrefs).
     /// </summary>
     public class FirebaseAuth
     {
@@ -121,31 +126,43 @@ namespace Firebase.Auth
         /// </summary>
         FirebaseAuth()
         {
-            string saved = UnityEngine.PlayerPrefs.GetString(SavedUserKey, string.Empty);
+            CurrentUser = Parse(UnityEngine.PlayerPrefs.GetString(SavedUserKey, string.Empty));
+        }
+
+        static FirebaseUser Parse(string saved)
+        {
             if (string.IsNullOrEmpty(saved))
-                return;
+                return null;
             string[] parts = saved.Split('|');
-            CurrentUser = new FirebaseUser { UserId = parts[0] };
+            var user = new FirebaseUser { UserId = parts[0] };
             for (int i = 1; i < parts.Length; ++i)
             {
                 int eq = parts[i].IndexOf('=');
                 if (eq > 0)
-                    CurrentUser.providers.Add(new ProviderInfo { ProviderId = parts[i].Substring(0, eq), UserId = parts[i].Substring(eq + 1) });
+                    user.providers.Add(new ProviderInfo { ProviderId = parts[i].Substring(0, eq), UserId = parts[i].Substring(eq + 1) });
             }
+            return user;
+        }
+
+        static string Format(FirebaseUser user)
+        {
+            string saved = user.UserId;
+            foreach (ProviderInfo provider in user.providers)
+                saved += "|" + provider.ProviderId + "=" + provider.UserId;
+            return saved;
         }
 
         internal void Save()
         {
-            string saved = string.Empty;
-            if (CurrentUser != null)
-            {
-                saved = CurrentUser.UserId;
-                foreach (ProviderInfo provider in CurrentUser.providers)
-                    saved += "|" + provider.ProviderId + "=" + provider.UserId;
-            }
-            UnityEngine.PlayerPrefs.SetString(SavedUserKey, saved);
+            UnityEngine.PlayerPrefs.SetString(SavedUserKey, CurrentUser != null ? Format(CurrentUser) : string.Empty);
+            // A linked user is remembered whole, for a later sign-in with one of its credentials.
+            if (CurrentUser != null && CurrentUser.providers.Count > 0)
+                UnityEngine.PlayerPrefs.SetString(UserKey(CurrentUser.UserId), Format(CurrentUser));
             UnityEngine.PlayerPrefs.Save();
         }
+
+        internal static string LinkKey(string providerUserId) { return "firebase.auth.link." + providerUserId; }
+        static string UserKey(string userId) { return "firebase.auth.linkeduser." + userId; }
 
         public event EventHandler StateChanged;
         public event EventHandler IdTokenChanged;
@@ -163,8 +180,13 @@ namespace Firebase.Auth
         {
             if (credential == null || !credential.IsValid())
                 return FirebaseUser.Failed("The supplied credential is invalid.");
-            var user = new FirebaseUser { UserId = LocalId(credential) };
-            user.providers.Add(new ProviderInfo { ProviderId = credential.Provider, UserId = user.UserId });
+            string linkedUserId = UnityEngine.PlayerPrefs.GetString(LinkKey(LocalId(credential)), string.Empty);
+            FirebaseUser user = Parse(UnityEngine.PlayerPrefs.GetString(UserKey(linkedUserId), string.Empty));
+            if (user == null)
+            {
+                user = new FirebaseUser { UserId = LocalId(credential) };
+                user.providers.Add(new ProviderInfo { ProviderId = credential.Provider, UserId = user.UserId });
+            }
             SetUser(user);
             return Task.FromResult(user);
         }

@@ -45,6 +45,7 @@ namespace UnityEngine
                 return e.ValueKind == JsonValueKind.String ? Resources.Load(e.GetString(), type) : current;
             if (e.ValueKind == JsonValueKind.Null) return type.IsValueType ? Activator.CreateInstance(type) : null;
             if (type == typeof(string)) return e.ValueKind == JsonValueKind.String ? e.GetString() : e.GetRawText();
+            if (type == typeof(DateTime)) return e.ValueKind == JsonValueKind.String ? DateTime.Parse(e.GetString(), CultureInfo.InvariantCulture) : current;
             if (type == typeof(bool)) return e.ValueKind == JsonValueKind.True || e.ValueKind == JsonValueKind.Number && e.GetDouble() != 0;
             if (type.IsEnum)
                 return e.ValueKind == JsonValueKind.String ? Enum.Parse(type, e.GetString()) : Enum.ToObject(type, e.GetInt64());
