@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    static readonly bool s_AccountWindows = Window("GUI_Option", BuildOption) && Window("GUI_Calendar", BuildCalendar);
+    static readonly bool s_AccountWindows = Window("GUI_Option", BuildOption) && Window("GUI_Calendar", BuildCalendar) && Window("GUI_Notice", BuildNotice, true);
 
     /// <summary>
     /// The options (opened by the event OpenWindow_GUI_Option): sound and notification toggles and volume sliders, the
@@ -57,5 +57,33 @@ public static partial class Scenes
             data.AttendanceGuid = info.guid;
             calendar.m_attendances.Add(new GUI_Calendar.AttendanceObjects { data = data, menu = menu.GetComponent<GUI_SelectionElement>() });
         }
+    }
+
+    /// <summary>
+    /// What the servers push, always on in the game (loaded with it): the operator's notices, other users' actions,
+    /// the time to the next contents reset and the chat penalty, each drawn as a log line.
+    /// </summary>
+    static void BuildNotice()
+    {
+        var notice = Root<GUI_GMNotification>("GUI_GMNotification");
+        notice.message = Ui<TextMeshProUGUI>("Message", notice.transform);
+        notice.m_typeData = new List<GUI_GMNotification.NotificationTypeData>();
+        notice.OnShow = new UnityEngine.Events.UnityEvent();
+        notice.OnEnd = new UnityEngine.Events.UnityEvent();
+        notice.OnShow.AddPersistentListener(new UnityEngine.Events.UnityAction(() => Debug.LogFormat("[GUI_GMNotification] {0}", notice.message.text)));
+        var action = Root<GUI_OtherUserActionNotification>("GUI_OtherUserActionNotification");
+        action.message = Ui<TextMeshProUGUI>("Message", action.transform);
+        action.OnShow = new UnityEngine.Events.UnityEvent();
+        action.OnEnd = new UnityEngine.Events.UnityEvent();
+        action.OnShow.AddPersistentListener(new UnityEngine.Events.UnityAction(() => Debug.LogFormat("[GUI_OtherUserActionNotification] {0}", action.message.text)));
+        var timer = Root<GUI_Timer>("ContentsResetTimer");
+        timer.remainTimeText = Ui<TextMeshProUGUI>("RemainTime", timer.transform);
+        timer.Type = TimerType.ContentsReset;
+        var penalty = Root<GUI_PenaltyState>("ChatPenalty");
+        penalty.penalty = Packet.PenaltyType.Chat;
+        penalty.dateText = Ui<TextMeshProUGUI>("Date", penalty.transform);
+        penalty.Allowed = new UnityEngine.Events.UnityEvent();
+        penalty.NotAllowed = new UnityEngine.Events.UnityEvent();
+        penalty.NotAllowed.AddPersistentListener(new UnityEngine.Events.UnityAction(() => Debug.LogFormat("[GUI_PenaltyState] chat not allowed: {0}", penalty.dateText.text)));
     }
 }

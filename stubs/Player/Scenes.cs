@@ -18,12 +18,20 @@ public static partial class Scenes
     /// <summary>The window scenes by name, each with what builds its roots; set by the areas' static fields.</summary>
     static Dictionary<string, Action> s_Windows;
 
+    /// <summary>The window scenes loaded with the game (GUISceneData.defaultActive): the screens always on.</summary>
+    static HashSet<string> s_DefaultActive;
+
     /// <summary>Lists a window scene for GUISceneManager (the Menu scene's sceneList) with what builds its roots.</summary>
-    static bool Window(string sceneName, Action build)
+    static bool Window(string sceneName, Action build, bool defaultActive = false)
     {
         if (s_Windows == null)
+        {
             s_Windows = new Dictionary<string, Action>();
+            s_DefaultActive = new HashSet<string>();
+        }
         s_Windows[sceneName] = build;
+        if (defaultActive)
+            s_DefaultActive.Add(sceneName);
         return true;
     }
 
@@ -157,7 +165,7 @@ public static partial class Scenes
         new GameObject("SlangFilter", typeof(GameManager).Assembly.GetType("SlangFilter"));
         Root<GameInitializer>("GameInitializer").gameConfig = config;
         var windows = Root<GUISceneManager>("GUISceneManager");
-        windows.sceneList = (s_Windows != null ? s_Windows.Keys : Enumerable.Empty<string>()).Select(r => new GUISceneData { sceneName = r }).ToList();
+        windows.sceneList = (s_Windows != null ? s_Windows.Keys : Enumerable.Empty<string>()).Select(r => new GUISceneData { sceneName = r, defaultActive = s_DefaultActive.Contains(r) }).ToList();
         // The message boxes live with the scene manager, which outlives the Menu scene (one of each category).
         MessageBox("MessageBox", GUI_MessageBox.Category.Normal, windows.transform);
         MessageBox("TopDownMessageBox", GUI_MessageBox.Category.TopDown, windows.transform);

@@ -479,7 +479,7 @@ public partial class GameServers
     bool StartGameFor(GameServer_S2C.Proxy proxy, HostID remote, User user)
     {
         proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
-        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), new List<PlayCountData>(), new List<TimeRankPlayData>(),
+        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, user.timers, new List<PlayCountData>(), new List<TimeRankPlayData>(),
             new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
             new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);

@@ -25,6 +25,7 @@ public abstract class BootTestSupport : IDisposable
         EngineLoop.Reset();
         servers = new GameServers("127.0.0.1");
         SignOut();
+        GameSaveData.instance = new GameSaveData();
         GameManager.clientmode = GameManager.ClientMode.Client;
         Directory.CreateDirectory(Path.Combine(folder, "Android"));
         File.WriteAllText(Path.Combine(folder, "loginserver.txt"), "127.0.0.1");
@@ -87,13 +88,13 @@ public abstract class BootTestSupport : IDisposable
         return field != null && field.channelHostID != null ? field : null;
     }
 
-    /// <summary>First start to the town, as README's "Start" types it: guest, login, nickname.</summary>
-    protected GamePlayInstance BootToTheTown(string nickname = "Hero")
+    /// <summary>First start to the town, as README's "Start" types it: guest (or another provider), login, nickname.</summary>
+    protected GamePlayInstance BootToTheTown(string nickname = "Hero", AuthProviderType provider = AuthProviderType.Guest)
     {
         servers.Start();
         SceneManager.LoadScene("Logo");
         WaitFor("EnterState : SelectProvider");
-        UnityEngine.Object.FindObjectOfType<GUI_SelectProvider>().SelectGuest();
+        UnityEngine.Object.FindObjectOfType<GUI_SelectProvider>().Select(provider);
         WaitFor("EnterState : WaitGameStart");
         UnityEngine.Object.FindObjectOfType<GUI_Intro>().GoState("Login");
         WaitFor("EnterState : EnterNickname");
