@@ -124,7 +124,7 @@ public partial class GameServers
                 reward.reward.item_guid, reward.reward.count);
             gameProxy.Ack_AttendanceReward(remote, RmiContext.ReliableSend, ErrorCode.OK, attendanceID, day);
             // The reward comes by mail: its title the attendance id, its message the day (GUIData_Mail reads them so).
-            return SendMail(user, attendanceID.ToString(), day.ToString(), reward.reward);
+            return SendMail(user, MailData.MailType.AttendanceReward, attendanceID.ToString(), day.ToString(), reward.reward);
         };
 
         commands["block"] = words =>
@@ -155,16 +155,6 @@ public partial class GameServers
             user.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), words[2]);
             Console.WriteLine("[login] useruid {0} last logged in from {1}", user.useruid, user.platform);
         };
-    }
-
-    long lastMailuid;
-
-    /// <summary>An attendance reward's mail to the user's client.</summary>
-    bool SendMail(User user, string title, string message, ItemSimple item)
-    {
-        var mail = new MailData { mailuid = System.Threading.Interlocked.Increment(ref lastMailuid), title = title, message = message,
-            mailType = MailData.MailType.AttendanceReward, regDate = DateTime.Now, expireDate = DateTime.Now.AddDays(30), item = item };
-        return gameProxy.Not_NewMail(user.group.hostID, RmiContext.ReliableSend, new List<MailData> { mail });
     }
 
     /// <summary>The account a console word names: a useruid or a group's nickname.</summary>

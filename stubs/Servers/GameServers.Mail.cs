@@ -36,14 +36,8 @@ public partial class GameServers
                 throw new ArgumentException("usage: mail NICKNAME ITEMGUID COUNT [TITLE [MESSAGE...]] (a group's nickname)");
             if (!itemInfos.ContainsKey(words[2]))
                 throw new ArgumentException("no item " + words[2]);
-            var mail = new MailData { mailuid = ++lastMailuid, mailType = MailData.MailType.System, regDate = DateTime.Now,
-                expireDate = DateTime.Now.AddDays(30), item = new ItemSimple(words[2], int.Parse(words[3])),
-                title = words.Length > 4 ? words[4] : words[2], message = words.Length > 5 ? string.Join(" ", words, 5, words.Length - 5) : string.Empty };
-            lock (user.mails)
-                user.mails.Add(mail);
-            Console.WriteLine("[game] mail {0} to group {1}: {2} x{3}", mail.mailuid, user.group.groupuid, words[2], words[3]);
-            if (Find(user.group.hostID) == user)
-                proxy.Not_NewMail(user.group.hostID, RmiContext.ReliableSend, new List<MailData> { mail });
+            SendMail(user, MailData.MailType.System, words.Length > 4 ? words[4] : words[2],
+                words.Length > 5 ? string.Join(" ", words, 5, words.Length - 5) : string.Empty, new ItemSimple(words[2], int.Parse(words[3])));
         };
         stub.Req_TakeMailItem = (remote, ctx, mailuid) =>
         {
@@ -81,6 +75,17 @@ public partial class GameServers
             Console.WriteLine("[game] Req_DeleteMail group {0} mail {1}", user.group.groupuid, mailuid);
             return proxy.Ack_DeleteMail(remote, RmiContext.ReliableSend, ErrorCode.OK, mailuid);
         };
+    }
+
+    /// <summary>Puts a mail with an item in the group's mailbox, and tells its client when it is in the game.</summary>
+    bool SendMail(User user, MailData.MailType type, string title, string message, ItemSimple item)
+    {
+        var mail = new MailData { mailuid = System.Threading.Interlocked.Increment(ref lastMailuid), mailType = type, regDate = DateTime.Now,
+            expireDate = DateTime.Now.AddDays(30), item = item, title = title, message = message };
+        lock (user.mails)
+            user.mails.Add(mail);
+        Console.WriteLine("[game] mail {0} to group {1}: {2} x{3}", mail.mailuid, user.group.groupuid, item.item_guid, item.count);
+        return Find(user.group.hostID) != user || gameProxy.Not_NewMail(user.group.hostID, RmiContext.ReliableSend, new List<MailData> { mail });
     }
 
     static MailData FindMail(User user, long mailuid)

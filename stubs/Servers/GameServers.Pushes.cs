@@ -41,6 +41,8 @@ public partial class GameServers
     {
         GameStarting += (remote, user) =>
         {
+            // The client keeps the servers' clock from here on.
+            gameProxy.Not_ServerTime(remote, RmiContext.ReliableSend, DateTime.Now);
             if (user.penalties.Count > 0)
                 gameProxy.Not_PenaltyUpdated(remote, RmiContext.ReliableSend, new List<PenaltyData>(user.penalties));
         };
