@@ -124,6 +124,62 @@ public partial class GameServers
             return gameProxy.Dev_Ack_ClearTutorialProgress(remote, RmiContext.ReliableSend, err);
         };
 
+        gameStub.Dev_Req_QuestComplete = (remote, ctx, questuid) =>
+        {
+            ErrorCode err;
+            return CheatUser(remote, out err) == null ? gameProxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, err, questuid, null) : CompleteQuest(remote, questuid, true);
+        };
+        gameStub.Dev_Req_AcceptQuest = (remote, ctx, questguid) =>
+        {
+            ErrorCode err;
+            User user = CheatUser(remote, out err);
+            QuestState state = null;
+            if (user != null)
+                err = AcceptQuest(user, questData.quests.Find(r => r.guid == questguid), out state);
+            Console.WriteLine("[game] Dev_Req_AcceptQuest {0} -> {1}", questguid, err);
+            return gameProxy.Dev_Ack_AcceptQuest(remote, RmiContext.ReliableSend, err, state != null ? new List<QuestState> { state } : new List<QuestState>());
+        };
+        gameStub.Dev_Req_RejectQuest = (remote, ctx, questuid) =>
+        {
+            ErrorCode err;
+            User user = CheatUser(remote, out err);
+            if (user != null)
+                lock (user.quests)
+                    err = user.quests.RemoveAll(r => r.uid == questuid) > 0 ? ErrorCode.OK : ErrorCode.ThereIsNoAcceptedQuest;
+            return gameProxy.Dev_Ack_RejectQuest(remote, RmiContext.ReliableSend, err, questuid);
+        };
+        gameStub.Dev_Req_SetQuestCompleted = (remote, ctx, questguid) =>
+        {
+            ErrorCode err;
+            User user = CheatUser(remote, out err);
+            if (user != null)
+                lock (user.quests)
+                    if (!user.completedQuests.Contains(questguid))
+                        user.completedQuests.Add(questguid);
+            return gameProxy.Dev_Ack_SetQuestCompleted(remote, RmiContext.ReliableSend, err, questguid);
+        };
+        gameStub.Dev_Req_SetQuestUncompleted = (remote, ctx, questguid) =>
+        {
+            ErrorCode err;
+            User user = CheatUser(remote, out err);
+            if (user != null)
+                lock (user.quests)
+                    user.completedQuests.Remove(questguid);
+            return gameProxy.Dev_Ack_SetQuestUncompleted(remote, RmiContext.ReliableSend, err, questguid);
+        };
+        gameStub.Dev_Req_ClearAllQuest = (remote, ctx) =>
+        {
+            ErrorCode err;
+            User user = CheatUser(remote, out err);
+            if (user != null)
+                lock (user.quests)
+                {
+                    user.quests.Clear();
+                    user.completedQuests.Clear();
+                }
+            return gameProxy.Dev_Ack_ClearAllQuest(remote, RmiContext.ReliableSend, err);
+        };
+
         commands["usertype"] = words =>
         {
             // usertype USER Normal|Developer: whether the user's cheats are answered (from its next login).

@@ -69,6 +69,44 @@ public partial class GameServers
         return ErrorCode.OK;
     }
 
+    /// <summary>Completes the group's quest, once its counts are full unless forced (a developer's cheat): its rewards, then its chain's next quest.</summary>
+    bool CompleteQuest(HostID remote, long questuid, bool force)
+    {
+        var proxy = gameProxy;
+        User user = Find(remote);
+        if (user == null || user.group == null)
+            return proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, questuid, null);
+        QuestState state;
+        lock (user.quests)
+            state = user.quests.Find(r => r.uid == questuid);
+        QuestInfo info = state != null ? questData.quests.Find(r => r.guid == state.questGuid) : null;
+        if (info == null)
+            return proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoAcceptedQuest, questuid, null);
+        if (!force && !state.subQuests.TrueForAll(s => s.count >= info.subQuests.Find(r => r.guid == s.subQuestGuid).count))
+            return proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.QuestIsNotCompleted, questuid, null);
+        var change = new ItemChangeData();
+        foreach (QuestRewardInfo reward in info.rewards)
+            if (reward.type == QuestRewardInfo.ERewardType.Item && reward.item != null)
+                GiveItem(user.group, reward.item.item_guid, reward.item.count, change);
+        lock (user.quests)
+        {
+            user.quests.Remove(state);
+            if (!info.IsRepeatable)
+                user.completedQuests.Add(info.guid);
+        }
+        Console.WriteLine("[game] Req_CompleteQuest group {0} {1} -> rewards {2}", user.group.groupuid, info.guid,
+            string.Join(", ", info.rewards.ConvertAll(r => r.item != null ? r.item.item_guid + " x" + r.item.count : r.type.ToString())));
+        proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.OK, questuid, change);
+        // The next quest of a chain follows its completion.
+        QuestState next;
+        if (!string.IsNullOrEmpty(info.linkQuestGuid) && AcceptQuest(user, questData.quests.Find(r => r.guid == info.linkQuestGuid), out next) == ErrorCode.OK)
+        {
+            Console.WriteLine("[game] Not_QuestAccept group {0} {1}", user.group.groupuid, next.questGuid);
+            proxy.Not_QuestAccept(remote, RmiContext.ReliableSend, new List<QuestState> { next });
+        }
+        return true;
+    }
+
     partial void RegisterQuests()
     {
         var stub = gameStub;
@@ -122,41 +160,7 @@ public partial class GameServers
             Console.WriteLine("[game] Req_AcceptQuest group {0} {1} -> {2}", user.group.groupuid, questGuid, err);
             return proxy.Ack_AcceptQuest(remote, RmiContext.ReliableSend, err, state != null ? new List<QuestState> { state } : new List<QuestState>());
         };
-        stub.Req_CompleteQuest = (remote, ctx, questuid) =>
-        {
-            User user = Find(remote);
-            if (user == null || user.group == null)
-                return proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, questuid, null);
-            QuestState state;
-            lock (user.quests)
-                state = user.quests.Find(r => r.uid == questuid);
-            QuestInfo info = state != null ? questData.quests.Find(r => r.guid == state.questGuid) : null;
-            if (info == null)
-                return proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoAcceptedQuest, questuid, null);
-            if (!state.subQuests.TrueForAll(s => s.count >= info.subQuests.Find(r => r.guid == s.subQuestGuid).count))
-                return proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.QuestIsNotCompleted, questuid, null);
-            var change = new ItemChangeData();
-            foreach (QuestRewardInfo reward in info.rewards)
-                if (reward.type == QuestRewardInfo.ERewardType.Item && reward.item != null)
-                    GiveItem(user.group, reward.item.item_guid, reward.item.count, change);
-            lock (user.quests)
-            {
-                user.quests.Remove(state);
-                if (!info.IsRepeatable)
-                    user.completedQuests.Add(info.guid);
-            }
-            Console.WriteLine("[game] Req_CompleteQuest group {0} {1} -> rewards {2}", user.group.groupuid, info.guid,
-                string.Join(", ", info.rewards.ConvertAll(r => r.item != null ? r.item.item_guid + " x" + r.item.count : r.type.ToString())));
-            proxy.Ack_CompleteQuest(remote, RmiContext.ReliableSend, ErrorCode.OK, questuid, change);
-            // The next quest of a chain follows its completion.
-            QuestState next;
-            if (!string.IsNullOrEmpty(info.linkQuestGuid) && AcceptQuest(user, questData.quests.Find(r => r.guid == info.linkQuestGuid), out next) == ErrorCode.OK)
-            {
-                Console.WriteLine("[game] Not_QuestAccept group {0} {1}", user.group.groupuid, next.questGuid);
-                proxy.Not_QuestAccept(remote, RmiContext.ReliableSend, new List<QuestState> { next });
-            }
-            return true;
-        };
+        stub.Req_CompleteQuest = (remote, ctx, questuid) => CompleteQuest(remote, questuid, false);
         stub.Req_ForgiveQuest = (remote, ctx, questuid) =>
         {
             User user = Find(remote);
