@@ -412,6 +412,8 @@ public class GUI_Patch : MonoBehaviour
 
         downloadedCount = ++index;
         yield return GameManager.instance.ReLoadData();
+        // The store's products are the shop items' product ids, known once ItemManager is loaded.
+        Purchaser.instance.InitializePurchasing();
         GameManager.LogMemoryUsage("Finish Load GameManager");
 
         downloadedCount = ++index;

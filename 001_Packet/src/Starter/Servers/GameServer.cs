@@ -691,9 +691,13 @@ namespace Starter.Servers
 
             List<ShopData> shopdatas = GameSaveData.instance.shopdatas;
 
-            // A shop not yet cached is added as received. A cached one is replaced in place,
-            // keeping its position in the list, after each item's info is looked up by guid. Added
-            // shops do not get this lookup.
+            // Each item's info is looked up by guid. A shop not yet cached is added as received; a
+            // cached one is replaced in place, keeping its position in the list.
+            foreach (var item in shopdata.items)
+            {
+                item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid);
+            }
+
             var removeData = shopdatas.Find(r => r.shopguid == shopdata.shopguid);
             if (removeData == null)
             {
@@ -701,11 +705,6 @@ namespace Starter.Servers
             }
             else
             {
-                foreach (var item in shopdata.items)
-                {
-                    item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid);
-                }
-
                 shopdatas[shopdatas.IndexOf(removeData)] = shopdata;
             }
 
@@ -2745,6 +2744,7 @@ namespace Starter.Servers
                 return true;
             }
 
+            shopdatas.ForEach(shop => shop.items.ForEach(item => item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid)));
             GameSaveData.instance.shopdatas = shopdatas;
             GameManager.instance.ChangeShopData();
             return true;
@@ -2759,6 +2759,7 @@ namespace Starter.Servers
                 return true;
             }
 
+            shopdatas.ForEach(shop => shop.items.ForEach(item => item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid)));
             GameSaveData.instance.shopdatas = shopdatas;
             GameManager.instance.ChangeShopData();
             return true;
