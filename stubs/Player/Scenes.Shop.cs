@@ -41,7 +41,7 @@ public static partial class Scenes
         for (int i = 0; i < rows.Length; i++)
         {
             var row = Ui<GUI_Gacha_ItemGetResult>("GachaRow", results.transform);
-            row.dataItem = ItemView("Item", row.transform);
+            row.dataItem = ItemView("GachaItem", row.transform);
             row.objectItem = row.dataItem.gameObject;
             rows[i] = row.gameObject;
         }

@@ -12,14 +12,20 @@ public class ShopTests : BootTestSupport
     public ShopTests()
     {
         servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 65));
+        // The store lives in statics for the whole process, answering the Purchaser it was set up for: each boot
+        // here sets it up anew for its own Purchaser, as a new start does.
+        foreach (string name in new[] { "m_StoreController", "m_StoreExtensionProvider" })
+            typeof(Purchaser).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     }
 
     /// <summary>Boots to the town and opens the shop window; waits for its rows.</summary>
     void OpenShop()
     {
         BootToTheTown();
+        // The save data still holds an earlier boot's shops until this server's list comes.
+        List<ShopData> earlier = GameSaveData.instance.shopdatas;
         DoozyUI.UIManager.SendGameEvent("OpenWindow_Shop");
-        Assert.True(EngineLoop.RunUntil(() => Row("ShopRow", 1) != null && Row("ShopRow", 1).shopItemData != null && Row("CashRow", 1).shopItemData != null, 20f), string.Join("\n", log));
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.shopdatas != earlier && Row("ShopRow", 1) != null && Row("CashRow", 1).shopItemData != null, 20f), string.Join("\n", log));
     }
 
     static GUIData_ShopItem Row(string name, int n)
@@ -41,13 +47,14 @@ public class ShopTests : BootTestSupport
         Assert.Equal("50", Row("ShopRow", 2).purchaseItemData.Price);
         Assert.True(Row("ShopRow", 3).gameObject.activeSelf);
 
+        int potions = Count("item-potion"), swords = Count("item-sword"), gold = GameManager.Gold;
         Row("ShopRow", 1).BuyItem();
-        Assert.True(EngineLoop.RunUntil(() => Count("item-potion") == 4, 10f), string.Join("\n", log));
-        Assert.Equal(55, GameManager.Gold);
+        Assert.True(EngineLoop.RunUntil(() => Count("item-potion") == potions + 1, 10f), string.Join("\n", log));
+        Assert.Equal(gold - 10, GameManager.Gold);
 
         // The sword sells once: the second buy is refused as sold out, nothing taken.
         Row("ShopRow", 2).BuyItem();
-        Assert.True(EngineLoop.RunUntil(() => Count("item-sword") == 1, 10f), string.Join("\n", log));
+        Assert.True(EngineLoop.RunUntil(() => Count("item-sword") == swords + 1, 10f), string.Join("\n", log));
         Assert.Equal(1, Row("ShopRow", 2).shopItemData.buycount);
         Row("ShopRow", 2).BuyItem();
         WaitFor("[MessageBox] Notice: ErrorCode/BuyCountLimit [OK]");
@@ -56,7 +63,75 @@ public class ShopTests : BootTestSupport
         // 5 gold left: the potion's 10 is refused.
         Row("ShopRow", 1).BuyItem();
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughGold [OK]");
-        Assert.Equal(5, GameManager.Gold);
-        Assert.Equal(4, Count("item-potion"));
+        Assert.Equal(gold - 60, GameManager.Gold);
+        Assert.Equal(potions + 1, Count("item-potion"));
+    }
+
+    [Fact]
+    public void RefreshingAShopByHandPaysItsPriceAndListsItsRowsAnew()
+    {
+        OpenShop();
+        ShopData before = GameSaveData.instance.shopdatas.Find(r => r.shopguid == "shop-cash");
+        int gold = GameManager.Gold;
+        UnityEngine.Object.FindObjectsOfType<GUI_ShopList>().First(r => r.guid == "shop-cash").ReqRefreshList();
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.shopdatas.Find(r => r.shopguid == "shop-cash") != before, 10f), string.Join("\n", log));
+        Assert.Equal(gold - 5, GameManager.Gold);
+        // Two of the three cash products, then the soul stone draw; every row shows its item.
+        ShopData after = GameSaveData.instance.shopdatas.Find(r => r.shopguid == "shop-cash");
+        Assert.Equal(3, after.items.Count);
+        Assert.Equal("shopitem-soulstone", after.items[2].shopitemguid);
+        Assert.All(after.items, r => Assert.NotNull(r.Info));
+        Assert.Same(after.items[0], Row("CashRow", 1).shopItemData);
+        Assert.Equal(2, GameSaveData.instance.shopdatas.Count);
+    }
+
+    [Fact]
+    public void ARandomBoxRowShowsWhatItRolledAndASoulStoneDrawGivesTheChosenStone()
+    {
+        OpenShop();
+        int potions = Count("item-potion"), swords = Count("item-sword"), gold = GameManager.Gold;
+        Row("ShopRow", 3).BuyItem();
+        Func<GUIData_Item> rolled = () => UnityEngine.Object.FindObjectsOfType<GUIData_Item>().FirstOrDefault(r => r.gameObject.name == "GachaItem" && r.ItemInfo != null);
+        Assert.True(EngineLoop.RunUntil(() => rolled() != null, 10f), string.Join("\n", log));
+        Assert.True(rolled().itemGuid == "item-sword" && Count("item-sword") == swords + 1 || rolled().itemGuid == "item-potion" && Count("item-potion") == potions + 2, rolled().itemGuid);
+        Assert.Equal(gold - 30, GameManager.Gold);
+
+        // The soul stone row chosen: its draw shows the two stones of its item table; the second is drawn.
+        Row("CashRow", 3).Select("SoulStone");
+        var draw = UnityEngine.Object.FindObjectOfType<GUI_DrawSoulStone>();
+        Assert.Equal(new[] { "item-shop-stone-hero", "item-shop-stone-slime" }, draw.guidataItems.Select(r => r.itemGuid).OrderBy(r => r));
+        string stone = draw.guidataItems[1].itemGuid;
+        int stones = Count(stone);
+        draw.OnClick(1);
+        Assert.True(EngineLoop.RunUntil(() => Count(stone) > stones, 10f), string.Join("\n", log));
+        Assert.InRange(Count(stone) - stones, 1, 3);
+        Assert.Equal(stone, draw.result.itemGuid);
+        Assert.Equal(gold - 50, GameManager.Gold);
+    }
+
+    [Fact]
+    public void ACashProductAsksTheAgeChecksAnUnder18BuyerAndEndsUnpaidAndCancelled()
+    {
+        OpenShop();
+        GUIData_ShopItem row = Row("CashRow", 1);
+        string product = row.shopItemData.Info.productId;
+        var age = UnityEngine.Object.FindObjectOfType<GUI_SelectAge>();
+        int gold = GameManager.Gold;
+
+        // No age chosen yet: the choice is asked for; under 18 ends the buy.
+        row.BuyItem();
+        WaitFor("[UI game event] SelectShopAge");
+        age.SelectAge18Under();
+        age.Confirm();
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.shopAge == CommonEnum.ShopAge.Under18 && row.buyButton.interactable, 10f), string.Join("\n", log));
+        Assert.DoesNotContain(log, r => r.StartsWith("Purchasing product"));
+
+        // Under 18 the server checks the price against the limit, then the store answers unpaid and the reserve is cancelled.
+        row.BuyItem();
+        WaitFor("OnPurchaseFailed: FAIL. Product: '" + product + "', PurchaseFailureReason: PurchasingUnavailable");
+        Assert.True(EngineLoop.RunUntil(() => row.buyButton.interactable, 10f));
+        EngineLoop.RunUntil(() => false, 0.5f);
+        Assert.DoesNotContain(log, r => r.StartsWith("ErrorCode"));
+        Assert.Equal(gold, GameManager.Gold);
     }
 }
