@@ -247,7 +247,7 @@ public class GUI_ShopList : GUI_List
     {
         // Realtime wait, so the timer is not affected by Time.timeScale.
         yield return new WaitForSecondsRealtime(time);
-        ReqRefreshList();
+        ReqRefreshList_Timer();
         coroutinReset = null;
     }
 

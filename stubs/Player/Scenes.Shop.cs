@@ -57,7 +57,7 @@ public static partial class Scenes
             list.guiElements[i] = ShopRow(rowName, list.transform).gameObject;
     }
 
-    /// <summary>A shop row: the item with its name and price, and its buy button.</summary>
+    /// <summary>A shop row: the item with its name and price, its buy button and its reset countdown.</summary>
     static GUIData_ShopItem ShopRow(string name, Transform parent)
     {
         var item = ItemView(name, parent);
@@ -65,6 +65,10 @@ public static partial class Scenes
         var row = item.gameObject.AddComponent<GUIData_ShopItem>();
         row.purchaseItemData = item;
         row.buyButton = Ui<Button>("Buy", item.transform);
+        // The countdown to the row's buy count reset.
+        row.guiRemainTimer = Ui<GUI_Timer>("RemainTime", item.transform);
+        row.guiRemainTimer.remainTimeText = Ui<TextMeshProUGUI>("RemainText", row.guiRemainTimer.transform);
+        row.objectRemainTime = row.guiRemainTimer.gameObject;
         return row;
     }
 

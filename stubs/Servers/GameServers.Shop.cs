@@ -15,16 +15,20 @@ public partial class GameServers
         public CommonEnum.ShopAge shopAge;
         /// <summary>Purchases reserved and not yet ended: product id by purchase uid.</summary>
         public Dictionary<long, string> purchases = new Dictionary<long, string>();
+        /// <summary>When each row's buy count was last started (its reset timer), by shop item guid.</summary>
+        public Dictionary<string, TimerData> shopTimers = new Dictionary<string, TimerData>();
     }
 
     /// <summary>What an under-18 buyer may spend on cash products; nothing is ever paid here, so only a price above it is refused.</summary>
     const float under18Limit = 50000f;
     ItemManager shopTables;
+    TimerInfoManager timerTables;
     long lastPurchaseUid = 70000;
 
     partial void RegisterShop()
     {
         shopTables = UnityEngine.Resources.Load<ItemManager>("Data/ItemManager");
+        timerTables = UnityEngine.Resources.Load<TimerInfoManager>("Data/TimerInfoManager");
         var stub = gameStub;
         var proxy = gameProxy;
         stub.Req_ShopItemList = (remote, ctx) =>
@@ -51,7 +55,19 @@ public partial class GameServers
             if (user == null || user.group == null || info == null || !user.shops.TryGetValue(shopGuid, out shop))
                 return proxy.Ack_ShopRefresh(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoShop, null, null);
             var change = new ItemChangeData();
-            // By the timer (no price) the server answers the list as it stands: no timer of the tables has run out here.
+            // By the timer (no price): the rows whose reset timer has run out may be bought again; the others' timers
+            // go out again, so the client counts down to them.
+            if (!spendPrice)
+                foreach (ShopItemData item in shop.items)
+                {
+                    TimerData timer;
+                    if (!user.shopTimers.TryGetValue(item.shopitemguid, out timer))
+                        continue;
+                    if (timerTables.timerInfos[(int)timer.type].CheckReset(timer.lastupdatedate))
+                        item.buycount = 0;
+                    else
+                        proxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, timer);
+                }
             if (spendPrice)
             {
                 if (!Pay(user.group, info.refreshPrices, change))
@@ -85,7 +101,7 @@ public partial class GameServers
                 GiveItem(user.group, got.item_guid, got.count, change);
                 buyitems.Add(new ItemGetResult { sourceItem = got });
             }
-            item.buycount++;
+            Bought(remote, user, info, item);
             Console.WriteLine("[game] Req_BuyItemOfShop group {0} {1} for {2} -> {3}", user.group.groupuid, shopitemguid,
                 string.Join(", ", info.prices.ConvertAll(r => r.item_guid + " x" + r.count)), string.Join(", ", items.ConvertAll(r => r.item_guid + " x" + r.count)));
             return proxy.Ack_BuyItemOfShop(remote, RmiContext.ReliableSend, ErrorCode.OK, shopitemguid, buyitems, change, item);
@@ -101,6 +117,8 @@ public partial class GameServers
             ItemTable.SubTable stones = info != null ? FindTable(info.item.item_guid).Find(r => r.groups.Exists(g => GroupItems(g).Exists(i => i.item_guid == itemguid))) : null;
             if (stones == null)
                 return proxy.Ack_DrawSoulStone(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoTargetItem, null, item);
+            if (info.buyCount > 0 && item.buycount >= info.buyCount)
+                return proxy.Ack_DrawSoulStone(remote, RmiContext.ReliableSend, ErrorCode.BuyCountLimit, null, item);
             var paid = new ItemChangeData();
             if (!Pay(user.group, info.prices, paid))
                 return proxy.Ack_DrawSoulStone(remote, RmiContext.ReliableSend, NotEnough(info.prices), null, item);
@@ -110,7 +128,7 @@ public partial class GameServers
             GiveItem(user.group, itemguid, count, change);
             change.inventoryItems.AddRange(paid.inventoryItems);
             change.removeItemUID.AddRange(paid.removeItemUID);
-            item.buycount++;
+            Bought(remote, user, info, item);
             Console.WriteLine("[game] Req_DrawSoulStone group {0} {1} -> {2} x{3}", user.group.groupuid, shopitemguid, itemguid, count);
             return proxy.Ack_DrawSoulStone(remote, RmiContext.ReliableSend, ErrorCode.OK, change, item);
         };
@@ -156,6 +174,18 @@ public partial class GameServers
             Console.WriteLine("[game] Req_PurchaseCancel group {0} purchase {1} reason {2}", user.group.groupuid, uid, reason);
             return proxy.Ack_PurchaseCancel(remote, RmiContext.ReliableSend, ErrorCode.OK, uid);
         };
+    }
+
+    /// <summary>Counts a row's buy; the first buy of a row that resets by a timer starts it (Not_TimerUpdate).</summary>
+    void Bought(HostID remote, User user, ShopItemInfo info, ShopItemData item)
+    {
+        if (item.buycount++ > 0 || info.buyCountResetTimerType == TimerType.None)
+            return;
+        TimerData timer;
+        if (!user.shopTimers.TryGetValue(item.shopitemguid, out timer))
+            user.shopTimers[item.shopitemguid] = timer = new TimerData { uid = user.shopTimers.Count + 1, type = info.buyCountResetTimerType, guid = item.shopitemguid };
+        timer.lastupdatedate = DateTime.Now;
+        gameProxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, timer);
     }
 
     /// <summary>A shop's rows from its table: every item of a group, or the group's count of them picked by their frequency.</summary>

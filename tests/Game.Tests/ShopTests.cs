@@ -86,7 +86,7 @@ public class ShopTests : BootTestSupport
     }
 
     [Fact]
-    public void ARandomBoxRowShowsWhatItRolledAndASoulStoneDrawGivesTheChosenStone()
+    public void ARandomBoxRowShowsWhatItRolledAndASoulStoneDrawGivesTheChosenStoneOncePerReset()
     {
         OpenShop();
         int potions = Count("item-potion"), swords = Count("item-sword"), gold = GameManager.Gold;
@@ -107,6 +107,11 @@ public class ShopTests : BootTestSupport
         Assert.InRange(Count(stone) - stones, 1, 3);
         Assert.Equal(stone, draw.result.itemGuid);
         Assert.Equal(gold - 50, GameManager.Gold);
+
+        // One draw per reset (5 s, Resources/Data/TimerInfoManager.json): once the row's timer runs out, the refreshed
+        // list may be drawn from again.
+        Assert.Equal(1, Row("CashRow", 3).shopItemData.buycount);
+        Assert.True(EngineLoop.RunUntil(() => Row("CashRow", 3).shopItemData.buycount == 0, 10f), string.Join("\n", log));
     }
 
     [Fact]
