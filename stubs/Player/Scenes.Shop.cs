@@ -11,12 +11,13 @@ public static partial class Scenes
 
     /// <summary>
     /// The shop (opened by the event OpenWindow_Shop): the two shops of the tables (Resources/Data/ItemManager.json
-    /// shopInfos), three rows each, the soul stone draw, the age choice before a cash product and the gacha results.
+    /// shopInfos) with their rows, the soul stone draw, the age choice before a cash product, the gacha results and
+    /// the reopenable gacha's choice.
     /// </summary>
     static void BuildShop()
     {
-        ShopList("GeneralShop", "shop-general", "ShopRow");
-        ShopList("CashShop", "shop-cash", "CashRow");
+        ShopList("GeneralShop", "shop-general", "ShopRow", 4);
+        ShopList("CashShop", "shop-cash", "CashRow", 3);
 
         // The soul stone draw: its own slot takes the row chosen with Select("SoulStone"), two candidate stones.
         var draw = Root<GUI_DrawSoulStone>("DrawSoulStone");
@@ -46,13 +47,21 @@ public static partial class Scenes
             rows[i] = row.gameObject;
         }
         results.guiElements = rows;
+
+        // After a reopenable gacha's result: one more draw or the decision.
+        var reopen = Root<GUI_GachaReopen>("GachaReopen");
+        reopen.animmator = reopen.gameObject.AddComponent<Animator>();
+        reopen.oneMoreGachaButton = Ui<Button>("OneMore", reopen.transform);
+        reopen.completeButton = Ui<Button>("Complete", reopen.transform);
+        reopen.text = Ui<TextMeshProUGUI>("Text", reopen.transform);
+        reopen.localizationKey = "GachaReopenCount";
     }
 
-    static void ShopList(string name, string guid, string rowName)
+    static void ShopList(string name, string guid, string rowName, int rows)
     {
         var list = Root<GUI_ShopList>(name);
         list.guid = guid;
-        list.guiElements = new GameObject[3];
+        list.guiElements = new GameObject[rows];
         for (int i = 0; i < list.guiElements.Length; i++)
             list.guiElements[i] = ShopRow(rowName, list.transform).gameObject;
     }

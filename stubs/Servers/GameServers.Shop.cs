@@ -17,6 +17,8 @@ public partial class GameServers
         public Dictionary<long, string> purchases = new Dictionary<long, string>();
         /// <summary>When each row's buy count was last started (its reset timer), by shop item guid.</summary>
         public Dictionary<string, TimerData> shopTimers = new Dictionary<string, TimerData>();
+        /// <summary>A reopenable gacha's draw until it is decided: what was rolled, how often.</summary>
+        public GachaOpenData gacha = new GachaOpenData();
     }
 
     /// <summary>What an under-18 buyer may spend on cash products; nothing is ever paid here, so only a price above it is refused.</summary>
@@ -131,6 +133,45 @@ public partial class GameServers
             Bought(remote, user, info, item);
             Console.WriteLine("[game] Req_DrawSoulStone group {0} {1} -> {2} x{3}", user.group.groupuid, shopitemguid, itemguid, count);
             return proxy.Ack_DrawSoulStone(remote, RmiContext.ReliableSend, ErrorCode.OK, change, item);
+        };
+        // A gacha row with a reopen item: the first draw pays the row's price, each one more draw rolls its box anew up to
+        // the draw's limit, and the decision gives what was rolled last, taking the reopen item.
+        stub.Req_GachaReOpenOrDecision = (remote, ctx, shopguid, shopitemguid, decision) =>
+        {
+            User user = Find(remote);
+            ShopData shop;
+            ShopItemData item = null;
+            if (user != null && user.group != null && user.shops.TryGetValue(shopguid, out shop))
+                item = shop.items.Find(r => r.shopitemguid == shopitemguid);
+            ShopItemInfo info = item != null ? FindShopItem(shopitemguid) : null;
+            if (info == null || string.IsNullOrEmpty(info.gachaReopenItem))
+                return proxy.Ack_GachaReOpenOrDecision(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoShop, shopitemguid, null, null, item, null);
+            GachaOpenData gacha = user.gacha;
+            bool drawing = gacha.proceeding && gacha.shopitemguid == shopitemguid;
+            var change = new ItemChangeData();
+            if (decision ? !drawing : drawing && gacha.count >= gacha.maxOpenCount)
+                return proxy.Ack_GachaReOpenOrDecision(remote, RmiContext.ReliableSend, ErrorCode.NotEnoughGachaCount, shopitemguid, null, null, item, gacha);
+            if (!decision && !drawing && !Pay(user.group, info.prices, change))
+                return proxy.Ack_GachaReOpenOrDecision(remote, RmiContext.ReliableSend, NotEnough(info.prices), shopitemguid, null, null, item, gacha);
+            if (decision && !TakeItem(user.group, info.gachaReopenItem, 1, change))
+                return proxy.Ack_GachaReOpenOrDecision(remote, RmiContext.ReliableSend, ErrorCode.NotEnoughItemCount, shopitemguid, null, null, item, gacha);
+            if (decision)
+            {
+                gacha.shopItems.ForEach(r => GiveItem(user.group, r.item_guid, r.count, change));
+                gacha.proceeding = false;
+                Bought(remote, user, info, item);
+            }
+            else
+            {
+                if (!drawing)
+                    user.gacha = gacha = new GachaOpenData { shopitemguid = shopitemguid, proceeding = true, maxOpenCount = 3 };
+                gacha.shopItems = Roll(info.item);
+                gacha.count++;
+            }
+            Console.WriteLine("[game] Req_GachaReOpenOrDecision group {0} {1} {2} -> {3} (draw {4} of {5})", user.group.groupuid, shopitemguid,
+                decision ? "decided" : "draw", string.Join(", ", gacha.shopItems.ConvertAll(r => r.item_guid + " x" + r.count)), gacha.count, gacha.maxOpenCount);
+            return proxy.Ack_GachaReOpenOrDecision(remote, RmiContext.ReliableSend, ErrorCode.OK, shopitemguid,
+                gacha.shopItems.ConvertAll(r => new ItemGetResult { sourceItem = r }), change, item, gacha);
         };
         stub.Req_SelectShopAge = (remote, ctx, age) =>
         {

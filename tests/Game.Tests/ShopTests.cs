@@ -22,8 +22,8 @@ public class ShopTests : BootTestSupport
     void OpenShop()
     {
         BootToTheTown();
-        // The save data still holds an earlier boot's shops until this server's list comes.
-        List<ShopData> earlier = GameSaveData.instance.shopdatas;
+        // The save data lives in statics for the whole process: each boot here starts with no shops, as a new install does.
+        List<ShopData> earlier = GameSaveData.instance.shopdatas = new List<ShopData>();
         DoozyUI.UIManager.SendGameEvent("OpenWindow_Shop");
         Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.shopdatas != earlier && Row("ShopRow", 1) != null && Row("CashRow", 1).shopItemData != null, 20f), string.Join("\n", log));
     }
@@ -138,5 +138,40 @@ public class ShopTests : BootTestSupport
         EngineLoop.RunUntil(() => false, 0.5f);
         Assert.DoesNotContain(log, r => r.StartsWith("ErrorCode"));
         Assert.Equal(gold, GameManager.Gold);
+    }
+
+    [Fact]
+    public void AReopenableGachaDrawsAnewUpToItsLimitAndItsDecisionGivesTheLastDrawForTheReopenItem()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-shop-reopen", 1));
+        OpenShop();
+        GUIData_ShopItem row = Row("ShopRow", 4);
+        Assert.True(row.gameObject.activeSelf);
+        int gold = GameManager.Gold, potions = Count("item-potion");
+        row.RandomBoxReOpenOrDecision();
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.gachaOpenData.count == 1, 10f), string.Join("\n", log));
+        Assert.True(GameSaveData.instance.gachaOpenData.proceeding);
+        Assert.Equal(gold - 30, GameManager.Gold);
+        Assert.Equal(potions, Count("item-potion"));
+
+        // Two draws more reach the limit of three; a fourth is refused.
+        var reopen = UnityEngine.Object.FindObjectOfType<GUI_GachaReopen>(true);
+        for (int draw = 2; draw <= 3; draw++)
+        {
+            reopen.GachaItemsDecisionOrOneMoreRandom(false);
+            Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.gachaOpenData.count == draw, 10f), string.Join("\n", log));
+        }
+        reopen.GachaItemsDecisionOrOneMoreRandom(false);
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughGachaCount [OK]");
+
+        // The decision gives the last draw and takes the reopen item: the row is gone.
+        List<ItemSimple> last = GameSaveData.instance.gachaOpenData.shopItems;
+        reopen.GachaItemsDecisionOrOneMoreRandom(true);
+        Assert.True(EngineLoop.RunUntil(() => !GameSaveData.instance.gachaOpenData.proceeding, 10f), string.Join("\n", log));
+        Assert.Equal(potions + last.Where(r => r.item_guid == "item-potion").Sum(r => r.count), Count("item-potion"));
+        Assert.False(Starter.API.Inventory.Exist("item-shop-reopen"));
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_Shop");
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectsOfType<GUI_ShopList>(true).First(r => r.guid == "shop-general").gameObject.activeInHierarchy && !row.gameObject.activeSelf, 10f), string.Join("\n", log));
+        Assert.Equal(gold - 30, GameManager.Gold);
     }
 }
