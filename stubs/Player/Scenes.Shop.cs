@@ -48,6 +48,13 @@ public static partial class Scenes
         }
         results.guiElements = rows;
 
+        // An item sold directly (its level's prices): the scroll's view with its buy (GUIExt_Item_Learn.BuyItem).
+        var scroll = ItemView("Scroll", null);
+        var setting = scroll.gameObject.AddComponent<GUIExt_Item_SettingForItemguid>();
+        setting.itemGuid = "item-shop-scroll";
+        setting.setItemInfo = true;
+        scroll.gameObject.AddComponent<GUIExt_Item_Learn>().itemdata = scroll;
+
         // After a reopenable gacha's result: one more draw or the decision.
         var reopen = Root<GUI_GachaReopen>("GachaReopen");
         reopen.animmator = reopen.gameObject.AddComponent<Animator>();

@@ -25,12 +25,14 @@ public partial class GameServers
     const float under18Limit = 50000f;
     ItemManager shopTables;
     TimerInfoManager timerTables;
+    ItemLevelInfoTable[] levelTables;
     long lastPurchaseUid = 70000;
 
     partial void RegisterShop()
     {
         shopTables = UnityEngine.Resources.Load<ItemManager>("Data/ItemManager");
         timerTables = UnityEngine.Resources.Load<TimerInfoManager>("Data/TimerInfoManager");
+        levelTables = UnityEngine.Resources.LoadAll<ItemLevelInfoTable>("Data/LevelInfos");
         var stub = gameStub;
         var proxy = gameProxy;
         stub.Req_ShopItemList = (remote, ctx) =>
@@ -107,6 +109,24 @@ public partial class GameServers
             Console.WriteLine("[game] Req_BuyItemOfShop group {0} {1} for {2} -> {3}", user.group.groupuid, shopitemguid,
                 string.Join(", ", info.prices.ConvertAll(r => r.item_guid + " x" + r.count)), string.Join(", ", items.ConvertAll(r => r.item_guid + " x" + r.count)));
             return proxy.Ack_BuyItemOfShop(remote, RmiContext.ReliableSend, ErrorCode.OK, shopitemguid, buyitems, change, item);
+        };
+        // An item bought directly, for the prices of its first level (Resources/Data/LevelInfos); one without them is not sold.
+        stub.Req_BuyItem = (remote, ctx, itemguid) =>
+        {
+            User user = Find(remote);
+            ItemInfo info = null;
+            if (user != null && user.group != null)
+                itemInfos.TryGetValue(itemguid, out info);
+            ItemLevelInfoTable table = info != null ? Array.Find(levelTables, r => info.leveltable_guids.Contains(r.guid)) : null;
+            List<Price> prices = table != null && table.levels.Count > 0 ? table.levels[0].prices : new List<Price>();
+            var change = new ItemChangeData();
+            if (prices.Count == 0)
+                return proxy.Ack_BuyItem(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoTargetItem, null);
+            if (!Pay(user.group, prices, change))
+                return proxy.Ack_BuyItem(remote, RmiContext.ReliableSend, NotEnough(prices), null);
+            GiveItem(user.group, itemguid, 1, change);
+            Console.WriteLine("[game] Req_BuyItem group {0} {1} for {2}", user.group.groupuid, itemguid, string.Join(", ", prices.ConvertAll(r => r.item_guid + " x" + r.count)));
+            return proxy.Ack_BuyItem(remote, RmiContext.ReliableSend, ErrorCode.OK, change);
         };
         stub.Req_DrawSoulStone = (remote, ctx, shopitemguid, itemguid) =>
         {

@@ -11,7 +11,7 @@ public class ShopTests : BootTestSupport
 {
     public ShopTests()
     {
-        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 65));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 80));
         // The store lives in statics for the whole process, answering the Purchaser it was set up for: each boot
         // here sets it up anew for its own Purchaser, as a new start does.
         foreach (string name in new[] { "m_StoreController", "m_StoreExtensionProvider" })
@@ -39,7 +39,7 @@ public class ShopTests : BootTestSupport
     }
 
     [Fact]
-    public void TheListShowsEachRowsItemAndPriceAndBuyingWithGoldTakesThePriceAndAddsTheItem()
+    public void TheListShowsEachRowsItemAndPriceAndBuyingWithGoldTakesThePriceAndAddsTheItemUnlessSoldOutOrShort()
     {
         OpenShop();
         Assert.Equal("item-potion", Row("ShopRow", 1).purchaseItemData.itemGuid);
@@ -52,6 +52,11 @@ public class ShopTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => Count("item-potion") == potions + 1, 10f), string.Join("\n", log));
         Assert.Equal(gold - 10, GameManager.Gold);
 
+        // An item bought directly, for its level's price (15 gold).
+        UnityEngine.Object.FindObjectOfType<GUIExt_Item_Learn>().BuyItem();
+        Assert.True(EngineLoop.RunUntil(() => Count("item-shop-scroll") == 1, 10f), string.Join("\n", log));
+        Assert.Equal(gold - 25, GameManager.Gold);
+
         // The sword sells once: the second buy is refused as sold out, nothing taken.
         Row("ShopRow", 2).BuyItem();
         Assert.True(EngineLoop.RunUntil(() => Count("item-sword") == swords + 1, 10f), string.Join("\n", log));
@@ -63,7 +68,7 @@ public class ShopTests : BootTestSupport
         // 5 gold left: the potion's 10 is refused.
         Row("ShopRow", 1).BuyItem();
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughGold [OK]");
-        Assert.Equal(gold - 60, GameManager.Gold);
+        Assert.Equal(gold - 75, GameManager.Gold);
         Assert.Equal(potions + 1, Count("item-potion"));
     }
 
