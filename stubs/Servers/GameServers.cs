@@ -477,7 +477,7 @@ public partial class GameServers
         proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
         proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), new List<PlayCountData>(), new List<TimeRankPlayData>(),
             new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
-            new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
+            new ChampionMonsterProgressData(), user.shopAge);
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
         proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);
         if (GameStarting != null)

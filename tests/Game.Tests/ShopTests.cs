@@ -16,6 +16,8 @@ public class ShopTests : BootTestSupport
         // here sets it up anew for its own Purchaser, as a new start does.
         foreach (string name in new[] { "m_StoreController", "m_StoreExtensionProvider" })
             typeof(Purchaser).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        // The rows' reset timers count on the server time, which other tests move: here it is the clock's.
+        ServerTime.SetServerTime(DateTime.Now);
     }
 
     /// <summary>Boots to the town and opens the shop window; waits for its rows.</summary>
