@@ -59,9 +59,15 @@ public partial class GameServers
             if (user == null || user.group == null || info == null || !user.shops.TryGetValue(shopGuid, out shop))
                 return proxy.Ack_ShopRefresh(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoShop, null, null);
             var change = new ItemChangeData();
-            // By the timer (no price): the rows whose reset timer has run out may be bought again; the others' timers
-            // go out again, so the client counts down to them.
-            if (!spendPrice)
+            if (spendPrice)
+            {
+                if (!Pay(user.group, info.refreshPrices, change))
+                    return proxy.Ack_ShopRefresh(remote, RmiContext.ReliableSend, NotEnough(info.refreshPrices), null, null);
+                shop = user.shops[shopGuid] = MakeShop(info);
+            }
+            else
+                // By the timer (no price): the rows whose reset timer has run out may be bought again; the others'
+                // timers go out again, so the client counts down to them.
                 foreach (ShopItemData item in shop.items)
                 {
                     TimerData timer;
@@ -72,12 +78,6 @@ public partial class GameServers
                     else
                         proxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, timer);
                 }
-            if (spendPrice)
-            {
-                if (!Pay(user.group, info.refreshPrices, change))
-                    return proxy.Ack_ShopRefresh(remote, RmiContext.ReliableSend, NotEnough(info.refreshPrices), null, null);
-                shop = user.shops[shopGuid] = MakeShop(info);
-            }
             Console.WriteLine("[game] Req_ShopRefresh group {0} shop {1}{2} -> {3}", user.group.groupuid, shopGuid, spendPrice ? " (paid)" : "",
                 string.Join(", ", shop.items.ConvertAll(r => r.shopitemguid)));
             return proxy.Ack_ShopRefresh(remote, RmiContext.ReliableSend, ErrorCode.OK, shop, change);
