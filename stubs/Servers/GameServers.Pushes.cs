@@ -22,6 +22,9 @@ public partial class GameServers
             return new List<KeyValuePair<HostID, User>>(gameHosts).FindAll(r => r.Value.group != null);
     }
 
+    /// <summary>The uids of the timers made here (the client keeps each user's timers by uid).</summary>
+    long lastTimerUid = 80000;
+
     /// <summary>Marks the user's timer of that type and guid as run now, and tells its client.</summary>
     TimerData RunTimer(User user, HostID remote, TimerType type, string guid)
     {
@@ -30,7 +33,7 @@ public partial class GameServers
         {
             timer = user.timers.Find(r => r.type == type && r.guid == guid);
             if (timer == null)
-                user.timers.Add(timer = new TimerData { uid = user.timers.Count + 1, type = type, guid = guid });
+                user.timers.Add(timer = new TimerData { uid = System.Threading.Interlocked.Increment(ref lastTimerUid), type = type, guid = guid });
             timer.lastupdatedate = DateTime.Now;
         }
         gameProxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, timer);
