@@ -82,6 +82,7 @@ public class GameInitializer : MonoBehaviour
             StartCoroutine(GameManager.LoadScene_Bundle("Play", LoadSceneMode.Single, (AsyncOperation obj) =>
             {
                 LoadAllResource();
+                DedicatePacketSender.Initailize();
                 ChannelServer.Connect(GameManager.channel_ip, GameManager.channel_port);
             }));
         }

@@ -104,8 +104,8 @@ public class PlayerData
     }
 
     /// <summary>
-    /// A slot with characteruid 0 is the group's; otherwise it belongs to that character, or to the
-    /// item of that uid (sockets).
+    /// A slot of the group's position (the main character slot ...) or with characteruid 0 is the group's;
+    /// otherwise it belongs to that character, or to the item of that uid (sockets).
     /// </summary>
     public void UpdateEquipments(List<Packet.Equipment> equipments, bool initialize = false)
     {
@@ -115,7 +115,8 @@ public class PlayerData
         var updated = new List<EquipmentContainer>();
         foreach (var data in equipments)
         {
-            var container = GetContainer(data.characteruid);
+            ItemSlotInfo slot = ItemManager.instance.GetItemSlotInfoByType(data.slot_type);
+            var container = slot != null && slot.position == ItemSlotInfo.SlotPosition.Group ? groupEquipment : GetContainer(data.characteruid);
             container.Apply(data);
             if (!updated.Contains(container))
                 updated.Add(container);

@@ -158,6 +158,7 @@ public static class Program
     {
         if (type == typeof(string)) return text;
         if (type.IsEnum) return Enum.Parse(type, text, true);
+        if (type == typeof(Vector3)) { float[] v = text.Trim('(', ')').Split(',').Select(r => float.Parse(r, CultureInfo.InvariantCulture)).ToArray(); return new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0f); }
         return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }
 

@@ -69,6 +69,7 @@ namespace Starter.Servers
         protected override void Update()
         {
             base.Update();
+            ActionPacketProcessor.Update();
 
             UpdateDedicateState();
             UpdateChannelProfile();
@@ -79,6 +80,7 @@ namespace Starter.Servers
                 return;
             if (IsConnected == false)
                 return;
+            DedicatePacketSender.instance.Update();
 
             // Seeds the window on the first connected frame. A report therefore covers at least
             // one full second of frames.
@@ -416,7 +418,7 @@ namespace Starter.Servers
                 bgPath = Path.GetFileNameWithoutExtension(bgPath) + "_path";
             // Keyed by the region id built from dungeon id and stage id, so each stage has its own
             // cache.
-            STAstarPath.instance.LoadStageCache(ChannelUID.MakeRegionID(dungeon.dungeonid, stage.stageid), bgPath, stage.backgroundPath);
+            STAstarPath.instance.LoadStageCache(ChannelUID.MakeRegionID(dungeon.dungeonid, stage.stageid), bgPath, !string.IsNullOrEmpty(stage.backgroundPath) ? stage.backgroundPath : dungeon.enemyPattern.backgroundPath);
 
             // 몬스터 풀에 담기
             stage.pattern.enemys.ForEach(enemy =>

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using Nettention.Proud;
+using Packet;
+using Starter.Servers;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The channel with other players, and the dedicated server from its start.</summary>
+[Collection("ServerPorts")]
+public class ChannelTests : BootTestSupport
+{
+    /// <summary>Another player's client on the wire: signed in through the login and game servers, then in the channel server.</summary>
+    sealed class Peer : IDisposable
+    {
+        readonly NetClient login = new NetClient(), game = new NetClient(), channel = new NetClient();
+        readonly LoginServer_C2L.Proxy loginProxy = new LoginServer_C2L.Proxy();
+        readonly LoginServer_L2C.Stub loginStub = new LoginServer_L2C.Stub();
+        public readonly GameServer_C2S.Proxy gameProxy = new GameServer_C2S.Proxy();
+        public readonly GameServer_S2C.Stub gameStub = new GameServer_S2C.Stub();
+        public readonly ChannelServer_PIDL.Proxy channelProxy = new ChannelServer_PIDL.Proxy();
+        public readonly ChannelServer_PIDL.Stub channelStub = new ChannelServer_PIDL.Stub();
+        public long useruid, channeluid;
+        public GroupData group;
+        public long CharacterUid { get { return group.characterDatas[0].itemuid; } }
+
+        public Peer(string nickname)
+        {
+            int token = 0;
+            loginStub.Ack_Login = (remote, ctx, err, uid, t, state, ip, port, block, terms, type) => { useruid = uid; token = t; return true; };
+            gameStub.Ack_Login = (remote, ctx, err, exist) =>
+                gameProxy.Req_CreateGroup(HostID.HostID_Server, RmiContext.ReliableSend, null, nickname, UserType.Normal);
+            gameStub.Ack_CreateGroup = (remote, ctx, err, groupdata) => { group = groupdata; return true; };
+            channelStub.Ack_Login = (remote, ctx, err) =>
+                channelProxy.Req_EnterChannel(HostID.HostID_Server, RmiContext.ReliableSend, useruid);
+            channelStub.Ack_EnterChannel = (remote, ctx, err, uid, hosts, characters) => { channeluid = uid; return true; };
+            Join(login, ServerInfo.loginserver_port, loginProxy, loginStub);
+            loginProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, "peer-" + nickname, 0, "device", nickname, 0, 1, RuntimePlatform.Android, "os", "1.0", false);
+            Pump(() => token != 0);
+            Join(game, ServerInfo.gameserver_port, gameProxy, gameStub);
+            gameProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, token, RuntimePlatform.Android, "os");
+            Pump(() => group != null);
+        }
+
+        /// <summary>Enters the channel of the stage the group is at.</summary>
+        public void EnterChannel()
+        {
+            Join(channel, ServerInfo.channelserver_port, channelProxy, channelStub);
+            channelProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, RuntimePlatform.Android, "os");
+            Pump(() => channeluid != 0);
+        }
+
+        void Join(NetClient client, ushort port, RmiProxy proxy, RmiStub stub)
+        {
+            bool joined = false;
+            client.AttachProxy(proxy);
+            client.AttachStub(stub);
+            client.JoinServerCompleteHandler = (info, reply) => joined = true;
+            var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = port };
+            param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
+            client.Connect(param);
+            Pump(() => joined);
+        }
+
+        public void FrameMove()
+        {
+            login.FrameMove();
+            game.FrameMove();
+            channel.FrameMove();
+        }
+
+        void Pump(Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(clock.ElapsedMilliseconds < 5000, "timed out");
+                FrameMove();
+                System.Threading.Thread.Sleep(2);
+            }
+        }
+
+        public void Dispose()
+        {
+            channel.Disconnect();
+            game.Disconnect();
+            login.Disconnect();
+        }
+    }
+
+    [Fact]
+    public void TwoPlayersInTheTownSeeEachOtherJoinMoveAndLeave()
+    {
+        GamePlayInstance town = BootToTheTown("Hero");
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        using (var kim = new Peer("Kim"))
+        {
+            var seen = new List<string>();
+            var moves = new List<Vector3>();
+            kim.channelStub.Not_JoinChannel = (remote, ctx, channeluid, data, ai) => { seen.Add(data.groupData.nickname); return true; };
+            kim.channelStub.Not_MoveTo = (remote, ctx, channeluid, uid, pos, toTarget) => { moves.Add(pos); return uid == GameManager.character.uid; };
+            kim.EnterChannel();
+            Assert.Equal(town.channeluid, kim.channeluid);
+
+            // Each sees the other join: Kim's character spawns in the town, Hero is announced to Kim.
+            Func<Character> kimsCharacter = () => town.unitManager.FindUnitByUID(kim.CharacterUid) as Character;
+            Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return kimsCharacter() != null && seen.Count > 0; }, 20f), string.Join("\n", log));
+            Assert.Equal(new[] { "Hero" }, seen);
+            Assert.False(kimsCharacter().IsLocal);
+
+            // Moves cross both ways.
+            kim.channelProxy.Not_MoveTo(HostID.HostID_Server, RmiContext.ReliableSend, kim.channeluid, kim.CharacterUid, new Vector3(2f, 0f, 0f), false);
+            GameManager.character.MoveTo(new Vector3(-2f, 0f, 0f));
+            Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return kimsCharacter().position.x > 1.9f && moves.Count > 0; }, 20f), kimsCharacter().position.ToString());
+            Assert.Equal(new Vector3(-2f, 0f, 0f), moves[0]);
+
+            // Kim leaves: its character goes from the town.
+            kim.channelStub.Ack_LeaveChannel = (remote, ctx, err, channeluid) => true;
+            kim.channelProxy.Req_LeaveChannel(HostID.HostID_Server, RmiContext.ReliableSend, kim.useruid);
+            Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return kimsCharacter() == null; }, 20f), string.Join("\n", log));
+        }
+    }
+}
