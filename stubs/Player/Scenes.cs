@@ -56,11 +56,12 @@ public static partial class Scenes
         var background = EngineLoop.CreatePrefab("Town", typeof(Background)).GetComponent<Background>();
         background.HeightScaleToFit = false;
         background.batchType = Background.BatchType.Fixed;
-        // Its one floor piece, a blank sprite as wide and high as the walkable grid (8 by 2 units around the origin).
+        // Its one floor piece (its field, as the dedicated server reads it from the prefab), a blank sprite as wide and high as the walkable grid (8 by 2 units around the origin).
         var floor = new GameObject("Floor", typeof(SpriteRenderer)).GetComponent<SpriteRenderer>();
         floor.transform.SetParent(background.transform, false);
         floor.sprite = Resources.Load<Sprite>("Prefabs/Background/Town_floor");
         floor.transform.localScale = new Vector3(8f / floor.sprite.bounds.size.x, 2f / floor.sprite.bounds.size.y, 1f);
+        background.fields.Add(floor.gameObject);
         Resources.Register("Prefabs/Background/Town", background.gameObject);
 
         // The characters' prefabs the data tables name (Resources/Data/CharacterDataManager): a body with its

@@ -5,6 +5,7 @@ using Nettention.Proud;
 using Packet;
 using Starter.Servers;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>The channel with other players, and the dedicated server from its start.</summary>
@@ -86,6 +87,53 @@ public class ChannelTests : BootTestSupport
             channel.Disconnect();
             game.Disconnect();
             login.Disconnect();
+        }
+    }
+
+    public override void Dispose()
+    {
+        // The dedicated server's sending thread (started with its channel connection) ends with the test.
+        typeof(GameManager).Assembly.GetType("DedicatePacketSender").GetMethod("Terminate").Invoke(null, null);
+        base.Dispose();
+    }
+
+    [Fact]
+    public void TheDedicatedServersMonsterKilledByAPlayerGivesThePlayerItsExp()
+    {
+        // The game started as a dedicated server connects to the channel server and loads its regions.
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-group", 1));
+        servers.Start();
+        GameManager.clientmode = GameManager.ClientMode.DedicateServer;
+        GameManager.channel_port = ServerInfo.channelserver_port;
+        SceneManager.LoadScene("Logo");
+        Assert.True(EngineLoop.RunUntil(() => ServerBase<ChannelServer>.IsConnected, 20f), string.Join("\n", log));
+        EngineLoop.RunUntil(() => false, 2.5f);
+
+        using (var kim = new Peer("Kim"))
+        {
+            var spawned = new List<string>();
+            var joined = new List<string>();
+            double exp = 0;
+            InventoryItem character = null;
+            kim.gameStub.Ack_EnterField = (remote, ctx, err, address, useChannel, channeluid, ip, port) => { kim.EnterChannel(); return useChannel; };
+            kim.channelStub.Not_SpawnEnemy = (remote, ctx, channeluid, data) => { spawned.Add(data.enemyGuid); return true; };
+            kim.channelStub.Not_JoinChannel = (remote, ctx, channeluid, data, ai) => { joined.Add(data.groupData.nickname); return true; };
+            kim.gameStub.Ack_KillMonster = (remote, ctx, err, drops, change, rewardExp) => { exp = rewardExp; character = change.inventoryItems[0]; return true; };
+            kim.gameProxy.Req_EnterField(HostID.HostID_Server, RmiContext.ReliableSend, new DungeonAddress("dungeon-cave", "stage-cave"));
+
+            // The cave's channel is created and loaded on the dedicated server, which spawns its monster and Kim.
+            Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return spawned.Count > 0 && joined.Count > 0; }, 20f), string.Join("\n", log));
+            Assert.Equal(new[] { "enemy-cave-slime" }, spawned);
+            Assert.Equal("Kim", joined[0]);
+            GamePlayInstance cave = GamePlayInstanceManager.instance.GetInstance(kim.channeluid);
+            Assert.NotNull(cave.unitManager.FindUnitByUID(kim.CharacterUid));
+
+            // Kim attacks it: the dedicated server fights for Kim's character, and the kill it reports is Kim's exp.
+            kim.channelProxy.Not_AttackTargetStart(HostID.HostID_Server, RmiContext.ReliableSend, kim.channeluid, kim.CharacterUid, Vector3.zero, true, 900003, true);
+            Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return exp > 0; }, 30f), string.Join("\n", log));
+            Assert.Equal(30, exp);
+            Assert.Equal(kim.CharacterUid, character.uid);
+            Assert.Equal(30, character.Exp);
         }
     }
 
