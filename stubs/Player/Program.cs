@@ -168,6 +168,7 @@ public static partial class Program
         // A unit or other component argument: the live one on the object of that name (a touch on it).
         if (typeof(Component).IsAssignableFrom(type)) return LiveInstance(type, text);
         if (type.IsEnum) return Enum.Parse(type, text, true);
+        if (type == typeof(Vector3)) { float[] v = text.Trim('(', ')').Split(',').Select(r => float.Parse(r, CultureInfo.InvariantCulture)).ToArray(); return new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0f); }
         return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }
 
