@@ -113,6 +113,16 @@ public partial class GameServers
                 new ChannelUserData { useruid = user.useruid, channelHostID = user.channelHost, groupdata = user.group });
             return;
         }
+        // No dedicated server plays this channel: a town's units (the NPCs of the stage's table) are placed for the
+        // client that enters, as the dedicated server does for a client that joins.
+        EnemyGroup stage = FindStage(user.group.currentAddress);
+        if (stage != null && stage.townStage)
+            foreach (EnemyData enemy in stage.pattern.enemys)
+            {
+                Console.WriteLine("[channel] Not_SpawnEnemy {0} at {1}", enemy.guid, enemy.position);
+                channelProxy.Not_SpawnEnemy(user.channelHost, RmiContext.ReliableSend, channeluid,
+                    new SpawnedEnemyData { enemyGuid = enemy.guid, current_position = enemy.position });
+            }
         foreach (User other in room.users.ToArray())
         {
             if (other == user)

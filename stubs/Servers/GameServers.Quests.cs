@@ -218,23 +218,5 @@ public partial class GameServers
             proxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, new TimerData { uid = ++lastQuestUid, type = TimerType.BoardQuestRefresh, guid = npcguid, lastupdatedate = DateTime.Now });
             return proxy.Ack_BoardQuestList(remote, RmiContext.ReliableSend, ErrorCode.OK, npcguid, board);
         };
-
-        // No dedicated server plays the town's channel here: its units (the NPCs of the stage's table) are placed
-        // for the client that enters, as the dedicated server does for a client that joins (Not_SpawnEnemy).
-        var enterChannel = channelStub.Req_EnterChannel;
-        channelStub.Req_EnterChannel = (remote, ctx, useruid) =>
-        {
-            bool sent = enterChannel(remote, ctx, useruid);
-            User user = FindByUseruid(useruid);
-            EnemyGroup stage = user != null && user.group != null ? FindStage(user.group.currentAddress) : null;
-            if (stage != null && stage.townStage)
-                foreach (EnemyData enemy in stage.pattern.enemys)
-                {
-                    Console.WriteLine("[channel] Not_SpawnEnemy {0} at {1}", enemy.guid, enemy.position);
-                    channelProxy.Not_SpawnEnemy(remote, RmiContext.ReliableSend, ChannelUidOf(user.group.currentAddress),
-                        new SpawnedEnemyData { enemyGuid = enemy.guid, current_position = enemy.position });
-                }
-            return sent;
-        };
     }
 }

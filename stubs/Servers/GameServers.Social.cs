@@ -20,7 +20,6 @@ public partial class GameServers
         /// <summary>What the messenger server knows of the user (Req_Login, Req_UserStateChange), or null.</summary>
         public MessengerUserData messengerData;
         public HostID messengerHost = HostID.HostID_None;
-        public HostID channelHost = HostID.HostID_None;
     }
 
     /// <summary>A party: its members' group uids in joining order, its leader and invite policy.</summary>
