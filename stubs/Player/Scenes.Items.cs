@@ -1,0 +1,97 @@
+// Stand-in for the game's inventory and character window scenes (stubs/, not the engine's scenes): their root objects
+// with the components and inspector links the item code reads.
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Scenes
+{
+    static readonly bool s_ItemsWindows = Window("GUI_Inventory", BuildInventory) && Window("GUI_CharacterManagement", BuildCharacterManagement);
+
+    /// <summary>
+    /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
+    /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion) and the items a box gave
+    /// ("Result" rows, each its item "Got").
+    /// </summary>
+    static void BuildInventory()
+    {
+        var list = Root<GUI_ItemList>("GUI_Inventory");
+        list.inInventory = true;
+        Serialized(list);
+        list.paged = false;
+        Rows(list, ItemRow("Item", null).gameObject);
+        foreach (string slot in new[] { "weapon", "potion" })
+            ItemRow(char.ToUpper(slot[0]) + slot.Substring(1), list.transform).slotInfo = ItemManager.instance.GetItemSlotInfoByName(slot);
+
+        var results = Root<GUI_GachaResultList>("GUI_GachaResult");
+        results.paged = false;
+        var result = EngineLoop.CreatePrefab("Result", typeof(RectTransform), typeof(GUI_Gacha_ItemGetResult)).GetComponent<GUI_Gacha_ItemGetResult>();
+        result.dataItem = ItemRow("Got", result.transform);
+        result.objectItem = result.dataItem.gameObject;
+        Rows(results, result.gameObject);
+    }
+
+    /// <summary>
+    /// The characters (GUI_Commander.GoToCharacterManagement, event OpenWindow_GUI_CharacterManagement): a row per
+    /// character of the item tables ("Character(Clone)"), owned or to spawn, equipped as main or
+    /// striker; and the group's character slots (Main, Striker1).
+    /// </summary>
+    static void BuildCharacterManagement()
+    {
+        var list = Root<GUI_ItemList>("GUI_CharacterManagement");
+        list.eDisplayType = GUI_ItemList.DisplayType.enableInventoryItem;
+        list.typeFilter = ItemInfo.ItemType.Character;
+        Serialized(list);
+        list.paged = false;
+        var row = ItemRow("Character", null);
+        // The spawn button (an internal class of the game) finds its row by itself.
+        row.gameObject.AddComponent(typeof(GameManager).Assembly.GetType("GUIExt_Item_SpawnCharacter"));
+        var equip = Serialized(row.gameObject.AddComponent<GUIExt_Item_Equip>());
+        equip.itemdata = row;
+        equip.slot_name = "main";
+        Rows(list, row.gameObject);
+        foreach (string slot in new[] { "main", "striker1" })
+            ItemRow(char.ToUpper(slot[0]) + slot.Substring(1), list.transform).slotInfo = ItemManager.instance.GetItemSlotInfoByName(slot);
+    }
+
+    /// <summary>
+    /// What a scene holds for the component's public fields the inspector leaves untouched: empty arrays and lists, and a
+    /// default instance of each serializable class (not null, as the engine's serializer never leaves them).
+    /// </summary>
+    static T Serialized<T>(T component) where T : Component
+    {
+        foreach (var field in component.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+        {
+            System.Type type = field.FieldType;
+            if (field.GetValue(component) != null || typeof(Object).IsAssignableFrom(type) || typeof(System.Delegate).IsAssignableFrom(type) || type == typeof(string))
+                continue;
+            if (type.IsArray)
+                field.SetValue(component, System.Array.CreateInstance(type.GetElementType(), 0));
+            else if (type.IsClass && type.IsSerializable && type.GetConstructor(System.Type.EmptyTypes) != null)
+                field.SetValue(component, System.Activator.CreateInstance(type));
+        }
+        return component;
+    }
+
+    /// <summary>A list's rows: copies of the row prefab made as the list grows, under the list's "Rows" (the inspector's
+    /// protected autoScaleWithFirstElement and parentElement).</summary>
+    static void Rows(GUI_List list, GameObject prefab)
+    {
+        list.guiElements = new GameObject[0];
+        list.autoScaleObject = prefab;
+        var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        typeof(GUI_List).GetField("autoScaleWithFirstElement", flags).SetValue(list, true);
+        typeof(GUI_List).GetField("parentElement", flags).SetValue(list, Ui<RectTransform>("Rows", list.transform).gameObject);
+    }
+
+    /// <summary>An item's row (a prefab without a parent): its name, level and count.</summary>
+    static GUIData_Item ItemRow(string name, Transform parent)
+    {
+        var item = parent != null ? Ui<GUIData_Item>(name, parent) : EngineLoop.CreatePrefab(name, typeof(RectTransform), typeof(GUIData_Item)).GetComponent<GUIData_Item>();
+        item.textName = Ui<TextMeshProUGUI>("Name", item.transform);
+        item.textLevel = Ui<TextMeshProUGUI>("Level", item.transform);
+        item.textCount = Ui<TextMeshProUGUI>("Count", item.transform);
+        return Serialized(item);
+    }
+}

@@ -1,0 +1,285 @@
+// Stand-in for the game server's item handlers (stubs/, not the game's server code): equipment, selling, levels,
+// boxes and characters on the user's in-memory inventory, from the item tables of Resources/Data.
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+using Packet;
+
+public partial class GameServers
+{
+    /// <summary>The item manager's tables (equip slots, box tables, item groups) with the item and level tables.</summary>
+    ItemManager itemTables;
+    /// <summary>The inventory's sizes by level and their prices (Resources/Data/InventorySlotCountData).</summary>
+    InventorySlotCountData slotCounts;
+
+    partial void RegisterItems()
+    {
+        var stub = gameStub;
+        var proxy = gameProxy;
+        itemTables = ItemManager.instance ?? LoadItemTables();
+        slotCounts = UnityEngine.Resources.Load<InventorySlotCountData>("Data/InventorySlotCountData");
+        stub.Req_Equip = (remote, ctx, itemuid, slotName, owneruid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_Equip item " + itemuid + " in '" + slotName + "'", group => Equip(group, itemuid, slotName, owneruid, change));
+            return proxy.Ack_Equip(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_Unequip = (remote, ctx, slotName, characterGroup) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_Unequip '" + slotName + "'", group =>
+                Unequip(group, group.equipments.Find(r => r.characteruid == 0 && r.slot_name == slotName && r.id == (byte)characterGroup), change));
+            return proxy.Ack_Unequip(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_UnequipFromSocket = (remote, ctx, targetuid, slotName) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_UnequipFromSocket '" + slotName + "' of item " + targetuid, group =>
+                Unequip(group, group.equipments.Find(r => r.characteruid == targetuid && r.slot_name == slotName), change));
+            return proxy.Ack_UnequipFromSocket(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_SellItem = (remote, ctx, sellItems) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_SellItem " + string.Join(",", sellItems), group => Sell(group, sellItems, change));
+            return proxy.Ack_SellItem(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_ItemLevelUp = (remote, ctx, itemuid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_ItemLevelUp item " + itemuid, group => LevelUp(group, itemuid, change));
+            return proxy.Ack_ItemLevelUp(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_OpenBox = (remote, ctx, itemuid) =>
+        {
+            var change = new ItemChangeData();
+            var results = new List<ItemGetResult>();
+            ErrorCode err = ItemRequest(remote, "Req_OpenBox item " + itemuid, group => OpenBox(group, itemuid, results, change));
+            return proxy.Ack_OpenBox(remote, RmiContext.ReliableSend, err, itemuid, results, change);
+        };
+        stub.Req_SpawnCharacter = (remote, ctx, itemguid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_SpawnCharacter " + itemguid, group => SpawnCharacter(group, itemguid, change));
+            return proxy.Ack_SpawnCharacter(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_EquipCharacter = (remote, ctx, itemuid, slotName, owneruid, type, characterGroup) =>
+        {
+            var change = new ItemChangeData();
+            User user = Find(remote);
+            ErrorCode err = ItemRequest(remote, "Req_EquipCharacter item " + itemuid + " in '" + slotName + "' (" + type + ")", group =>
+            {
+                InventoryItem item = group.inventory.Find(r => r.uid == itemuid);
+                ItemSlotInfo slot = itemTables.equipSlotTypes.Find(r => r.name == slotName && r.type == "character");
+                if (item == null || item.iteminfo.type != ItemInfo.ItemType.Character)
+                    return ErrorCode.ThereIsNoCharacterItem;
+                if (slot == null)
+                    return ErrorCode.ThereIsNoTargetItemForEquip;
+                SetSlot(group, 0, slot, itemuid, (byte)characterGroup, change);
+                return ErrorCode.OK;
+            });
+            return proxy.Ack_EquipCharacter(remote, RmiContext.ReliableSend, err, change,
+                user != null && user.group != null ? user.group.characterDatas : new List<CharacterData>(), type);
+        };
+        stub.Req_UnequipCharacter = (remote, ctx, itemuid, characterGroup) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_UnequipCharacter item " + itemuid, group =>
+                Unequip(group, group.equipments.Find(r => r.characteruid == 0 && r.itemuid == itemuid && r.id == (byte)characterGroup), change));
+            return proxy.Ack_UnequipCharacter(remote, RmiContext.ReliableSend, err, change);
+        };
+    }
+
+    /// <summary>The item manager of the data tables for this server's own lookups, when no client in the process has loaded one.</summary>
+    ItemManager LoadItemTables()
+    {
+        var manager = UnityEngine.ScriptableObject.CreateInstance<ItemManager>();
+        UnityEngine.JsonUtility.FromJsonOverwrite(UnityEngine.Resources.Load<UnityEngine.TextAsset>("Data/ItemManager").text, manager);
+        manager.iteminfos.AddRange(itemInfos.Values);
+        manager.levelTables.AddRange(UnityEngine.Resources.LoadAll<ItemLevelInfoTable>("Data/LevelInfos"));
+        // The item tables' own lookups (levels, slots, prices) go through the instance.
+        ItemManager.instance = manager;
+        return manager;
+    }
+
+    /// <summary>Runs one item request on the sender's group and logs its result.</summary>
+    ErrorCode ItemRequest(HostID remote, string what, Func<GroupData, ErrorCode> request)
+    {
+        User user = Find(remote);
+        ErrorCode err = user == null || user.group == null ? ErrorCode.GroupIsNoSelectedYet : request(user.group);
+        Console.WriteLine("[game] {0} -> {1}", what, err);
+        return err;
+    }
+
+    /// <summary>Puts the item in the slot of the character (or the group, characteruid 0); an item already in another of
+    /// its slots takes the place of the one it replaces.</summary>
+    static void SetSlot(GroupData group, long characteruid, ItemSlotInfo slot, long itemuid, byte id, ItemChangeData change)
+    {
+        lock (group.equipments)
+        {
+            Packet.Equipment row = group.equipments.Find(r => r.characteruid == characteruid && r.slot_name == slot.name && r.id == id);
+            if (row == null)
+            {
+                row = new Packet.Equipment { owneruid = characteruid != 0 ? characteruid : group.groupuid, characteruid = characteruid,
+                    slot_name = slot.name, slot_type = slot.type, id = id };
+                group.equipments.Add(row);
+            }
+            Packet.Equipment before = group.equipments.Find(r => r.itemuid == itemuid && r.id == id && r != row);
+            if (before != null)
+            {
+                before.itemuid = row.itemuid;
+                change.equipments.Add(before);
+            }
+            row.itemuid = itemuid;
+            change.equipments.Add(row);
+        }
+    }
+
+    ErrorCode Equip(GroupData group, long itemuid, string slotName, long owneruid, ItemChangeData change)
+    {
+        InventoryItem item = group.inventory.Find(r => r.uid == itemuid);
+        if (item == null)
+            return ErrorCode.ThereIsNoSourceItemForEquip;
+        ItemSlotInfo slot = itemTables.equipSlotTypes.Find(r => string.IsNullOrEmpty(slotName) ? r.type == item.iteminfo.equipSlot : r.name == slotName);
+        if (slot == null || slot.type != item.iteminfo.equipSlot)
+            return ErrorCode.ThereIsNoTargetItemForEquip;
+        InventoryItem owner = null;
+        if (slot.position != ItemSlotInfo.SlotPosition.Group)
+        {
+            // A character's slot: the one named, else the main character.
+            owner = owneruid != 0 ? group.inventory.Find(r => r.uid == owneruid) : FindMainCharacter(group);
+            if (owner == null)
+                return ErrorCode.ThereIsNoOwnerItem;
+        }
+        SetSlot(group, owner != null ? owner.uid : 0, slot, itemuid, 0, change);
+        return ErrorCode.OK;
+    }
+
+    ErrorCode Unequip(GroupData group, Packet.Equipment row, ItemChangeData change)
+    {
+        if (row == null || row.itemuid == 0)
+            return ErrorCode.ThereIsNoTargetItem;
+        ItemSlotInfo slot = itemTables.equipSlotTypes.Find(r => r.name == row.slot_name);
+        if (slot != null && slot.disallowEmpty)
+            return ErrorCode.ThisItemEquipedInDisallowEmptySlot;
+        row.itemuid = 0;
+        change.equipments.Add(row);
+        return ErrorCode.OK;
+    }
+
+    /// <summary>Takes the counts of the items (by uid) and gives their sell rewards.</summary>
+    ErrorCode Sell(GroupData group, Dictionary<long, int> sellItems, ItemChangeData change)
+    {
+        foreach (var pair in sellItems)
+        {
+            InventoryItem item = group.inventory.Find(r => r.uid == pair.Key);
+            if (item == null)
+                return ErrorCode.ThereIsNoItemForSell;
+            if (group.equipments.Exists(r => r.itemuid == item.uid))
+                return ErrorCode.CanNotSellEquipedItem;
+            if (pair.Value <= 0 || item.Count < pair.Value)
+                return ErrorCode.NotEnoughItemCount;
+        }
+        foreach (var pair in sellItems)
+        {
+            InventoryItem item = group.inventory.Find(r => r.uid == pair.Key);
+            lock (group.inventory)
+            {
+                if (item.Count == pair.Value)
+                {
+                    group.inventory.Remove(item);
+                    change.AddRemoveItemUID(item.uid);
+                }
+                else
+                {
+                    item.SetByMarshal(item.Count - pair.Value, item.Level, item.Grade, item.Exp, item.ExpireDate);
+                    change.AddChangedItem(item);
+                }
+            }
+            if (item.iteminfo.sell_rewards != null)
+                foreach (ItemSimple reward in item.iteminfo.sell_rewards)
+                    GiveItem(group, reward.item_guid, reward.count * pair.Value, change);
+        }
+        return ErrorCode.OK;
+    }
+
+    /// <summary>One level up: the item's total experience reaches the next level's sum, and the next level's prices are paid.</summary>
+    ErrorCode LevelUp(GroupData group, long itemuid, ItemChangeData change)
+    {
+        InventoryItem item = group.inventory.Find(r => r.uid == itemuid);
+        if (item == null)
+            return ErrorCode.ThereIsNoTargetItem;
+        ItemLevelInfo next = item.iteminfo.GetLevelInfo(item.Level + 1, item.Grade);
+        if (item.Level >= item.MaxLevel || next == null)
+            return ErrorCode.ItemIsAlreadyMaxLevel;
+        if (item.Exp < item.iteminfo.GetExpSum(item.Level + 1, item.Grade))
+            return ErrorCode.NotEnoughExp;
+        if (!Pay(group, next.prices, change))
+            return ErrorCode.NotEnoughPrice;
+        item.SetByMarshal(item.Count, (byte)(item.Level + 1), item.Grade, item.Exp, item.ExpireDate);
+        change.AddChangedItem(item);
+        return ErrorCode.OK;
+    }
+
+    /// <summary>Slots of the inventory the group's items take, against its size at the group's inventory level.</summary>
+    bool InventoryFull(GroupData group, int adding)
+    {
+        int used = group.inventory.FindAll(r => r.iteminfo != null && r.iteminfo.IsInventorySlotUse).Count;
+        return used + adding > slotCounts.levels[Math.Min(group.inventorySlotLevel, slotCounts.levels.Count - 1)].slotCount;
+    }
+
+    /// <summary>Draws the box's item table (its type_param): each sub table draws `kind` groups by frequency, each group one
+    /// item by frequency; the box is spent and the items given.</summary>
+    ErrorCode OpenBox(GroupData group, long itemuid, List<ItemGetResult> results, ItemChangeData change)
+    {
+        InventoryItem box = group.inventory.Find(r => r.uid == itemuid);
+        if (box == null || box.iteminfo.type != ItemInfo.ItemType.Box)
+            return ErrorCode.ThereIsNoItemToUse;
+        ItemTable table = itemTables.GetItemTableByGuid(box.iteminfo.type_param);
+        if (table == null)
+            return ErrorCode.ThereIsNoItemTable;
+        var drawn = new List<ItemSimple>();
+        foreach (ItemTable.SubTable sub in table.subtables)
+            for (int i = 0; i < sub.kind; i++)
+            {
+                ItemTable.SubTable.GroupRate rate = Draw(sub.groups, r => r.frequency);
+                ItemGroup.Item item = rate != null && rate.group != null ? Draw(rate.group.items, r => r.frequency) : null;
+                if (item != null)
+                    drawn.Add(new ItemSimple(item.item_guid, rate.useOwnCount ? random.Next(rate.minCount, rate.maxCount + 1) : item.count, item.level, item.grade));
+            }
+        if (InventoryFull(group, drawn.Count))
+            return ErrorCode.NeedInventorySlotForRandomBox;
+        TakeItem(group, box.item_guid, 1, change);
+        foreach (ItemSimple item in drawn)
+        {
+            GiveItem(group, item.item_guid, item.count, change);
+            results.Add(new ItemGetResult { sourceItem = item });
+        }
+        return ErrorCode.OK;
+    }
+
+    T Draw<T>(List<T> rows, Func<T, float> frequency) where T : class
+    {
+        float total = 0;
+        rows.ForEach(r => total += frequency(r));
+        double pick = random.NextDouble() * total;
+        foreach (T row in rows)
+            if ((pick -= frequency(row)) < 0)
+                return row;
+        return rows.Count > 0 ? rows[rows.Count - 1] : null;
+    }
+
+    /// <summary>A character item bought at its level 1 prices, with its character's data.</summary>
+    ErrorCode SpawnCharacter(GroupData group, string itemguid, ItemChangeData change)
+    {
+        ItemInfo info;
+        if (!itemInfos.TryGetValue(itemguid, out info) || info.type != ItemInfo.ItemType.Character)
+            return ErrorCode.ThisIsNotCharacterGuid;
+        if (!Pay(group, info.prices, change))
+            return ErrorCode.NotEnoughPrice;
+        InventoryItem item = GiveItem(group, itemguid, 1, change);
+        lock (group.characterDatas)
+            group.characterDatas.Add(new CharacterData { itemuid = item.uid, health = 1f, mana = 1f });
+        return ErrorCode.OK;
+    }
+}
