@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The inventory and character windows from the start, against the servers' stand-in.</summary>
+[Collection("ServerPorts")]
+public class ItemsTests : BootTestSupport
+{
+    static InventoryItem Held(string guid)
+    {
+        return GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == guid);
+    }
+
+    /// <summary>Opens the window the way the code does and returns its row (or slot widget) showing that item.</summary>
+    GUIData_Item Row(string window, Func<GUIData_Item, bool> which)
+    {
+        if (GUISceneManager.instance.GetActiveWindowName() != window)
+            GUISceneManager.instance.OpenWindow(window);
+        GUIData_Item row = null;
+        Assert.True(EngineLoop.RunUntil(() => (row = UnityEngine.Object.FindObjectsOfType<GUIData_Item>().FirstOrDefault(which)) != null, 10f), string.Join("\n", log));
+        return row;
+    }
+
+    GUIData_Item Slot(string name)
+    {
+        return UnityEngine.Object.FindObjectsOfType<GUIData_Item>().First(r => r.name == name);
+    }
+
+    [Fact]
+    public void AnItemIsEquippedUnequippedAndSoldFromItsRowButNotWhileEquipped()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-sword", 1));
+        BootToTheTown();
+        GUIData_Item sword = Row("GUI_Inventory", r => r.itemGuid == "item-sword" && r.name != "Weapon");
+
+        sword.OnEquip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("Weapon").itemGuid == "item-sword", 10f), string.Join("\n", log));
+        sword.OnSellItem();
+        WaitFor("[MessageBox] Notice: ErrorCode/CanNotSellEquipedItem [OK]");
+        Assert.NotNull(Held("item-sword"));
+
+        Slot("Weapon").Unequip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("Weapon").itemGuid == null, 10f), string.Join("\n", log));
+        sword.OnSellItem();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-sword") == null, 10f), string.Join("\n", log));
+        Assert.Equal(1050, Held("item-gold").Count);
+    }
+
+    [Fact]
+    public void ABoxGivesAnItemOfItsTableAndShowsItUnlessTheInventoryIsFull()
+    {
+        // With the potions, 99 of the inventory's 100 slots taken.
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-box", 2));
+        for (int i = 0; i < 97; i++)
+            servers.startingItems.Add(new KeyValuePair<string, int>("item-sword", 1));
+        BootToTheTown();
+        GUIData_Item box = Row("GUI_Inventory", r => r.itemGuid == "item-box");
+
+        box.OpenBox();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-box").Count == 1, 10f), string.Join("\n", log));
+        GUIData_Item got = UnityEngine.Object.FindObjectsOfType<GUIData_Item>().First(r => r.name == "Got");
+        Assert.Contains(got.itemGuid, new[] { "item-axe", "item-gold" });
+        Assert.NotNull(Held(got.itemGuid));
+
+        // Now all 100 slots are taken: the box stays shut.
+        box.OpenBox();
+        WaitFor("[MessageBox] Notice: ErrorCode/NeedInventorySlotForRandomBox [OK]");
+        Assert.Equal(1, Held("item-box").Count);
+    }
+
+    [Fact]
+    public void TheHerosExperienceFromAKillBuysItsNextLevelAtTheTablesPrice()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<NPC_Door>() != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && GameManager.currentDungeon.guid == "dungeon-field", 20f), string.Join("\n", log));
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Exp >= 30, 20f), string.Join("\n", log));
+
+        GUIData_Item hero = Row("GUI_Inventory", r => r.itemGuid == "item-hero");
+        hero.LevelUp();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Level == 2, 10f), string.Join("\n", log));
+        Assert.Equal(900, Held("item-gold").Count);
+    }
+
+    [Fact]
+    public void ASecondCharacterIsSpawnedForItsPriceAndEquippedAsMainWhereTheCharacterRespawns()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 500));
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        GUIData_Item knight = Row("GUI_CharacterManagement", r => r.itemGuid == "item-knight");
+        Component spawner = knight.GetComponent(typeof(GameManager).Assembly.GetType("GUIExt_Item_SpawnCharacter"));
+        Action spawn = () => spawner.GetType().GetMethod("Spawn").Invoke(spawner, null);
+
+        spawn();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-knight") != null, 10f), string.Join("\n", log));
+        Assert.Null(Held("item-gold"));
+        // No gold left for another.
+        spawn();
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
+
+        knight.GetComponent<GUIExt_Item_Equip>().Equip();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && GameManager.character.ID == "character-knight", 20f), string.Join("\n", log));
+        Assert.Equal(Held("item-knight"), Slot("Main").inventory_item);
+    }
+}
