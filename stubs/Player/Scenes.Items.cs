@@ -35,7 +35,7 @@ public static partial class Scenes
     /// <summary>
     /// The characters (GUI_Commander.GoToCharacterManagement, event OpenWindow_GUI_CharacterManagement): a row per
     /// character of the item tables ("Character(Clone)"), owned or to spawn, equipped as main or
-    /// striker; and the group's character slots (Main, Striker1).
+    /// striker; and the group's character slots (Main, Striker1, with its tag button).
     /// </summary>
     static void BuildCharacterManagement()
     {
@@ -53,6 +53,8 @@ public static partial class Scenes
         Rows(list, row.gameObject);
         foreach (string slot in new[] { "main", "striker1" })
             ItemRow(char.ToUpper(slot[0]) + slot.Substring(1), list.transform).slotInfo = ItemManager.instance.GetItemSlotInfoByName(slot);
+        // The striker's tag button: it comes in as main.
+        Slot(list, "Striker1").gameObject.AddComponent<GUIExt_Character_Tag>();
     }
 
     /// <summary>
@@ -83,6 +85,11 @@ public static partial class Scenes
         var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
         typeof(GUI_List).GetField("autoScaleWithFirstElement", flags).SetValue(list, true);
         typeof(GUI_List).GetField("parentElement", flags).SetValue(list, Ui<RectTransform>("Rows", list.transform).gameObject);
+    }
+
+    static GUIData_Item Slot(Component window, string name)
+    {
+        return window.transform.Find(name).GetComponent<GUIData_Item>();
     }
 
     /// <summary>An item's row (a prefab without a parent): its name, level and count.</summary>

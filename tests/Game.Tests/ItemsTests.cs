@@ -89,7 +89,7 @@ public class ItemsTests : BootTestSupport
     }
 
     [Fact]
-    public void ASecondCharacterIsSpawnedForItsPriceAndEquippedAsMainWhereTheCharacterRespawns()
+    public void ASecondCharacterIsSpawnedForItsPriceEquippedAsStrikerAndTaggedInAsMain()
     {
         servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 500));
         BootToTheTown();
@@ -105,8 +105,12 @@ public class ItemsTests : BootTestSupport
         spawn();
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
 
-        knight.GetComponent<GUIExt_Item_Equip>().Equip();
+        // Equipped as striker, then tagged in: it becomes the main character, which respawns.
+        knight.GetComponent<GUIExt_Item_Equip>().Equip("striker1");
+        Assert.True(EngineLoop.RunUntil(() => Slot("Striker1").itemGuid == "item-knight", 10f), string.Join("\n", log));
+        Slot("Striker1").GetComponent<GUIExt_Character_Tag>().OnCharacterTag();
         Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && GameManager.character.ID == "character-knight", 20f), string.Join("\n", log));
-        Assert.Equal(Held("item-knight"), Slot("Main").inventory_item);
+        Assert.Equal("item-knight", Slot("Main").itemGuid);
+        Assert.Equal("item-hero", Slot("Striker1").itemGuid);
     }
 }
