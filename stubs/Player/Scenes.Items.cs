@@ -11,7 +11,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
-    /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion) and the items a box gave
+    /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion), the inventory's and the card
+    /// inventory's extension (Extend, CardExtend) and the items a box gave
     /// ("Result" rows, each its item "Got").
     /// </summary>
     static void BuildInventory()
@@ -23,6 +24,17 @@ public static partial class Scenes
         Rows(list, ItemRow("Item", null).gameObject);
         foreach (string slot in new[] { "weapon", "potion" })
             ItemRow(char.ToUpper(slot[0]) + slot.Substring(1), list.transform).slotInfo = ItemManager.instance.GetItemSlotInfoByName(slot);
+
+        foreach (var type in new[] { GUI_Inventory_Extend.InventoryExtendType.Inventory, GUI_Inventory_Extend.InventoryExtendType.Card })
+        {
+            var extend = Ui<GUI_Inventory_Extend>(type == GUI_Inventory_Extend.InventoryExtendType.Inventory ? "Extend" : "CardExtend", list.transform);
+            extend.extendType = type;
+            extend.currCount = Ui<TextMeshProUGUI>("Count", extend.transform);
+            extend.maxCount = Ui<TextMeshProUGUI>("Max", extend.transform);
+            extend.nextLevelCount = Ui<TextMeshProUGUI>("Next", extend.transform);
+            extend.price = Ui<TextMeshProUGUI>("Price", extend.transform);
+            extend.extendButton = Ui<Button>("ExtendButton", extend.transform);
+        }
 
         var results = Root<GUI_GachaResultList>("GUI_GachaResult");
         results.paged = false;

@@ -88,6 +88,31 @@ public partial class GameServers
                 Unequip(group, group.equipments.Find(r => r.characteruid == 0 && r.itemuid == itemuid && r.id == (byte)characterGroup), change));
             return proxy.Ack_UnequipCharacter(remote, RmiContext.ReliableSend, err, change);
         };
+        stub.Req_InventoryLevelUp = (remote, ctx) =>
+        {
+            var change = new ItemChangeData();
+            User user = Find(remote);
+            ErrorCode err = ItemRequest(remote, "Req_InventoryLevelUp", group => ExtendInventory(group, slotCounts.levels, ref group.inventorySlotLevel, change));
+            return proxy.Ack_InventoryLevelUp(remote, RmiContext.ReliableSend, err, user != null && user.group != null ? user.group.inventorySlotLevel : (byte)0, change);
+        };
+        stub.Req_CardInventoryLevelUp = (remote, ctx) =>
+        {
+            var change = new ItemChangeData();
+            User user = Find(remote);
+            ErrorCode err = ItemRequest(remote, "Req_CardInventoryLevelUp", group => ExtendInventory(group, slotCounts.cardLevels, ref group.cardInventorySlotLevel, change));
+            return proxy.Ack_CardInventoryLevelUp(remote, RmiContext.ReliableSend, err, user != null && user.group != null ? user.group.cardInventorySlotLevel : (byte)0, change);
+        };
+    }
+
+    /// <summary>The inventory's next size, paid at its price.</summary>
+    ErrorCode ExtendInventory(GroupData group, List<InventorySlotCountLevel> levels, ref byte level, ItemChangeData change)
+    {
+        if (level + 1 >= levels.Count)
+            return ErrorCode.InventorySlotCountAlreadyMaxLevel;
+        if (!Pay(group, new[] { levels[level + 1].levelUpPrice }, change))
+            return ErrorCode.NotEnoughPrice;
+        level++;
+        return ErrorCode.OK;
     }
 
     /// <summary>The item manager of the data tables for this server's own lookups, when no client in the process has loaded one.</summary>

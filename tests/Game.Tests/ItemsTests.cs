@@ -113,4 +113,20 @@ public class ItemsTests : BootTestSupport
         Assert.Equal("item-knight", Slot("Main").itemGuid);
         Assert.Equal("item-hero", Slot("Striker1").itemGuid);
     }
+
+    [Fact]
+    public void TheInventoryGrowsToItsNextSizeForItsPriceOnce()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        BootToTheTown();
+        Row("GUI_Inventory", r => r.itemGuid == "item-gold");
+        var extends = UnityEngine.Object.FindObjectsOfType<GUI_Inventory_Extend>();
+
+        extends.First(r => r.extendType == GUI_Inventory_Extend.InventoryExtendType.Inventory).Extend();
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.GetInventoryCapacity() == 150, 10f), string.Join("\n", log));
+        Assert.Null(Held("item-gold"));
+        extends.First(r => r.extendType == GUI_Inventory_Extend.InventoryExtendType.Card).CardExtend();
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
+        Assert.Equal(0, GameSaveData.instance.cardInventorySlotLevel);
+    }
 }
