@@ -102,6 +102,32 @@ public partial class GameServers
             ErrorCode err = ItemRequest(remote, "Req_CardInventoryLevelUp", group => ExtendInventory(group, slotCounts.cardLevels, ref group.cardInventorySlotLevel, change));
             return proxy.Ack_CardInventoryLevelUp(remote, RmiContext.ReliableSend, err, user != null && user.group != null ? user.group.cardInventorySlotLevel : (byte)0, change);
         };
+        stub.Req_LearnSkill = (remote, ctx, characteruid, skillguid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_LearnSkill " + skillguid + " for item " + characteruid, group => LearnSkill(group, characteruid, skillguid, change));
+            return proxy.Ack_LearnSkill(remote, RmiContext.ReliableSend, err, change);
+        };
+    }
+
+    /// <summary>A skill of the character (its character_guid names the character's item) bought at its level 1 prices.</summary>
+    ErrorCode LearnSkill(GroupData group, long characteruid, string skillguid, ItemChangeData change)
+    {
+        ItemInfo skill;
+        if (!itemInfos.TryGetValue(skillguid, out skill) || skill.type != ItemInfo.ItemType.Skill)
+            return ErrorCode.ThisIsNotSkillGuid;
+        InventoryItem character = group.inventory.Find(r => r.uid == characteruid);
+        if (character == null || character.item_guid != skill.character_guid)
+            return ErrorCode.ThereIsNoCharacterToLearnSkill;
+        if (!Pay(group, skill.prices, change))
+            return ErrorCode.NotEnoughPrice;
+        InventoryItem learned = GiveItem(group, skillguid, 1, change);
+        // An item that equips itself into an empty slot (auto_equip_emptyslot) takes the character's first one of its type.
+        ItemSlotInfo slot = skill.auto_equip_emptyslot ? itemTables.equipSlotTypes.Find(r => r.type == skill.equipSlot
+            && !group.equipments.Exists(e => e.characteruid == characteruid && e.slot_name == r.name && e.itemuid != 0)) : null;
+        if (slot != null)
+            SetSlot(group, characteruid, slot, learned.uid, 0, change);
+        return ErrorCode.OK;
     }
 
     /// <summary>The inventory's next size, paid at its price.</summary>

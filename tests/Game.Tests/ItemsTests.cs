@@ -129,4 +129,19 @@ public class ItemsTests : BootTestSupport
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
         Assert.Equal(0, GameSaveData.instance.cardInventorySlotLevel);
     }
+
+    [Fact]
+    public void TheMainCharactersSkillIsLearnedForItsPriceIntoItsEmptySlot()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 500));
+        BootToTheTown();
+        GUIData_Item skill = Row("GUI_CharacterManagement", r => r.name == "Skill0" && r.itemGuid == "item-skill-whirl");
+
+        skill.GetComponent<GUIExt_Item_Learn>().Learn();
+        Assert.True(EngineLoop.RunUntil(() => skill.inventory_item != null, 10f), string.Join("\n", log));
+        Assert.Equal(Held("item-skill-whirl"), skill.inventory_item);
+        Assert.Equal(200, Held("item-gold").Count);
+        skill.GetComponent<GUIExt_Item_Learn>().Learn();
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
+    }
 }
