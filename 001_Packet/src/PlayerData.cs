@@ -86,7 +86,7 @@ public class PlayerData
         characters.Clear();
         itemEquipments.Clear();
         groupEquipment.Equipments.Clear();
-        inventory.items.Clear();
+        inventory = new Inventory(this);
 
         groupData = data;
         groupuid = data.groupuid;

@@ -108,6 +108,27 @@ public partial class GameServers
             ErrorCode err = ItemRequest(remote, "Req_LearnSkill " + skillguid + " for item " + characteruid, group => LearnSkill(group, characteruid, skillguid, change));
             return proxy.Ack_LearnSkill(remote, RmiContext.ReliableSend, err, change);
         };
+        stub.Req_GradeUpCharacter = (remote, ctx, itemuid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_GradeUpCharacter item " + itemuid, group => GradeUpCharacter(group, itemuid, change));
+            return proxy.Ack_GradeUpCharacter(remote, RmiContext.ReliableSend, err, change);
+        };
+    }
+
+    /// <summary>A character's next grade (its grade table), paid at that grade's prices.</summary>
+    ErrorCode GradeUpCharacter(GroupData group, long itemuid, ItemChangeData change)
+    {
+        InventoryItem character = group.inventory.Find(r => r.uid == itemuid);
+        if (character == null || character.iteminfo.type != ItemInfo.ItemType.Character)
+            return ErrorCode.ThereIsNoCharacterItem;
+        if (character.Grade >= character.iteminfo.MaxGrade || character.iteminfo.GetGradeInfo(character.Grade + 1) == null)
+            return ErrorCode.ItemIsAlreadyMaxGrade;
+        if (!Pay(group, character.gradeup_prices, change))
+            return ErrorCode.NotEnoughPrice;
+        character.SetByMarshal(character.Count, character.Level, (byte)(character.Grade + 1), character.Exp, character.ExpireDate);
+        change.AddChangedItem(character);
+        return ErrorCode.OK;
     }
 
     /// <summary>A skill of the character (its character_guid names the character's item) bought at its level 1 prices.</summary>

@@ -144,4 +144,18 @@ public class ItemsTests : BootTestSupport
         skill.GetComponent<GUIExt_Item_Learn>().Learn();
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
     }
+
+    [Fact]
+    public void TheMainCharacterGradesUpAtItsGradeTablesPriceUpToItsMaxGrade()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 500));
+        BootToTheTown();
+        GUIData_Item main = Row("GUI_CharacterManagement", r => r.name == "Main" && r.itemGuid == "item-hero");
+
+        main.GetComponent<GUIExt_Item_GradeUp>().GradeUp();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Grade == 2, 10f), string.Join("\n", log));
+        Assert.Equal(300, Held("item-gold").Count);
+        main.GetComponent<GUIExt_Item_GradeUp>().GradeUp();
+        WaitFor("[MessageBox] Notice: ErrorCode/ItemIsAlreadyMaxGrade [OK]");
+    }
 }

@@ -483,6 +483,7 @@ namespace Starter.Servers
             m_GSstub.Ack_EquipToSocket = new GameServer_S2C.Stub.Ack_EquipToSocketDelegate(this.Ack_EquipToSocket);
             m_GSstub.Ack_UnequipFromSocket = new GameServer_S2C.Stub.Ack_UnequipFromSocketDelegate(this.Ack_UnequipFromSocket);
             m_GSstub.Ack_SpawnCharacter = new GameServer_S2C.Stub.Ack_SpawnCharacterDelegate(this.Ack_SpawnCharacter);
+            m_GSstub.Ack_GradeUpCharacter = new GameServer_S2C.Stub.Ack_GradeUpCharacterDelegate(this.Ack_GradeUpCharacter);
             m_GSstub.Ack_EquipColor = new GameServer_S2C.Stub.Ack_EquipColorDelegate(this.Ack_EquipColor);
             m_GSstub.Ack_ApplyBuff = new GameServer_S2C.Stub.Ack_ApplyBuffDelegate(Ack_ApplyBuff);
             m_GSstub.Not_ApplyBuff = new GameServer_S2C.Stub.Not_ApplyBuffDelegate(Not_ApplyBuff);
@@ -2698,6 +2699,18 @@ namespace Starter.Servers
         }
 
         bool Ack_ItemGradeUp(HostID remote, RmiContext rmiContext, Packet.ErrorCode err, ItemChangeData itemChangeData)
+        {
+            if (err != Packet.ErrorCode.OK)
+            {
+                Debug.LogFormat("ErrorCode : {0}", err);
+                ShowErrorMessage(err);
+                return true;
+            }
+            Starter.API.Inventory.ApplyItemChange(itemChangeData);
+            return true;
+        }
+
+        bool Ack_GradeUpCharacter(HostID remote, RmiContext rmiContext, Packet.ErrorCode err, ItemChangeData itemChangeData)
         {
             if (err != Packet.ErrorCode.OK)
             {
