@@ -47,7 +47,7 @@ public static partial class Scenes
     /// <summary>
     /// The characters (GUI_Commander.GoToCharacterManagement, event OpenWindow_GUI_CharacterManagement): a row per
     /// character of the item tables ("Character(Clone)"), owned or to spawn, equipped as main or
-    /// striker; and the group's character slots (Main, with its grade up, Striker1, with its tag button) and the main character's skill slot (Skill0, with its learn button).
+    /// striker; and the group's character slots (Main, with its grade up and experience charge ChargeExp, Striker1, with its tag button) and the main character's skill slot (Skill0, with its learn button).
     /// </summary>
     static void BuildCharacterManagement()
     {
@@ -69,6 +69,8 @@ public static partial class Scenes
         Slot(list, "Striker1").gameObject.AddComponent<GUIExt_Character_Tag>();
         // The main character's grade up.
         Serialized(Slot(list, "Main").gameObject.AddComponent<GUIExt_Item_GradeUp>());
+        // The main character's experience charge from the experience potions held.
+        Ui<GUIExt_Item_ChargeExp>("ChargeExp", list.transform).characterItem = Slot(list, "Main");
         // The main character's skill slot, with the skill it may learn.
         var skill = ItemRow("Skill0", list.transform);
         skill.parentItem = Slot(list, "Main");

@@ -114,6 +114,40 @@ public partial class GameServers
             ErrorCode err = ItemRequest(remote, "Req_GradeUpCharacter item " + itemuid, group => GradeUpCharacter(group, itemuid, change));
             return proxy.Ack_GradeUpCharacter(remote, RmiContext.ReliableSend, err, change);
         };
+        stub.Req_UseItemChargeExp = (remote, ctx, characteruid, useCounts) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_UseItemChargeExp item " + characteruid, group => ChargeExp(group, characteruid, useCounts, change));
+            return proxy.Ack_UseItemChargeExp(remote, RmiContext.ReliableSend, err, change);
+        };
+    }
+
+    /// <summary>Experience potions used up on a character: each adds its int_param of experience.</summary>
+    ErrorCode ChargeExp(GroupData group, long characteruid, List<ItemUseCount> useCounts, ItemChangeData change)
+    {
+        InventoryItem character = group.inventory.Find(r => r.uid == characteruid);
+        if (character == null)
+            return ErrorCode.ThereIsNoCharacterItem;
+        if (character.Level >= character.MaxLevel)
+            return ErrorCode.AlreadyMaxLevelCharacter;
+        foreach (ItemUseCount use in useCounts)
+        {
+            InventoryItem potion = group.inventory.Find(r => r.uid == use.itemuid);
+            if (potion == null || potion.iteminfo.type != ItemInfo.ItemType.ExpPotion)
+                return ErrorCode.ThereIsNoItemToUse;
+            if (use.count <= 0 || potion.Count < use.count)
+                return ErrorCode.NotEnoughItemCount;
+        }
+        double exp = character.Exp;
+        foreach (ItemUseCount use in useCounts)
+        {
+            InventoryItem potion = group.inventory.Find(r => r.uid == use.itemuid);
+            exp += potion.iteminfo.int_param * use.count;
+            TakeItem(group, potion.item_guid, use.count, change);
+        }
+        character.SetByMarshal(character.Count, character.Level, character.Grade, exp, character.ExpireDate);
+        change.AddChangedItem(character);
+        return ErrorCode.OK;
     }
 
     /// <summary>A character's next grade (its grade table), paid at that grade's prices.</summary>

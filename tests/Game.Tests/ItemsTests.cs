@@ -158,4 +158,17 @@ public class ItemsTests : BootTestSupport
         main.GetComponent<GUIExt_Item_GradeUp>().GradeUp();
         WaitFor("[MessageBox] Notice: ErrorCode/ItemIsAlreadyMaxGrade [OK]");
     }
+
+    [Fact]
+    public void ExperiencePotionsChargeTheMainCharacterUpToItsNextLevel()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-exp-potion", 3));
+        BootToTheTown();
+        Row("GUI_CharacterManagement", r => r.name == "Main" && r.itemGuid == "item-hero");
+
+        // 30 experience to level 2: two potions of 20.
+        UnityEngine.Object.FindObjectOfType<GUIExt_Item_ChargeExp>().UseItem();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Exp == 40, 10f), string.Join("\n", log));
+        Assert.Equal(1, Held("item-exp-potion").Count);
+    }
 }
