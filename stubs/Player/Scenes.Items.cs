@@ -11,7 +11,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
-    /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion), the inventory's and the card
+    /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion), the
+    /// equipped weapon's sockets (Sockets, with SocketedItem and its gems Socket1, Socket2), the inventory's and the card
     /// inventory's extension (Extend, CardExtend) and the items a box gave
     /// ("Result" rows, each its item "Got").
     /// </summary>
@@ -24,6 +25,21 @@ public static partial class Scenes
         Rows(list, ItemRow("Item", null).gameObject);
         foreach (string slot in new[] { "weapon", "potion" })
             ItemRow(char.ToUpper(slot[0]) + slot.Substring(1), list.transform).slotInfo = ItemManager.instance.GetItemSlotInfoByName(slot);
+
+        // The sockets of the equipped weapon: each socket's gem (Socket1, Socket2) with its removal, and the auto equip.
+        var sockets = Root<GUI_Socket_Management>("Sockets");
+        sockets.equipmentItemdata = ItemRow("SocketedItem", sockets.transform);
+        sockets.equipmentItemdata.slotInfo = ItemManager.instance.GetItemSlotInfoByName("weapon");
+        sockets.itemInfoSetter = Serialized(Ui<GUIExt_Item_DataSetter>("Selected", sockets.transform));
+        foreach (var slot in ItemManager.instance.equipSlotTypes.FindAll(r => r.position == ItemSlotInfo.SlotPosition.Equipment))
+        {
+            var row = ItemRow(char.ToUpper(slot.name[0]) + slot.name.Substring(1), sockets.transform);
+            var item = row.gameObject.AddComponent<GUIExt_Item_Socket>();
+            item.parent = sockets.equipmentItemdata;
+            item.slot_name = slot.name;
+            item.socketInfo = new ItemSocketInfo { slotname = slot.name };
+            row.gameObject.AddComponent<GUIExt_SocketRemoval>();
+        }
 
         foreach (var type in new[] { GUI_Inventory_Extend.InventoryExtendType.Inventory, GUI_Inventory_Extend.InventoryExtendType.Card })
         {

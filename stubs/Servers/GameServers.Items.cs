@@ -11,6 +11,8 @@ public partial class GameServers
     ItemManager itemTables;
     /// <summary>The inventory's sizes by level and their prices (Resources/Data/InventorySlotCountData).</summary>
     InventorySlotCountData slotCounts;
+    /// <summary>The socket removal cost (Resources/Data/ETCDataManager).</summary>
+    ETCDataManager etcData;
 
     partial void RegisterItems()
     {
@@ -18,6 +20,7 @@ public partial class GameServers
         var proxy = gameProxy;
         itemTables = ItemManager.instance ?? LoadItemTables();
         slotCounts = UnityEngine.Resources.Load<InventorySlotCountData>("Data/InventorySlotCountData");
+        etcData = UnityEngine.Resources.Load<ETCDataManager>("Data/ETCDataManager");
         stub.Req_Equip = (remote, ctx, itemuid, slotName, owneruid) =>
         {
             var change = new ItemChangeData();
@@ -35,8 +38,41 @@ public partial class GameServers
         {
             var change = new ItemChangeData();
             ErrorCode err = ItemRequest(remote, "Req_UnequipFromSocket '" + slotName + "' of item " + targetuid, group =>
-                Unequip(group, group.equipments.Find(r => r.characteruid == targetuid && r.slot_name == slotName), change));
+            {
+                Packet.Equipment row = group.equipments.Find(r => r.characteruid == targetuid && r.slot_name == slotName);
+                InventoryItem owner = group.inventory.Find(r => r.uid == targetuid);
+                if (row != null && row.itemuid != 0 && owner != null && owner.iteminfo.type != ItemInfo.ItemType.Character)
+                {
+                    // Out of an item's socket: the removal cost, growing with each removal from that socket.
+                    Price cost = etcData.socketRemovalCost.price;
+                    if (!Pay(group, new[] { new Price(cost.item_guid, cost.count + cost.count * row.clearcount * etcData.socketRemovalCost.ratio) }, change))
+                        return ErrorCode.NotEnoughPrice;
+                    row.clearcount++;
+                }
+                return Unequip(group, row, change);
+            });
             return proxy.Ack_UnequipFromSocket(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_EquipToSocket = (remote, ctx, targetuid, sourceuid, slotName) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_EquipToSocket item " + sourceuid + " in '" + slotName + "' of item " + targetuid, group =>
+            {
+                InventoryItem target = group.inventory.Find(r => r.uid == targetuid);
+                InventoryItem gem = group.inventory.Find(r => r.uid == sourceuid);
+                if (target == null)
+                    return ErrorCode.ThereIsNoTargetItemForEquip;
+                if (gem == null || gem.iteminfo.type != ItemInfo.ItemType.Socket)
+                    return ErrorCode.ThereIsNoSourceItemForEquip;
+                // The item's sockets open at its level: the first socketCount of them.
+                int index = target.iteminfo.sockets != null ? target.iteminfo.sockets.FindIndex(r => r.slotname == slotName && r.type == gem.iteminfo.socketType) : -1;
+                ItemSlotInfo slot = itemTables.equipSlotTypes.Find(r => r.name == slotName);
+                if (index < 0 || target.level_info == null || index >= target.level_info.socketCount || slot == null)
+                    return ErrorCode.ThereIsNoSocketSlot;
+                SetSlot(group, targetuid, slot, sourceuid, 0, change);
+                return ErrorCode.OK;
+            });
+            return proxy.Ack_EquipToSocket(remote, RmiContext.ReliableSend, err, change);
         };
         stub.Req_SellItem = (remote, ctx, sellItems) =>
         {

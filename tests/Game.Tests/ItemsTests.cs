@@ -171,4 +171,31 @@ public class ItemsTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Exp == 40, 10f), string.Join("\n", log));
         Assert.Equal(1, Held("item-exp-potion").Count);
     }
+
+    [Fact]
+    public void GemsGoIntoTheEquippedWeaponsSocketsAndComeOutForTheRemovalCost()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 100));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-sword", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-ruby", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-garnet", 1));
+        BootToTheTown();
+        Row("GUI_Inventory", r => r.itemGuid == "item-sword" && r.name != "Weapon").OnEquip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("SocketedItem").itemGuid == "item-sword", 10f), string.Join("\n", log));
+        var sockets = UnityEngine.Object.FindObjectOfType<GUI_Socket_Management>();
+
+        sockets.AutoEquip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("Socket1").itemGuid == "item-ruby", 10f), string.Join("\n", log));
+        sockets.AutoEquip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("Socket2").itemGuid == "item-garnet", 10f), string.Join("\n", log));
+
+        Slot("Socket1").GetComponent<GUIExt_SocketRemoval>().Unequip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("Socket1").itemGuid == null, 10f), string.Join("\n", log));
+        Assert.Null(Held("item-gold"));
+        Assert.NotNull(Held("item-ruby"));
+        // The next removal costs 100 gold again, and none is left.
+        Slot("Socket2").GetComponent<GUIExt_SocketRemoval>().Unequip();
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
+        Assert.Equal("item-garnet", Slot("Socket2").itemGuid);
+    }
 }
