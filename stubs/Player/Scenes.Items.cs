@@ -7,7 +7,8 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    static readonly bool s_ItemsWindows = Window("GUI_Inventory", BuildInventory) && Window("GUI_CharacterManagement", BuildCharacterManagement);
+    static readonly bool s_ItemsWindows = Window("GUI_Inventory", BuildInventory) && Window("GUI_CharacterManagement", BuildCharacterManagement)
+        && Window("GUI_Manufacture", BuildManufacture);
 
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
@@ -92,6 +93,20 @@ public static partial class Scenes
         skill.parentItem = Slot(list, "Main");
         skill.slotInfo = ItemManager.instance.GetItemSlotInfoByName("skill0");
         Serialized(skill.gameObject.AddComponent<GUIExt_Item_Learn>());
+    }
+
+    /// <summary>
+    /// The manufacture (event OpenWindow_GUI_Manufacture): a row per item made from a recipe ("Recipe(Clone)"), with its
+    /// condition and make button.
+    /// </summary>
+    static void BuildManufacture()
+    {
+        var list = Serialized(Root<GUI_ItemList>("GUI_Manufacture"));
+        list.eDisplayType = GUI_ItemList.DisplayType.manufectureFilter;
+        list.paged = false;
+        var row = ItemRow("Recipe", null);
+        Serialized(row.gameObject.AddComponent<GUIExt_Item_ManufactureCondition>()).itemdata = row;
+        Rows(list, row.gameObject);
     }
 
     /// <summary>

@@ -13,6 +13,8 @@ public partial class GameServers
     InventorySlotCountData slotCounts;
     /// <summary>The socket removal cost (Resources/Data/ETCDataManager).</summary>
     ETCDataManager etcData;
+    /// <summary>The proficiency a manufacture rewards (Resources/Data/ManufactureDataManager).</summary>
+    ManufactureDataManager manufactureData;
 
     partial void RegisterItems()
     {
@@ -21,6 +23,7 @@ public partial class GameServers
         itemTables = ItemManager.instance ?? LoadItemTables();
         slotCounts = UnityEngine.Resources.Load<InventorySlotCountData>("Data/InventorySlotCountData");
         etcData = UnityEngine.Resources.Load<ETCDataManager>("Data/ETCDataManager");
+        manufactureData = UnityEngine.Resources.Load<ManufactureDataManager>("Data/ManufactureDataManager");
         stub.Req_Equip = (remote, ctx, itemuid, slotName, owneruid) =>
         {
             var change = new ItemChangeData();
@@ -156,6 +159,13 @@ public partial class GameServers
             ErrorCode err = ItemRequest(remote, "Req_UseItemChargeExp item " + characteruid, group => ChargeExp(group, characteruid, useCounts, change));
             return proxy.Ack_UseItemChargeExp(remote, RmiContext.ReliableSend, err, change);
         };
+        stub.Req_Manufacture = (remote, ctx, itemguid, count) =>
+        {
+            var change = new ItemChangeData();
+            ItemSimple made = null;
+            ErrorCode err = ItemRequest(remote, "Req_Manufacture " + itemguid + " x" + count, group => Manufacture(group, itemguid, count, change, out made));
+            return proxy.Ack_Manufacture(remote, RmiContext.ReliableSend, err, change, made);
+        };
     }
 
     /// <summary>Experience potions used up on a character: each adds its int_param of experience.</summary>
@@ -183,6 +193,30 @@ public partial class GameServers
         }
         character.SetByMarshal(character.Count, character.Level, character.Grade, exp, character.ExpireDate);
         change.AddChangedItem(character);
+        return ErrorCode.OK;
+    }
+
+    /// <summary>Items made from their recipe (the item's level 1): its materials and prices paid count times, the proficiency
+    /// item it names held with enough experience, which grows by the manufacture table's reward.</summary>
+    ErrorCode Manufacture(GroupData group, string itemguid, int count, ItemChangeData change, out ItemSimple made)
+    {
+        made = null;
+        ItemInfo info;
+        if (!itemInfos.TryGetValue(itemguid, out info) || !info.IsManufactureType() || info.GetLevelInfo(1, 1) == null || count <= 0)
+            return ErrorCode.ThisIsNotManufactureGuid;
+        ItemLevelInfo recipe = info.GetLevelInfo(1, 1);
+        InventoryItem proficiency = group.inventory.Find(r => r.item_guid == recipe.itemCondition_Guid);
+        if (proficiency == null || proficiency.Exp < recipe.itemCondition_Exp)
+            return ErrorCode.NotEnoughExp;
+        if (InventoryFull(group, info.IsInventorySlotUse && !info.stackable ? count : 0))
+            return ErrorCode.NotEnoughInventory;
+        if (!Pay(group, recipe.prices.ConvertAll(r => new Price(r.item_guid, r.count * count)), change))
+            return ErrorCode.NotEnoughPrice;
+        GiveItem(group, itemguid, count, change);
+        double reward = manufactureData != null ? manufactureData.GetRewardExp(info.manufactureType, proficiency.Exp - recipe.itemCondition_Exp) : 0;
+        proficiency.SetByMarshal(proficiency.Count, proficiency.Level, proficiency.Grade, proficiency.Exp + reward * count, proficiency.ExpireDate);
+        change.AddChangedItem(proficiency);
+        made = new ItemSimple(itemguid, count);
         return ErrorCode.OK;
     }
 

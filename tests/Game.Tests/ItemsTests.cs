@@ -198,4 +198,25 @@ public class ItemsTests : BootTestSupport
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
         Assert.Equal("item-garnet", Slot("Socket2").itemGuid);
     }
+
+    [Fact]
+    public void AnItemIsMadeFromItsRecipesMaterialsAndRaisesTheProficiency()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 60));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-iron", 3));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-smithing", 1));
+        BootToTheTown();
+        var spear = Row("GUI_Manufacture", r => r.itemGuid == "item-spear").GetComponent<GUIExt_Item_ManufactureCondition>();
+
+        spear.OnManufacture();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-spear") != null, 10f), string.Join("\n", log));
+        Assert.Equal(1, Held("item-iron").Count);
+        Assert.Equal(10, Held("item-gold").Count);
+        Assert.Equal(10, Held("item-smithing").Exp);
+        // Two irons and 50 gold again: not held.
+        EngineLoop.RunFor(0.5f);
+        spear.OnManufacture();
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
+        Assert.Single(GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-spear"));
+    }
 }
