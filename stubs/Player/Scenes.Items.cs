@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
     static readonly bool s_ItemsWindows = Window("GUI_Inventory", BuildInventory) && Window("GUI_CharacterManagement", BuildCharacterManagement)
-        && Window("GUI_Manufacture", BuildManufacture);
+        && Window("GUI_Manufacture", BuildManufacture) && Window("GUI_CardManagement", BuildCardManagement);
 
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
@@ -107,6 +107,30 @@ public static partial class Scenes
         var row = ItemRow("Recipe", null);
         Serialized(row.gameObject.AddComponent<GUIExt_Item_ManufactureCondition>()).itemdata = row;
         Rows(list, row.gameObject);
+    }
+
+    /// <summary>
+    /// The cards (GUI_Commander.GoToCardManagement, event OpenWindow_GUI_CardManagement): a row per card held
+    /// ("Card(Clone)"), and the card grade up: its card (CardTarget) and material card (CardMaterial), set by
+    /// GUIData_Item.SelectInventoryItem with the keys "target" and "material".
+    /// </summary>
+    static void BuildCardManagement()
+    {
+        var list = Serialized(Root<GUI_ItemList>("GUI_CardManagement"));
+        list.inInventory = true;
+        list.typeFilter = ItemInfo.ItemType.Card;
+        list.paged = false;
+        Rows(list, ItemRow("Card", null).gameObject);
+        var target = ItemRow("CardTarget", list.transform);
+        var material = ItemRow("CardMaterial", list.transform);
+        foreach (var selected in new[] { target, material })
+        {
+            selected.setSelectInventoryItem = true;
+            selected.refreshSelectKey = selected == target ? "target" : "material";
+        }
+        var gradeUp = Serialized(target.gameObject.AddComponent<GUIExt_Item_CardGradeUp>());
+        gradeUp.itemdata = target;
+        gradeUp.material = material;
     }
 
     /// <summary>

@@ -159,6 +159,12 @@ public partial class GameServers
             ErrorCode err = ItemRequest(remote, "Req_UseItemChargeExp item " + characteruid, group => ChargeExp(group, characteruid, useCounts, change));
             return proxy.Ack_UseItemChargeExp(remote, RmiContext.ReliableSend, err, change);
         };
+        stub.Req_CardGradeUp = (remote, ctx, itemuid, materialuid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_CardGradeUp item " + itemuid + " with item " + materialuid, group => CardGradeUp(group, itemuid, materialuid, change));
+            return proxy.Ack_CardGradeUp(remote, RmiContext.ReliableSend, err, change);
+        };
         stub.Req_Manufacture = (remote, ctx, itemguid, count) =>
         {
             var change = new ItemChangeData();
@@ -193,6 +199,39 @@ public partial class GameServers
         }
         character.SetByMarshal(character.Count, character.Level, character.Grade, exp, character.ExpireDate);
         change.AddChangedItem(character);
+        return ErrorCode.OK;
+    }
+
+    /// <summary>Two cards of one grade, both at their max level, become one card of the next grade (the target's card when
+    /// both are the same card, else either of them), paid at the target's grade up prices.</summary>
+    ErrorCode CardGradeUp(GroupData group, long itemuid, long materialuid, ItemChangeData change)
+    {
+        InventoryItem card = group.inventory.Find(r => r.uid == itemuid && r.iteminfo.type == ItemInfo.ItemType.Card);
+        InventoryItem material = group.inventory.Find(r => r.uid == materialuid && r.uid != itemuid && r.iteminfo.type == ItemInfo.ItemType.Card);
+        if (card == null)
+            return ErrorCode.ThereIsNoTargetItem;
+        if (material == null)
+            return ErrorCode.ThereIsNoMaterialItem;
+        if (material.Grade != card.Grade)
+            return ErrorCode.MaterialItemHasDifferentGrade;
+        if (card.Level < card.MaxLevel)
+            return ErrorCode.NotEnoughLevelToGradeUp;
+        if (material.Level < material.MaxLevel)
+            return ErrorCode.NotEnoughLevelForGradeUpMaterial;
+        if (card.Grade >= card.iteminfo.MaxGrade || card.iteminfo.GetGradeInfo(card.Grade + 1) == null)
+            return ErrorCode.ItemIsAlreadyMaxGrade;
+        if (!Pay(group, card.gradeup_prices, change))
+            return ErrorCode.NotEnoughPrice;
+        lock (group.inventory)
+        {
+            group.inventory.Remove(card);
+            group.inventory.Remove(material);
+        }
+        change.AddRemoveItemUID(card.uid);
+        change.AddRemoveItemUID(material.uid);
+        string guid = card.item_guid == material.item_guid || random.Next(2) == 0 ? card.item_guid : material.item_guid;
+        InventoryItem graded = GiveItem(group, guid, 1, change);
+        graded.SetByMarshal(graded.Count, graded.Level, (byte)(card.Grade + 1), graded.Exp, graded.ExpireDate);
         return ErrorCode.OK;
     }
 

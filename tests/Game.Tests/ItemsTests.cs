@@ -219,4 +219,31 @@ public class ItemsTests : BootTestSupport
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
         Assert.Single(GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-spear"));
     }
+
+    [Fact]
+    public void TwoCardsOfAGradeBecomeOneOfTheNextButNotWithACardOfAnotherGrade()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 150));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-card", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-card", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-card-bat", 1));
+        BootToTheTown();
+        Row("GUI_CardManagement", r => r.itemGuid == "item-card-bat");
+        var cards = GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-card");
+        long bat = Held("item-card-bat").uid;
+        var gradeUp = UnityEngine.Object.FindObjectOfType<GUIExt_Item_CardGradeUp>();
+
+        GUIData_Item.SelectInventoryItem(cards[0].uid, "target");
+        GUIData_Item.SelectInventoryItem(cards[1].uid, "material");
+        gradeUp.GradeUp();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-card") != null && Held("item-card").Grade == 2, 10f), string.Join("\n", log));
+        Assert.Single(GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-card"));
+        Assert.Equal(50, Held("item-gold").Count);
+        Assert.Equal(Held("item-card"), Slot("CardTarget").inventory_item);
+
+        GUIData_Item.SelectInventoryItem(bat, "material");
+        gradeUp.GradeUp();
+        WaitFor("[MessageBox] Notice: ErrorCode/MaterialItemHasDifferentGrade [OK]");
+        Assert.NotNull(Held("item-card-bat"));
+    }
 }
