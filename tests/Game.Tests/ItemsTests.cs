@@ -89,7 +89,7 @@ public class ItemsTests : BootTestSupport
     }
 
     [Fact]
-    public void ASecondCharacterIsSpawnedForItsPriceEquippedAsStrikerAndTaggedInAsMain()
+    public void ASecondCharacterIsSpawnedForItsPriceEquippedAsStrikerTaggedInAsMainAndTheOtherUnequipped()
     {
         servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 500));
         BootToTheTown();
@@ -112,6 +112,9 @@ public class ItemsTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && GameManager.character.ID == "character-knight", 20f), string.Join("\n", log));
         Assert.Equal("item-knight", Slot("Main").itemGuid);
         Assert.Equal("item-hero", Slot("Striker1").itemGuid);
+        // The striker's row toggled: it leaves its slot.
+        Row("GUI_CharacterManagement", r => r.name == "Character(Clone)" && r.itemGuid == "item-hero").GetComponent<GUIExt_Item_Equip>().ToggleEquipCharacter();
+        Assert.True(EngineLoop.RunUntil(() => Slot("Striker1").itemGuid == null, 10f), string.Join("\n", log));
     }
 
     [Fact]
