@@ -8,7 +8,8 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
     static readonly bool s_ItemsWindows = Window("GUI_Inventory", BuildInventory) && Window("GUI_CharacterManagement", BuildCharacterManagement)
-        && Window("GUI_Manufacture", BuildManufacture) && Window("GUI_CardManagement", BuildCardManagement);
+        && Window("GUI_Manufacture", BuildManufacture) && Window("GUI_CardManagement", BuildCardManagement)
+        && Window("GUI_Costume", BuildCostume);
 
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
@@ -103,6 +104,8 @@ public static partial class Scenes
     {
         var list = Serialized(Root<GUI_ItemList>("GUI_Manufacture"));
         list.eDisplayType = GUI_ItemList.DisplayType.manufectureFilter;
+        // Costumes are bought in the costume window.
+        list.exceptSlotFilters.Add(ItemManager.instance.GetItemSlotInfoByName("costume"));
         list.paged = false;
         var row = ItemRow("Recipe", null);
         Serialized(row.gameObject.AddComponent<GUIExt_Item_ManufactureCondition>()).itemdata = row;
@@ -131,6 +134,35 @@ public static partial class Scenes
         var gradeUp = Serialized(target.gameObject.AddComponent<GUIExt_Item_CardGradeUp>());
         gradeUp.itemdata = target;
         gradeUp.material = material;
+    }
+
+    /// <summary>
+    /// The main character's costumes (event OpenWindow_GUI_Costume): a row per costume of its character, held or to buy
+    /// ("Costume(Clone)", each with GUI_Costume); the costume it wears (WornCostume) with its color slot (Coat) and the
+    /// dye to put in it (Dye, set by GUIData_Item.SelectInventoryItem with the key "dye").
+    /// </summary>
+    static void BuildCostume()
+    {
+        var list = Serialized(Root<GUI_CostumeList>("GUI_Costume"));
+        list.paged = false;
+        list.parentCharacterItem = ItemRow("Character", list.transform);
+        list.parentCharacterItem.slotInfo = ItemManager.instance.GetItemSlotInfoByName("main");
+        var row = ItemRow("Costume", null);
+        row.gameObject.AddComponent<GUI_Costume>().itemdata = row;
+        Rows(list, row.gameObject);
+
+        var worn = ItemRow("WornCostume", list.transform);
+        worn.slotInfo = ItemManager.instance.GetItemSlotInfoByName("costume");
+        var dye = ItemRow("Dye", list.transform);
+        dye.setSelectInventoryItem = true;
+        dye.refreshSelectKey = "dye";
+        var apply = Serialized(dye.gameObject.AddComponent<GUIExt_Item_DyeColor>());
+        apply.itemdata = dye;
+        apply.applyButton = Ui<Button>("Apply", dye.transform);
+        var coat = ItemRow("Coat", list.transform);
+        coat.parentItem = worn;
+        coat.slotInfo = ItemManager.instance.GetItemSlotInfoByName("color_costume1");
+        Serialized(coat.gameObject.AddComponent<GUIExt_Item_DyeColorSlot>()).dyeColorApply = apply;
     }
 
     /// <summary>

@@ -15,6 +15,9 @@ public partial class GameServers
     ETCDataManager etcData;
     /// <summary>The proficiency a manufacture rewards (Resources/Data/ManufactureDataManager).</summary>
     ManufactureDataManager manufactureData;
+    /// <summary>The costumes' color slots and the dyes' colors (Resources/Data/CostumeDataManager, ColorDataManager).</summary>
+    CostumeDataManager costumeData;
+    ColorDataManager colorData;
 
     partial void RegisterItems()
     {
@@ -24,6 +27,9 @@ public partial class GameServers
         slotCounts = UnityEngine.Resources.Load<InventorySlotCountData>("Data/InventorySlotCountData");
         etcData = UnityEngine.Resources.Load<ETCDataManager>("Data/ETCDataManager");
         manufactureData = UnityEngine.Resources.Load<ManufactureDataManager>("Data/ManufactureDataManager");
+        colorData = UnityEngine.Resources.Load<ColorDataManager>("Data/ColorDataManager");
+        // A costume's color slots are looked up through the instance.
+        costumeData = CostumeDataManager.instance = CostumeDataManager.instance ?? UnityEngine.Resources.Load<CostumeDataManager>("Data/CostumeDataManager");
         stub.Req_Equip = (remote, ctx, itemuid, slotName, owneruid) =>
         {
             var change = new ItemChangeData();
@@ -164,6 +170,72 @@ public partial class GameServers
             var change = new ItemChangeData();
             ErrorCode err = ItemRequest(remote, "Req_CardGradeUp item " + itemuid + " with item " + materialuid, group => CardGradeUp(group, itemuid, materialuid, change));
             return proxy.Ack_CardGradeUp(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_BuyCostume = (remote, ctx, itemguid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_BuyCostume " + itemguid, group =>
+            {
+                ItemInfo info;
+                if (!itemInfos.TryGetValue(itemguid, out info) || info.equipSlot != "costume")
+                    return ErrorCode.ThereIsNoItemInfo;
+                if (group.inventory.FindAll(r => r.iteminfo.equipSlot == "costume").Count >= slotCounts.costumeCount)
+                    return ErrorCode.NotEnoughInventory;
+                if (!Pay(group, new[] { itemTables.buyCostumePrice }, change))
+                    return ErrorCode.NotEnoughPrice;
+                GiveItem(group, itemguid, 1, change);
+                return ErrorCode.OK;
+            });
+            return proxy.Ack_BuyCostume(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_RemoveCostume = (remote, ctx, itemuid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_RemoveCostume item " + itemuid, group =>
+            {
+                InventoryItem costume = group.inventory.Find(r => r.uid == itemuid && r.iteminfo.equipSlot == "costume");
+                if (costume == null)
+                    return ErrorCode.ThereIsNoTargetItem;
+                if (group.equipments.Exists(r => r.itemuid == itemuid))
+                    return ErrorCode.EquippedCostuemCannotRemove;
+                lock (group.inventory)
+                    group.inventory.Remove(costume);
+                change.AddRemoveItemUID(itemuid);
+                // Its dyes come off with it.
+                foreach (Packet.Equipment row in group.equipments.FindAll(r => r.characteruid == itemuid && r.itemuid != 0))
+                    Unequip(group, row, change);
+                return ErrorCode.OK;
+            });
+            return proxy.Ack_RemoveCostume(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_EquipColor = (remote, ctx, targetuid, sourceuid, slotName) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_EquipColor item " + sourceuid + " in '" + slotName + "' of item " + targetuid, group =>
+            {
+                InventoryItem costume = group.inventory.Find(r => r.uid == targetuid);
+                InventoryItem dye = group.inventory.Find(r => r.uid == sourceuid);
+                if (costume == null)
+                    return ErrorCode.ThereIsNoTargetItemForEquip;
+                if (dye == null || colorData.GetColorDataByGuid(dye.iteminfo.colorGuid) == null)
+                    return ErrorCode.InvalidColorItemData;
+                ItemSlotInfo slot = itemTables.equipSlotTypes.Find(r => r.name == slotName && r.type == dye.iteminfo.equipSlot);
+                if (slot == null || costumeData.GetCostumeSlotData(costume.iteminfo.costumeGuid, slotName) == null)
+                    return ErrorCode.InvalidItemTableForColor;
+                SetSlot(group, targetuid, slot, sourceuid, 0, change);
+                return ErrorCode.OK;
+            });
+            return proxy.Ack_EquipColor(remote, RmiContext.ReliableSend, err, change);
+        };
+        stub.Req_ResetColor = (remote, ctx, targetuid, slotName) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_ResetColor '" + slotName + "' of item " + targetuid, group =>
+            {
+                Packet.Equipment row = group.equipments.Find(r => r.characteruid == targetuid && r.slot_name == slotName && r.itemuid != 0);
+                return row == null ? ErrorCode.ThereIsNoEquipColor : Unequip(group, row, change);
+            });
+            return proxy.Ack_ResetColor(remote, RmiContext.ReliableSend, err, change);
         };
         stub.Req_Manufacture = (remote, ctx, itemguid, count) =>
         {

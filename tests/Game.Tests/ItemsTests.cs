@@ -23,6 +23,11 @@ public class ItemsTests : BootTestSupport
         return row;
     }
 
+    static GUI_MessageBox Box()
+    {
+        return UnityEngine.Object.FindObjectsOfType<GUI_MessageBox>().First(r => r.name == "MessageBox");
+    }
+
     GUIData_Item Slot(string name)
     {
         return UnityEngine.Object.FindObjectsOfType<GUIData_Item>().First(r => r.name == name);
@@ -248,5 +253,53 @@ public class ItemsTests : BootTestSupport
         gradeUp.GradeUp();
         WaitFor("[MessageBox] Notice: ErrorCode/MaterialItemHasDifferentGrade [OK]");
         Assert.NotNull(Held("item-card-bat"));
+    }
+
+    [Fact]
+    public void ACostumeIsBoughtDyedAndResetAndRemovedOnlyWhenNotWorn()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 150));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-dye-red", 1));
+        BootToTheTown();
+        GUIData_Item red = Row("GUI_Costume", r => r.name == "Costume(Clone)" && r.itemGuid == "item-costume-red");
+        GUIData_Item blue = Row("GUI_Costume", r => r.name == "Costume(Clone)" && r.itemGuid == "item-costume-blue");
+
+        red.GetComponent<GUI_Costume>().BuyCostume();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-costume-red") != null, 10f), string.Join("\n", log));
+        Assert.Equal(50, Held("item-gold").Count);
+        blue.GetComponent<GUI_Costume>().BuyCostume();
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
+        Box().OK();
+
+        InventoryItem costume = Held("item-costume-red");
+        red = Row("GUI_Costume", r => r.name == "Costume(Clone)" && r.inventory_item == costume);
+        red.OnEquip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("WornCostume").inventory_item == costume, 10f), string.Join("\n", log));
+
+        // Dyed in its coat slot, then reset.
+        Func<InventoryItem> coat = () => GameSaveData.instance.playerData.GetItemEquipments(costume.uid)?.GetEquipmentBySlotName("color_costume1", CharacterGroup.Default);
+        GUIData_Item.SelectInventoryItem(Held("item-dye-red").uid, "dye");
+        Slot("Coat").GetComponent<GUIExt_Item_DyeColorSlot>().SelectSlot();
+        var dye = UnityEngine.Object.FindObjectOfType<GUIExt_Item_DyeColor>();
+        dye.ApplyColor();
+        Assert.True(EngineLoop.RunUntil(() => coat() == Held("item-dye-red"), 10f), string.Join("\n", log));
+        dye.ResetColor();
+        WaitFor("[MessageBox] Notice: DyeColorReset [Yes No]");
+        Box().Yes();
+        Assert.True(EngineLoop.RunUntil(() => coat() == null, 10f), string.Join("\n", log));
+
+        // Worn, it stays; taken off, it goes.
+        red.GetComponent<GUI_Costume>().RemoveCostume();
+        WaitFor("[MessageBox] Notice: FormatDeleteCostume [Yes No]");
+        Box().Yes();
+        WaitFor("[MessageBox] Notice: ErrorCode/EquippedCostuemCannotRemove [OK]");
+        Box().OK();
+        lock (log) log.Clear();
+        Slot("WornCostume").Unequip();
+        Assert.True(EngineLoop.RunUntil(() => Slot("WornCostume").inventory_item == null, 10f), string.Join("\n", log));
+        red.GetComponent<GUI_Costume>().RemoveCostume();
+        WaitFor("[MessageBox] Notice: FormatDeleteCostume [Yes No]");
+        Box().Yes();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-costume-red") == null, 10f), string.Join("\n", log));
     }
 }
