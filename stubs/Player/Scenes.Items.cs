@@ -14,8 +14,8 @@ public static partial class Scenes
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
     /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion), the
-    /// equipped weapon's sockets (Sockets, with SocketedItem and its gems Socket1, Socket2), the inventory's and the card
-    /// inventory's extension (Extend, CardExtend) and the items a box gave
+    /// equipped weapon's sockets (Sockets, with SocketedItem and its gems Socket1, Socket2), an item's grade up (GradeTarget,
+    /// GradeMaterial), the inventory's and the card inventory's extension (Extend, CardExtend) and the items a box gave
     /// ("Result" rows, each its item "Got").
     /// </summary>
     static void BuildInventory()
@@ -53,6 +53,19 @@ public static partial class Scenes
             extend.price = Ui<TextMeshProUGUI>("Price", extend.transform);
             extend.extendButton = Ui<Button>("ExtendButton", extend.transform);
         }
+
+        // An item's grade up: its item (GradeTarget) and material (GradeMaterial), set by GUIData_Item.SelectInventoryItem
+        // with the keys "grade" and "gradematerial".
+        var gradeTarget = ItemRow("GradeTarget", list.transform);
+        var gradeMaterial = ItemRow("GradeMaterial", list.transform);
+        foreach (var selected in new[] { gradeTarget, gradeMaterial })
+        {
+            selected.setSelectInventoryItem = true;
+            selected.refreshSelectKey = selected == gradeTarget ? "grade" : "gradematerial";
+        }
+        var gradeUp = Serialized(gradeTarget.gameObject.AddComponent<GUIExt_Item_GradeUp>());
+        gradeUp.itemdata = gradeTarget;
+        gradeUp.material = gradeMaterial;
 
         var results = Root<GUI_GachaResultList>("GUI_GachaResult");
         results.paged = false;

@@ -165,6 +165,12 @@ public partial class GameServers
             ErrorCode err = ItemRequest(remote, "Req_UseItemChargeExp item " + characteruid, group => ChargeExp(group, characteruid, useCounts, change));
             return proxy.Ack_UseItemChargeExp(remote, RmiContext.ReliableSend, err, change);
         };
+        stub.Req_ItemGradeUp = (remote, ctx, itemuid, materialuid) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_ItemGradeUp item " + itemuid + " with item " + materialuid, group => ItemGradeUp(group, itemuid, materialuid, change));
+            return proxy.Ack_ItemGradeUp(remote, RmiContext.ReliableSend, err, change);
+        };
         stub.Req_CardGradeUp = (remote, ctx, itemuid, materialuid) =>
         {
             var change = new ItemChangeData();
@@ -271,6 +277,36 @@ public partial class GameServers
         }
         character.SetByMarshal(character.Count, character.Level, character.Grade, exp, character.ExpireDate);
         change.AddChangedItem(character);
+        return ErrorCode.OK;
+    }
+
+    /// <summary>An item and a material item of its grade, both at their max level: the material is spent and the item
+    /// goes to its next grade, paid at its grade up prices.</summary>
+    ErrorCode ItemGradeUp(GroupData group, long itemuid, long materialuid, ItemChangeData change)
+    {
+        InventoryItem item = group.inventory.Find(r => r.uid == itemuid);
+        InventoryItem material = group.inventory.Find(r => r.uid == materialuid && r.uid != itemuid);
+        if (item == null)
+            return ErrorCode.ThereIsNoTargetItem;
+        if (material == null)
+            return ErrorCode.ThereIsNoMaterialItem;
+        if (group.equipments.Exists(r => r.itemuid == materialuid))
+            return ErrorCode.CanNotAbsorbEquipedItem;
+        if (material.Grade != item.Grade)
+            return ErrorCode.MaterialItemHasDifferentGrade;
+        if (item.Level < item.MaxLevel)
+            return ErrorCode.NotEnoughLevelToGradeUp;
+        if (material.Level < material.MaxLevel)
+            return ErrorCode.NotEnoughLevelForGradeUpMaterial;
+        if (item.Grade >= item.iteminfo.MaxGrade || item.iteminfo.GetGradeInfo(item.Grade + 1) == null)
+            return ErrorCode.ItemIsAlreadyMaxGrade;
+        if (!Pay(group, item.gradeup_prices, change))
+            return ErrorCode.NotEnoughPrice;
+        lock (group.inventory)
+            group.inventory.Remove(material);
+        change.AddRemoveItemUID(materialuid);
+        item.SetByMarshal(item.Count, item.Level, (byte)(item.Grade + 1), item.Exp, item.ExpireDate);
+        change.AddChangedItem(item);
         return ErrorCode.OK;
     }
 

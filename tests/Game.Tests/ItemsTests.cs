@@ -302,4 +302,27 @@ public class ItemsTests : BootTestSupport
         Box().Yes();
         Assert.True(EngineLoop.RunUntil(() => Held("item-costume-red") == null, 10f), string.Join("\n", log));
     }
+
+    [Fact]
+    public void AnItemGradesUpWithAMaterialOfItsGradeButNotWithAnother()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 100));
+        for (int i = 0; i < 3; i++)
+            servers.startingItems.Add(new KeyValuePair<string, int>("item-axe", 1));
+        BootToTheTown();
+        Row("GUI_Inventory", r => r.itemGuid == "item-axe");
+        var axes = GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-axe");
+        var gradeUp = Slot("GradeTarget").GetComponent<GUIExt_Item_GradeUp>();
+
+        GUIData_Item.SelectInventoryItem(axes[0].uid, "grade");
+        GUIData_Item.SelectInventoryItem(axes[1].uid, "gradematerial");
+        gradeUp.GradeUp();
+        Assert.True(EngineLoop.RunUntil(() => axes[0].Grade == 2, 10f), string.Join("\n", log));
+        Assert.Equal(2, GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-axe").Count);
+        Assert.Null(Held("item-gold"));
+
+        GUIData_Item.SelectInventoryItem(axes[2].uid, "gradematerial");
+        gradeUp.GradeUp();
+        WaitFor("[MessageBox] Notice: ErrorCode/MaterialItemHasDifferentGrade [OK]");
+    }
 }
