@@ -14,7 +14,7 @@ public static partial class Scenes
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
     /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion), the
-    /// equipped weapon's sockets (Sockets, with SocketedItem and its gems Socket1, Socket2), an item's grade up (GradeTarget,
+    /// equipped weapon's sockets (Sockets, with SocketedItem and its gems Socket1, Socket2), the level up by absorbing (Absorb), an item's grade up (GradeTarget,
     /// GradeMaterial), the inventory's and the card inventory's extension (Extend, CardExtend) and the items a box gave
     /// ("Result" rows, each its item "Got").
     /// </summary>
@@ -53,6 +53,16 @@ public static partial class Scenes
             extend.price = Ui<TextMeshProUGUI>("Price", extend.transform);
             extend.extendButton = Ui<Button>("ExtendButton", extend.transform);
         }
+
+        // The level up by absorbing: the first item picked with GUIData_Item.SelectMaterial False is the one to level up
+        // (Absorb/LevelUpItem), the next ones its materials (Material1, Material2).
+        var absorb = Ui<GUI_Inventory>("Absorb", list.transform);
+        absorb.levelUPItem = ItemRow("LevelUpItem", absorb.transform);
+        absorb.levelUpMaterials = new List<GUIData_Item> { ItemRow("Material1", absorb.transform), ItemRow("Material2", absorb.transform) };
+        absorb.LockButton = ItemRow("Lock", absorb.transform);
+        absorb.LockButton.textPrice = Ui<TextMeshProUGUI>("Price", absorb.LockButton.transform);
+        absorb.itemLevel = Ui<TextMeshProUGUI>("ItemLevel", absorb.transform);
+        absorb.addLevel = Ui<TextMeshProUGUI>("AddLevel", absorb.transform);
 
         // An item's grade up: its item (GradeTarget) and material (GradeMaterial), set by GUIData_Item.SelectInventoryItem
         // with the keys "grade" and "gradematerial".

@@ -171,6 +171,12 @@ public partial class GameServers
             ErrorCode err = ItemRequest(remote, "Req_ItemGradeUp item " + itemuid + " with item " + materialuid, group => ItemGradeUp(group, itemuid, materialuid, change));
             return proxy.Ack_ItemGradeUp(remote, RmiContext.ReliableSend, err, change);
         };
+        stub.Req_AbsorbItem = (remote, ctx, destuid, sourceuids) =>
+        {
+            var change = new ItemChangeData();
+            ErrorCode err = ItemRequest(remote, "Req_AbsorbItem item " + destuid + " absorbs " + string.Join(",", sourceuids), group => Absorb(group, destuid, sourceuids, change));
+            return proxy.Ack_AbsorbItem(remote, RmiContext.ReliableSend, err, destuid, change);
+        };
         stub.Req_CardGradeUp = (remote, ctx, itemuid, materialuid) =>
         {
             var change = new ItemChangeData();
@@ -277,6 +283,41 @@ public partial class GameServers
         }
         character.SetByMarshal(character.Count, character.Level, character.Grade, exp, character.ExpireDate);
         change.AddChangedItem(character);
+        return ErrorCode.OK;
+    }
+
+    /// <summary>An item absorbs material items: each gives the absorb table's experience at its level (more above level 1),
+    /// ten gold a point, and the item levels up with it as far as its levels go.</summary>
+    ErrorCode Absorb(GroupData group, long destuid, List<long> sourceuids, ItemChangeData change)
+    {
+        InventoryItem dest = group.inventory.Find(r => r.uid == destuid);
+        if (dest == null)
+            return ErrorCode.ThereIsNoDestinationItem;
+        ItemAbsorbInfo absorbInfo = itemTables.absorbInfos.Find(r => r.dest_slottypes.Contains(dest.iteminfo.equipSlot));
+        double exp = 0;
+        foreach (long uid in sourceuids)
+        {
+            InventoryItem source = group.inventory.Find(r => r.uid == uid && r.uid != destuid);
+            if (source == null)
+                return ErrorCode.ThereIsNoMaterialItem;
+            if (group.equipments.Exists(r => r.itemuid == uid))
+                return ErrorCode.CanNotAbsorbEquipedItem;
+            List<double> exps = absorbInfo != null ? absorbInfo.GetExp(source.item_guid) : null;
+            if (exps == null || exps.Count < source.Level)
+                return ErrorCode.ThereIsNoItemTable;
+            double gained = exps[source.Level - 1];
+            exp += source.Level != 1 ? gained + gained * Math.Pow(1.1, source.Level - 1) : gained;
+        }
+        if (!Pay(group, new[] { new Price("item-gold", (int)exp * 10) }, change))
+            return ErrorCode.NotEnoughGold;
+        lock (group.inventory)
+            group.inventory.RemoveAll(r => sourceuids.Contains(r.uid));
+        sourceuids.ForEach(change.AddRemoveItemUID);
+        byte level = dest.Level;
+        while (level < dest.MaxLevel && dest.Exp + exp >= dest.iteminfo.GetExpSum(level + 1, dest.Grade))
+            level++;
+        dest.SetByMarshal(dest.Count, level, dest.Grade, dest.Exp + exp, dest.ExpireDate);
+        change.AddChangedItem(dest);
         return ErrorCode.OK;
     }
 

@@ -325,4 +325,34 @@ public class ItemsTests : BootTestSupport
         gradeUp.GradeUp();
         WaitFor("[MessageBox] Notice: ErrorCode/MaterialItemHasDifferentGrade [OK]");
     }
+
+    [Fact]
+    public void AWeaponAbsorbsWeaponsForTheirExperienceAndLevelsUpButNotWithoutTheGold()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-sword", 1));
+        for (int i = 0; i < 3; i++)
+            servers.startingItems.Add(new KeyValuePair<string, int>("item-axe", 1));
+        BootToTheTown();
+        Row("GUI_Inventory", r => r.itemGuid == "item-axe");
+        var axes = GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-axe");
+        InventoryItem sword = Held("item-sword");
+        var absorb = UnityEngine.Object.FindObjectOfType<GUI_Inventory>();
+
+        // The sword first: the one to level up; two axes of 50 experience each, ten gold a point.
+        GameManager.instance.SelectedMaterialItem(sword.uid, false);
+        GameManager.instance.SelectedMaterialItem(axes[0].uid, false);
+        GameManager.instance.SelectedMaterialItem(axes[1].uid, false);
+        absorb.AbsorbItem();
+        Assert.True(EngineLoop.RunUntil(() => sword.Level == 2, 10f), string.Join("\n", log));
+        Assert.Equal(100, sword.Exp);
+        Assert.Null(Held("item-gold"));
+        Assert.Single(GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-axe"));
+
+        EngineLoop.RunFor(1.5f);
+        GameManager.instance.SelectedMaterialItem(axes[2].uid, false);
+        absorb.AbsorbItem();
+        WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughGold [OK]");
+        Assert.NotNull(Held("item-axe"));
+    }
 }
