@@ -1,5 +1,5 @@
-// Stand-in for the game's inventory and character window scenes (stubs/, not the engine's scenes): their root objects
-// with the components and inspector links the item code reads.
+// Stand-in for the game's item window scenes (inventory, characters, manufacture, cards, costumes; stubs/, not the
+// engine's scenes): their root objects with the components and inspector links the item code reads.
 using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
@@ -13,10 +13,10 @@ public static partial class Scenes
 
     /// <summary>
     /// The inventory (GUI_Commander.GoToInventory, event OpenWindow_GUI_Inventory): a row per item of the inventory
-    /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (weapon, potion), the
-    /// equipped weapon's sockets (Sockets, with SocketedItem and its gems Socket1, Socket2), the level up by absorbing (Absorb), an item's grade up (GradeTarget,
-    /// GradeMaterial), the inventory's and the card inventory's extension (Extend, CardExtend) and the items a box gave
-    /// ("Result" rows, each its item "Got").
+    /// ("Item(Clone)", NAME#N the Nth), the equipment slots it shows (Weapon, Potion), the equipped weapon's sockets
+    /// (Sockets, with SocketedItem and its gems Socket1, Socket2), the level up by absorbing (Absorb), an item's grade
+    /// up (GradeTarget, GradeMaterial), the inventory's and the card inventory's extension (Extend, CardExtend) and the
+    /// items a box gave ("Result(Clone)" rows, each its item "Got").
     /// </summary>
     static void BuildInventory()
     {
@@ -77,7 +77,7 @@ public static partial class Scenes
         gradeUp.itemdata = gradeTarget;
         gradeUp.material = gradeMaterial;
 
-        var results = Root<GUI_GachaResultList>("GUI_GachaResult");
+        var results = Root<GUI_GachaResultList>("BoxResults");
         results.paged = false;
         var result = EngineLoop.CreatePrefab("Result", typeof(RectTransform), typeof(GUI_Gacha_ItemGetResult)).GetComponent<GUI_Gacha_ItemGetResult>();
         result.dataItem = ItemRow("Got", result.transform);
@@ -87,8 +87,9 @@ public static partial class Scenes
 
     /// <summary>
     /// The characters (GUI_Commander.GoToCharacterManagement, event OpenWindow_GUI_CharacterManagement): a row per
-    /// character of the item tables ("Character(Clone)"), owned or to spawn, equipped as main or
-    /// striker; and the group's character slots (Main, with its grade up and experience charge ChargeExp, Striker1, with its tag button) and the main character's skill slot (Skill0, with its learn button).
+    /// character of the item tables ("Character(Clone)"), owned or to spawn, equipped as main or striker; the group's
+    /// character slots (Main, with its grade up, Striker1, with its tag button), the main character's experience charge
+    /// (ChargeExp) and its skill slot (Skill0, with its learn button).
     /// </summary>
     static void BuildCharacterManagement()
     {
@@ -218,6 +219,7 @@ public static partial class Scenes
         typeof(GUI_List).GetField("parentElement", flags).SetValue(list, Ui<RectTransform>("Rows", list.transform).gameObject);
     }
 
+    /// <summary>A window's widget of that name.</summary>
     static GUIData_Item Slot(Component window, string name)
     {
         return window.transform.Find(name).GetComponent<GUIData_Item>();

@@ -1,5 +1,6 @@
-// Stand-in for the game server's item handlers (stubs/, not the game's server code): equipment, selling, levels,
-// boxes and characters on the user's in-memory inventory, from the item tables of Resources/Data.
+// Stand-in for the game server's item handlers (stubs/, not the game's server code): equipment and sockets, selling,
+// levels, grades and absorbing, boxes, inventory sizes, characters and skills, manufacture, cards, costumes and dyes,
+// on the user's in-memory inventory, from the item tables of Resources/Data.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
