@@ -189,25 +189,6 @@ public static partial class Scenes
         Serialized(coat.gameObject.AddComponent<GUIExt_Item_DyeColorSlot>()).dyeColorApply = apply;
     }
 
-    /// <summary>
-    /// What a scene holds for the component's public fields the inspector leaves untouched: empty arrays and lists, and a
-    /// default instance of each serializable class (not null, as the engine's serializer never leaves them).
-    /// </summary>
-    static T Serialized<T>(T component) where T : Component
-    {
-        foreach (var field in component.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
-        {
-            System.Type type = field.FieldType;
-            if (field.GetValue(component) != null || typeof(Object).IsAssignableFrom(type) || typeof(System.Delegate).IsAssignableFrom(type) || type == typeof(string))
-                continue;
-            if (type.IsArray)
-                field.SetValue(component, System.Array.CreateInstance(type.GetElementType(), 0));
-            else if (type.IsClass && type.IsSerializable && type.GetConstructor(System.Type.EmptyTypes) != null)
-                field.SetValue(component, System.Activator.CreateInstance(type));
-        }
-        return component;
-    }
-
     /// <summary>A list's rows: copies of the row prefab made as the list grows, under the list's "Rows" (the inspector's
     /// protected autoScaleWithFirstElement and parentElement).</summary>
     static void Rows(GUI_List list, GameObject prefab)

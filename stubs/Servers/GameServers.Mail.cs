@@ -14,14 +14,11 @@ public partial class GameServers
     }
 
     long lastMailuid = 70000;
-    /// <summary>The inventory's slots (Resources/Data/InventorySlotCountData), for the items a mail may still bring in.</summary>
-    InventorySlotCountData slotCounts;
 
     partial void RegisterMail()
     {
         var stub = gameStub;
         var proxy = gameProxy;
-        slotCounts = UnityEngine.Resources.Load<InventorySlotCountData>("Data/InventorySlotCountData");
         GameStarting += (remote, user) =>
         {
             lock (user.mails)
@@ -102,17 +99,12 @@ public partial class GameServers
             itemInfos.TryGetValue(mail.item.item_guid, out info);
         lock (user.group.inventory)
         {
-            if (info != null && !info.dontTakeInventorySlot && info.type != ItemInfo.ItemType.Card)
+            if (info != null && info.IsInventorySlotUse)
             {
-                int used = user.group.inventory.FindAll(r => itemInfos.ContainsKey(r.item_guid) && !itemInfos[r.item_guid].dontTakeInventorySlot
-                    && itemInfos[r.item_guid].type != ItemInfo.ItemType.Card).Count;
                 int needed = info.stackable ? (user.group.inventory.Exists(r => r.item_guid == info.guid) ? 0 : 1) : mail.item.count;
-                var levels = slotCounts.levels;
-                int slots = levels[Math.Min(user.group.inventorySlotLevel, levels.Count - 1)].slotCount;
-                if (used + needed > slots)
+                if (InventoryFull(user.group, needed))
                 {
-                    Console.WriteLine("[game] mail {0} of group {1} kept: {2} x{3} need {4} slots, {5} of {6} used", mail.mailuid,
-                        user.group.groupuid, info.guid, mail.item.count, needed, used, slots);
+                    Console.WriteLine("[game] mail {0} of group {1} kept: {2} x{3} need {4} slots", mail.mailuid, user.group.groupuid, info.guid, mail.item.count, needed);
                     return false;
                 }
             }
