@@ -110,6 +110,7 @@ public static partial class Scenes
         aboveHead.npcObject = new ObjectInfo();
         aboveHead.doorObject = new ObjectInfo();
         Resources.Register("Prefab/ETC/AboveHeadInfo", aboveHead.gameObject);
+        BuildPlayCombat();
     }
 
     static T Root<T>(string name) where T : Component
@@ -142,6 +143,7 @@ public static partial class Scenes
         Root<LoginServer>("LoginServer");
         // The pool's damage object (ObjectPoolManager.Initialize): what an attack's hit is made of.
         Resources.Register("Prefab/ETC/DamagePrefab", EngineLoop.CreatePrefab("DamagePrefab", typeof(Damage), typeof(AudioSource)));
+        Resources.Register("Prefab/ETC/BuffPrefab", EngineLoop.CreatePrefab("BuffPrefab", typeof(Buff)));
         Root<ObjectPoolManager>("ObjectPoolManager");
         Root<AudioManager>("AudioManager");
         var quests = Root<QuestAcceptor>("QuestAcceptor");

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -101,7 +102,7 @@ namespace UnityEngine
             var list = new List<Object>();
             string dir = Path.Combine(folderPath, Normalize(path));
             if (Directory.Exists(dir))
-                foreach (string file in Directory.GetFiles(dir))
+                foreach (string file in Directory.GetFiles(dir).OrderBy(r => r, StringComparer.Ordinal))
                 {
                     Object asset = Load(Normalize(path) + "/" + Path.GetFileNameWithoutExtension(file), systemTypeInstance);
                     if (asset != null && !list.Contains(asset)) list.Add(asset);

@@ -1,0 +1,83 @@
+// Stand-in for the game's combat scene parts (stubs/, not the engine's scenes): the hero's skill state, the Play
+// scene's HUD (skill and potion slots, health, the revival window) with the components and links their code reads.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using DoozyUI;
+using TMPro;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+public static partial class Scenes
+{
+    /// <summary>The Play scene's combat parts, built after its characters' prefabs (end of BuildPlay).</summary>
+    static void BuildPlayCombat()
+    {
+        // The skill state a skill item's trigger enters: a skill attack whose clip hits for three times the power.
+        var controller = Resources.Load<GameObject>("Prefabs/Character/Hero").GetComponentInChildren<Animator>().runtimeAnimatorController;
+        controller.parameters.Add(new AnimatorControllerParameter { name = "skill", type = AnimatorControllerParameterType.Trigger });
+        controller.animationClips = controller.animationClips.Concat(new[] { new AnimationClip { name = "skill", length = 0.5f,
+            events = new[] { new AnimationEvent { time = 0.2f, functionName = "SendEvent", stringParameter = "OnAttackEvent", floatParameter = 3f } } } }).ToArray();
+        var skillAttack = ScriptableObject.CreateInstance<CharacterAttackBehaviour>();
+        skillAttack.isSkillAttack = true;
+        controller.behaviours["skill"] = new List<StateMachineBehaviour> { skillAttack };
+
+        // The HUD: the equipped skill's slot (its button uses it), the potion slot (GUI_PotionSlot's button), health.
+        var hud = Root<GUI_InGame>("GUI_InGame");
+        var skill = Slot("Skill", "skill0", hud.transform);
+        skill.GetComponent<Button>().onClick.AddPersistentListener(new UnityAction(skill.OnUseEquipment));
+        var potion = Slot("Potion", "potion", hud.transform);
+        var potionSlot = potion.gameObject.AddComponent<GUI_PotionSlot>();
+        potionSlot.potionSlot = Ui<UIElement>("PotionSelect", potion.transform);
+        potionSlot.textSlotNumber = Ui<TextMeshProUGUI>("SlotNumber", potion.transform);
+        potionSlot.potion = Item("PotionItem", potionSlot.potionSlot.transform);
+        potionSlot.potionSlot.gameObject.SetActive(false);
+        // The item the player picks (GUIData_Item.SelectInventoryItem), as the inventory's selected row, equipped from there.
+        var selected = Item("SelectedItem", hud.transform);
+        selected.setSelectInventoryItem = true;
+        var hp = Ui<GUI_PlayerHP>("GUI_PlayerHP", hud.transform);
+        hp.text = Ui<TextMeshProUGUI>("HPText", hp.transform);
+
+        // The revival window the stage's failure shows ("ShowRebirth") and the revival's answer hides ("HideRebirth").
+        var revival = Ui<GUI_RevivalMessage>("GUI_RevivalMessage", hud.transform);
+        var rebirth = revival.gameObject.AddComponent<UIElement>();
+        rebirth.elementName = "Rebirth";
+        revival.itemGuid = RevivalDataManager.instance.revivalItemPrice.item_guid;
+        revival.text = Ui<TextMeshProUGUI>("Text", revival.transform);
+        revival.totalCountText = Ui<TextMeshProUGUI>("TotalCount", revival.transform);
+        revival.OnReviveDone = new UnityEvent();
+        revival.gameObject.SetActive(false);
+        Trigger(hud.gameObject, "ShowRebirth", () => rebirth.Show());
+        Trigger(hud.gameObject, "HideRebirth", () => rebirth.Hide());
+    }
+
+    /// <summary>An equipment slot of that name: the item in it, drawn as its name, and the button that touches it.</summary>
+    static GUIData_Item Slot(string name, string slotName, Transform parent)
+    {
+        var slot = Item(name, parent);
+        slot.gameObject.AddComponent<Button>();
+        slot.slotInfo = ItemManager.instance.equipSlotTypes.Find(r => r.name == slotName);
+        return slot;
+    }
+
+    /// <summary>An item's widget drawn as its name; its other serialized members (events, lists, panels) are empty, as a scene holds them.</summary>
+    static GUIData_Item Item(string name, Transform parent)
+    {
+        var item = Ui<GUIData_Item>(name, parent);
+        foreach (FieldInfo field in typeof(GUIData_Item).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            if (field.GetValue(item) == null && (field.FieldType.IsArray || field.FieldType.IsSerializable && !typeof(UnityEngine.Object).IsAssignableFrom(field.FieldType) && field.FieldType != typeof(string)))
+                field.SetValue(item, field.FieldType.IsArray ? Array.CreateInstance(field.FieldType.GetElementType(), 0) : Activator.CreateInstance(field.FieldType));
+        item.textName = Ui<TextMeshProUGUI>("Name", item.transform);
+        return item;
+    }
+
+    /// <summary>A listener of the scene that runs the action when the game event is sent.</summary>
+    static void Trigger(GameObject owner, string gameEvent, UnityAction action)
+    {
+        var trigger = owner.AddComponent<UITrigger>();
+        trigger.gameEvent = gameEvent;
+        trigger.onTriggerEvent.AddPersistentListener(action);
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Combat from the start: the HUD's skill and potion, drops, death and revival, moves between stages.</summary>
+[Collection("ServerPorts")]
+public class CombatTests : BootTestSupport
+{
+    public CombatTests()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-skill", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-feather", 1));
+    }
+
+    static T Live<T>(string name) where T : Component
+    {
+        return Array.Find(UnityEngine.Object.FindObjectsOfType<T>(), r => r.name == name);
+    }
+
+    static InventoryItem Held(string guid)
+    {
+        return GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == guid);
+    }
+
+    GamePlayInstance BootToTheField()
+    {
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<NPC_Door>() != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-field" && GameManager.character != null, 20f), string.Join("\n", log));
+        return town;
+    }
+
+    /// <summary>Picks the item as the inventory's selected row and equips it in the slot (Req_Equip).</summary>
+    void Equip(string guid, string slot)
+    {
+        GUIData_Item.SelectInventoryItem(Held(guid).uid);
+        Live<GUIData_Item>("SelectedItem").Equip(slot);
+        Assert.True(EngineLoop.RunUntil(() => Live<GUIData_Item>(slot == "potion" ? "Potion" : "Skill").inventory_item != null, 10f), string.Join("\n", log));
+    }
+
+    [Fact]
+    public void ThePotionFromItsSlotHealsAndIsSpentAndTheSkillFromItsSlotEntersItsAttack()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Equip("item-potion", "potion");
+        Equip("item-skill", "skill0");
+        Status status = GameManager.character.status;
+        status.ChangeHealth(-60f, Status.ChangeReason.Effect);
+
+        Live<GUIData_Item>("Potion").OnUseEquipment();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-potion").Count == 2, 10f), string.Join("\n", log));
+        Assert.Equal(status.MaxHealth - 10f, status.CurrentHealth, 1);
+
+        bool skilled = false;
+        Live<GUIData_Item>("Skill").OnUseEquipment();
+        Assert.True(EngineLoop.RunUntil(() => (skilled |= GameManager.character.IsSkilling) && !GameManager.character.IsSkilling, 10f), string.Join("\n", log));
+        // The answer frees the next use; the skill is kept.
+        Assert.False(GameManager.character.IsReqUseSkill);
+        Assert.Equal(1, Held("item-skill").Count);
+    }
+
+    [Fact]
+    public void TheFieldsMonsterDropsItsTablesItemsIntoTheInventory()
+    {
+        BootToTheField();
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-feather").Count == 2, 20f), string.Join("\n", log));
+        Assert.Equal(5, Held("item-gold").Count);
+    }
+}
