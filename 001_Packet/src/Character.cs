@@ -1025,6 +1025,8 @@ public class Character : Unit
 
 	public void Revive()
 	{
+		if (IsDie)
+			ReviveSync();
 	}
 
 	public void ReviveSync()

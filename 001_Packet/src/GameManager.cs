@@ -587,6 +587,8 @@ public partial class GameManager : MonoBehaviour
 
     public void Revive()
     {
+        if (character != null)
+            character.Revive();
         if (OnRevive != null)
             OnRevive();
     }

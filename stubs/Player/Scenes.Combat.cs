@@ -12,6 +12,23 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
+    static readonly bool s_CombatWindows = Window("GUI_WorldMap", BuildWorldMap);
+
+    /// <summary>The world map (event OpenWindow_GUI_WorldMap): a stage element per stage, moving there free (MoveTo) or
+    /// paid with the dungeon's prices (MoveToAfterItemPayment), each named after its stage.</summary>
+    static void BuildWorldMap()
+    {
+        var map = new GameObject("GUI_WorldMap", typeof(RectTransform)).transform;
+        foreach (Dungeon dungeon in DungeonData.instance.dungeons)
+            foreach (EnemyGroup stage in dungeon.enemyPattern.stages)
+            {
+                var element = Ui<GUI_StageElement>(stage.name, map);
+                element.target = new DungeonAddress(dungeon.guid, stage.guid);
+                element.button = element.gameObject.AddComponent<Button>();
+                element.ignoreOpenStageCheck = true;
+            }
+    }
+
     /// <summary>The Play scene's combat parts, built after its characters' prefabs (end of BuildPlay).</summary>
     static void BuildPlayCombat()
     {

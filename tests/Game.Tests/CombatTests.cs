@@ -11,6 +11,7 @@ public class CombatTests : BootTestSupport
     {
         servers.startingItems.Add(new KeyValuePair<string, int>("item-skill", 1));
         servers.startingItems.Add(new KeyValuePair<string, int>("item-feather", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 15));
     }
 
     static T Live<T>(string name) where T : Component
@@ -68,6 +69,6 @@ public class CombatTests : BootTestSupport
         BootToTheField();
         GameManager.instance.HuntAuto();
         Assert.True(EngineLoop.RunUntil(() => Held("item-feather").Count == 2, 20f), string.Join("\n", log));
-        Assert.Equal(5, Held("item-gold").Count);
+        Assert.Equal(20, Held("item-gold").Count);
     }
 }

@@ -1513,6 +1513,7 @@ namespace Starter.Servers
             GameManager.instance.MoveTo(address);
             Starter.API.Inventory.ApplyItemChange(itemChangeData);
             GameManager.instance.HideWorldMapAndLocalMap();
+            RmiInvoked[(RmiID)4114].Invoke((Packet.ErrorCode)err);
             return true;
         }
 
