@@ -41,6 +41,16 @@ public static partial class Scenes
         skillAttack.isSkillAttack = true;
         controller.behaviours["skill"] = new List<StateMachineBehaviour> { skillAttack };
 
+        // The cave's ogre: a body like the slime's that attacks whoever comes in sight.
+        var ogre = EngineLoop.CreatePrefab("Ogre", typeof(Status), typeof(Character), typeof(MeleeAttack), typeof(Controller_AI));
+        ogre.layer = LayerMask.NameToLayer("Enemy");
+        ogre.GetComponent<Controller_AI>().AI_Type = Controller_AI.Type.Aggresive;
+        ogre.GetComponent<MeleeAttack>().damageID = 1;
+        var sprite = new GameObject("Sprite", typeof(SpriteRenderer), typeof(Animator), typeof(SendAnimEventToCharacter));
+        sprite.transform.SetParent(ogre.transform, false);
+        sprite.GetComponent<Animator>().runtimeAnimatorController = controller;
+        Resources.Register("Prefabs/Character/Ogre", ogre);
+
         // The HUD: the equipped skill's slot (its button uses it), the potion slot (GUI_PotionSlot's button), health.
         var hud = Root<GUI_InGame>("GUI_InGame");
         var skill = Slot("Skill", "skill0", hud.transform);

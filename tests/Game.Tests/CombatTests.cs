@@ -71,4 +71,27 @@ public class CombatTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => Held("item-feather").Count == 2, 20f), string.Join("\n", log));
         Assert.Equal(20, Held("item-gold").Count);
     }
+
+    [Fact]
+    public void APaidMoveFromTheWorldMapLeadsToTheOgreWhoKillsTheHeroWhoRevivesInPlaceForAFeather()
+    {
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_WorldMap");
+        Assert.True(EngineLoop.RunUntil(() => Live<GUI_StageElement>("Cave") != null, 10f), string.Join("\n", log));
+        Live<GUI_StageElement>("Cave").MoveToAfterItemPayment();
+        Func<Character> ogre = () => Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-ogre");
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-cave" && GameManager.character != null && ogre() != null
+            && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
+        Assert.Equal(5, Held("item-gold").Count);
+
+        Character hero = GameManager.character;
+        EngineLoop.RunFor(2f);
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Logged("[UI game event] ShowRebirth"), 20f), hero.position + " " + hero.status.CurrentHealth + " " + ogre().position + " " + ogre().status.CurrentHealth + " " + hero.IsDie + "\n" + string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<GUI_RevivalMessage>().Revival();
+        WaitFor("[UI game event] HideRebirth");
+        Assert.True(EngineLoop.RunUntil(() => !hero.IsDie && hero.status.CurrentHealth == hero.status.MaxHealth, 5f), string.Join("\n", log));
+        Assert.Null(Held("item-feather"));
+    }
 }
