@@ -203,6 +203,7 @@ public partial class GameManager : MonoBehaviour
         yield return LoadData<InventorySlotCountData>(r => InventorySlotCountData.instance = r);
         yield return LoadData<CardSlotEquipConditionData>(r => CardSlotEquipConditionData.instance = r);
         yield return LoadData<PVPDataManager>(r => PVPDataManager.instance = r);
+        yield return LoadData<VoiceManager>(r => VoiceManager.instance = r);
     }
 
     private IEnumerator LoadData<T>(Action<T> onLoaded) where T : ScriptableObject
@@ -587,7 +588,8 @@ public partial class GameManager : MonoBehaviour
 
     public void Revive()
     {
-        if (character != null)
+        // The live hero stands again where it fell, unless the revival moves it (to town).
+        if (character != null && !GamePlayInstanceManager.instance.IsReqEnterField)
             character.Revive();
         if (OnRevive != null)
             OnRevive();

@@ -12,7 +12,15 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    static readonly bool s_CombatWindows = Window("GUI_WorldMap", BuildWorldMap);
+    static readonly bool s_CombatWindows = Window("GUI_WorldMap", BuildWorldMap) && Window("GUI_SimplyRemovePenalty", BuildRemovePenalty);
+
+    /// <summary>The revival penalty's removal for every character that has it (event OpenWindow_GUI_SimplyRemovePenalty), with its price.</summary>
+    static void BuildRemovePenalty()
+    {
+        var remove = Root<GUI_SimplyRemovePenalty>("GUI_SimplyRemovePenalty");
+        remove.allCharacterPenalty = true;
+        remove.penaltyCost = Ui<TextMeshProUGUI>("PenaltyCost", remove.transform);
+    }
 
     /// <summary>The world map (event OpenWindow_GUI_WorldMap): a stage element per stage, moving there free (MoveTo) or
     /// paid with the dungeon's prices (MoveToAfterItemPayment), each named after its stage.</summary>
@@ -40,6 +48,8 @@ public static partial class Scenes
         var skillAttack = ScriptableObject.CreateInstance<CharacterAttackBehaviour>();
         skillAttack.isSkillAttack = true;
         controller.behaviours["skill"] = new List<StateMachineBehaviour> { skillAttack };
+        // A dead body stays dead until it revives (Character.ReviveSync plays the wait state).
+        controller.finalStates.Add("die");
 
         // The cave's ogre: a body like the slime's that attacks whoever comes in sight.
         var ogre = EngineLoop.CreatePrefab("Ogre", typeof(Status), typeof(Character), typeof(MeleeAttack), typeof(Controller_AI));

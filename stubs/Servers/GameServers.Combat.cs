@@ -68,7 +68,7 @@ public partial class GameServers
             if (!useItem)
             {
                 town = startingAddress;
-                ApplyBuff(remote, user, revivalData.buffID);
+                datas.ForEach(r => ApplyBuff(remote, user, revivalData.buffID, r.itemuid));
             }
             Console.WriteLine("[game] Req_Revive group {0} {1} characters {2}", user.group.groupuid, datas.Count, useItem ? "in place, paid " + revivalData.revivalItemPrice.item_guid : "in town, penalty buff " + revivalData.buffID);
             return proxy.Ack_Revive(remote, RmiContext.ReliableSend, ErrorCode.OK, datas, change, town);
@@ -77,19 +77,30 @@ public partial class GameServers
         {
             User user = Find(remote);
             var change = new ItemChangeData();
-            BuffInstance buff = user != null && user.group != null ? user.buffs.Find(r => r.buffID == revivalData.buffID) : null;
-            if (buff == null)
+            List<BuffInstance> buffs = user != null && user.group != null && characteruids != null
+                ? user.buffs.FindAll(r => r.buffID == revivalData.buffID && characteruids.Contains(r.characteruid)) : new List<BuffInstance>();
+            if (buffs.Count == 0)
                 return proxy.Ack_RevivalPenalty(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoBuffToRemove, revivalData.buffID, characteruids, change);
-            // The removal costs the level's price, less for the time already served.
-            InventoryItem character = FindMainCharacter(user.group);
-            int remainMin = (int)Math.Max(0, (buff.startTime.AddSeconds(buff.duration) - DateTime.Now).TotalMinutes);
-            Price price = revivalData.CalcPrice(character != null ? character.Level : 1, remainMin, buff.duration);
-            if (price != null && !Pay(user.group, new[] { price }, change))
+            // Each character's removal costs its level's price, less for the time already served.
+            var prices = new List<Price>();
+            foreach (BuffInstance buff in buffs)
+            {
+                InventoryItem character = user.group.inventory.Find(r => r.uid == buff.characteruid);
+                int remainMin = (int)Math.Max(0, (buff.startTime.AddSeconds(buff.duration) - DateTime.Now).TotalMinutes);
+                Price price = revivalData.CalcPrice(character != null ? character.Level : 1, remainMin, buff.duration);
+                if (price != null)
+                    prices.Add(price);
+            }
+            if (!Pay(user.group, prices, change))
                 return proxy.Ack_RevivalPenalty(remote, RmiContext.ReliableSend, ErrorCode.NotEnoughItemCount, revivalData.buffID, characteruids, change);
-            user.buffs.Remove(buff);
-            Console.WriteLine("[game] Req_RevivalPenalty group {0} buff {1} removed for {2} {3}", user.group.groupuid, buff.buffID, price != null ? price.count : 0, price != null ? price.item_guid : "");
-            proxy.Not_RemoveBuff(remote, RmiContext.ReliableSend, buff);
-            return proxy.Ack_RevivalPenalty(remote, RmiContext.ReliableSend, ErrorCode.OK, buff.buffID, characteruids, change);
+            foreach (BuffInstance buff in buffs)
+            {
+                user.buffs.Remove(buff);
+                proxy.Not_RemoveBuff(remote, RmiContext.ReliableSend, buff);
+            }
+            Console.WriteLine("[game] Req_RevivalPenalty group {0} buff {1} removed from {2} characters, paid {3}", user.group.groupuid, revivalData.buffID, buffs.Count,
+                string.Join(", ", prices.ConvertAll(r => r.count + " " + r.item_guid)));
+            return proxy.Ack_RevivalPenalty(remote, RmiContext.ReliableSend, ErrorCode.OK, revivalData.buffID, characteruids, change);
         };
         GameStarting += (remote, user) => user.buffs.ForEach(r => proxy.Not_ApplyBuff(remote, RmiContext.ReliableSend, r));
         MonsterKilled += RollDrops;
@@ -182,14 +193,14 @@ public partial class GameServers
         return gameProxy.Ack_Equip(remote, RmiContext.ReliableSend, ErrorCode.OK, change);
     }
 
-    /// <summary>Sets a buff of the buff table on the group for its time and tells the client.</summary>
-    void ApplyBuff(HostID remote, User user, int buffID)
+    /// <summary>Sets a buff of the buff table on a character of the group for its time and tells the client.</summary>
+    void ApplyBuff(HostID remote, User user, int buffID, long characteruid)
     {
         BuffData data = buffData != null ? buffData.GetBuffByID(buffID) : null;
         if (data == null)
             return;
-        user.buffs.RemoveAll(r => r.buffID == buffID);
-        var buff = new BuffInstance { uid = ++lastBuffuid, buffID = buffID, startTime = DateTime.Now, duration = data.time, groupuid = user.group.groupuid };
+        user.buffs.RemoveAll(r => r.buffID == buffID && r.characteruid == characteruid);
+        var buff = new BuffInstance { uid = ++lastBuffuid, buffID = buffID, startTime = DateTime.Now, duration = data.time, groupuid = user.group.groupuid, characteruid = characteruid };
         user.buffs.Add(buff);
         gameProxy.Not_ApplyBuff(remote, RmiContext.ReliableSend, buff);
     }

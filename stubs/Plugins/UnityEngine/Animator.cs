@@ -1,4 +1,4 @@
-// Stand-in for the engine's Animator and its state types (stubs/, not the engine's code): parameters and the current state are what the code set; each frame a trigger enters the state of its name, clip events fire and a finished clip goes back to the first state.
+// Stand-in for the engine's Animator and its state types (stubs/, not the engine's code): parameters and the current state are what the code set; each frame a trigger enters the state of its name, clip events fire and a finished clip goes back to the first state (a final state holds).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -51,6 +51,8 @@ namespace UnityEngine
 		public List<AnimatorControllerParameter> parameters = new List<AnimatorControllerParameter>();
 		public Dictionary<string, List<StateMachineBehaviour>> behaviours = new Dictionary<string, List<StateMachineBehaviour>>();
 		public Dictionary<string, string> transitions = new Dictionary<string, string>();
+		/// <summary>The states with no exit: their clip, once played, holds until something else is played or triggered.</summary>
+		public List<string> finalStates = new List<string>();
 	}
 
 	public class Animator : Behaviour
@@ -225,7 +227,7 @@ namespace UnityEngine
 
 			// A clip that does not loop goes back to the first state once played (exit time).
 			AnimationClip first = controller.animationClips.Length > 0 ? controller.animationClips[0] : null;
-			if (!current.isLooping && stateTime >= current.length && first != null && current != first)
+			if (!current.isLooping && stateTime >= current.length && first != null && current != first && !controller.finalStates.Contains(current.name))
 				EnterState(first, 0f);
 		}
 
