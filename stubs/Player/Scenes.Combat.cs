@@ -61,6 +61,11 @@ public static partial class Scenes
         sprite.GetComponent<Animator>().runtimeAnimatorController = controller;
         Resources.Register("Prefabs/Character/Ogre", ogre);
 
+        // The gauge a cast (the return to town) fills above the character.
+        var casting = EngineLoop.CreatePrefab("CastingCanvas", typeof(RectTransform), typeof(GUI_CastingGauge)).GetComponent<GUI_CastingGauge>();
+        casting.gauge = Ui<Image>("Gauge", casting.transform);
+        Resources.Register("Prefab/ETC/CastingCanvas", casting.gameObject);
+
         // The HUD: the equipped skill's slot (its button uses it), the potion slot (GUI_PotionSlot's button), health.
         var hud = Root<GUI_InGame>("GUI_InGame");
         var skill = Slot("Skill", "skill0", hud.transform);

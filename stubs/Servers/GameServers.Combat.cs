@@ -13,6 +13,8 @@ public partial class GameServers
         public List<BuffInstance> buffs = new List<BuffInstance>();
         /// <summary>Where the group was when it returned to town (the portal leads back there), and before its last paid move.</summary>
         public DungeonAddress portalAddress, backupAddress;
+        /// <summary>The town the group returns to: the portal binder it last met, else the starting town.</summary>
+        public DungeonAddress townAddress;
         /// <summary>The auto-play options the client last sent.</summary>
         public AutoPlayData autoPlay;
     }
@@ -67,7 +69,7 @@ public partial class GameServers
             DungeonAddress town = new DungeonAddress();
             if (!useItem)
             {
-                town = startingAddress;
+                town = user.townAddress ?? startingAddress;
                 datas.ForEach(r => ApplyBuff(remote, user, revivalData.buffID, r.itemuid));
             }
             Console.WriteLine("[game] Req_Revive group {0} {1} characters {2}", user.group.groupuid, datas.Count, useItem ? "in place, paid " + revivalData.revivalItemPrice.item_guid : "in town, penalty buff " + revivalData.buffID);
@@ -109,9 +111,12 @@ public partial class GameServers
             User user = Find(remote);
             if (user == null || user.group == null)
                 return proxy.Ack_ReturnToTown(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, new DungeonAddress());
+            if (address == (DungeonAddress)null || FindStage(address) == null)
+                return proxy.Ack_ReturnToTown(remote, RmiContext.ReliableSend, ErrorCode.InvalidAddress, new DungeonAddress());
             user.portalAddress = address;
-            Console.WriteLine("[game] Req_ReturnToTown group {0} from {1}/{2} -> {3}", user.group.groupuid, address.DungeonGuid, address.StageGuid, startingAddress.DungeonGuid);
-            return proxy.Ack_ReturnToTown(remote, RmiContext.ReliableSend, ErrorCode.OK, startingAddress);
+            DungeonAddress town = user.townAddress ?? startingAddress;
+            Console.WriteLine("[game] Req_ReturnToTown group {0} from {1}/{2} -> {3}", user.group.groupuid, address.DungeonGuid, address.StageGuid, town.DungeonGuid);
+            return proxy.Ack_ReturnToTown(remote, RmiContext.ReliableSend, ErrorCode.OK, town);
         };
         stub.Req_MoveToStageOfTarget = (remote, ctx, address) =>
         {
@@ -149,7 +154,7 @@ public partial class GameServers
                 return proxy.Ack_BindAddress(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, address);
             if (FindStage(address) == null)
                 return proxy.Ack_BindAddress(remote, RmiContext.ReliableSend, ErrorCode.InvalidAddress, address);
-            user.portalAddress = address;
+            user.townAddress = address;
             Console.WriteLine("[game] Req_BindAddress group {0} bound {1}/{2}", user.group.groupuid, address.DungeonGuid, address.StageGuid);
             return proxy.Ack_BindAddress(remote, RmiContext.ReliableSend, ErrorCode.OK, address);
         };

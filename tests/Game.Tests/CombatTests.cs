@@ -73,6 +73,17 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void TheHeroCastsItsWayBackToTownFromTheField()
+    {
+        BootToTheField();
+        Assert.True(EngineLoop.RunUntil(() => !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
+        GameManager.character.ReturnToTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-town" && GameManager.character != null, 20f), string.Join("\n", log));
+        // The field it left is where the portal leads back.
+        Assert.Equal("stage-field", GameSaveData.instance.groupAddressData.portalAddress.StageGuid);
+    }
+
+    [Fact]
     public void APaidMoveFromTheWorldMapLeadsToTheOgreWhoKillsTheHeroWhoRevivesInPlaceForAFeather()
     {
         GamePlayInstance town = BootToTheTown();
