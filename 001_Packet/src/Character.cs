@@ -3479,6 +3479,11 @@ public class Character : Unit
 		{
 			active = false;
 		}
+		// The local player's auto play is kept by the server.
+		if (Starter.API.Game.IsLocalCharacter(uid) && Starter.Servers.GameServer.IsConnected)
+		{
+			Starter.Servers.GameServer.Proxy.Req_AutoPlay(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, active ? playerData.autoPlayData : new AutoPlayData());
+		}
 		SetAutoPlayCharacter(active);
 	}
 

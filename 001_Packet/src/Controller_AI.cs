@@ -521,11 +521,18 @@ public class Controller_AI : GamePlayObject
     }
 
     /// <summary>
-    /// Runs for one frame and ends.
+    /// Each second while auto play runs, uses a health potion when health falls below the
+    /// options' rate.
     /// </summary>
     IEnumerator AutoRecovery()
     {
-        yield return null;
+        WaitForSeconds waitForThink = new WaitForSeconds(1);
+        while (isAutoPlay)
+        {
+            if (character.status.CurrentHealth / character.status.MaxHealth < GameSaveData.instance.autoPlayOption.AutoUseHPPotionRate)
+                ChargePotion(hpPotions);
+            yield return waitForThink;
+        }
     }
 
     /// <summary>

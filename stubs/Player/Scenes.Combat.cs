@@ -12,7 +12,16 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    static readonly bool s_CombatWindows = Window("GUI_WorldMap", BuildWorldMap) && Window("GUI_SimplyRemovePenalty", BuildRemovePenalty);
+    static readonly bool s_CombatWindows = Window("GUI_WorldMap", BuildWorldMap) && Window("GUI_SimplyRemovePenalty", BuildRemovePenalty)
+        && Window("GUI_AutoPlayOption", BuildAutoPlayOption);
+
+    /// <summary>The auto-play options (event OpenWindow_GUI_AutoPlayOption): the health rate below which a potion is used, its percent.</summary>
+    static void BuildAutoPlayOption()
+    {
+        var option = Root<GUI_AutoPlayOption>("GUI_AutoPlayOption");
+        option.useHPPotionRate = Ui<Slider>("HPPotionRate", option.transform);
+        option.useHPPotionRate_value = Ui<TextMeshProUGUI>("HPPotionRateValue", option.transform);
+    }
 
     /// <summary>The revival penalty's removal for every character that has it (event OpenWindow_GUI_SimplyRemovePenalty), with its price.</summary>
     static void BuildRemovePenalty()

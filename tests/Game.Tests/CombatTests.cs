@@ -73,6 +73,22 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void AutoHuntingDrinksTheEquippedPotionBelowTheOptionsHealthRate()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Equip("item-potion", "potion");
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_AutoPlayOption");
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUI_AutoPlayOption>() != null, 10f), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<GUI_AutoPlayOption>().SetUseHPPotionRate(0.99f);
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-field" && GameManager.character != null, 20f), string.Join("\n", log));
+
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-potion").Count == 2, 20f), string.Join("\n", log));
+    }
+
+    [Fact]
     public void TheHeroCastsItsWayBackToTownFromTheField()
     {
         BootToTheField();

@@ -457,6 +457,7 @@ namespace Starter.Servers
             m_GSstub.Ack_SellItem = new GameServer_S2C.Stub.Ack_SellItemDelegate(this.Ack_SellItem);
             m_GSstub.Ack_Talk = new GameServer_S2C.Stub.Ack_TalkDelegate(this.Ack_Talk);
             m_GSstub.Ack_UseItem = new GameServer_S2C.Stub.Ack_UseItemDelegate(this.Ack_UseItem);
+            m_GSstub.Ack_AutoPlay = new GameServer_S2C.Stub.Ack_AutoPlayDelegate(this.Ack_AutoPlay);
             m_GSstub.Ack_BindAddress = new GameServer_S2C.Stub.Ack_BindAddressDelegate(this.Ack_BindAddress);
             m_GSstub.Ack_ReturnToTown = new GameServer_S2C.Stub.Ack_ReturnToTownDelegate(this.Ack_ReturnToTown);
             m_GSstub.Ack_EnterPortal = new GameServer_S2C.Stub.Ack_EnterPortalDelegate(this.Ack_EnterPortal);
@@ -1342,6 +1343,13 @@ namespace Starter.Servers
 
 
             Starter.API.Inventory.ApplyItemChange(itemChangeData);
+            return true;
+        }
+
+        bool Ack_AutoPlay(HostID remote, RmiContext rmiContext, Packet.ErrorCode err)
+        {
+            if (err != Packet.ErrorCode.OK)
+                ShowErrorMessage(err);
             return true;
         }
 
