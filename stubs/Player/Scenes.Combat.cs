@@ -70,6 +70,12 @@ public static partial class Scenes
         sprite.GetComponent<Animator>().runtimeAnimatorController = controller;
         Resources.Register("Prefabs/Character/Ogre", ogre);
 
+        // The camp's portal binder: it binds the town where it stands, and its portal leads back to where the return to town left.
+        var binder = EngineLoop.CreatePrefab("PortalBinder", typeof(NPC_PortalBinder)).GetComponent<NPC_PortalBinder>();
+        binder.portal = new GameObject("Portal");
+        binder.portal.transform.SetParent(binder.transform, false);
+        Resources.Register("Prefabs/NPC/PortalBinder", binder.gameObject);
+
         // The gauge a cast (the return to town) fills above the character.
         var casting = EngineLoop.CreatePrefab("CastingCanvas", typeof(RectTransform), typeof(GUI_CastingGauge)).GetComponent<GUI_CastingGauge>();
         casting.gauge = Ui<Image>("Gauge", casting.transform);

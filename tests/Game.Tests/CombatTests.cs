@@ -121,4 +121,28 @@ public class CombatTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => !hero.IsDie && hero.status.CurrentHealth == hero.status.MaxHealth, 5f), string.Join("\n", log));
         Assert.Null(Held("item-feather"));
     }
+
+    [Fact]
+    public void TheCampsPortalBinderBindsTheTownToReturnToAndItsPortalLeadsBack()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Func<string, GUI_StageElement> stage = name =>
+        {
+            DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_WorldMap");
+            Assert.True(EngineLoop.RunUntil(() => Live<GUI_StageElement>(name) != null, 10f), string.Join("\n", log));
+            return Live<GUI_StageElement>(name);
+        };
+        Func<string, bool> at = guid => EngineLoop.RunUntil(() => GameManager.currentStage != null && GameManager.currentStage.guid == guid && GameManager.character != null
+            && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f);
+        stage("Camp").MoveToAfterItemPayment();
+        Assert.True(at("stage-camp") && EngineLoop.RunUntil(() => GameSaveData.instance.groupAddressData.townAddress.StageGuid == "stage-camp", 5f), string.Join("\n", log));
+
+        stage("Field").MoveTo();
+        Assert.True(at("stage-field"), string.Join("\n", log));
+        GameManager.character.ReturnToTown();
+        Assert.True(at("stage-camp"), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<NPC_PortalBinder>(true).Talk();
+        Assert.True(at("stage-field"), string.Join("\n", log));
+    }
 }
