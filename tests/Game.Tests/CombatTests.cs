@@ -24,13 +24,19 @@ public class CombatTests : BootTestSupport
         return GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == guid);
     }
 
-    GamePlayInstance BootToTheField()
+    void BootToTheField()
     {
-        GamePlayInstance town = BootToTheTown();
-        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<NPC_Door>() != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        BootToTheTown();
+        ThroughTheDoorToTheField();
+    }
+
+    /// <summary>Through the town's door to the field, once the town has loaded; until the field's monster is there.</summary>
+    void ThroughTheDoorToTheField()
+    {
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<NPC_Door>() != null && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
         UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
-        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-field" && GameManager.character != null, 20f), string.Join("\n", log));
-        return town;
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-field" && GameManager.character != null
+            && Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime") != null, 20f), string.Join("\n", log));
     }
 
     /// <summary>Picks the item as the inventory's selected row and equips it in the slot (Req_Equip).</summary>
@@ -64,6 +70,23 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void TheSkillUsedInAFightHitsTheMonsterForThreeTimesAnAttack()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Equip("item-skill", "skill0");
+        ThroughTheDoorToTheField();
+        Character slime = Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime");
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => slime.status.CurrentHealth < slime.status.MaxHealth, 20f), string.Join("\n", log));
+        float hit = slime.status.MaxHealth - slime.status.CurrentHealth, before = slime.status.CurrentHealth;
+
+        Live<GUIData_Item>("Skill").OnUseEquipment();
+        EngineLoop.RunFor(0.4f);
+        Assert.True(slime.status.CurrentHealth <= before - 2f * hit, before + " -> " + slime.status.CurrentHealth);
+    }
+
+    [Fact]
     public void TheFieldsMonsterDropsItsTablesItemsIntoTheInventory()
     {
         BootToTheField();
@@ -81,8 +104,7 @@ public class CombatTests : BootTestSupport
         DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_AutoPlayOption");
         Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUI_AutoPlayOption>() != null, 10f), string.Join("\n", log));
         UnityEngine.Object.FindObjectOfType<GUI_AutoPlayOption>().SetUseHPPotionRate(0.99f);
-        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
-        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-field" && GameManager.character != null, 20f), string.Join("\n", log));
+        ThroughTheDoorToTheField();
 
         GameManager.instance.HuntAuto();
         Assert.True(EngineLoop.RunUntil(() => Held("item-potion").Count == 2, 20f), string.Join("\n", log));
