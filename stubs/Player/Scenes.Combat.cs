@@ -1,5 +1,6 @@
-// Stand-in for the game's combat scene parts (stubs/, not the engine's scenes): the hero's skill state, the Play
-// scene's HUD (skill and potion slots, health, the revival window) with the components and links their code reads.
+// Stand-in for the game's combat scene parts (stubs/, not the engine's scenes): the hero's skill state, the ogre, portal
+// binder and casting gauge prefabs, the Play scene's HUD (skill and potion slots, health, the revival window) and the
+// world map, penalty removal and auto-play option windows, with the components and links their code reads.
 using System;
 using System.Collections.Generic;
 using System.Linq;
