@@ -1025,6 +1025,8 @@ public class Character : Unit
 
 	public void Revive()
 	{
+		if (IsDie)
+			ReviveSync();
 	}
 
 	public void ReviveSync()
@@ -3478,6 +3480,11 @@ public class Character : Unit
 		if (playerData.autoPlayData == null || playerData.autoPlayData.type == AutoPlayType.None)
 		{
 			active = false;
+		}
+		// The local player's auto play is kept by the server.
+		if (Starter.API.Game.IsLocalCharacter(uid) && Starter.Servers.GameServer.IsConnected)
+		{
+			Starter.Servers.GameServer.Proxy.Req_AutoPlay(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, active ? playerData.autoPlayData : new AutoPlayData());
 		}
 		SetAutoPlayCharacter(active);
 	}

@@ -599,6 +599,9 @@ public partial class GameManager : MonoBehaviour
 
     public void Revive()
     {
+        // The live hero stands again where it fell, unless the revival moves it (to town).
+        if (character != null && !GamePlayInstanceManager.instance.IsReqEnterField)
+            character.Revive();
         if (OnRevive != null)
             OnRevive();
     }

@@ -119,14 +119,14 @@ public class ChannelTests : BootTestSupport
             kim.channelStub.Not_SpawnEnemy = (remote, ctx, channeluid, data) => { spawned.Add(data.enemyGuid); return true; };
             kim.channelStub.Not_JoinChannel = (remote, ctx, channeluid, data, ai) => { joined.Add(data.groupData.nickname); return true; };
             kim.gameStub.Ack_KillMonster = (remote, ctx, err, drops, change, rewardExp) => { exp = rewardExp; character = change.inventoryItems[0]; return true; };
-            kim.gameProxy.Req_EnterField(HostID.HostID_Server, RmiContext.ReliableSend, new DungeonAddress("dungeon-cave", "stage-cave"));
+            kim.gameProxy.Req_EnterField(HostID.HostID_Server, RmiContext.ReliableSend, new DungeonAddress("dungeon-mine", "stage-mine"));
 
-            // The cave's channel is created and loaded on the dedicated server, which spawns its monster and Kim.
+            // The mine's channel is created and loaded on the dedicated server, which spawns its monster and Kim.
             Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return spawned.Count > 0 && joined.Count > 0; }, 20f), string.Join("\n", log));
-            Assert.Equal(new[] { "enemy-cave-slime" }, spawned);
+            Assert.Equal(new[] { "enemy-mine-slime" }, spawned);
             Assert.Equal("Kim", joined[0]);
-            GamePlayInstance cave = GamePlayInstanceManager.instance.GetInstance(kim.channeluid);
-            Assert.NotNull(cave.unitManager.FindUnitByUID(kim.CharacterUid));
+            GamePlayInstance mine = GamePlayInstanceManager.instance.GetInstance(kim.channeluid);
+            Assert.NotNull(mine.unitManager.FindUnitByUID(kim.CharacterUid));
 
             // Kim attacks it: the dedicated server fights for Kim's character, and the kill it reports is Kim's exp.
             kim.channelProxy.Not_AttackTargetStart(HostID.HostID_Server, RmiContext.ReliableSend, kim.channeluid, kim.CharacterUid, Vector3.zero, true, 900003, true);

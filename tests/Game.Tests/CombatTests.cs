@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Combat from the start: the HUD's skill and potion, drops, death and revival, moves between stages.</summary>
+[Collection("ServerPorts")]
+public class CombatTests : BootTestSupport
+{
+    public CombatTests()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-skill", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-feather", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 15));
+    }
+
+    static T Live<T>(string name) where T : Component
+    {
+        return Array.Find(UnityEngine.Object.FindObjectsOfType<T>(), r => r.name == name);
+    }
+
+    static InventoryItem Held(string guid)
+    {
+        return GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == guid);
+    }
+
+    void BootToTheField()
+    {
+        BootToTheTown();
+        ThroughTheDoorToTheField();
+    }
+
+    /// <summary>Through the town's door to the field, once the town has loaded; until the field's monster is there.</summary>
+    void ThroughTheDoorToTheField()
+    {
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<NPC_Door>() != null && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-field" && GameManager.character != null
+            && Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime") != null, 20f), string.Join("\n", log));
+    }
+
+    /// <summary>Picks the item as the inventory's selected row and equips it in the slot (Req_Equip).</summary>
+    void Equip(string guid, string slot)
+    {
+        GUIData_Item.SelectInventoryItem(Held(guid).uid);
+        Live<GUIData_Item>("SelectedItem").Equip(slot);
+        Assert.True(EngineLoop.RunUntil(() => Live<GUIData_Item>(slot == "potion" ? "Potion" : "Skill").inventory_item != null, 10f), string.Join("\n", log));
+    }
+
+    [Fact]
+    public void ThePotionFromItsSlotHealsAndIsSpentAndTheSkillFromItsSlotEntersItsAttack()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Equip("item-potion", "potion");
+        Equip("item-skill", "skill0");
+        Status status = GameManager.character.status;
+        status.ChangeHealth(-60f, Status.ChangeReason.Effect);
+
+        Live<GUIData_Item>("Potion").OnUseEquipment();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-potion").Count == 2, 10f), string.Join("\n", log));
+        Assert.Equal(status.MaxHealth - 10f, status.CurrentHealth, 1);
+
+        bool skilled = false;
+        Live<GUIData_Item>("Skill").OnUseEquipment();
+        Assert.True(EngineLoop.RunUntil(() => (skilled |= GameManager.character.IsSkilling) && !GameManager.character.IsSkilling, 10f), string.Join("\n", log));
+        // The answer frees the next use; the skill is kept.
+        Assert.False(GameManager.character.IsReqUseSkill);
+        Assert.Equal(1, Held("item-skill").Count);
+    }
+
+    [Fact]
+    public void TheSkillUsedInAFightHitsTheMonsterForThreeTimesAnAttack()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Equip("item-skill", "skill0");
+        ThroughTheDoorToTheField();
+        Character slime = Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime");
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => slime.status.CurrentHealth < slime.status.MaxHealth, 20f), string.Join("\n", log));
+        float hit = slime.status.MaxHealth - slime.status.CurrentHealth, before = slime.status.CurrentHealth;
+
+        Live<GUIData_Item>("Skill").OnUseEquipment();
+        EngineLoop.RunFor(0.4f);
+        Assert.True(slime.status.CurrentHealth <= before - 2f * hit, before + " -> " + slime.status.CurrentHealth);
+    }
+
+    [Fact]
+    public void TheFieldsMonsterDropsItsTablesItemsIntoTheInventory()
+    {
+        BootToTheField();
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-feather").Count == 2, 20f), string.Join("\n", log));
+        Assert.Equal(20, Held("item-gold").Count);
+    }
+
+    [Fact]
+    public void AutoHuntingDrinksTheEquippedPotionBelowTheOptionsHealthRate()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Equip("item-potion", "potion");
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_AutoPlayOption");
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUI_AutoPlayOption>() != null, 10f), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<GUI_AutoPlayOption>().SetUseHPPotionRate(0.99f);
+        ThroughTheDoorToTheField();
+
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-potion").Count == 2, 20f), string.Join("\n", log));
+    }
+
+    [Fact]
+    public void TheHeroCastsItsWayBackToTownFromTheField()
+    {
+        BootToTheField();
+        Assert.True(EngineLoop.RunUntil(() => !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
+        GameManager.character.ReturnToTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-town" && GameManager.character != null, 20f), string.Join("\n", log));
+        // The field it left is where the portal leads back.
+        Assert.Equal("stage-field", GameSaveData.instance.groupAddressData.portalAddress.StageGuid);
+    }
+
+    [Fact]
+    public void APaidMoveFromTheWorldMapLeadsToTheOgreWhoKillsTheHeroWhoRevivesInPlaceForAFeather()
+    {
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_WorldMap");
+        Assert.True(EngineLoop.RunUntil(() => Live<GUI_StageElement>("Cave") != null, 10f), string.Join("\n", log));
+        Live<GUI_StageElement>("Cave").MoveToAfterItemPayment();
+        Func<Character> ogre = () => Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-ogre");
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-cave" && GameManager.character != null && ogre() != null
+            && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
+        Assert.Equal(5, Held("item-gold").Count);
+
+        Character hero = GameManager.character;
+        EngineLoop.RunFor(2f);
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Logged("[UI game event] ShowRebirth"), 20f), hero.position + " " + hero.status.CurrentHealth + " " + ogre().position + " " + ogre().status.CurrentHealth + " " + hero.IsDie + "\n" + string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<GUI_RevivalMessage>().Revival();
+        WaitFor("[UI game event] HideRebirth");
+        Assert.True(EngineLoop.RunUntil(() => !hero.IsDie && hero.status.CurrentHealth == hero.status.MaxHealth, 5f), string.Join("\n", log));
+        Assert.Null(Held("item-feather"));
+    }
+
+    [Fact]
+    public void TheCampsPortalBinderBindsTheTownToReturnToAndItsPortalLeadsBack()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Func<string, GUI_StageElement> stage = name =>
+        {
+            DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_WorldMap");
+            Assert.True(EngineLoop.RunUntil(() => Live<GUI_StageElement>(name) != null, 10f), string.Join("\n", log));
+            return Live<GUI_StageElement>(name);
+        };
+        Func<string, bool> at = guid => EngineLoop.RunUntil(() => GameManager.currentStage != null && GameManager.currentStage.guid == guid && GameManager.character != null
+            && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f);
+        stage("Camp").MoveToAfterItemPayment();
+        Assert.True(at("stage-camp") && EngineLoop.RunUntil(() => GameSaveData.instance.groupAddressData.townAddress.StageGuid == "stage-camp", 5f), string.Join("\n", log));
+
+        stage("Field").MoveTo();
+        Assert.True(at("stage-field"), string.Join("\n", log));
+        GameManager.character.ReturnToTown();
+        Assert.True(at("stage-camp"), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<NPC_PortalBinder>(true).Talk();
+        Assert.True(at("stage-field"), string.Join("\n", log));
+    }
+}
