@@ -129,7 +129,7 @@ public class ChannelTests : BootTestSupport
             Assert.NotNull(mine.unitManager.FindUnitByUID(kim.CharacterUid));
 
             // Kim attacks it: the dedicated server fights for Kim's character, and the kill it reports is Kim's exp.
-            kim.channelProxy.Not_AttackTargetStart(HostID.HostID_Server, RmiContext.ReliableSend, kim.channeluid, kim.CharacterUid, Vector3.zero, true, 900003, true);
+            kim.channelProxy.Not_AttackTargetStart(HostID.HostID_Server, RmiContext.ReliableSend, kim.channeluid, kim.CharacterUid, Vector3.zero, true, 900013, true);
             Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return exp > 0; }, 30f), string.Join("\n", log));
             Assert.Equal(30, exp);
             Assert.Equal(kim.CharacterUid, character.uid);

@@ -90,7 +90,8 @@ public class ItemsTests : BootTestSupport
         GUIData_Item hero = Row("GUI_Inventory", r => r.itemGuid == "item-hero");
         hero.LevelUp();
         Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Level == 2, 10f), string.Join("\n", log));
-        Assert.Equal(900, Held("item-gold").Count);
+        // The level's price paid from the starting gold and the slime's drop of 5.
+        Assert.Equal(905, Held("item-gold").Count);
     }
 
     [Fact]

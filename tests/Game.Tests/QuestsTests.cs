@@ -83,7 +83,8 @@ public class QuestsTests : BootTestSupport
         TalkTo(Elder());
         Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.IsCompleted("quest-hunt"), 10f), string.Join("\n", log));
         Assert.False(QuestAcceptor.instance.HasQuest("quest-hunt"));
-        Assert.Equal(150, Gold());
+        // The two rewards, and the slime's drop of 5 gold.
+        Assert.Equal(155, Gold());
     }
 
     [Fact]
