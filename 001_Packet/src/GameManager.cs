@@ -194,15 +194,31 @@ public partial class GameManager : MonoBehaviour
         yield return LoadData<RankDataManager>(r => RankDataManager.instance = r);
         yield return LoadData<RevivalDataManager>(r => RevivalDataManager.instance = r);
         yield return LoadData<SocialDataManager>(r => SocialDataManager.instance = r);
-        yield return LoadData<TimeRankInfoManager>(r => TimeRankInfoManager.instance = r);
+        yield return LoadData<TimeRankInfoManager>(r =>
+        {
+            TimeRankInfoManager.instance = r;
+            // The time ranks' daily entries are play counts of their type (id 0); the instance dungeons' are of their ids.
+            r.timeRanks.ForEach(t => SetPlayCountInfo(PlayCountInfo.Type.TimeRank, t.maxEnterCount, t.chargeTime_Sec, 0));
+        });
         yield return LoadData<TimerInfoManager>(r => TimerInfoManager.instance = r);
-        yield return LoadData<InstanceDungeonInfoManager>(r => InstanceDungeonInfoManager.instance = r);
+        yield return LoadData<InstanceDungeonInfoManager>(r =>
+        {
+            InstanceDungeonInfoManager.instance = r;
+            r.dungeons.ForEach(d => SetPlayCountInfo(PlayCountInfo.Type.InstanceDungeon, d.enterCount, d.enterCountChargeSec, d.id));
+        });
         yield return LoadData<ChampionMonsterInfoManager>(r => ChampionMonsterInfoManager.instance = r);
         yield return LoadData<AttendanceManager>(r => AttendanceManager.instance = r);
         yield return LoadData<BuffDataManager>(r => BuffDataManager.instance = r);
         yield return LoadData<InventorySlotCountData>(r => InventorySlotCountData.instance = r);
         yield return LoadData<CardSlotEquipConditionData>(r => CardSlotEquipConditionData.instance = r);
         yield return LoadData<PVPDataManager>(r => PVPDataManager.instance = r);
+    }
+
+    /// <summary>Registers a play count's limits, its charges from the play count table (PlayCountInfoManager).</summary>
+    static void SetPlayCountInfo(PlayCountInfo.Type type, int maxPlayCount, int chargeTime_sec, int id)
+    {
+        PlayCountInfo info = PlayCountInfoManager.instance != null ? PlayCountInfoManager.instance.infos.Find(r => r.m_type == type && r.m_id == id) : null;
+        GameSaveData.instance.playCountManager.SetTypeInfo(type, maxPlayCount, chargeTime_sec, id, info != null ? info.maxChargeCount : 0);
     }
 
     private IEnumerator LoadData<T>(Action<T> onLoaded) where T : ScriptableObject

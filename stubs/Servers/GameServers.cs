@@ -475,8 +475,8 @@ public partial class GameServers
     bool StartGameFor(GameServer_S2C.Proxy proxy, HostID remote, User user)
     {
         proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
-        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), new List<PlayCountData>(), new List<TimeRankPlayData>(),
-            new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
+        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), user.playCounts, user.timeRankPlays,
+            new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), user.instanceDungeonClears,
             new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
         proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);

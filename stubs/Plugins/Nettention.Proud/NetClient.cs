@@ -138,19 +138,19 @@ namespace Nettention.Proud
             return true;
         }
 
-        /// <summary>Closes the connection; a joined client hears of it through LeaveServerHandler at once.</summary>
+        /// <summary>
+        /// Closes the connection. The client's own disconnect raises no LeaveServerHandler: the game disconnects on purpose
+        /// (a field on another channel server, the return to the title) and treats a leave as the server lost.
+        /// </summary>
         public void Disconnect()
         {
             TcpClient client;
-            bool wasJoined;
             lock (gate)
-                { client = tcp; wasJoined = joined; }
+                client = tcp;
             if (client == null || !Forget(client))
                 return;
             Action pending;
             while (received.TryDequeue(out pending)) { }
-            if (wasJoined && LeaveServerHandler != null)
-                LeaveServerHandler(new ErrorInfo(ErrorType.DisconnectFromLocal, "Disconnected by this client."));
         }
 
         public bool HasServerConnection() { return joined; }

@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+using Packet;
+using Starter.Servers;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Instance dungeons, play counts, time ranks and rankings from the start, as README's "Dungeons" types them.</summary>
+[Collection("ServerPorts")]
+public class DungeonsTests : BootTestSupport
+{
+    public DungeonsTests()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 15));
+    }
+
+    static GUIData_InstanceDungeon Row(int dungeonid)
+    {
+        return Array.Find(UnityEngine.Object.FindObjectsOfType<GUIData_InstanceDungeon>(true), r => r.data != null && r.data.id == dungeonid);
+    }
+
+    static int Held(string guid)
+    {
+        int count = 0;
+        GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == guid).ForEach(r => count += r.Count);
+        return count;
+    }
+
+    static int Remaining(PlayCountInfo.Type type, int id)
+    {
+        return GameSaveData.instance.playCountManager.GetReaminPlayCount(type, id);
+    }
+
+    static GUI_MessageBox MessageBox()
+    {
+        return Array.Find(UnityEngine.Object.FindObjectsOfType<GUI_MessageBox>(true), r => r.name == "MessageBox");
+    }
+
+    /// <summary>Waits until the hero stands in that dungeon with its monster, loading done.</summary>
+    void WaitInDungeon(string dungeonGuid, bool withMonster = true)
+    {
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon != null && GameManager.currentDungeon.guid == dungeonGuid && GameManager.character != null
+            && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading()
+            && (!withMonster || Array.Exists(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime")), 30f), string.Join("\n", log));
+    }
+
+    [Fact]
+    public void AnInstanceDungeonIsEnteredClearedWaveByWaveAndRewarded()
+    {
+        BootToTheTown();
+        GUISceneManager.instance.OpenWindow("GUI_InstanceDungeon");
+        Assert.True(EngineLoop.RunUntil(() => Row(1) != null && Row(1).isEnterEnable, 20f), string.Join("\n", log));
+
+        Row(1).Enter();
+        WaitInDungeon("dungeon-slime-cave");
+        Assert.Equal(1, Remaining(PlayCountInfo.Type.InstanceDungeon, 1));
+        // The hunt starts once the dungeon's ready countdown (3 s) is over.
+        EngineLoop.RunFor(4f);
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Logged("[UI game event] OnResultInstanceDungeon"), 40f), string.Join("\n", log));
+
+        // The clear came in the second wave; the stage is recorded and the dungeon's clear reward given.
+        InstanceDungeonClear clear = GameSaveData.instance.instanceDungeonClears.Find(r => r.dungeonid == 1);
+        Assert.True(clear.clear);
+        Assert.Equal(1, clear.stageid);
+        Assert.Equal(1, clear.wave);
+        Assert.Equal(15 + 20, Held("item-gold"));
+
+        // The first box is free and rolls the stage's reward table; the next one costs its extra reward price.
+        var boxes = UnityEngine.Object.FindObjectsOfType<GUI_PartyDungeonRewardBox>(true);
+        int before = Held("item-gold") + Held("item-potion");
+        boxes[0].OpenBox();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-gold") + Held("item-potion") > before, 10f), string.Join("\n", log));
+        EngineLoop.RunFor(1f);
+        int gold = Held("item-gold"), potions = Held("item-potion");
+        boxes[1].OpenBox();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-potion") != potions || Held("item-gold") != gold, 10f), string.Join("\n", log));
+        // 10 gold paid for one potion or 5 gold.
+        Assert.Equal(1, Held("item-potion") - potions + (Held("item-gold") - gold + 10) / 5);
+        EngineLoop.RunFor(1f);
+        boxes[2].OpenBox();
+        WaitFor("[MessageBox] Notice: ErrorCode/PartyDungeonNoMoreReward [OK]");
+
+        Row(1).Exit();
+        WaitInDungeon("dungeon-town", false);
+    }
+
+    [Fact]
+    public void EnteringWithNoPlayCountLeftIsRefusedAndAChargeFillsTheCountUp()
+    {
+        BootToTheTown();
+        GUISceneManager.instance.OpenWindow("GUI_InstanceDungeon");
+        Assert.True(EngineLoop.RunUntil(() => Row(2) != null && Row(2).isEnterEnable, 20f), string.Join("\n", log));
+        Row(2).Enter();
+        WaitInDungeon("dungeon-slime-cave");
+        Row(2).Exit();
+        WaitInDungeon("dungeon-town", false);
+        Assert.Equal(0, Remaining(PlayCountInfo.Type.InstanceDungeon, 2));
+        Assert.False(Row(2).isEnterEnable);
+
+        Row(2).Enter();
+        WaitFor("[MessageBox] Notice: ErrorCode/LimitDungeonPlayCount [OK]");
+        Assert.Null(GameRuleInstanceDungeon._instanceDungeonInfo);
+        Assert.Equal("dungeon-town", GameManager.currentDungeon.guid);
+        MessageBox().OK();
+
+        // The charge costs the play count table's price and fills the count up; a full count is not charged again.
+        Row(2).playCount.Charge();
+        WaitFor("[MessageBox] PlayCountCharge_Title: PlayCountCharge_Desc [Yes No]");
+        MessageBox().Yes();
+        Assert.True(EngineLoop.RunUntil(() => Remaining(PlayCountInfo.Type.InstanceDungeon, 2) == 1, 10f), string.Join("\n", log));
+        Assert.True(EngineLoop.RunUntil(() => Held("item-gold") == 5, 10f), string.Join("\n", log));
+        Assert.True(Row(2).isEnterEnable);
+        Row(2).playCount.Charge();
+        WaitFor("[MessageBox] Notice: ErrorCode/AlreadyMaxPlayCount [OK]");
+    }
+
+    [Fact]
+    public void ATimeRankRunIsRecordedRankedAndOpensTheNextLevel()
+    {
+        BootToTheTown();
+        GUISceneManager.instance.OpenWindow("GUI_TimeRank");
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUIData_TimeRank>() != null, 20f), string.Join("\n", log));
+        UnityEngine.Object.FindObjectOfType<GUIData_TimeRank>().Play();
+        WaitInDungeon("dungeon-slime-raid");
+        Assert.Equal(1, Remaining(PlayCountInfo.Type.TimeRank, 0));
+        GameManager.instance.HuntAuto();
+
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.timeRankDataManager.GetTimeRankPlayData(1) != null, 30f), string.Join("\n", log));
+        TimeRankPlayData play = GameSaveData.instance.timeRankDataManager.GetTimeRankPlayData(1);
+        Assert.Equal(2, play.currLevel);
+        Assert.Equal(1f, play.resultClearRate);
+        RaidRankData rank = GameSaveData.instance.timeRankDataManager.rankDatas.Find(r => r.id == 1).groupRank;
+        Assert.Equal(1, rank.rank);
+        Assert.Equal("Hero", rank.nickname);
+        // The result element takes the hero back where the run started.
+        WaitInDungeon("dungeon-town", false);
+    }
+
+    [Fact]
+    public void TheRankingsListEveryGroupTheServersHoldAndTheOwnRank()
+    {
+        BootToTheTown();
+        CreateGroup("Rival");
+        GUISceneManager.instance.OpenWindow("GUI_Ranking");
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.rankListData.powerRankList_Top100.list != null
+            && GameSaveData.instance.rankListData.towerRankList_Top100.list != null, 20f), string.Join("\n", log));
+        List<PowerRankData> top = GameSaveData.instance.rankListData.powerRankList_Top100.list;
+        List<string> names = top.ConvertAll(r => r.nickname);
+        names.Sort();
+        Assert.Equal(new List<string> { "Hero", "Rival" }, names);
+        Assert.Equal(2, GameSaveData.instance.rankListData.powerRankCount);
+        Assert.Equal("Hero", GameSaveData.instance.rankListData.myPowerRankData.nickname);
+        Assert.Contains(GameSaveData.instance.rankListData.myPowerRankData.rank, new[] { 1, 2 });
+
+        // No friends are kept: the friends' list holds the group's own row only.
+        UnityEngine.Object.FindObjectOfType<GUI_Ranking>().SetListType_Friend();
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.rankListData.powerRankList_Friend.list != null, 20f), string.Join("\n", log));
+        Assert.Equal(new[] { "Hero" }, GameSaveData.instance.rankListData.powerRankList_Friend.list.ConvertAll(r => r.nickname).ToArray());
+    }
+
+    /// <summary>Another account's group on the servers, signed in and created over the client's own PIDL halves.</summary>
+    static void CreateGroup(string nickname)
+    {
+        var login = new NetClient();
+        var loginProxy = new LoginServer_C2L.Proxy();
+        var loginStub = new LoginServer_L2C.Stub();
+        long useruid = 0;
+        int token = 0;
+        loginStub.Ack_Login = (remote, ctx, err, uid, tok, state, ip, port, block, terms, userType) => { useruid = uid; token = tok; return true; };
+        Connect(login, loginProxy, loginStub, ServerInfo.loginserver_port);
+        loginProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, nickname, 0, "device", nickname, 0, 0, RuntimePlatform.Android, "os", "1.0.0", false);
+        Assert.True(EngineLoop.RunUntil(() => { login.FrameMove(); return useruid != 0; }, 10f));
+
+        var game = new NetClient();
+        var gameProxy = new GameServer_C2S.Proxy();
+        var gameStub = new GameServer_S2C.Stub();
+        bool loggedIn = false, created = false;
+        gameStub.Ack_Login = (remote, ctx, err, exist) => loggedIn = true;
+        gameStub.Ack_CreateGroup = (remote, ctx, err, group) => created = err == ErrorCode.OK;
+        Connect(game, gameProxy, gameStub, ServerInfo.gameserver_port);
+        gameProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, token, RuntimePlatform.Android, "os");
+        Assert.True(EngineLoop.RunUntil(() => { game.FrameMove(); return loggedIn; }, 10f));
+        gameProxy.Req_CreateGroup(HostID.HostID_Server, RmiContext.ReliableSend, Guid.NewGuid().ToString(), nickname, UserType.Normal);
+        Assert.True(EngineLoop.RunUntil(() => { game.FrameMove(); return created; }, 10f));
+    }
+
+    static void Connect(NetClient client, RmiProxy proxy, RmiStub stub, int port)
+    {
+        bool joined = false;
+        client.AttachProxy(proxy);
+        client.AttachStub(stub);
+        client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == ErrorType.Ok;
+        var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = (ushort)port };
+        param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
+        Assert.True(client.Connect(param));
+        Assert.True(EngineLoop.RunUntil(() => { client.FrameMove(); return joined; }, 10f));
+    }
+}
