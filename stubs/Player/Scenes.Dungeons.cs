@@ -13,31 +13,19 @@ public static partial class Scenes
         && Window("GUI_Ranking", BuildRanking);
 
     /// <summary>
-    /// The instance dungeons (event OpenWindow_GUI_InstanceDungeon): a row per weekly dungeon with its play count, drawn as a
-    /// log line whenever it can or cannot be entered; and the result of a run (GameManager.OnResultInstanceDungeon) with its
-    /// rewards and reward boxes.
+    /// The instance dungeons (event OpenWindow_GUI_InstanceDungeon): a row per weekly dungeon and per floor of the tower with
+    /// its play count, drawn as a log line whenever it can or cannot be entered; and the result of a run
+    /// (GameManager.OnResultInstanceDungeon) with its rewards and reward boxes.
     /// </summary>
     static void BuildInstanceDungeon()
     {
-        var list = Root<GUI_InstanceDungeonList>("GUI_InstanceDungeonList");
-        list.type = InstanceDungeonInfo.Type.WeeklyDungeon;
-        list.guiElements = new GameObject[2];
-        for (int i = 0; i < list.guiElements.Length; i++)
+        foreach (InstanceDungeonInfo.Type type in new[] { InstanceDungeonInfo.Type.WeeklyDungeon, InstanceDungeonInfo.Type.InfinityTower })
         {
-            var row = Ui<GUIData_InstanceDungeon>("InstanceDungeon", list.transform);
-            row.textName = Ui<TextMeshProUGUI>("Name", row.transform);
-            row.textStageNum = Ui<TextMeshProUGUI>("Stage", row.transform);
-            row.textNoAdmittance = Ui<TextMeshProUGUI>("NoAdmittance", row.transform);
-            row.playCount = Ui<GUI_PlayCount>("PlayCount", row.transform);
-            row.playCount.currAndMaxCount = Ui<TextMeshProUGUI>("Count", row.playCount.transform);
-            row.playCount.buttonCharge = Ui<Button>("Charge", row.playCount.transform);
-            row.enterEnable.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUIData_InstanceDungeon] {0} stage {1}: enter ({2} plays)",
-                row.data.name, row.stage.id, row.playCount.currAndMaxCount.text)));
-            row.enterDisable.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUIData_InstanceDungeon] {0} stage {1}: no entry, {2} ({3} plays)",
-                row.data != null ? row.data.name : "-", row.stage != null ? row.stage.id : 0, row.textNoAdmittance.text, row.playCount.currAndMaxCount.text)));
-            list.guiElements[i] = row.gameObject;
+            var list = Root<GUI_InstanceDungeonList>(type == InstanceDungeonInfo.Type.WeeklyDungeon ? "GUI_InstanceDungeonList" : "GUI_TowerStageList");
+            list.type = type;
+            list.guiElements = new[] { InstanceDungeonRow(type, list.transform), InstanceDungeonRow(type, list.transform) };
+            list.paged = false;
         }
-        list.paged = false;
 
         var result = Root<GUI_ResultInstanceDungeon>("GUI_ResultInstanceDungeon");
         result.rewards = Ui<GUI_ItemSimpleList>("Rewards", result.transform);
@@ -56,6 +44,23 @@ public static partial class Scenes
             boxes.rewardBoxs.Add(box);
         }
         result.partyDungeonRewardBoxs = boxes;
+    }
+
+    /// <summary>A row of a dungeon list (a weekly dungeon, a tower's floor): its name, play count and why it cannot be entered.</summary>
+    static GameObject InstanceDungeonRow(InstanceDungeonInfo.Type type, Transform list)
+    {
+        var row = Ui<GUIData_InstanceDungeon>(type == InstanceDungeonInfo.Type.WeeklyDungeon ? "InstanceDungeon" : "TowerStage", list);
+        row.textName = Ui<TextMeshProUGUI>("Name", row.transform);
+        row.textStageNum = Ui<TextMeshProUGUI>("Stage", row.transform);
+        row.textNoAdmittance = Ui<TextMeshProUGUI>("NoAdmittance", row.transform);
+        row.playCount = Ui<GUI_PlayCount>("PlayCount", row.transform);
+        row.playCount.currAndMaxCount = Ui<TextMeshProUGUI>("Count", row.playCount.transform);
+        row.playCount.buttonCharge = Ui<Button>("Charge", row.playCount.transform);
+        row.enterEnable.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUIData_InstanceDungeon] {0} stage {1}: enter ({2} plays)",
+            row.data.name, row.stage.id, row.playCount.currAndMaxCount.text)));
+        row.enterDisable.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUIData_InstanceDungeon] {0} stage {1}: no entry, {2} ({3} plays)",
+            row.data != null ? row.data.name : "-", row.stage != null ? row.stage.id : 0, row.textNoAdmittance.text, row.playCount.currAndMaxCount.text)));
+        return row.gameObject;
     }
 
     /// <summary>

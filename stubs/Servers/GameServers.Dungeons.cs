@@ -17,13 +17,17 @@ public partial class GameServers
         /// <summary>The best run of each time rank, by its id.</summary>
         public Dictionary<int, RaidRankData> raidRecords = new Dictionary<int, RaidRankData>();
         /// <summary>Where the group was before it entered an instance dungeon or a time rank (Req_ReturnToBackupPosition).</summary>
-        public DungeonAddress backupAddress;
+        public DungeonAddress dungeonBackupAddress;
         /// <summary>The instance dungeon stage being played, then the one whose reward boxes are open after its clear.</summary>
         public InstanceDungeonInfo playingDungeon, rewardDungeon;
         public InstanceDungeonStage playingStage, rewardStage;
         public int rewardsOpened;
         /// <summary>The time rank being played (its id, 0 for none) and its level.</summary>
         public int playingRaid, playingRaidLevel;
+        /// <summary>Each tower's run: its characters' and its monsters' health and mana left (by the tower's dungeon id); its best result.</summary>
+        public Dictionary<int, List<InfinityTowerPlaying_Character>> towerCharacters = new Dictionary<int, List<InfinityTowerPlaying_Character>>();
+        public Dictionary<int, List<InfinityTowerPlaying_Monster>> towerMonsters = new Dictionary<int, List<InfinityTowerPlaying_Monster>>();
+        public TowerRankData towerRecord;
     }
 
     InstanceDungeonInfoManager instanceDungeons;
@@ -64,7 +68,7 @@ public partial class GameServers
             count.playCountUseTime = DateTime.Now;
             user.playingDungeon = info;
             user.playingStage = stage;
-            user.backupAddress = address;
+            user.dungeonBackupAddress = address;
             Console.WriteLine("[game] Req_EnterInstanceDungeon group {0} dungeon {1} stage {2} -> play {3}/{4}", user.group.groupuid, dungeonid, stageid,
                 count.playCount, info.enterCount);
             proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
@@ -98,6 +102,8 @@ public partial class GameServers
                 user.rewardStage = user.playingStage;
                 user.rewardsOpened = 0;
             }
+            if (user.playingDungeon.type == InstanceDungeonInfo.Type.InfinityTower)
+                RecordTower(remote, user, clearInfo, towerCharacters, monsters);
             user.playingDungeon = null;
             user.playingStage = null;
             Console.WriteLine("[game] Req_ResultInstanceDungeon group {0} dungeon {1} stage {2} -> {3}, {4} ms, rewards {5}", user.group.groupuid,
@@ -129,13 +135,15 @@ public partial class GameServers
                 user.rewardsOpened, Describe(rewards));
             return proxy.Ack_SelectInstanceDungeonReward(remote, RmiContext.ReliableSend, ErrorCode.OK, rewards, change);
         };
+        // Back from an instance dungeon or a time rank to where it was entered; other returns are another area's.
+        var returnOther = stub.Req_ReturnToBackupPosition;
         stub.Req_ReturnToBackupPosition = (remote, ctx) =>
         {
             User user = Find(remote);
-            if (user == null || user.group == null)
-                return proxy.Ack_ReturnToBackupPosition(remote, RmiContext.ReliableSend, ErrorCode.GroupIsNoSelectedYet, startingAddress);
-            DungeonAddress back = user.backupAddress ?? startingAddress;
-            user.backupAddress = null;
+            if (user == null || user.group == null || user.dungeonBackupAddress == (DungeonAddress)null)
+                return returnOther(remote, ctx);
+            DungeonAddress back = user.dungeonBackupAddress;
+            user.dungeonBackupAddress = null;
             proxy.Ack_ReturnToBackupPosition(remote, RmiContext.ReliableSend, ErrorCode.OK, back);
             return stub.Req_EnterField(remote, ctx, back);
         };
@@ -179,7 +187,7 @@ public partial class GameServers
             count.playCountUseTime = DateTime.Now;
             user.playingRaid = id;
             user.playingRaidLevel = level;
-            user.backupAddress = address;
+            user.dungeonBackupAddress = address;
             Console.WriteLine("[game] Req_StartRaid group {0} time rank {1} level {2} -> play {3}", user.group.groupuid, id, level, count.playCount);
             proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             proxy.Ack_StartRaid(remote, RmiContext.ReliableSend, ErrorCode.OK);
@@ -237,17 +245,69 @@ public partial class GameServers
         };
         stub.Req_SelectTowerRanks = (remote, ctx, type, page) =>
         {
-            // No tower is played here: no group has a tower record, so its list is empty and its own row unranked.
             User user = Find(remote);
-            var mine = new TowerRankData();
-            if (user != null && user.group != null)
-            {
-                mine.groupuid = user.group.groupuid;
-                mine.nickname = user.group.nickname;
-            }
-            Console.WriteLine("[game] Req_SelectTowerRanks {0} -> none ranked", type);
-            return proxy.Ack_SelectTowerRanks(remote, RmiContext.ReliableSend, ErrorCode.OK, type, 0, new List<TowerRankData>(), mine);
+            List<TowerRankData> ranks = new List<TowerRankData>();
+            foreach (User other in Groups())
+                if (other.towerRecord != null)
+                    ranks.Add(other.towerRecord);
+            ranks.Sort(new TowerRankData.Comparer());
+            for (int i = 0; i < ranks.Count; i++)
+                ranks[i].rank = i + 1;
+            TowerRankData mine = user != null ? user.towerRecord : null;
+            List<TowerRankData> list = type == RankListType.Top100 ? ranks.Take(100).ToList() : new List<TowerRankData>();
+            Console.WriteLine("[game] Req_SelectTowerRanks {0} -> {1}, own rank {2} of {3}", type, string.Join(", ", list.Select(r => r.rank + ". " + r.nickname + " " + r.point)),
+                mine != null ? mine.rank : 0, ranks.Count);
+            return proxy.Ack_SelectTowerRanks(remote, RmiContext.ReliableSend, ErrorCode.OK, type, ranks.Count, list, mine ?? new TowerRankData());
         };
+        stub.Req_InfinityTowerPlayCharacterInfo = (remote, ctx, dungeonid) =>
+        {
+            User user = Find(remote);
+            InstanceDungeonInfo info = instanceDungeons.GetDungeonInfoByID(dungeonid);
+            if (user == null || info == null || info.type != InstanceDungeonInfo.Type.InfinityTower)
+                return proxy.Ack_InfinityTowerPlayCharacterInfo(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoDungeonData, dungeonid, new List<InfinityTowerPlaying_Character>());
+            List<InfinityTowerPlaying_Character> characters;
+            List<InfinityTowerPlaying_Monster> monsters;
+            if (!user.towerCharacters.TryGetValue(dungeonid, out characters))
+                characters = new List<InfinityTowerPlaying_Character>();
+            if (user.towerMonsters.TryGetValue(dungeonid, out monsters))
+                proxy.Not_InfinityTowerPlayMonsterInfo(remote, RmiContext.ReliableSend, dungeonid, monsters);
+            Console.WriteLine("[game] Req_InfinityTowerPlayCharacterInfo tower {0} -> {1} characters, {2} monsters kept", dungeonid, characters.Count, monsters != null ? monsters.Count : 0);
+            return proxy.Ack_InfinityTowerPlayCharacterInfo(remote, RmiContext.ReliableSend, ErrorCode.OK, dungeonid, characters);
+        };
+        stub.Req_ClearInfinityTowerPlay = (remote, ctx, dungeonid) =>
+        {
+            // A reset starts the tower over: its record back before the first floor, its run's state gone.
+            User user = Find(remote);
+            InstanceDungeonInfo info = instanceDungeons.GetDungeonInfoByID(dungeonid);
+            if (user == null || info == null || info.type != InstanceDungeonInfo.Type.InfinityTower)
+                return proxy.Ack_ClearInfinityTowerPlay(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoDungeonData, dungeonid, new InstanceDungeonClear());
+            var reset = new InstanceDungeonClear { dungeonid = dungeonid, stageid = 0, clear = true };
+            user.instanceDungeonClears.RemoveAll(r => r.dungeonid == dungeonid);
+            user.instanceDungeonClears.Add(reset);
+            user.towerCharacters.Remove(dungeonid);
+            user.towerMonsters.Remove(dungeonid);
+            Console.WriteLine("[game] Req_ClearInfinityTowerPlay group {0} tower {1} -> reset", user.group.groupuid, dungeonid);
+            return proxy.Ack_ClearInfinityTowerPlay(remote, RmiContext.ReliableSend, ErrorCode.OK, dungeonid, reset);
+        };
+    }
+
+    /// <summary>
+    /// Keeps a tower run's state: its characters' health and mana left, and on a failure its monsters' (pushed back with
+    /// Not_InfinityTowerPlayMonsterInfo); its best result (point, floor, time) ranks the group's tower.
+    /// </summary>
+    void RecordTower(HostID remote, User user, InstanceDungeonClear clearInfo, List<InfinityTowerPlaying_Character> characters, List<InfinityTowerPlaying_Monster> monsters)
+    {
+        user.towerCharacters[clearInfo.dungeonid] = characters;
+        user.towerMonsters.Remove(clearInfo.dungeonid);
+        if (!clearInfo.clear && monsters != null)
+        {
+            user.towerMonsters[clearInfo.dungeonid] = monsters;
+            gameProxy.Not_InfinityTowerPlayMonsterInfo(remote, RmiContext.ReliableSend, clearInfo.dungeonid, monsters);
+        }
+        var run = new TowerRankData { groupuid = user.group.groupuid, useruid = user.useruid, nickname = user.group.nickname, dungeonid = clearInfo.dungeonid,
+            point = clearInfo.point, stage = clearInfo.stageid, playtime = clearInfo.playtime };
+        if (user.towerRecord == null || new TowerRankData.Comparer().Compare(run, user.towerRecord) < 0)
+            user.towerRecord = run;
     }
 
     /// <summary>The limit of a play count: an instance dungeon's entries (by its id), the time ranks' (id 0, the first's); -1 for none.</summary>
@@ -275,16 +335,16 @@ public partial class GameServers
             return null;
         foreach (ItemTable.SubTable subtable in table.subtables)
         {
-            ItemTable.SubTable.GroupRate rate = Pick(subtable.groups, r => r.frequency);
+            ItemTable.SubTable.GroupRate rate = PickByFrequency(subtable.groups, r => r.frequency);
             ItemGroup group = rate != null ? rewardTables.itemgroups.Find(r => r.guid == rate.group_guid) : null;
-            ItemGroup.Item item = group != null ? Pick(group.items, r => r.frequency) : null;
+            ItemGroup.Item item = group != null ? PickByFrequency(group.items, r => r.frequency) : null;
             if (item != null)
                 return new ItemSimple(item.item_guid, item.count, item.level, item.grade);
         }
         return null;
     }
 
-    T Pick<T>(List<T> list, Func<T, float> weight) where T : class
+    T PickByFrequency<T>(List<T> list, Func<T, float> weight) where T : class
     {
         float total = list.Sum(weight), pick;
         lock (random)

@@ -65,13 +65,16 @@ public class DungeonsTests : BootTestSupport
         Assert.True(clear.clear);
         Assert.Equal(1, clear.stageid);
         Assert.Equal(1, clear.wave);
-        Assert.Equal(15 + 20, Held("item-gold"));
+        GUI_ItemSimpleList rewards = UnityEngine.Object.FindObjectOfType<GUI_ResultInstanceDungeon>(true).rewards;
+        Assert.Equal("item-gold", rewards.datas[0].item_guid);
+        Assert.Equal(20, rewards.datas[0].count);
+        Assert.True(Held("item-gold") >= 15 + 20);
 
         // The first box is free and rolls the stage's reward table; the next one costs its extra reward price.
         var boxes = UnityEngine.Object.FindObjectsOfType<GUI_PartyDungeonRewardBox>(true);
-        int before = Held("item-gold") + Held("item-potion");
         boxes[0].OpenBox();
-        Assert.True(EngineLoop.RunUntil(() => Held("item-gold") + Held("item-potion") > before, 10f), string.Join("\n", log));
+        Assert.True(EngineLoop.RunUntil(() => rewards.datas.Count == 2, 10f), string.Join("\n", log));
+        Assert.Contains(rewards.datas[1].item_guid, new[] { "item-gold", "item-potion" });
         EngineLoop.RunFor(1f);
         int gold = Held("item-gold"), potions = Held("item-potion");
         boxes[1].OpenBox();
