@@ -13,19 +13,28 @@ public static partial class Scenes
         && Window("GUI_Ranking", BuildRanking);
 
     /// <summary>
-    /// The instance dungeons (event OpenWindow_GUI_InstanceDungeon): a row per weekly dungeon and per floor of the tower with
+    /// The instance dungeons (event OpenWindow_GUI_InstanceDungeon): a row per weekly dungeon, floor of the tower and party dungeon with
     /// its play count, drawn as a log line whenever it can or cannot be entered; and the result of a run
     /// (GameManager.OnResultInstanceDungeon) with its rewards and reward boxes.
     /// </summary>
     static void BuildInstanceDungeon()
     {
-        foreach (InstanceDungeonInfo.Type type in new[] { InstanceDungeonInfo.Type.WeeklyDungeon, InstanceDungeonInfo.Type.InfinityTower })
+        foreach (InstanceDungeonInfo.Type type in new[] { InstanceDungeonInfo.Type.WeeklyDungeon, InstanceDungeonInfo.Type.InfinityTower, InstanceDungeonInfo.Type.PartyDungeon })
         {
-            var list = Root<GUI_InstanceDungeonList>(type == InstanceDungeonInfo.Type.WeeklyDungeon ? "GUI_InstanceDungeonList" : "GUI_TowerStageList");
+            var list = Root<GUI_InstanceDungeonList>("GUI_" + type + "List");
             list.type = type;
-            list.guiElements = new[] { InstanceDungeonRow(type, list.transform), InstanceDungeonRow(type, list.transform) };
+            // As many rows as the tables list (a row left hidden is not found again): two dungeons, two floors, one party dungeon.
+            list.guiElements = type == InstanceDungeonInfo.Type.PartyDungeon ? new[] { InstanceDungeonRow(type, list.transform) }
+                : new[] { InstanceDungeonRow(type, list.transform), InstanceDungeonRow(type, list.transform) };
             list.paged = false;
         }
+        // The party dungeon's matching (shown while the party waits): its members' count, cancel and start at once.
+        var matching = Root<GUI_PartyDungeonMatching>("GUI_PartyDungeonMatching");
+        matching.rootObject = Ui<RectTransform>("Matching", matching.transform).gameObject;
+        matching.textUserCount = Ui<TextMeshProUGUI>("UserCount", matching.rootObject.transform);
+        matching.userCountObject = new List<GameObject>();
+        matching.buttonCancel = Ui<Button>("Cancel", matching.rootObject.transform);
+        matching.buttonStartDirect = Ui<Button>("StartDirect", matching.rootObject.transform);
 
         var result = Root<GUI_ResultInstanceDungeon>("GUI_ResultInstanceDungeon");
         result.rewards = Ui<GUI_ItemSimpleList>("Rewards", result.transform);
@@ -49,7 +58,7 @@ public static partial class Scenes
     /// <summary>A row of a dungeon list (a weekly dungeon, a tower's floor): its name, play count and why it cannot be entered.</summary>
     static GameObject InstanceDungeonRow(InstanceDungeonInfo.Type type, Transform list)
     {
-        var row = Ui<GUIData_InstanceDungeon>(type == InstanceDungeonInfo.Type.WeeklyDungeon ? "InstanceDungeon" : "TowerStage", list);
+        var row = Ui<GUIData_InstanceDungeon>(type == InstanceDungeonInfo.Type.WeeklyDungeon ? "InstanceDungeon" : type == InstanceDungeonInfo.Type.InfinityTower ? "TowerStage" : "PartyDungeon", list);
         row.textName = Ui<TextMeshProUGUI>("Name", row.transform);
         row.textStageNum = Ui<TextMeshProUGUI>("Stage", row.transform);
         row.textNoAdmittance = Ui<TextMeshProUGUI>("NoAdmittance", row.transform);

@@ -28,6 +28,8 @@ public partial class GameServers
         public Dictionary<int, List<InfinityTowerPlaying_Character>> towerCharacters = new Dictionary<int, List<InfinityTowerPlaying_Character>>();
         public Dictionary<int, List<InfinityTowerPlaying_Monster>> towerMonsters = new Dictionary<int, List<InfinityTowerPlaying_Monster>>();
         public TowerRankData towerRecord;
+        /// <summary>The party dungeon the group matches for or plays, a party of one (its leader).</summary>
+        public MatchingGroupData partyMatching;
     }
 
     InstanceDungeonInfoManager instanceDungeons;
@@ -104,6 +106,8 @@ public partial class GameServers
             }
             if (user.playingDungeon.type == InstanceDungeonInfo.Type.InfinityTower)
                 RecordTower(remote, user, clearInfo, towerCharacters, monsters);
+            if (user.partyMatching != null)
+                PartyDungeonState(remote, user, PartyDungeonEnterState.None);
             user.playingDungeon = null;
             user.playingStage = null;
             Console.WriteLine("[game] Req_ResultInstanceDungeon group {0} dungeon {1} stage {2} -> {3}, {4} ms, rewards {5}", user.group.groupuid,
@@ -146,6 +150,55 @@ public partial class GameServers
             user.dungeonBackupAddress = null;
             proxy.Ack_ReturnToBackupPosition(remote, RmiContext.ReliableSend, ErrorCode.OK, back);
             return stub.Req_EnterField(remote, ctx, back);
+        };
+        stub.Req_EnterPartyDungeon = (remote, ctx, dungeonid, stageid, directPlay) =>
+        {
+            User user = Find(remote);
+            InstanceDungeonInfo info = instanceDungeons.GetDungeonInfoByID(dungeonid);
+            InstanceDungeonStage stage = info != null && info.type == InstanceDungeonInfo.Type.PartyDungeon ? info.stages.Find(r => r.id == stageid) : null;
+            ErrorCode err = user == null || user.group == null ? ErrorCode.GroupIsNoSelectedYet : stage == null ? ErrorCode.ThereIsNoDungeonData
+                : user.partyMatching != null ? ErrorCode.CanNotEnterDuringPartyMatching
+                : PlayCountOf(user, PlayCountInfo.Type.InstanceDungeon, dungeonid).playCount >= info.enterCount ? ErrorCode.LimitDungeonPlayCount : ErrorCode.OK;
+            Console.WriteLine("[game] Req_EnterPartyDungeon dungeon {0} stage {1} {2} -> {3}", dungeonid, stageid, directPlay ? "alone" : "matching", err);
+            proxy.Ack_EnterPartyDungeon(remote, RmiContext.ReliableSend, err);
+            if (err != ErrorCode.OK)
+                return true;
+            // No other group is matched here: the party is the group alone, its leader, waiting for members until it starts.
+            user.partyMatching = new MatchingGroupData { leaderGroupuid = user.group.groupuid, dungeonid = dungeonid, stageid = stageid };
+            user.partyMatching.members.Add(new MatchingUserData { hostID = remote, groupuid = user.group.groupuid, nickname = user.group.nickname });
+            proxy.Not_StartEnterPartyDungeon(remote, RmiContext.ReliableSend, user.partyMatching);
+            return directPlay ? PlayPartyDungeon(remote, user) : PartyDungeonState(remote, user, PartyDungeonEnterState.WaitForMatching);
+        };
+        stub.Req_CancelMatchingPartyDungeon = (remote, ctx) =>
+        {
+            User user = Find(remote);
+            if (user == null || user.partyMatching == null)
+                return false;
+            return PartyDungeonState(remote, user, PartyDungeonEnterState.None);
+        };
+        stub.Req_StartDirectPartyDungeon = (remote, ctx) =>
+        {
+            User user = Find(remote);
+            ErrorCode err = user == null || user.partyMatching == null ? ErrorCode.PartyDungeonInvalidMatchingGroupData : ErrorCode.OK;
+            proxy.Ack_StartDirectPartyDungeon(remote, RmiContext.ReliableSend, err);
+            return err != ErrorCode.OK || PlayPartyDungeon(remote, user);
+        };
+        stub.Ack_PlayPartyDungeon = (remote, ctx, dungeonid, stageid, address) =>
+        {
+            // The client is ready to play: it enters the stage as an instance dungeon, its play counted.
+            User user = Find(remote);
+            if (user == null || user.partyMatching == null || user.partyMatching.dungeonid != dungeonid)
+                return false;
+            InstanceDungeonInfo info = instanceDungeons.GetDungeonInfoByID(dungeonid);
+            InstanceDungeonStage stage = info.stages.Find(r => r.id == stageid);
+            PlayCountData count = PlayCountOf(user, PlayCountInfo.Type.InstanceDungeon, dungeonid);
+            count.playCount++;
+            count.playCountUseTime = DateTime.Now;
+            user.playingDungeon = info;
+            user.playingStage = stage;
+            user.dungeonBackupAddress = address;
+            proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
+            return stub.Req_EnterField(remote, ctx, stage.address);
         };
         stub.Req_ChargePlayCount = (remote, ctx, type, id) =>
         {
@@ -289,6 +342,22 @@ public partial class GameServers
             Console.WriteLine("[game] Req_ClearInfinityTowerPlay group {0} tower {1} -> reset", user.group.groupuid, dungeonid);
             return proxy.Ack_ClearInfinityTowerPlay(remote, RmiContext.ReliableSend, ErrorCode.OK, dungeonid, reset);
         };
+    }
+
+    /// <summary>The party dungeon's state pushed to its party (the group alone); None ends its matching or play.</summary>
+    bool PartyDungeonState(HostID remote, User user, PartyDungeonEnterState state)
+    {
+        Console.WriteLine("[game] Not_UpdatePartyDungeonState group {0} dungeon {1} -> {2}", user.group.groupuid, user.partyMatching.dungeonid, state);
+        if (state == PartyDungeonEnterState.None)
+            user.partyMatching = null;
+        return gameProxy.Not_UpdatePartyDungeonState(remote, RmiContext.ReliableSend, ErrorCode.OK, (int)state, user.group.groupuid);
+    }
+
+    /// <summary>The party starts: its state Playing, then the server's Req_PlayPartyDungeon to each member.</summary>
+    bool PlayPartyDungeon(HostID remote, User user)
+    {
+        PartyDungeonState(remote, user, PartyDungeonEnterState.Playing);
+        return gameProxy.Req_PlayPartyDungeon(remote, RmiContext.ReliableSend, user.partyMatching.dungeonid, user.partyMatching.stageid);
     }
 
     /// <summary>

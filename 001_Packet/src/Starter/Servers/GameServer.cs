@@ -2475,6 +2475,7 @@ namespace Starter.Servers
         /// </summary>
         bool Not_StartGame(HostID remote, RmiContext rmiContext)
         {
+            GameSaveData.instance.partyDungeonProcessor.Initalize();
             OnStartGame.Invoke();
             IsGameStartable = true;
             return true;
