@@ -120,6 +120,40 @@ public class DungeonsTests : BootTestSupport
     }
 
     [Fact]
+    public void APartyOfOneMatchesCancelsThenStartsAtOnceAndPlaysThePartyDungeon()
+    {
+        BootToTheTown();
+        GUISceneManager.instance.OpenWindow("GUI_InstanceDungeon");
+        Assert.True(EngineLoop.RunUntil(() => Row(4) != null && Row(4).isEnterEnable, 20f), string.Join("\n", log));
+        Func<PartyDungeonEnterState> state = () => GameSaveData.instance.partyDungeonProcessor.enterState;
+        var matching = UnityEngine.Object.FindObjectOfType<GUI_PartyDungeonMatching>(true);
+
+        // Find a party: the group waits alone for members, and the row cannot be entered meanwhile.
+        Row(4).Enter();
+        WaitFor("[MessageBox] PartyDungeon_Msg_RandomPartyTitle: PartyDungeon_Msg_RandomPartyMsg [Custom_Blue Custom_Yellow]");
+        MessageBox().Custom_Blue();
+        Assert.True(EngineLoop.RunUntil(() => state() == PartyDungeonEnterState.WaitForMatching, 10f), string.Join("\n", log));
+        Assert.False(Row(4).isEnterEnable);
+        matching.CancelMatching();
+        Assert.True(EngineLoop.RunUntil(() => state() == PartyDungeonEnterState.None && Row(4).isEnterEnable, 10f), string.Join("\n", log));
+
+        lock (log) log.Clear();
+        Row(4).Enter();
+        WaitFor("[MessageBox] PartyDungeon_Msg_RandomPartyTitle: PartyDungeon_Msg_RandomPartyMsg [Custom_Blue Custom_Yellow]");
+        MessageBox().Custom_Blue();
+        Assert.True(EngineLoop.RunUntil(() => state() == PartyDungeonEnterState.WaitForMatching, 10f), string.Join("\n", log));
+        matching.StartDirect();
+        WaitInDungeon("dungeon-slime-cave");
+        Assert.Equal(PartyDungeonEnterState.Playing, state());
+        Assert.Equal(4, GameRuleInstanceDungeon._instanceDungeonInfo.id);
+        EngineLoop.RunFor(4f);
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Logged("[UI game event] OnResultInstanceDungeon_Party"), 40f), string.Join("\n", log));
+        Assert.Equal(PartyDungeonEnterState.None, state());
+        Assert.Equal(1, Remaining(PlayCountInfo.Type.InstanceDungeon, 4));
+    }
+
+    [Fact]
     public void ATimeRankRunIsRecordedRankedAndOpensTheNextLevel()
     {
         BootToTheTown();
