@@ -212,6 +212,7 @@ public partial class GameManager : MonoBehaviour
         yield return LoadData<InventorySlotCountData>(r => InventorySlotCountData.instance = r);
         yield return LoadData<CardSlotEquipConditionData>(r => CardSlotEquipConditionData.instance = r);
         yield return LoadData<PVPDataManager>(r => PVPDataManager.instance = r);
+        yield return LoadData<VoiceManager>(r => VoiceManager.instance = r);
     }
 
     /// <summary>Registers a play count's limits, its charges from the play count table (PlayCountInfoManager).</summary>
@@ -230,19 +231,24 @@ public partial class GameManager : MonoBehaviour
         });
     }
 
+    /// <summary>Set while ReturnToTitle hangs up the servers itself: those disconnects are no news to the player.</summary>
+    static bool returningToTitle;
+
     public static void OnDisconnectServer()
     {
-        if (clientmode == ClientMode.DedicateServer)
+        if (clientmode == ClientMode.DedicateServer || returningToTitle)
             return;
         MessageBox.ShowOK(ScriptLocalization.Get("DisconnectedServer_Title"), ScriptLocalization.Get("DisconnectedServer"), () => { ReturnToTitle(); }, false);
     }
 
     public static void ReturnToTitle()
     {
+        returningToTitle = true;
         GameServer.Disconnect();
         ChannelServer.Disconnect();
         GuildServer.Disconnect();
         MessengerServer.Disconnect();
+        returningToTitle = false;
         InitStatic();
         LoadScene("Menu");
     }
@@ -581,6 +587,12 @@ public partial class GameManager : MonoBehaviour
     {
         if (OnUnitSpawn != null)
             OnUnitSpawn(spawned);
+    }
+
+    public static void OccurUnitSpawn(Unit unit)
+    {
+        if (OnUnitSpawn != null)
+            OnUnitSpawn(unit);
     }
 
     public void OccurUnitDestroyEvent(Unit unit)

@@ -6,6 +6,7 @@
 //   event NAME                 sends that UI game event
 //   wait SECONDS               runs frames for that long before the next line
 //   show [NAME/]Type           prints the public state of the live component of that type (or its statics)
+//   unit Type [INPUT] [name=value ...]  does a graph's part for one visual-script unit (Program.Units.cs)
 //   quit
 // Usage: dotnet run --project stubs/Player [-- --data DIR]
 using System;
@@ -18,7 +19,7 @@ using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public static class Program
+public static partial class Program
 {
     static readonly ConcurrentQueue<string> s_Input = new ConcurrentQueue<string>();
     static float s_WaitUntil;
@@ -59,6 +60,7 @@ public static class Program
             double now = clock.Elapsed.TotalSeconds;
             EngineLoop.Step((float)(now - last));
             last = now;
+            PollUnits();
         }
         return 0;
     }
@@ -77,6 +79,7 @@ public static class Program
                 case "event": DoozyUI.UIManager.SendGameEvent(words[1]); break;
                 case "wait": s_WaitUntil = Time.unscaledTime + float.Parse(words[1], CultureInfo.InvariantCulture); break;
                 case "show": Show(words[1]); break;
+                case "unit": RunUnit(words.Skip(1).ToArray()); break;
                 case "quit": Application.Quit(); break;
                 default: Console.WriteLine("unknown command: " + words[0]); break;
             }
@@ -127,8 +130,13 @@ public static class Program
         int dot = target.LastIndexOf('.');
         Type type = FindType(target.Substring(0, dot));
         string name = target.Substring(dot + 1);
+        // The overload the typed words fill best: every required parameter given (a missing one is null, as a button's
+        // event data), then words that convert from text.
         MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-            .FirstOrDefault(m => m.Name == name && m.GetParameters().Count(p => !p.IsOptional) <= args.Length && m.GetParameters().Length >= args.Length);
+            .Where(m => m.Name == name && m.GetParameters().Length >= args.Length)
+            .OrderBy(m => m.GetParameters().Count(p => !p.IsOptional) > args.Length)
+            .ThenBy(m => m.GetParameters().Take(args.Length).Count(p => p.ParameterType != typeof(string) && !p.ParameterType.IsPrimitive && !p.ParameterType.IsEnum))
+            .FirstOrDefault();
         if (method == null)
             throw new ArgumentException("no public method " + target + " taking " + args.Length + " arguments");
         object instance = null;
@@ -141,7 +149,7 @@ public static class Program
         ParameterInfo[] parameters = method.GetParameters();
         var values = new object[parameters.Length];
         for (int i = 0; i < parameters.Length; i++)
-            values[i] = i < args.Length ? Convert(args[i], parameters[i].ParameterType) : parameters[i].DefaultValue;
+            values[i] = i < args.Length ? Convert(args[i], parameters[i].ParameterType) : parameters[i].IsOptional ? parameters[i].DefaultValue : null;
         object result = method.Invoke(instance, values);
         if (method.ReturnType != typeof(void))
         {
@@ -157,6 +165,8 @@ public static class Program
     static object Convert(string text, Type type)
     {
         if (type == typeof(string)) return text;
+        // A unit or other component argument: the live one on the object of that name (a touch on it).
+        if (typeof(Component).IsAssignableFrom(type)) return LiveInstance(type, text);
         if (type.IsEnum) return Enum.Parse(type, text, true);
         return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }

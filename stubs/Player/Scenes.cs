@@ -18,12 +18,20 @@ public static partial class Scenes
     /// <summary>The window scenes by name, each with what builds its roots; set by the areas' static fields.</summary>
     static Dictionary<string, Action> s_Windows;
 
+    /// <summary>The window scenes loaded with the game (GUISceneData.defaultActive): the screens always on.</summary>
+    static HashSet<string> s_DefaultActive;
+
     /// <summary>Lists a window scene for GUISceneManager (the Menu scene's sceneList) with what builds its roots.</summary>
-    static bool Window(string sceneName, Action build)
+    static bool Window(string sceneName, Action build, bool defaultActive = false)
     {
         if (s_Windows == null)
+        {
             s_Windows = new Dictionary<string, Action>();
+            s_DefaultActive = new HashSet<string>();
+        }
         s_Windows[sceneName] = build;
+        if (defaultActive)
+            s_DefaultActive.Add(sceneName);
         return true;
     }
 
@@ -138,7 +146,8 @@ public static partial class Scenes
         servers.m_prefabs.Add(EngineLoop.CreatePrefab("GuildServer", typeof(GuildServer), typeof(DontDestroyObject)));
         servers.m_prefabs.Add(EngineLoop.CreatePrefab("MessengerServer", typeof(MessengerServer), typeof(DontDestroyObject)));
 
-        Root<GameManager>("GameManager").serverConfig = servers;
+        var gameManager = Root<GameManager>("GameManager");
+        gameManager.serverConfig = servers;
         Root<LoginServer>("LoginServer");
         // The pool's damage object (ObjectPoolManager.Initialize): what an attack's hit is made of.
         Resources.Register("Prefab/ETC/DamagePrefab", EngineLoop.CreatePrefab("DamagePrefab", typeof(Damage), typeof(AudioSource)));
@@ -151,20 +160,22 @@ public static partial class Scenes
         quests.completableMarkPath = "Assets/Prefabs/Quest/CompletableMark.prefab";
         quests.boardMarkPath = "Assets/Prefabs/Quest/BoardMark.prefab";
         quests.lockMarkPath = "Assets/Prefabs/Quest/LockMark.prefab";
-        Root<DialogManager>("DialogManager");
+        DialogBox(gameManager.transform);
         Root<RewardManager>("RewardManager");
         Root<Purchaser>("Purchaser");
         new GameObject("SlangFilter", typeof(GameManager).Assembly.GetType("SlangFilter"));
         Root<GameInitializer>("GameInitializer").gameConfig = config;
         var windows = Root<GUISceneManager>("GUISceneManager");
-        windows.sceneList = (s_Windows != null ? s_Windows.Keys : Enumerable.Empty<string>()).Select(r => new GUISceneData { sceneName = r }).ToList();
+        windows.sceneList = (s_Windows != null ? s_Windows.Keys : Enumerable.Empty<string>()).Select(r => new GUISceneData { sceneName = r, defaultActive = s_DefaultActive.Contains(r) }).ToList();
         // The message boxes live with the scene manager, which outlives the Menu scene (one of each category).
         MessageBox("MessageBox", GUI_MessageBox.Category.Normal, windows.transform);
         MessageBox("TopDownMessageBox", GUI_MessageBox.Category.TopDown, windows.transform);
         Root<GoogleAuth>("GoogleAuth").gameConfig = config;
         Root<GooglePlay>("GooglePlay");
+        Root<Starter.Auth.Facebook>("Facebook");
         Root<FirebaseAuth>("FirebaseAuth");
         Root<FirebaseMessaging>("FirebaseMessaging");
+        Root<FirebaseDynamicLinks>("FirebaseDynamicLinks").kDynamicLinksDomain = "https://links.example";
         new GameObject("Main Camera", typeof(Camera), typeof(AudioListener));
 
         var canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
@@ -185,9 +196,29 @@ public static partial class Scenes
         var selectProvider = Ui<GUI_SelectProvider>("GUI_SelectProvider", canvas);
         selectProvider.OnSelected.AddPersistentListener(new UnityAction(() => intro.GoState("Authenticate")));
 
+        // The login's cases: the terms of service to accept, the notice of a blocked account (shown in the Blocked
+        // state), the account change by ID and code (after the nickname, the first input field).
+        var terms = Ui<GUI_TermsOfService>("GUI_TermsOfService", canvas);
+        terms.termsOfService = Ui<Toggle>("Terms", terms.transform);
+        terms.personalInformationProtectionPolicy = Ui<Toggle>("Privacy", terms.transform);
+        var blocked = Ui<GUI_LoginBlockNotify>("GUI_LoginBlockNotify", canvas);
+        blocked.m_textLarge = Ui<TextMeshProUGUI>("Date", blocked.transform);
+        blocked.m_textComment = Ui<TextMeshProUGUI>("Comment", blocked.transform);
+        blocked.gameObject.SetActive(false);
+        var blockedState = new GUI_Intro.StateInfo { state = GUI_Intro.State.Blocked, OnEnterState = new UnityEvent(), OnExitState = new UnityEvent() };
+        blockedState.OnEnterState.AddPersistentListener(new UnityAction(() =>
+        {
+            blocked.m_loginserver = LoginServer.instance;
+            blocked.gameObject.SetActive(true);
+            Debug.LogFormat("[GUI_LoginBlockNotify] {0} {1}", blocked.m_textLarge.text, blocked.m_textComment.text);
+        }));
+        intro.stateInfos.Add(blockedState);
         var nickname = Ui<GUI_CreateGroupNickname>("GUI_CreateGroupNickname", canvas);
         nickname.textNickname = Ui<TMP_InputField>("Nickname", nickname.transform);
         nickname.buttonCreate = Ui<Button>("Create", nickname.transform);
+        var accountChange = Ui<GUI_AccountChange>("GUI_AccountChange", canvas);
+        accountChange.input_ID = Ui<TMP_InputField>("ID", accountChange.transform);
+        accountChange.input_Code = Ui<TMP_InputField>("Code", accountChange.transform);
 
         // The loading screen starts the game when the intro reaches its Loading state.
         var loading = Ui<GUI_Loading>("GUI_Loading", canvas);

@@ -36,7 +36,7 @@ public partial class GameServers
 
     /// <summary>The address every server hands out for the others (game, channel, guild, messenger).</summary>
     public readonly string address;
-    /// <summary>Where a new group starts and returns to: the default dungeon of the data tables (Resources/).</summary>
+    /// <summary>Where a new group starts and returns to: the start stage of the default dungeon of the data tables (Resources/), which the client builds its units' addresses from.</summary>
     public DungeonAddress startingAddress;
     /// <summary>The dungeons of the data tables (Resources/): whether a stage is played on the channel server, what its enemies give.</summary>
     readonly DungeonData dungeonData;
@@ -82,7 +82,7 @@ public partial class GameServers
     {
         this.address = address;
         dungeonData = UnityEngine.Resources.Load<DungeonData>("Data/DungeonData");
-        startingAddress = new DungeonAddress(dungeonData.defaultDungeonGuid);
+        startingAddress = new DungeonAddress(dungeonData.defaultDungeonGuid, FindStage(new DungeonAddress(dungeonData.defaultDungeonGuid)).guid);
         ItemInfo character = Array.Find(UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"), r => r.type == ItemInfo.ItemType.Character);
         startingCharacter = character != null ? character.guid : null;
         foreach (ItemInfo info in UnityEngine.Resources.LoadAll<ItemInfo>("Data/ItemInfos"))
@@ -322,9 +322,15 @@ public partial class GameServers
                 }
                 user.token = random.Next(1, int.MaxValue);
             }
+            ErrorCode err = CheckLogin(user, platform, changePlatform);
+            if (err != ErrorCode.OK)
+            {
+                Console.WriteLine("[login] Req_Login account {0} -> {1}", authkey, err);
+                return proxy.Ack_Login(remote, RmiContext.ReliableSend, err, user.useruid, 0, LoginUserState.Block, null, 0, user.block, false, user.loginUserType);
+            }
             Console.WriteLine("[login] Req_Login account {0} -> useruid {1}", authkey, user.useruid);
             return proxy.Ack_Login(remote, RmiContext.ReliableSend, ErrorCode.OK, user.useruid, user.token, LoginUserState.Normal,
-                address, ServerInfo.gameserver_port, null, true, LoginUserType.Normal);
+                address, ServerInfo.gameserver_port, null, user.termsAccepted, user.loginUserType);
         };
     }
 
@@ -387,8 +393,6 @@ public partial class GameServers
             proxy.Ack_SelectPVPRanks(remote, RmiContext.ReliableSend, type, 0, new List<PVPRankData>(), null);
         stub.Req_RefreshFriendData = (remote, ctx) =>
             proxy.Ack_RefreshFriendData(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<FriendData>());
-        stub.Req_AttendanceList = (remote, ctx) =>
-            proxy.Ack_AttendanceList(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<AttendanceState>());
         stub.Req_EnterField = (remote, ctx, fieldAddress) =>
         {
             User user = Find(remote);
@@ -475,9 +479,9 @@ public partial class GameServers
     bool StartGameFor(GameServer_S2C.Proxy proxy, HostID remote, User user)
     {
         proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
-        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, new List<TimerData>(), user.playCounts, user.timeRankPlays,
+        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, user.timers, user.playCounts, user.timeRankPlays,
             new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), user.instanceDungeonClears,
-            new ChampionMonsterProgressData(), default(CommonEnum.ShopAge));
+            new ChampionMonsterProgressData(), user.shopAge);
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
         proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);
         if (GameStarting != null)

@@ -504,6 +504,7 @@ namespace Starter.Servers
             m_GSstub.Ack_AcceptFriend = new GameServer_S2C.Stub.Ack_AcceptFriendDelegate(this.Ack_AcceptFriend);
             m_GSstub.Ack_RejectFriend = new GameServer_S2C.Stub.Ack_RejectFriendDelegate(this.Ack_RejectFriend);
             m_GSstub.Ack_RemoveFriend = new GameServer_S2C.Stub.Ack_RemoveFriendDelegate(this.Ack_RemoveFriend);
+            m_GSstub.Ack_CancelFriendRequest = new GameServer_S2C.Stub.Ack_CancelFriendRequestDelegate(this.Ack_CancelFriendRequest);
             m_GSstub.Ack_DynamicLinkAddToFriend = new GameServer_S2C.Stub.Ack_DynamicLinkAddToFriendDelegate(this.Ack_DynamicLinkAddToFriend);
             m_GSstub.Not_FriendDataChanged = new GameServer_S2C.Stub.Not_FriendDataChangedDelegate(this.Not_FriendDataChanged);
             m_GSstub.Ack_SearchFriend = new GameServer_S2C.Stub.Ack_SearchFriendDelegate(this.Ack_SearchFriend);
@@ -531,6 +532,7 @@ namespace Starter.Servers
             m_GSstub.Ack_CompleteQuest = new GameServer_S2C.Stub.Ack_CompleteQuestDelegate(this.Ack_CompleteQuest);
             m_GSstub.Not_QuestUpdated = new GameServer_S2C.Stub.Not_QuestUpdatedDelegate(this.Not_QuestUpdated);
             m_GSstub.Ack_RefreshQuestList = new GameServer_S2C.Stub.Ack_RefreshQuestListDelegate(this.Ack_RefreshQuestList);
+            m_GSstub.Ack_QuestList = new GameServer_S2C.Stub.Ack_QuestListDelegate(this.Ack_QuestList);
             m_GSstub.Ack_BoardQuestList = new GameServer_S2C.Stub.Ack_BoardQuestListDelegate(this.Ack_BoardQuestList);
             m_GSstub.Ack_ForgiveQuest = new GameServer_S2C.Stub.Ack_ForgiveQuestDelegate(this.Ack_ForgiveQuest);
             m_GSstub.Ack_QuestTracking = new GameServer_S2C.Stub.Ack_QuestTrackingDelegate(this.Ack_QuestTracking);
@@ -691,9 +693,13 @@ namespace Starter.Servers
 
             List<ShopData> shopdatas = GameSaveData.instance.shopdatas;
 
-            // A shop not yet cached is added as received. A cached one is replaced in place,
-            // keeping its position in the list, after each item's info is looked up by guid. Added
-            // shops do not get this lookup.
+            // Each item's info is looked up by guid. A shop not yet cached is added as received; a
+            // cached one is replaced in place, keeping its position in the list.
+            foreach (var item in shopdata.items)
+            {
+                item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid);
+            }
+
             var removeData = shopdatas.Find(r => r.shopguid == shopdata.shopguid);
             if (removeData == null)
             {
@@ -701,11 +707,6 @@ namespace Starter.Servers
             }
             else
             {
-                foreach (var item in shopdata.items)
-                {
-                    item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid);
-                }
-
                 shopdatas[shopdatas.IndexOf(removeData)] = shopdata;
             }
 
@@ -1941,6 +1942,18 @@ namespace Starter.Servers
             return true;
         }
 
+        bool Ack_CancelFriendRequest(HostID remote, RmiContext rmiContext, Packet.ErrorCode err, long friendgroupuid)
+        {
+            if (err != Packet.ErrorCode.OK)
+            {
+                ShowErrorMessage(err);
+                return true;
+            }
+
+            GameSaveData.instance.playerData.RemoveFriendData(friendgroupuid);
+            return true;
+        }
+
         bool Ack_RequestFriend(HostID remote, RmiContext rmiContext, Packet.ErrorCode err, Packet.FriendData frienddata)
         {
             if (err != Packet.ErrorCode.OK)
@@ -2248,6 +2261,21 @@ namespace Starter.Servers
             }
 
             QuestAcceptor.instance.ApplyServerData(quests, completedQuests);
+            return true;
+        }
+
+        /// <summary>
+        /// The quest list asked for again after a failed accept or complete: the server's states resync the held ones.
+        /// </summary>
+        bool Ack_QuestList(HostID remote, RmiContext rmiContext, Packet.ErrorCode err, List<QuestState> quests)
+        {
+            if (err != Packet.ErrorCode.OK)
+            {
+                ShowErrorMessage(err);
+                return true;
+            }
+
+            QuestAcceptor.instance.ApplyServerData(quests);
             return true;
         }
 
@@ -2746,6 +2774,7 @@ namespace Starter.Servers
                 return true;
             }
 
+            shopdatas.ForEach(shop => shop.items.ForEach(item => item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid)));
             GameSaveData.instance.shopdatas = shopdatas;
             GameManager.instance.ChangeShopData();
             return true;
@@ -2760,6 +2789,7 @@ namespace Starter.Servers
                 return true;
             }
 
+            shopdatas.ForEach(shop => shop.items.ForEach(item => item.Info = ItemManager.instance.GetShopItemInfoByGuid(item.shopitemguid)));
             GameSaveData.instance.shopdatas = shopdatas;
             GameManager.instance.ChangeShopData();
             return true;
