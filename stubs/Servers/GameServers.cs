@@ -479,8 +479,8 @@ public partial class GameServers
     bool StartGameFor(GameServer_S2C.Proxy proxy, HostID remote, User user)
     {
         proxy.Not_QuestState(remote, RmiContext.ReliableSend, user.quests, new List<string>());
-        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, user.timers, new List<PlayCountData>(), new List<TimeRankPlayData>(),
-            new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), new List<InstanceDungeonClear>(),
+        proxy.Not_ExtraGroupData(remote, RmiContext.ReliableSend, user.timers, user.playCounts, user.timeRankPlays,
+            new List<CoolTime>(), new GroupAddressData { townAddress = startingAddress }, user.openStages, new List<PurchaseReserved>(), user.instanceDungeonClears,
             new ChampionMonsterProgressData(), user.shopAge);
         proxy.Not_MessengerServer(remote, RmiContext.ReliableSend, address);
         proxy.Not_GuildServer(remote, RmiContext.ReliableSend, address);

@@ -152,11 +152,9 @@ public class AccountSystemTests : BootTestSupport
     {
         BootToTheTown("Kicked");
         servers.Command("kick Kicked");
-        // The hang-up's own box comes first (every disconnect shows it), the reason next.
-        WaitFor("[MessageBox] DisconnectedServer_Title: DisconnectedServer [OK]");
-        Assert.False(GameServer.IsConnected);
-        Press("OK");
+        // The client hangs up itself (no leave news of its own) and shows the reason.
         WaitFor("[MessageBox] DisconnectedServer_Title: ErrorCode/ForceDisconnectedByOperator [OK]");
+        Assert.False(GameServer.IsConnected);
 
         lock (log) log.Clear();
         Press("OK");

@@ -2513,6 +2513,7 @@ namespace Starter.Servers
         /// </summary>
         bool Not_StartGame(HostID remote, RmiContext rmiContext)
         {
+            GameSaveData.instance.partyDungeonProcessor.Initalize();
             OnStartGame.Invoke();
             IsGameStartable = true;
             return true;
