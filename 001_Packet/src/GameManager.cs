@@ -231,24 +231,19 @@ public partial class GameManager : MonoBehaviour
         });
     }
 
-    /// <summary>Set while ReturnToTitle hangs up the servers itself: those disconnects are no news to the player.</summary>
-    static bool returningToTitle;
-
     public static void OnDisconnectServer()
     {
-        if (clientmode == ClientMode.DedicateServer || returningToTitle)
+        if (clientmode == ClientMode.DedicateServer)
             return;
         MessageBox.ShowOK(ScriptLocalization.Get("DisconnectedServer_Title"), ScriptLocalization.Get("DisconnectedServer"), () => { ReturnToTitle(); }, false);
     }
 
     public static void ReturnToTitle()
     {
-        returningToTitle = true;
         GameServer.Disconnect();
         ChannelServer.Disconnect();
         GuildServer.Disconnect();
         MessengerServer.Disconnect();
-        returningToTitle = false;
         InitStatic();
         LoadScene("Menu");
     }

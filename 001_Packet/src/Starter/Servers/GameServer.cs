@@ -405,8 +405,8 @@ namespace Starter.Servers
                 }
             };
 
-            // Every disconnect, including one started with netClient.Disconnect elsewhere in this
-            // class, goes through GameManager.OnDisconnectServer.
+            // Every disconnect the client did not start itself goes through
+            // GameManager.OnDisconnectServer.
             netClient.LeaveServerHandler = (info) =>
             {
                 Debug.LogFormat("Disconnected from gameserver.\n - errortype:{0}\n - comment:{1}", info.errorType.ToString(), info.comment);
