@@ -457,13 +457,14 @@ public partial class GameServers
                 foreach (User u in usersByAccount.Values)
                     if (u.messengerHost == remote)
                         sender = u;
+                // Guild chat reaches the members of the sender's guild as the guild server holds it now.
+                GuildData guild = sender != null && sender.group != null && chatData.type == ChatData.ChatType.Guild ? GuildOf(sender.group.groupuid) : null;
                 if (sender != null)
                     foreach (User u in usersByAccount.Values)
                     {
                         if (u.messengerHost == HostID.HostID_None || u.messengerData == null)
                             continue;
-                        if (chatData.type == ChatData.ChatType.World || (chatData.type == ChatData.ChatType.Guild && sender.messengerData.guilduid != 0
-                            && u.messengerData.guilduid == sender.messengerData.guilduid))
+                        if (chatData.type == ChatData.ChatType.World || (guild != null && u.group != null && guild.members.Exists(m => m.groupuid == u.group.groupuid)))
                             hosts.Add(u.messengerHost);
                         else if (chatData.type == ChatData.ChatType.OnevsOne && u.group != null && u.group.groupuid == target && u != sender)
                         {
