@@ -46,9 +46,6 @@ public partial class GameServers
             Console.WriteLine("[game] Req_UseItem group {0} used {1} ({2}) -> {3} left", user.group.groupuid, item.item_guid, itemuid, item.Count);
             return proxy.Ack_UseItem(remote, RmiContext.ReliableSend, ErrorCode.OK, characteruid, itemuid, timing, change, targetingPoint, position, isRight);
         };
-        // Equipping is the items' request; while only the stub's own empty handler is set, a skill or potion goes in its slot here.
-        if (stub.Req_Equip.Method.DeclaringType.DeclaringType == typeof(GameServer_C2S.Stub))
-            stub.Req_Equip = (remote, ctx, itemuid, slotName, owneruid) => Equip(remote, itemuid, slotName, owneruid);
         stub.Req_Revive = (remote, ctx, characteruids, useItem) =>
         {
             User user = Find(remote);
@@ -175,27 +172,6 @@ public partial class GameServers
             Console.WriteLine("[game] Req_AutoPlay group {0} {1}", user.group.groupuid, data != null ? data.type.ToString() : "off");
             return proxy.Ack_AutoPlay(remote, RmiContext.ReliableSend, ErrorCode.OK);
         };
-    }
-
-    /// <summary>Puts the item in the slot of that name: a character's slot on the owner named (else the main character), a group's slot on the group.</summary>
-    bool Equip(HostID remote, long itemuid, string slotName, long owneruid)
-    {
-        User user = Find(remote);
-        var change = new ItemChangeData();
-        InventoryItem item = user != null && user.group != null ? user.group.inventory.Find(r => r.uid == itemuid) : null;
-        ItemSlotInfo slot = itemManager.equipSlotTypes.Find(r => r.name == slotName);
-        if (item == null)
-            return gameProxy.Ack_Equip(remote, RmiContext.ReliableSend, ErrorCode.ThereIsNoSourceItemForEquip, change);
-        if (slot == null)
-            return gameProxy.Ack_Equip(remote, RmiContext.ReliableSend, ErrorCode.WrongSlotName, change);
-        InventoryItem character = FindMainCharacter(user.group);
-        long characteruid = slot.position != ItemSlotInfo.SlotPosition.Character ? 0 : owneruid != 0 ? owneruid : character != null ? character.uid : 0;
-        user.group.equipments.RemoveAll(r => r.slot_name == slotName && r.characteruid == characteruid);
-        var equipment = new Packet.Equipment { owneruid = user.group.groupuid, characteruid = characteruid, slot_type = slot.type, slot_name = slotName, itemuid = itemuid };
-        user.group.equipments.Add(equipment);
-        change.equipments.Add(equipment);
-        Console.WriteLine("[game] Req_Equip group {0} {1} in {2}", user.group.groupuid, item.item_guid, slotName);
-        return gameProxy.Ack_Equip(remote, RmiContext.ReliableSend, ErrorCode.OK, change);
     }
 
     /// <summary>Sets a buff of the buff table on a character of the group for its time and tells the client.</summary>
