@@ -200,38 +200,7 @@ public class DungeonsTests : BootTestSupport
     /// <summary>Another account's group on the servers, signed in and created over the client's own PIDL halves.</summary>
     static void CreateGroup(string nickname)
     {
-        var login = new NetClient();
-        var loginProxy = new LoginServer_C2L.Proxy();
-        var loginStub = new LoginServer_L2C.Stub();
-        long useruid = 0;
-        int token = 0;
-        loginStub.Ack_Login = (remote, ctx, err, uid, tok, state, ip, port, block, terms, userType) => { useruid = uid; token = tok; return true; };
-        Connect(login, loginProxy, loginStub, ServerInfo.loginserver_port);
-        loginProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, nickname, 0, "device", nickname, 0, 0, RuntimePlatform.Android, "os", "1.0.0", false);
-        Assert.True(EngineLoop.RunUntil(() => { login.FrameMove(); return useruid != 0; }, 10f));
-
-        var game = new NetClient();
-        var gameProxy = new GameServer_C2S.Proxy();
-        var gameStub = new GameServer_S2C.Stub();
-        bool loggedIn = false, created = false;
-        gameStub.Ack_Login = (remote, ctx, err, exist) => loggedIn = true;
-        gameStub.Ack_CreateGroup = (remote, ctx, err, group) => created = err == ErrorCode.OK;
-        Connect(game, gameProxy, gameStub, ServerInfo.gameserver_port);
-        gameProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, token, RuntimePlatform.Android, "os");
-        Assert.True(EngineLoop.RunUntil(() => { game.FrameMove(); return loggedIn; }, 10f));
-        gameProxy.Req_CreateGroup(HostID.HostID_Server, RmiContext.ReliableSend, Guid.NewGuid().ToString(), nickname, UserType.Normal);
-        Assert.True(EngineLoop.RunUntil(() => { game.FrameMove(); return created; }, 10f));
-    }
-
-    static void Connect(NetClient client, RmiProxy proxy, RmiStub stub, int port)
-    {
-        bool joined = false;
-        client.AttachProxy(proxy);
-        client.AttachStub(stub);
-        client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == ErrorType.Ok;
-        var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = (ushort)port };
-        param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
-        Assert.True(client.Connect(param));
-        Assert.True(EngineLoop.RunUntil(() => { client.FrameMove(); return joined; }, 10f));
+        using (var other = new OtherPlayer())
+            other.SignIn(nickname);
     }
 }

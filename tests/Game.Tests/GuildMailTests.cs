@@ -79,43 +79,21 @@ public class GuildMailTests : BootTestSupport
         Assert.Single(GameSaveData.instance.mailDataManager.mails);
     }
 
-    /// <summary>
-    /// A second member, driven through the project's own PIDL proxies over NetClients (the client's servers are
-    /// singletons): a guest that logs in, creates its group and talks to the guild server.
-    /// </summary>
-    sealed class Member : IDisposable
+    /// <summary>A second member (another player): a guest that creates its group and talks to the guild server.</summary>
+    sealed class Member : OtherPlayer
     {
-        public readonly NetClient login = new NetClient(), game = new NetClient(), guild = new NetClient();
-        public readonly LoginServer_C2L.Proxy loginProxy = new LoginServer_C2L.Proxy();
-        public readonly LoginServer_L2C.Stub loginStub = new LoginServer_L2C.Stub();
-        public readonly GameServer_C2S.Proxy gameProxy = new GameServer_C2S.Proxy();
-        public readonly GameServer_S2C.Stub gameStub = new GameServer_S2C.Stub();
         public readonly GuildServer_PIDL.Proxy guildProxy = new GuildServer_PIDL.Proxy();
         public readonly GuildServer_PIDL.Stub guildStub = new GuildServer_PIDL.Stub();
-        public GroupData group;
-        public readonly List<string> acks = new List<string>();
+        readonly List<string> acks = new List<string>();
 
         public Member(string nickname)
         {
-            long useruid = 0;
-            int token = 0;
-            loginStub.Ack_Login = (r, c, err, uid, tok, state, ip, port, block, tos, type) => { useruid = uid; token = tok; return true; };
-            Join(login, ServerInfo.loginserver_port, loginProxy, loginStub);
-            loginProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, "member-" + nickname, 0, "device", nickname, 0, 0, RuntimePlatform.Android, "os", "1.0.0", false);
-            Pump(() => useruid != 0);
-            bool loggedIn = false;
-            gameStub.Ack_Login = (r, c, err, exist) => loggedIn = true;
-            gameStub.Ack_CreateGroup = (r, c, err, data) => { group = data; return true; };
-            Join(game, ServerInfo.gameserver_port, gameProxy, gameStub);
-            gameProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, token, RuntimePlatform.Android, "os");
-            Pump(() => loggedIn);
-            gameProxy.Req_CreateGroup(HostID.HostID_Server, RmiContext.ReliableSend, "item-group", nickname, UserType.Normal);
-            Pump(() => group != null);
+            SignIn(nickname);
             guildStub.Ack_JoinGuild = (r, c, err, data) => Ack("Join " + err);
             guildStub.Ack_DonateMoneyToGuild = (r, c, err, change, data) => Ack("Donate " + err);
             guildStub.Ack_RefreshGuildDatas = (r, c, err, datas) => Ack("Refresh " + datas.Sum(g => g.members.Count));
             guildStub.Ack_DropoutGuildMember = (r, c, err, data) => Ack("Dropout " + err + " " + data.members.Count);
-            Join(guild, ServerInfo.guildserver_port, guildProxy, guildStub);
+            Join(ServerInfo.guildserver_port, guildProxy, guildStub);
         }
 
         bool Ack(string line)
@@ -124,39 +102,9 @@ public class GuildMailTests : BootTestSupport
             return true;
         }
 
-        void Join(NetClient client, ushort port, RmiProxy proxy, RmiStub stub)
-        {
-            bool joined = false;
-            client.AttachProxy(proxy);
-            client.AttachStub(stub);
-            client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == ErrorType.Ok;
-            var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = port };
-            param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
-            client.Connect(param);
-            Pump(() => joined);
-        }
-
-        /// <summary>Runs frames of the first client while this member's calls arrive, until done.</summary>
-        public void Pump(Func<bool> done)
-        {
-            Assert.True(EngineLoop.RunUntil(() =>
-            {
-                foreach (NetClient client in new[] { login, game, guild })
-                    client.FrameMove();
-                return done();
-            }, 20f), "the second member waited in vain");
-        }
-
         public bool Acked(string line)
         {
             lock (acks) return acks.Contains(line);
-        }
-
-        public void Dispose()
-        {
-            guild.Disconnect();
-            game.Disconnect();
-            login.Disconnect();
         }
     }
 

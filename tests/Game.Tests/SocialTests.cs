@@ -14,65 +14,22 @@ using Xunit;
 [Collection("ServerPorts")]
 public class SocialTests : BootTestSupport
 {
-    /// <summary>The second player: its connections, and the calls the servers sent it, by name.</summary>
-    class OtherPlayer : IDisposable
+    /// <summary>The second player, also on the messenger server.</summary>
+    class Bob : OtherPlayer
     {
-        public readonly NetClient login = new NetClient(), game = new NetClient(), messenger = new NetClient();
-        public readonly LoginServer_C2L.Proxy loginProxy = new LoginServer_C2L.Proxy();
-        public readonly LoginServer_L2C.Stub loginStub = new LoginServer_L2C.Stub();
-        public readonly GameServer_C2S.Proxy gameProxy = new GameServer_C2S.Proxy();
-        public readonly GameServer_S2C.Stub gameStub = new GameServer_S2C.Stub();
         public readonly MessengerServer_PIDL.Proxy messengerProxy = new MessengerServer_PIDL.Proxy();
         public readonly MessengerServer_PIDL.Stub messengerStub = new MessengerServer_PIDL.Stub();
-        public readonly List<string> received = new List<string>();
-        public long useruid, groupuid;
-        int token;
 
-        public void Pump()
+        public void SignInWithMessenger(string nickname)
         {
-            login.FrameMove();
-            game.FrameMove();
-            messenger.FrameMove();
-        }
-
-        bool Join(NetClient client, RmiProxy proxy, RmiStub stub, ushort port)
-        {
-            client.AttachProxy(proxy);
-            client.AttachStub(stub);
-            var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = port };
-            param.protocolVersion.Set(new Guid(ServerInfo.protocol_version));
-            client.Connect(param);
-            return EngineLoop.RunUntil(() => { Pump(); return client.HasServerConnection(); }, 10f);
-        }
-
-        /// <summary>Signs in as a new guest and creates the group with that nickname; connects to the messenger server.</summary>
-        public void SignIn(string nickname)
-        {
-            loginStub.Ack_Login = (r, c, err, uid, tok, state, ip, port, block, tos, type) => { useruid = uid; token = tok; return true; };
-            Assert.True(Join(login, loginProxy, loginStub, ServerInfo.loginserver_port));
-            loginProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, "account-" + nickname, 0, "device", nickname, 0, 0, RuntimePlatform.Android, "os", "1.0.0", false);
-            Assert.True(EngineLoop.RunUntil(() => { Pump(); return token != 0; }, 10f));
-
-            gameStub.Ack_Login = (r, c, err, exist) => gameProxy.Req_CreateGroup(HostID.HostID_Server, RmiContext.ReliableSend, "item-group", nickname, UserType.Normal);
-            gameStub.Ack_CreateGroup = (r, c, err, group) => { groupuid = group.groupuid; return true; };
-            Assert.True(Join(game, gameProxy, gameStub, ServerInfo.gameserver_port));
-            gameProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend, useruid, token, RuntimePlatform.Android, "os");
-            Assert.True(EngineLoop.RunUntil(() => { Pump(); return groupuid != 0; }, 10f));
-
-            Assert.True(Join(messenger, messengerProxy, messengerStub, ServerInfo.messengerserver_port));
+            SignIn(nickname);
+            Join(ServerInfo.messengerserver_port, messengerProxy, messengerStub);
             messengerProxy.Req_Login(HostID.HostID_Server, RmiContext.ReliableSend,
                 new MessengerUserData { useruid = useruid, groupuid = groupuid, nickname = nickname }, RuntimePlatform.Android, "os");
         }
-
-        public void Dispose()
-        {
-            login.Disconnect();
-            game.Disconnect();
-            messenger.Disconnect();
-        }
     }
 
-    readonly OtherPlayer bob = new OtherPlayer();
+    readonly Bob bob = new Bob();
 
     public override void Dispose()
     {
@@ -84,7 +41,7 @@ public class SocialTests : BootTestSupport
     void BootBoth(string window)
     {
         BootToTheTown("Hero");
-        bob.SignIn("Bob");
+        bob.SignInWithMessenger("Bob");
         GUISceneManager.instance.OpenWindow(window);
         WaitFor("GUIScene Open : " + window);
     }
