@@ -75,7 +75,7 @@ public class GUI_PVPUserList : GUI_List
     // 리스트 때 사용될 각 항목 초기화. 스크롤 루프를 돌면서 호출됩니다.
     public override void InitList( GameObject gui, int index )
     {
-        GUIData_PVPUser guiData = gui.GetComponentInChildren<GUIData_PVPUser>();
+        GUIData_PVPUser guiData = gui.GetComponentInChildren<GUIData_PVPUser>(true);
         if( guiData == null )
             return;
 

@@ -193,6 +193,7 @@ public class PlayController : GamePlayObject
 			GameManager.OnPlayerDie += GameManager_OnPlayerDie;
 			GameManager.OnAllCharacterDie += GameManager_OnAllCharacterDie;
 		}
+		OnPlayerDie += PVPResult;
 		state = State.Playing;
 	}
 
