@@ -15,6 +15,8 @@ public partial class GameServers
         public List<long> pvpOpponents;
         public User pvpOpponent;
         public DungeonAddress pvpBackup;
+        /// <summary>The characters' health and mana as the match found them: a match leaves them as they were.</summary>
+        public List<CharacterData> pvpCharacters;
         public DateTime pvpCharged = DateTime.MinValue;
     }
 
@@ -83,7 +85,7 @@ public partial class GameServers
         PVPRankData mine = RankedOf(user);
         Console.WriteLine("[game] PvP result group {0}: {1} -> {2} points, rank {3} ({4}/{5}/{6})", user.group.groupuid,
             draw ? "draw" : win ? "win" : "lose", mine.rankingpoint, mine.rank, mine.win, mine.lose, mine.draw);
-        gameProxy.Ack_PVPResult(user.group.hostID, RmiContext.ReliableSend, ErrorCode.OK, mine, opponentData, change, user.group.characterDatas);
+        gameProxy.Ack_PVPResult(user.group.hostID, RmiContext.ReliableSend, ErrorCode.OK, mine, opponentData, change, user.pvpCharacters);
         gameProxy.Ack_UpdatePVPRankData(user.group.hostID, RmiContext.ReliableSend, ErrorCode.OK, mine);
     }
 
@@ -179,6 +181,7 @@ public partial class GameServers
                 return proxy.Ack_StartPVP(remote, RmiContext.ReliableSend, err, null, null);
             user.pvpOpponent = opponent;
             user.pvpBackup = currentAddress;
+            user.pvpCharacters = user.group.characterDatas.ConvertAll(r => new CharacterData { itemuid = r.itemuid, health = r.health, mana = r.mana });
             user.group.currentAddress = moveAddress;
             proxy.Ack_StartPVP(remote, RmiContext.ReliableSend, ErrorCode.OK, user.group, change);
             return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, moveAddress, true, ChannelUidOf(moveAddress), address, ServerInfo.channelserver_port);
@@ -190,6 +193,7 @@ public partial class GameServers
                 return proxy.Ack_ReturnToBackupPosition(remote, RmiContext.ReliableSend, ErrorCode.WrongChannelAddress, null);
             DungeonAddress back = user.pvpBackup;
             user.pvpBackup = null;
+            user.pvpCharacters.ForEach(user.UpdateCharacter);
             user.group.currentAddress = back;
             EnemyGroup stage = FindStage(back);
             bool useChannel = stage == null || stage.useChannel;

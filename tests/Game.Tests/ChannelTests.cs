@@ -138,6 +138,61 @@ public class ChannelTests : BootTestSupport
     }
 
     [Fact]
+    public void APvPMatchAgainstAnotherPlayersAIOnTheDedicatedServerEndsWithAResultAndRank()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-group", 1));
+        servers.Start();
+        GameManager.clientmode = GameManager.ClientMode.DedicateServer;
+        GameManager.channel_port = ServerInfo.channelserver_port;
+        SceneManager.LoadScene("Logo");
+        Assert.True(EngineLoop.RunUntil(() => ServerBase<ChannelServer>.IsConnected, 20f), string.Join("\n", log));
+        EngineLoop.RunUntil(() => false, 2.5f);
+
+        using (var kim = new Peer("Kim"))
+        using (var hero = new Peer("Hero"))
+        {
+            var errors = new List<ErrorCode>();
+            var opponents = new List<PVPRankData>();
+            PVPRankData result = null, rank = null;
+            Func<Func<bool>, bool> run = done => EngineLoop.RunUntil(() => { kim.FrameMove(); hero.FrameMove(); return done(); }, 40f);
+            kim.gameStub.Ack_EquipPVPCharacter = (remote, ctx, err, data, change) => { errors.Add(err); return true; };
+            hero.gameStub.Ack_EquipPVPCharacter = kim.gameStub.Ack_EquipPVPCharacter;
+            hero.gameStub.Ack_StartPVP = (remote, ctx, err, group, change) => { errors.Add(err); return true; };
+            hero.gameStub.Ack_ChargePVPPlayCount = (remote, ctx, err, change) => { errors.Add(err); return true; };
+            hero.gameStub.Ack_PVPOtherPlayerList = (remote, ctx, err, list, change) => { opponents.AddRange(list); return true; };
+            hero.gameStub.Ack_EnterField = (remote, ctx, err, address, useChannel, channeluid, ip, port) => { hero.EnterChannel(); return true; };
+            hero.gameStub.Ack_PVPResult = (remote, ctx, err, data, opponent, change, characters) => { result = data; return true; };
+            hero.gameStub.Ack_UpdatePVPRankData = (remote, ctx, err, data) => { rank = data; return true; };
+            var town = new DungeonAddress("dungeon-town", "stage-town");
+            var arena = new DungeonAddress("dungeon-pvp", "stage-pvp");
+            Action start = () => hero.gameProxy.Req_StartPVP(HostID.HostID_Server, RmiContext.ReliableSend, town, arena, kim.group.groupuid);
+
+            // Kim has a PvP character; Hero, without one, can't start; with one but no ticket neither; a second charge is refused.
+            kim.gameProxy.Req_EquipPVPCharacter(HostID.HostID_Server, RmiContext.ReliableSend);
+            start();
+            Assert.True(run(() => errors.Count == 2));
+            hero.gameProxy.Req_EquipPVPCharacter(HostID.HostID_Server, RmiContext.ReliableSend);
+            hero.gameProxy.Req_PVPOtherPlayerList(HostID.HostID_Server, RmiContext.ReliableSend, CommonEnum.PVPPlayerListUpdateType.CurrentList);
+            start();
+            hero.gameProxy.Req_ChargePVPPlayCount(HostID.HostID_Server, RmiContext.ReliableSend);
+            hero.gameProxy.Req_ChargePVPPlayCount(HostID.HostID_Server, RmiContext.ReliableSend);
+            Assert.True(run(() => errors.Count == 6 && opponents.Count == 1));
+            Assert.Equal(new[] { ErrorCode.OK, ErrorCode.ThereIsNoPVPData, ErrorCode.OK, ErrorCode.NotEnoughItemCount, ErrorCode.OK, ErrorCode.AlreadyMaxPlayCount }, errors);
+            Assert.Equal("Kim", opponents[0].nickname);
+
+            // The match: Kim's characters fight as an AI on the dedicated server.
+            start();
+            Assert.True(run(() => rank != null), string.Join("\n", log));
+            Assert.Equal(ErrorCode.OK, errors[6]);
+            Assert.NotNull(GamePlayInstanceManager.instance.GetInstance(hero.channeluid).unitManager.FindUnitByUID(kim.CharacterUid));
+            // One side died before the time was up: a win or a loss, twenty points either way, and the rank that follows.
+            Assert.Equal(1, result.win + result.lose);
+            Assert.Equal(1000 + 20 * (result.win - result.lose), rank.rankingpoint);
+            Assert.Equal(result.win == 1 ? 1 : 2, rank.rank);
+        }
+    }
+
+    [Fact]
     public void TwoPlayersInTheTownSeeEachOtherJoinMoveAndLeave()
     {
         GamePlayInstance town = BootToTheTown("Hero");
