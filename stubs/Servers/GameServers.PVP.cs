@@ -186,11 +186,13 @@ public partial class GameServers
             proxy.Ack_StartPVP(remote, RmiContext.ReliableSend, ErrorCode.OK, user.group, change);
             return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, moveAddress, true, ChannelUidOf(moveAddress), address, ServerInfo.channelserver_port);
         };
+        // Back from a match to where it started; other returns are another area's.
+        var returnOther = stub.Req_ReturnToBackupPosition;
         stub.Req_ReturnToBackupPosition = (remote, ctx) =>
         {
             User user = Find(remote);
             if (user == null || user.group == null || user.pvpBackup == (DungeonAddress)null)
-                return proxy.Ack_ReturnToBackupPosition(remote, RmiContext.ReliableSend, ErrorCode.WrongChannelAddress, null);
+                return returnOther(remote, ctx);
             DungeonAddress back = user.pvpBackup;
             user.pvpBackup = null;
             user.pvpCharacters.ForEach(user.UpdateCharacter);
