@@ -65,6 +65,13 @@ public static partial class Scenes
         row.playCount = Ui<GUI_PlayCount>("PlayCount", row.transform);
         row.playCount.currAndMaxCount = Ui<TextMeshProUGUI>("Count", row.playCount.transform);
         row.playCount.buttonCharge = Ui<Button>("Charge", row.playCount.transform);
+        // A tower floor puts the default group's characters in the Tower group as it can be entered (CharacterAutoEquip).
+        if (type == InstanceDungeonInfo.Type.InfinityTower)
+        {
+            var autoEquip = row.gameObject.AddComponent<CharacterAutoEquip>();
+            autoEquip.dataDungeon = row;
+            autoEquip.characterGroup = CharacterGroup.Tower;
+        }
         row.enterEnable.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUIData_InstanceDungeon] {0} stage {1}: enter ({2} plays)",
             row.data.name, row.stage.id, row.playCount.currAndMaxCount.text)));
         row.enterDisable.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUIData_InstanceDungeon] {0} stage {1}: no entry, {2} ({3} plays)",

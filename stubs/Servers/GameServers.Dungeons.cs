@@ -371,6 +371,8 @@ public partial class GameServers
         if (!clearInfo.clear && monsters != null)
         {
             user.towerMonsters[clearInfo.dungeonid] = monsters;
+            Console.WriteLine("[game] Not_InfinityTowerPlayMonsterInfo tower {0} -> {1}", clearInfo.dungeonid,
+                string.Join(", ", monsters.Select(r => r.monsterguid + " hp " + r.hp.ToString("0.##"))));
             gameProxy.Not_InfinityTowerPlayMonsterInfo(remote, RmiContext.ReliableSend, clearInfo.dungeonid, monsters);
         }
         var run = new TowerRankData { groupuid = user.group.groupuid, useruid = user.useruid, nickname = user.group.nickname, dungeonid = clearInfo.dungeonid,

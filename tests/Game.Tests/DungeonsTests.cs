@@ -90,6 +90,32 @@ public class DungeonsTests : BootTestSupport
     }
 
     [Fact]
+    public void ATowerFloorIsPlayedByTheTowerGroupAndItsCharactersStateKept()
+    {
+        BootToTheTown();
+        GUISceneManager.instance.OpenWindow("GUI_InstanceDungeon");
+        // The first floor, as it can be entered, puts the default group's main character in the Tower group.
+        Func<GUIData_InstanceDungeon> floor1 = () => Array.Find(UnityEngine.Object.FindObjectsOfType<GUIData_InstanceDungeon>(true),
+            r => r.data != null && r.data.id == 3 && r.stage.id == 1);
+        Func<InventoryItem> towerMain = () => GameSaveData.instance.playerData.groupEquipment.GetEquipmentBySlotName("main", CharacterGroup.Tower);
+        Assert.True(EngineLoop.RunUntil(() => floor1() != null && floor1().isEnterEnable && towerMain() != null, 20f), string.Join("\n", log));
+
+        floor1().Enter();
+        WaitInDungeon("dungeon-slime-cave");
+        EngineLoop.RunFor(4f);
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => Logged("[UI game event] OnResultInstanceDungeon_Tower"), 40f), string.Join("\n", log));
+        InstanceDungeonClear clear = GameSaveData.instance.instanceDungeonClears.Find(r => r.dungeonid == 3);
+        Assert.True(clear.clear);
+        Assert.Equal(1, clear.stageid);
+        // The tower keeps the main character's health left for the next floor.
+        float hp = 0f, mp = 0f;
+        GameSaveData.instance.infinityTowerPlayData.GetCharacterData(3, towerMain().uid, ref hp, ref mp);
+        Assert.True(hp > 0f);
+        Assert.NotNull(GameSaveData.instance.infinityTowerPlayData.GetData(3).characters.Find(r => r.characteruid == towerMain().uid));
+    }
+
+    [Fact]
     public void EnteringWithNoPlayCountLeftIsRefusedAndAChargeFillsTheCountUp()
     {
         BootToTheTown();
