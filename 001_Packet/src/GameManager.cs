@@ -608,6 +608,12 @@ public partial class GameManager : MonoBehaviour
             OnOverKill(target);
     }
 
+    public static void OccurRaidDungeonFounded(RaidDungeonInfo info)
+    {
+        if (OnRaidDungeonFounded != null)
+            OnRaidDungeonFounded(info);
+    }
+
     public void Revive()
     {
         // The live hero stands again where it fell, unless the revival moves it (to town).

@@ -349,6 +349,11 @@ public class PlayController : GamePlayObject
 		}
 	}
 
+	private void RaidDungeonFounded(RaidDungeonInfo raidDungeonInfo)
+	{
+		GameManager.OccurRaidDungeonFounded(raidDungeonInfo);
+	}
+
 	private void MoveTo(DungeonAddress startingPos)
 	{
 		StartCoroutine(CoLoadingStage(startingPos));
