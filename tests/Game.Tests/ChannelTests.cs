@@ -97,10 +97,9 @@ public class ChannelTests : BootTestSupport
         base.Dispose();
     }
 
-    [Fact]
-    public void TheDedicatedServersMonsterKilledByAPlayerGivesThePlayerItsExp()
+    /// <summary>The game started as a dedicated server connects to the channel server and loads its regions.</summary>
+    void BootTheDedicatedServer()
     {
-        // The game started as a dedicated server connects to the channel server and loads its regions.
         servers.startingItems.Add(new KeyValuePair<string, int>("item-group", 1));
         servers.Start();
         GameManager.clientmode = GameManager.ClientMode.DedicateServer;
@@ -108,6 +107,12 @@ public class ChannelTests : BootTestSupport
         SceneManager.LoadScene("Logo");
         Assert.True(EngineLoop.RunUntil(() => ServerBase<ChannelServer>.IsConnected, 20f), string.Join("\n", log));
         EngineLoop.RunUntil(() => false, 2.5f);
+    }
+
+    [Fact]
+    public void TheDedicatedServersMonsterKilledByAPlayerGivesThePlayerItsExp()
+    {
+        BootTheDedicatedServer();
 
         using (var kim = new Peer("Kim"))
         {
@@ -140,13 +145,7 @@ public class ChannelTests : BootTestSupport
     [Fact]
     public void APvPMatchAgainstAnotherPlayersAIOnTheDedicatedServerEndsWithAResultAndRank()
     {
-        servers.startingItems.Add(new KeyValuePair<string, int>("item-group", 1));
-        servers.Start();
-        GameManager.clientmode = GameManager.ClientMode.DedicateServer;
-        GameManager.channel_port = ServerInfo.channelserver_port;
-        SceneManager.LoadScene("Logo");
-        Assert.True(EngineLoop.RunUntil(() => ServerBase<ChannelServer>.IsConnected, 20f), string.Join("\n", log));
-        EngineLoop.RunUntil(() => false, 2.5f);
+        BootTheDedicatedServer();
 
         using (var kim = new Peer("Kim"))
         using (var hero = new Peer("Hero"))
