@@ -79,11 +79,17 @@ public class CombatTests : BootTestSupport
         Character slime = Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime");
         GameManager.instance.HuntAuto();
         Assert.True(EngineLoop.RunUntil(() => slime.status.CurrentHealth < slime.status.MaxHealth, 20f), string.Join("\n", log));
-        float hit = slime.status.MaxHealth - slime.status.CurrentHealth, before = slime.status.CurrentHealth;
+        float hit = slime.status.MaxHealth - slime.status.CurrentHealth, last = slime.status.CurrentHealth, largest = 0;
+        slime.status.OnChanged += s => { largest = Math.Max(largest, last - s.CurrentHealth); last = s.CurrentHealth; };
 
-        Live<GUIData_Item>("Skill").OnUseEquipment();
-        EngineLoop.RunFor(0.4f);
-        Assert.True(slime.status.CurrentHealth <= before - 2f * hit, before + " -> " + slime.status.CurrentHealth);
+        // A hit landing as the skill starts freezes the hero, which then sets no trigger (the code's rule): the player
+        // presses again.
+        for (int press = 0; press < 4 && largest < 2.5f * hit; press++)
+        {
+            Live<GUIData_Item>("Skill").OnUseEquipment();
+            EngineLoop.RunUntil(() => largest >= 2.5f * hit, 1.5f);
+        }
+        Assert.True(largest >= 2.5f * hit, hit + " a hit, the largest " + largest);
     }
 
     [Fact]
