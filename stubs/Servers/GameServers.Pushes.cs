@@ -22,7 +22,7 @@ public partial class GameServers
             return new List<KeyValuePair<HostID, User>>(gameHosts).FindAll(r => r.Value.group != null);
     }
 
-    /// <summary>The uids of the timers made here (the client keeps each user's timers by uid).</summary>
+    /// <summary>The uids of the timers the servers make (the client keeps each user's timers by uid).</summary>
     long lastTimerUid = 80000;
 
     /// <summary>Marks the user's timer of that type and guid as run now, and tells its client.</summary>

@@ -215,7 +215,7 @@ public partial class GameServers
                 board.Add(new BoardQuest { uid = board.Count + 1, questguid = info.guid });
             Console.WriteLine("[game] Req_BoardQuestList group {0} at {1}: {2}", user.group.groupuid, npcguid, string.Join(", ", board.ConvertAll(r => r.questguid)));
             // The board's list was drawn now: its refresh timer (Resources/Data/TimerInfoManager.json) starts again.
-            proxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, new TimerData { uid = ++lastQuestUid, type = TimerType.BoardQuestRefresh, guid = npcguid, lastupdatedate = DateTime.Now });
+            RunTimer(user, remote, TimerType.BoardQuestRefresh, npcguid);
             return proxy.Ack_BoardQuestList(remote, RmiContext.ReliableSend, ErrorCode.OK, npcguid, board);
         };
     }

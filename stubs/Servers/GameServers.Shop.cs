@@ -244,7 +244,7 @@ public partial class GameServers
             return;
         TimerData timer;
         if (!user.shopTimers.TryGetValue(item.shopitemguid, out timer))
-            user.shopTimers[item.shopitemguid] = timer = new TimerData { uid = user.shopTimers.Count + 1, type = info.buyCountResetTimerType, guid = item.shopitemguid };
+            user.shopTimers[item.shopitemguid] = timer = new TimerData { uid = System.Threading.Interlocked.Increment(ref lastTimerUid), type = info.buyCountResetTimerType, guid = item.shopitemguid };
         timer.lastupdatedate = DateTime.Now;
         gameProxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, timer);
     }
