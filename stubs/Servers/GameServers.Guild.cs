@@ -245,15 +245,11 @@ public partial class GameServers
     /// <summary>The user whose group sends this guild request, remembered as that client's group; null without one.</summary>
     User Caller(HostID remote, long groupuid)
     {
-        lock (usersByAccount)
-            foreach (User u in usersByAccount.Values)
-                if (u.group != null && u.group.groupuid == groupuid)
-                {
-                    lock (guilds)
-                        guildHosts[remote] = groupuid;
-                    return u;
-                }
-        return null;
+        User user = FindByGroupuid(groupuid);
+        if (user != null)
+            lock (guilds)
+                guildHosts[remote] = groupuid;
+        return user;
     }
 
     /// <summary>That guild when the caller's group is one of its members (the member too), else null.</summary>

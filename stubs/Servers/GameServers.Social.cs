@@ -35,11 +35,7 @@ public partial class GameServers
 
     User FindByGroupuid(long groupuid)
     {
-        lock (usersByAccount)
-            foreach (User u in usersByAccount.Values)
-                if (u.group != null && u.group.groupuid == groupuid)
-                    return u;
-        return null;
+        return FindUser(u => u.group != null && u.group.groupuid == groupuid);
     }
 
     /// <summary>The user's connection to the game server, or HostID_None while it is offline.</summary>
@@ -402,11 +398,7 @@ public partial class GameServers
         channelStub.Req_Chat = (remote, ctx, chatData) =>
         {
             var hosts = new List<HostID>();
-            User sender = null;
-            lock (usersByAccount)
-                foreach (User u in usersByAccount.Values)
-                    if (u.channelHost == remote)
-                        sender = u;
+            User sender = FindUser(u => u.channelHost == remote);
             if (sender == null || sender.group == null)
                 return false;
             long channeluid = ChannelUidOf(sender.group.currentAddress);
@@ -449,14 +441,11 @@ public partial class GameServers
         };
         messengerStub.Req_Chat = (remote, ctx, chatData, target) =>
         {
-            User sender = null;
+            User sender = FindUser(u => u.messengerHost == remote);
             var hosts = new List<HostID>();
             MessengerUserData receiver = new MessengerUserData();
             lock (usersByAccount)
             {
-                foreach (User u in usersByAccount.Values)
-                    if (u.messengerHost == remote)
-                        sender = u;
                 // Guild chat reaches the members of the sender's guild as the guild server holds it now.
                 GuildData guild = sender != null && sender.group != null && chatData.type == ChatData.ChatType.Guild ? GuildOf(sender.group.groupuid) : null;
                 if (sender != null)

@@ -247,23 +247,25 @@ public partial class GameServers
         return server;
     }
 
-    User FindByUseruid(long useruid)
+    /// <summary>The first user the servers hold that matches, or null.</summary>
+    User FindUser(Predicate<User> match)
     {
         lock (usersByAccount)
             foreach (User u in usersByAccount.Values)
-                if (u.useruid == useruid)
+                if (match(u))
                     return u;
         return null;
+    }
+
+    User FindByUseruid(long useruid)
+    {
+        return FindUser(u => u.useruid == useruid);
     }
 
     /// <summary>The user whose group has that nickname, or null.</summary>
     User FindByNickname(string nickname)
     {
-        lock (usersByAccount)
-            foreach (User u in usersByAccount.Values)
-                if (u.group != null && u.group.nickname == nickname)
-                    return u;
-        return null;
+        return FindUser(u => u.group != null && u.group.nickname == nickname);
     }
 
     /// <summary>The stage of the data tables the client plays at that address (a dungeon's own address: its start stage),
@@ -533,12 +535,17 @@ public partial class GameServers
             proxy.Ack_LeaveChannel(remote, RmiContext.ReliableSend, ErrorCode.OK, channeluid);
             return true;
         };
-        stub.Not_ResetPosition = (remote, ctx, channeluid, characterUid, position) =>
+        // The user a channel server connection logged in as (Req_Login), or null.
+        Func<HostID, User> channelUser = host =>
         {
             long useruid;
             lock (channelUsers)
-                channelUsers.TryGetValue(remote, out useruid);
-            User user = FindByUseruid(useruid);
+                channelUsers.TryGetValue(host, out useruid);
+            return FindByUseruid(useruid);
+        };
+        stub.Not_ResetPosition = (remote, ctx, channeluid, characterUid, position) =>
+        {
+            User user = channelUser(remote);
             if (user == null)
                 return false;
             lock (user.positions)
@@ -547,10 +554,7 @@ public partial class GameServers
         };
         stub.Not_UpdateCharacterData = (remote, ctx, channeluid, groupuid, characterData) =>
         {
-            long useruid;
-            lock (channelUsers)
-                channelUsers.TryGetValue(remote, out useruid);
-            User user = FindByUseruid(useruid);
+            User user = channelUser(remote);
             if (user == null)
                 return false;
             user.UpdateCharacter(characterData);
