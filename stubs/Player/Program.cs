@@ -4,6 +4,7 @@
 //   call NAME/Type.Method ...  the same on the live component of that type on the object of that name
 //                              (NAME#N: the Nth object of that name, for rows copied from one prefab)
 //   event NAME                 sends that UI game event
+//   press LABEL[#N]            presses the immediate-mode button or toggle of that label on the next OnGUI (#N: the Nth)
 //   wait SECONDS               runs frames for that long before the next line
 //   show [NAME/]Type           prints the public state of the live component of that type (or its statics)
 //   unit Type [INPUT] [name=value ...]  does a graph's part for one visual-script unit (Program.Units.cs)
@@ -77,6 +78,7 @@ public static partial class Program
             {
                 case "call": Call(words[1], words.Skip(2).ToArray()); break;
                 case "event": DoozyUI.UIManager.SendGameEvent(words[1]); break;
+                case "press": GUILayout.Press(line.Substring(6).Trim()); break;
                 case "wait": s_WaitUntil = Time.unscaledTime + float.Parse(words[1], CultureInfo.InvariantCulture); break;
                 case "show": Show(words[1]); break;
                 case "unit": RunUnit(words.Skip(1).ToArray()); break;

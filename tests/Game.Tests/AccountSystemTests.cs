@@ -176,4 +176,18 @@ public class AccountSystemTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => Starter.API.Inventory.Exist("item-gold"), 20f), string.Join("\n", log));
         Assert.Equal(100, Starter.API.Inventory.Find(r => r.item_guid == "item-gold").Count);
     }
+
+    [Fact]
+    public void TheCheatPanelsRemoveButtonPressedOnItsOnGUITakesTheItemOut()
+    {
+        BootToTheTown("Panel");
+        servers.Command("usertype Panel Developer");
+        // Its Inventory part, the potion slot's toggle, then the potion's Remove.
+        foreach (string control in new[] { "Inventory", "potion", "Remove" })
+        {
+            GUILayout.Press(control);
+            EngineLoop.RunFrames(1);
+        }
+        Assert.True(EngineLoop.RunUntil(() => !Starter.API.Inventory.Exist("item-potion"), 20f), string.Join("\n", log));
+    }
 }

@@ -12,7 +12,7 @@ namespace UnityEngine
     // The frame loop that the player and the tests drive. One frame (Step) runs, in order:
     // pending scene loads, FixedUpdate (as many fixed steps as the time allows), Start of the
     // behaviours enabled since the last frame, Update, animators, Invoke timers, coroutines, LateUpdate,
-    // then the objects destroyed during the frame are removed.
+    // OnGUI, then the objects destroyed during the frame are removed.
     public static partial class EngineLoop
     {
         static readonly List<GameObject> s_GameObjects = new List<GameObject>();
@@ -85,6 +85,9 @@ namespace UnityEngine
 
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Started && b.m_OnEnableCalled && !b.m_Destroyed) CallMessage(b, "LateUpdate");
+            foreach (MonoBehaviour b in s_Behaviours.ToArray())
+                if (b.m_Started && b.m_OnEnableCalled && !b.m_Destroyed) CallMessage(b, "OnGUI");
+            GUILayout.EndFrame();
 
             ProcessDestroys();
         }

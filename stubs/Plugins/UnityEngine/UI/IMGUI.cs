@@ -1,4 +1,4 @@
-// Stand-in for the engine's immediate-mode GUI (stubs/, not the engine's code): nothing is drawn and no control is ever pressed.
+// Stand-in for the engine's immediate-mode GUI (stubs/, not the engine's code): nothing is drawn; a control is pressed only by a typed press.
 namespace UnityEngine
 {
     public class GUIStyle
@@ -43,13 +43,46 @@ namespace UnityEngine
 
     public static class GUILayout
     {
+        static string s_Press;
+        static int s_PressIndex, s_Seen;
+
+        /// <summary>Presses the button or toggle of that label on the next OnGUI: "LABEL#N" the Nth of that label in draw order.</summary>
+        public static void Press(string label)
+        {
+            int hash = label.LastIndexOf('#'), n;
+            s_Press = label;
+            s_PressIndex = 1;
+            s_Seen = 0;
+            if (hash > 0 && int.TryParse(label.Substring(hash + 1), out n))
+            {
+                s_Press = label.Substring(0, hash);
+                s_PressIndex = n;
+            }
+        }
+
+        /// <summary>Ends a frame's OnGUI calls: a press no control took is dropped.</summary>
+        internal static void EndFrame()
+        {
+            if (s_Press != null)
+                Debug.LogWarningFormat("No control '{0}'#{1} was drawn.", s_Press, s_PressIndex);
+            s_Press = null;
+        }
+
+        static bool Pressed(string text)
+        {
+            if (s_Press == null || text != s_Press || ++s_Seen < s_PressIndex)
+                return false;
+            s_Press = null;
+            return true;
+        }
+
         public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
         public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
         public static void Space(float pixels) { }
         public static void Label(string text, params GUILayoutOption[] options) { }
         public static void Label(Texture image, params GUILayoutOption[] options) { }
-        public static bool Button(string text, params GUILayoutOption[] options) { return false; }
-        public static bool Toggle(bool value, string text, params GUILayoutOption[] options) { return value; }
+        public static bool Button(string text, params GUILayoutOption[] options) { return Pressed(text); }
+        public static bool Toggle(bool value, string text, params GUILayoutOption[] options) { return Pressed(text) ? !value : value; }
         public static void BeginArea(Rect screenRect) { }
         public static void EndArea() { }
         public static void BeginHorizontal(params GUILayoutOption[] options) { }
