@@ -1,6 +1,5 @@
 using TMPro;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// One raid of the raid list, and the raid just found in the field (Select), which the "FoundRaid"
@@ -10,10 +9,9 @@ public class GUIData_Raid : MonoBehaviour
 {
     public static RaidDungeonInfo selected { get; private set; }
 
-    public Image bossImage;
     public TextMeshProUGUI founderName;
 
-    public RaidDungeonData raidData { get; private set; }
+    RaidDungeonData raidData;
 
     public static void Select(RaidDungeonInfo info)
     {
@@ -23,11 +21,6 @@ public class GUIData_Raid : MonoBehaviour
     public void SetRaidData(RaidDungeonData data)
     {
         raidData = data;
-
-        RaidDungeonInfo info = data.raidinfo;
-        if (bossImage != null)
-            bossImage.sprite = info != null ? info.boss_image : null;
-
         if (founderName != null)
             founderName.text = data.founder_user_name;
     }

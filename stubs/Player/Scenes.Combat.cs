@@ -1,5 +1,5 @@
 // Stand-in for the game's combat scene parts (stubs/, not the engine's scenes): the hero's skill state, the ogre, portal
-// binder and casting gauge prefabs, the Play scene's HUD (skill and potion slots, health, the revival window) and the
+// binder and casting gauge prefabs, the Play scene's HUD (skill and potion slots, health, the revival window, the penalty alarm) and the
 // world map, penalty removal and auto-play option windows, with the components and links their code reads.
 using System;
 using System.Collections.Generic;
@@ -45,6 +45,8 @@ public static partial class Scenes
                 element.button = element.gameObject.AddComponent<Button>();
                 element.ignoreOpenStageCheck = true;
             }
+        // The move's "HideWorldMapAndLocalMap" closes the map.
+        Trigger(map.gameObject, "HideWorldMapAndLocalMap", () => UIManager.SendGameEvent("CloseWindow_GUI_WorldMap"));
     }
 
     /// <summary>The Play scene's combat parts, built after its characters' prefabs (end of BuildPlay).</summary>
@@ -109,6 +111,17 @@ public static partial class Scenes
         revival.gameObject.SetActive(false);
         Trigger(hud.gameObject, "ShowRebirth", () => rebirth.Show());
         Trigger(hud.gameObject, "HideRebirth", () => rebirth.Hide());
+
+        // The alarm a move out of town shows while a character has the revival penalty ("ShowPenaltyAlarm"): the penalised
+        // characters, drawn as a log line; its buttons go on with the move or stop the auto play, each hiding it.
+        var alarm = Ui<GUI_PenaltyAlarm>("GUI_PenaltyAlarm", hud.transform);
+        var alarmElement = alarm.gameObject.AddComponent<UIElement>();
+        alarmElement.elementName = "PenaltyAlarm";
+        alarm.penaltyCharName = Ui<TextMeshProUGUI>("PenaltyCharName", alarm.transform);
+        Ui<Button>("Cancel", alarm.transform).onClick.AddPersistentListener(new UnityAction(() => { alarm.OnCancel(); alarmElement.Hide(); }));
+        Ui<Button>("StopAutoPlay", alarm.transform).onClick.AddPersistentListener(new UnityAction(() => { alarm.StopAutoPlay(); alarmElement.Hide(); }));
+        alarm.gameObject.SetActive(false);
+        Trigger(hud.gameObject, "ShowPenaltyAlarm", () => { alarmElement.Show(); Debug.LogFormat("[GUI_PenaltyAlarm] {0}", alarm.penaltyCharName.text); });
     }
 
     /// <summary>An equipment slot of that name: the item in it, drawn as its name, and the button that touches it.</summary>

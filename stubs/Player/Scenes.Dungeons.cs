@@ -1,5 +1,5 @@
 // Stand-in for the game's dungeon, time rank and ranking window scenes (stubs/, not the engine's scenes): their root
-// objects with the components and inspector links the instance dungeon, play count, time rank and ranking code reads.
+// objects with the components and inspector links the instance dungeon, play count, time rank, ranking and raid code reads.
 using System.Collections.Generic;
 using System.Linq;
 using TMPro;
@@ -10,7 +10,38 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
     static readonly bool s_DungeonWindows = Window("GUI_InstanceDungeon", BuildInstanceDungeon) && Window("GUI_TimeRank", BuildTimeRank)
-        && Window("GUI_Ranking", BuildRanking);
+        && Window("GUI_Ranking", BuildRanking) && Window("GUI_RaidList", BuildRaidList);
+
+    /// <summary>
+    /// The Play scene's found raid ("FoundRaid", after GUIData_Raid.Select): hidden until then, drawn as a log line as it shows;
+    /// its button enters the raid and hides it.
+    /// </summary>
+    static void BuildPlayDungeons()
+    {
+        var root = Root<RectTransform>("GUI_FoundRaid");
+        var found = Ui<GUIData_Raid>("FoundRaid", root);
+        var element = found.gameObject.AddComponent<DoozyUI.UIElement>();
+        element.elementName = "FoundRaid";
+        Ui<Button>("EnterRaid", found.transform).onClick.AddPersistentListener(new UnityAction(() => { found.EnterSelected(); element.Hide(); }));
+        found.gameObject.SetActive(false);
+        Trigger(root.gameObject, "FoundRaid", () => { element.Show(); Debug.LogFormat("[GUIData_Raid] found {0} (dungeon {1})", GUIData_Raid.selected.guid, GUIData_Raid.selected.dungeon_guid); });
+    }
+
+    /// <summary>The player's raids (event OpenWindow_GUI_RaidList): two rows, each with its founder, drawn as a log line when refreshed.</summary>
+    static void BuildRaidList()
+    {
+        var list = Root<GUI_RaidList>("GUI_RaidList");
+        list.guiElements = new GameObject[2];
+        for (int i = 0; i < list.guiElements.Length; i++)
+        {
+            var row = Ui<GUIData_Raid>("Raid", list.transform);
+            row.founderName = Ui<TextMeshProUGUI>("Founder", row.transform);
+            list.guiElements[i] = row.gameObject;
+        }
+        list.paged = false;
+        list.ListRefreshed.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUI_RaidList] {0}", string.Join(", ",
+            Starter.API.Raid.raids.Select(r => r.raid_guid + " founded by " + r.founder_user_name)))));
+    }
 
     /// <summary>
     /// The instance dungeons (event OpenWindow_GUI_InstanceDungeon): a row per weekly dungeon, floor of the tower and party dungeon with

@@ -119,7 +119,11 @@ public static partial class Scenes
         aboveHead.npcObject = new ObjectInfo();
         aboveHead.doorObject = new ObjectInfo();
         Resources.Register("Prefab/ETC/AboveHeadInfo", aboveHead.gameObject);
+        // The bridge from game, inventory and quest callbacks to UI game events, and the notifications' order its quest events wait for.
+        Root<DoozyEventSender>("DoozyEventSender");
+        Root<GUI_NotificationDisplayOrder>("GUI_NotificationDisplayOrder");
         BuildPlayCombat();
+        BuildPlayDungeons();
     }
 
     static T Root<T>(string name) where T : Component

@@ -250,17 +250,24 @@ public partial class GameServers
         {
             User user = Find(remote);
             TimeRankInfo info = timeRankInfos.timeRanks.Find(r => r.id == raidtype);
-            if (user == null || info == null || user.playingRaid != raidtype || user.playingRaidLevel != raidlevel)
+            // A raid found in the field (Raid.Start moves there with Req_EnterField alone): its run is recorded as the client names it.
+            RaidDungeonInfo found = user != null && user.group != null && user.playingRaid == 0 && user.group.currentAddress != null
+                ? dungeonData.raid_info.dungeons.Find(r => r.dungeon_guid == user.group.currentAddress.DungeonGuid) : null;
+            if (found == null && (user == null || info == null || user.playingRaid != raidtype || user.playingRaidLevel != raidlevel))
                 return proxy.Ack_RaidResult(remote, RmiContext.ReliableSend, ErrorCode.TimeRankNoInfo, raidtype, new RaidRankData(), new TimeRankPlayData());
             user.playingRaid = 0;
             TimeRankPlayData play = user.timeRankPlays.Find(r => r.id == raidtype);
             if (play == null)
-                user.timeRankPlays.Add(play = new TimeRankPlayData { id = raidtype, currLevel = 1 });
+            {
+                play = new TimeRankPlayData { id = raidtype, currLevel = 1 };
+                if (found == null)
+                    user.timeRankPlays.Add(play);
+            }
             play.resultLevel = raidlevel;
             play.resultPlayTime_ms = playtime_ms;
             play.resultClearRate = clearrate;
             // A clear opens the next level, up to the time rank's last.
-            if (clearrate >= 1f && play.currLevel == raidlevel && play.currLevel < info.maxLevel)
+            if (found == null && clearrate >= 1f && play.currLevel == raidlevel && play.currLevel < info.maxLevel)
                 play.currLevel++;
             InventoryItem character = FindMainCharacter(user.group);
             var run = new RaidRankData { groupuid = user.group.groupuid, nickname = user.group.nickname, characterLevel = character != null ? character.Level : 0,
@@ -270,8 +277,8 @@ public partial class GameServers
                 if (!user.raidRecords.TryGetValue(raidtype, out best) || new RaidRankData.Comparer().Compare(run, best) < 0)
                     user.raidRecords[raidtype] = best = run;
             List<RaidRankData> ranks = RaidRanks(raidtype);
-            Console.WriteLine("[game] Req_RaidResult group {0} time rank {1} level {2}: {3} ms, clear rate {4:0.###} -> rank {5}/{6}, level {7}", user.group.groupuid,
-                raidtype, raidlevel, playtime_ms, clearrate, best.rank, ranks.Count, play.currLevel);
+            Console.WriteLine("[game] Req_RaidResult group {0} {1} {2} level {3}: {4} ms, clear rate {5:0.###} -> rank {6}/{7}, level {8}", user.group.groupuid,
+                found != null ? "found raid " + found.guid + ", time rank" : "time rank", raidtype, raidlevel, playtime_ms, clearrate, best.rank, ranks.Count, play.currLevel);
             return proxy.Ack_RaidResult(remote, RmiContext.ReliableSend, ErrorCode.OK, raidtype, best, play);
         };
 
