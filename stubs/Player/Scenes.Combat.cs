@@ -118,8 +118,8 @@ public static partial class Scenes
         var alarmElement = alarm.gameObject.AddComponent<UIElement>();
         alarmElement.elementName = "PenaltyAlarm";
         alarm.penaltyCharName = Ui<TextMeshProUGUI>("PenaltyCharName", alarm.transform);
-        Ui<Button>("Cancel", alarm.transform).onClick.AddPersistentListener(new UnityAction(() => { alarm.OnCancel(); alarmElement.Hide(); }));
-        Ui<Button>("StopAutoPlay", alarm.transform).onClick.AddPersistentListener(new UnityAction(() => { alarm.StopAutoPlay(); alarmElement.Hide(); }));
+        Ui<Button>("AlarmCancel", alarm.transform).onClick.AddPersistentListener(new UnityAction(() => { alarm.OnCancel(); alarmElement.Hide(); }));
+        Ui<Button>("AlarmStopAutoPlay", alarm.transform).onClick.AddPersistentListener(new UnityAction(() => { alarm.StopAutoPlay(); alarmElement.Hide(); }));
         alarm.gameObject.SetActive(false);
         Trigger(hud.gameObject, "ShowPenaltyAlarm", () => { alarmElement.Show(); Debug.LogFormat("[GUI_PenaltyAlarm] {0}", alarm.penaltyCharName.text); });
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Combat from the start: the HUD's skill and potion, drops, death and revival, moves between stages.</summary>
@@ -133,12 +134,14 @@ public class CombatTests : BootTestSupport
         GamePlayInstance town = BootToTheTown();
         Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
         DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_WorldMap");
-        Assert.True(EngineLoop.RunUntil(() => Live<GUI_StageElement>("Cave") != null, 10f), string.Join("\n", log));
+        Assert.True(EngineLoop.RunUntil(() => GUISceneManager.instance.GetActiveWindowName() == "GUI_WorldMap", 10f), string.Join("\n", log));
         Live<GUI_StageElement>("Cave").MoveToAfterItemPayment();
         Func<Character> ogre = () => Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-ogre");
         Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-cave" && GameManager.character != null && ogre() != null
             && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
         Assert.Equal(5, Held("item-gold").Count);
+        // The move's HideWorldMapAndLocalMap closed the map.
+        Assert.Null(Live<GUI_StageElement>("Cave"));
 
         Character hero = GameManager.character;
         EngineLoop.RunFor(2f);
@@ -151,6 +154,39 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void LeavingTownWithTheRevivalPenaltyShowsTheAlarmWhoseChoiceStopsTheAutoPlayOrGoesOnWithTheMove()
+    {
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_WorldMap");
+        Assert.True(EngineLoop.RunUntil(() => GUISceneManager.instance.GetActiveWindowName() == "GUI_WorldMap", 10f), string.Join("\n", log));
+        Live<GUI_StageElement>("Cave").MoveToAfterItemPayment();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-cave" && GameManager.character != null
+            && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
+        EngineLoop.RunFor(2f);
+        GameManager.instance.HuntAuto();
+        WaitFor("[UI game event] ShowRebirth");
+        UnityEngine.Object.FindObjectOfType<GUI_RevivalMessage>().GoToTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-town" && GameManager.character != null
+            && GameSaveData.instance.playerData.IsHaveRevivalPenaltyChar() && !GamePlayInstanceManager.instance.GetLocalInstance().playController.IsLoading(), 20f), string.Join("\n", log));
+
+        Func<bool> alarm = () => UnityEngine.Object.FindObjectOfType<GUI_PenaltyAlarm>() != null;
+        GameManager.instance.HuntAuto();
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(alarm, 5f), string.Join("\n", log));
+        Assert.Equal("[Item/Name/item-hero]", UnityEngine.Object.FindObjectOfType<GUI_PenaltyAlarm>().penaltyCharName.text);
+        Live<Button>("AlarmStopAutoPlay").OnPointerClick(null);
+        Assert.False(alarm());
+        Assert.Null(GameSaveData.instance.playerData.autoPlayData);
+        Assert.Equal("dungeon-town", GameManager.currentDungeon.guid);
+
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(alarm, 5f), string.Join("\n", log));
+        Live<Button>("AlarmCancel").OnPointerClick(null);
+        Assert.True(EngineLoop.RunUntil(() => GameManager.currentDungeon.guid == "dungeon-field", 20f), string.Join("\n", log));
+    }
+
+    [Fact]
     public void TheCampsPortalBinderBindsTheTownToReturnToAndItsPortalLeadsBack()
     {
         BootToTheTown();
@@ -158,7 +194,7 @@ public class CombatTests : BootTestSupport
         Func<string, GUI_StageElement> stage = name =>
         {
             DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_WorldMap");
-            Assert.True(EngineLoop.RunUntil(() => Live<GUI_StageElement>(name) != null, 10f), string.Join("\n", log));
+            Assert.True(EngineLoop.RunUntil(() => GUISceneManager.instance.GetActiveWindowName() == "GUI_WorldMap", 10f), string.Join("\n", log));
             return Live<GUI_StageElement>(name);
         };
         Func<string, bool> at = guid => EngineLoop.RunUntil(() => GameManager.currentStage != null && GameManager.currentStage.guid == guid && GameManager.character != null

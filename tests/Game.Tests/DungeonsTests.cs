@@ -202,6 +202,26 @@ public class DungeonsTests : BootTestSupport
     }
 
     [Fact]
+    public void ARaidFoundAtAStageLoadIsEnteredPlayedAndRecordedAndNotEnteredTwice()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUIData_Raid>() != null, 20f), string.Join("\n", log));
+        Assert.Equal("raid-slime-king", GUIData_Raid.selected.guid);
+        Array.Find(UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Button>(), r => r.name == "EnterRaid").OnPointerClick(null);
+        WaitInDungeon("dungeon-slime-raid");
+        RaidDungeonData raid = Assert.Single(Starter.API.Raid.raids);
+        Assert.Equal("Hero", raid.founder_user_name);
+        GameManager.instance.HuntAuto();
+
+        // The servers record the run like a time rank's, under the time rank the client names.
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.timeRankDataManager.rankDatas.Exists(r => r.groupRank != null && r.groupRank.nickname == "Hero"), 30f), string.Join("\n", log));
+        Assert.Equal(1, GameSaveData.instance.timeRankDataManager.rankDatas.Find(r => r.groupRank.nickname == "Hero").groupRank.rank);
+        // While the founder's raid lasts it is not entered again.
+        UnityEngine.Object.FindObjectOfType<GUIData_Raid>(true).EnterSelected();
+        Assert.Single(Starter.API.Raid.raids);
+    }
+
+    [Fact]
     public void TheRankingsListEveryGroupTheServersHoldAndTheOwnRank()
     {
         BootToTheTown();
