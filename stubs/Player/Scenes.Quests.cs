@@ -1,5 +1,5 @@
 // Stand-in for the game's quest prefabs and windows (stubs/, not the engine's scenes): the town's NPCs, the quest
-// marks, the dialog box, the quest list and the quest board with the components and inspector links the quest code reads.
+// marks, the dialog box, the quest list, the quest board and the quest offer with the components and inspector links the quest code reads.
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -93,5 +93,22 @@ public static partial class Scenes
         board.ListNotEmpty = new UnityEvent();
         board.paged = false;
         board.guiElements = new[] { QuestRow("BoardQuest", board.transform).gameObject, QuestRow("BoardQuest", board.transform).gameObject };
+    }
+
+    /// <summary>
+    /// The Play scene's quest offer ("NotifyQuest", after GUIData_Quest.SelectQuest of the quest offered with its accept UI): hidden
+    /// until then, drawn as a log line as it shows; its accept (GUIExt_Quest_Accept.QuestAccept) hides it once the servers accept.
+    /// </summary>
+    static void BuildPlayQuests()
+    {
+        var root = Root<RectTransform>("GUI_NotifyQuest");
+        var offer = QuestRow("NotifyQuest", root);
+        offer.setSelectedQuestInfo = true;
+        offer.selectedQuestInfoKey = "NotifyQuest";
+        var element = offer.gameObject.AddComponent<DoozyUI.UIElement>();
+        element.elementName = "NotifyQuest";
+        offer.GetComponent<GUIExt_Quest_Accept>().OnSuccess.AddPersistentListener(new UnityAction(() => element.Hide()));
+        offer.gameObject.SetActive(false);
+        Trigger(root.gameObject, "NotifyQuest", () => { element.Show(); Debug.LogFormat("[GUIData_Quest] offered {0}", offer.questInfo.guid); });
     }
 }

@@ -124,6 +124,7 @@ public static partial class Scenes
         Root<GUI_NotificationDisplayOrder>("GUI_NotificationDisplayOrder");
         BuildPlayCombat();
         BuildPlayDungeons();
+        BuildPlayQuests();
     }
 
     static T Root<T>(string name) where T : Component

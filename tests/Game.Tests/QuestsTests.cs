@@ -51,11 +51,20 @@ public class QuestsTests : BootTestSupport
         GameManager.character.MoveToTarget(unit);
     }
 
+    /// <summary>Accepts the quest a talk offers on its accept UI ("NotifyQuest").</summary>
+    void AcceptTheOffer()
+    {
+        Func<GUIExt_Quest_Accept> offer = () => Array.Find(UnityEngine.Object.FindObjectsOfType<GUIExt_Quest_Accept>(), r => r.name == "NotifyQuest");
+        Assert.True(EngineLoop.RunUntil(() => offer() != null, 10f), string.Join("\n", log));
+        offer().QuestAccept();
+    }
+
     [Fact]
     public void TheElderOffersTheHuntWhichTheFieldsKillCompletesForItsReward()
     {
         GamePlayInstance town = BootToTheElder();
         TalkTo(Elder());
+        AcceptTheOffer();
         Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.HasQuest("quest-hunt"), 10f), string.Join("\n", log));
         // The talk counted the first epic quest's talk and showed the elder's dialog.
         Assert.True(QuestAcceptor.instance.IsComplete("quest-epic-1"));
@@ -92,6 +101,7 @@ public class QuestsTests : BootTestSupport
     {
         BootToTheElder();
         TalkTo(Elder());
+        AcceptTheOffer();
         Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.HasQuest("quest-hunt"), 10f), string.Join("\n", log));
         GUISceneManager.instance.OpenWindow("GUI_Quest");
         Assert.True(EngineLoop.RunUntil(() => Row("quest-hunt") != null, 5f), string.Join("\n", log));
