@@ -416,6 +416,288 @@ namespace GameServer_S2C
 		static Not_ResetContentsDelegate m_Not_ResetContents;
 		#endregion
 
+// Older variant of what follows; the build uses the copies in Stub.12.cs and Stub.13.cs.
+#if OLDER_VARIANT
+		#region RMI call declaration
+		/// <summary>
+		/// Delegates take one of two leading shapes. Acknowledgements take (remote, result).
+		/// Notices take (remote, rmiContext). Every payload parameter follows these leading ones.
+		/// </summary>
+		public delegate void Ack_LoginDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_CreateGroupDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_SelectGroupDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// Notice delegates carry no ErrorType. A notice gives no result code, so the handler only
+		/// learns what arrived in the payload.
+		/// </summary>
+		public delegate void Not_QuestStateDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_ExtraGroupDataDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_StartGameDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext );
+		public delegate void Not_MessengerServerDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_StartGameDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_EnterFieldDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_KillMonsterDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		/// <summary>
+		/// The reward arrives as a typed object, not as a byte array.
+		/// </summary>
+		public delegate void Ack_GetRewardDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,GameClient.Bl.Item.RewardRoulette reward );
+		public delegate void Ack_EquipDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_UnequipDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_SelectEquipmentIDDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ItemLevelUpDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,int itemUID,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ItemGradeUpDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,int itemUID,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_LearnSkillDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		/// <summary>
+		/// This acknowledgement also takes rmiContext, placed before result. Ack_CompleteQuest,
+		/// Ack_UpdateTutorialState, Ack_QuestAttackSuccess, Ack_DeleteMail and Dev_Ack_AcceptQuest
+		/// share this shape.
+		/// </summary>
+		public delegate void Ack_AcceptQuestDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// groupCash and groupGold are long, not int. Store them in long fields so large balances
+		/// do not overflow.
+		/// </summary>
+		public delegate void Ack_CompleteQuestDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ErrorType result,bool getCashReward,long groupCash,long groupGold,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// Two separate byte arrays arrive in a fixed order, items first and then cards. Keep them
+		/// apart when handling them.
+		/// </summary>
+		public delegate void Dev_Ack_AddItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray listItem,Nettention.Proud.ByteArray listCard );
+		/// <summary>
+		/// current and target are long. A handler comparing them must not narrow them to int.
+		/// </summary>
+		public delegate void Not_QuestUpdatedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int questID,int monsterId,long current,long target );
+		public delegate void Not_ExceptionOccuredDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string message );
+		public delegate void Ack_UpdateTutorialStateDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ErrorType result );
+		public delegate void Ack_QuestListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_AbsorbItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_SellItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_TalkDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_UseItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_BindAddressDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_ReturnToTownDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_EnterPortalDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		/// <summary>
+		/// The item list comes before the equipment list. Both are byte arrays, so swapping them
+		/// would not cause a compile error.
+		/// </summary>
+		public delegate void Ack_OpenBoxDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray listItem,Nettention.Proud.ByteArray listEquipment );
+		public delegate void Ack_ShopItemListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_BuyItemOfShopDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Dev_Ack_ResetUserdataDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,bool needUpdateUserdata );
+		public delegate void Ack_ReviveDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		/// <summary>
+		/// The guild data arrives as a typed object. Ack_JoinGuild receives the same type.
+		/// </summary>
+		public delegate void Ack_CreateGuildDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,GameClient.Bl.Guild.GuildBaseData guildBaseData );
+		public delegate void Ack_ChangeGuildDescriptionDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string guildDescription );
+		public delegate void Ack_JoinGuildDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,GameClient.Bl.Guild.GuildBaseData guildBaseData );
+		/// <summary>
+		/// isHighDonate and totalDonateMoney come before the byte array. totalDonateMoney is an
+		/// int.
+		/// </summary>
+		public delegate void Ack_DonateMoneyToGuildDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,bool isHighDonate,int totalDonateMoney,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// isAttend comes before strErrorMsg, which is the reverse of most acknowledgements here.
+		/// </summary>
+		public delegate void Ack_AttendGuildDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,bool isAttend,string strErrorMsg );
+		public delegate void Ack_GuildLevelUpDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,int guildRankLevel,int guildCurrentExp );
+		public delegate void Ack_IncreasedExpWithItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ChangeGuildMemberPositionDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_DropoutGuildMemberDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_OpenStageDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_RefreshGuildDatasDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// The rank list arrives as a typed object, while Ack_SelectPowerRanks and
+		/// Ack_SelectTowerRanks receive a byte array instead.
+		/// </summary>
+		public delegate void Ack_SelectRaidRanksDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,GameClient.Bl.RaidRankList raidRankList );
+		public delegate void Ack_StartRaidDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_RaidResultDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// The four counts are positional: raid, light, raid max, light max. Because all four share
+		/// the type int, swapping two of them still compiles without error.
+		/// </summary>
+		public delegate void Not_PlayCountDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int raidPlayCount,int lightPlayCount,int raidMaxPlayCount,int lightMaxPlayCount );
+		public delegate void Ack_ReturnToBackupPositionDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_RefreshQuestListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_ChennelServerDownDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_EquipToSocketDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Not_MailListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_DeleteMailDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ErrorType result,string strErrorMsg );
+		/// <summary>
+		/// itemList precedes jsonByteData, and both are byte arrays. Ack_TakeAllMailItem uses the
+		/// same order.
+		/// </summary>
+		public delegate void Ack_TakeMailItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray itemList,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_TakeAllMailItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray itemList,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Dev_Ack_SetItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_UnequipFromSocketDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_PVPResultDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_PVPOtherPlayerListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray listOtherPlayerAddress );
+		public delegate void Ack_StartPVPDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_SelectPVPRanksDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,GameClient.Bl.PvPRankList pvpRankList );
+		public delegate void Ack_UpdatePVPRankDataDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		/// <summary>
+		/// This delegate receives typed objects instead of a byte array. Keep the order
+		/// spawnCharacterData, then character.
+		/// </summary>
+		public delegate void Ack_SpawnCharacterDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,GameClient.Bl.Hero.SpawnCharacterData spawnCharacterData,GameClient.Bl.Hero.Character character );
+		public delegate void Ack_GradeUpCharacterDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,GameClient.Bl.Hero.SpawnCharacterData spawnCharacterData );
+		public delegate void Dev_Ack_SetQuestUncompletedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_RequestFriendDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_FriendRequestedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int requestFriendUserIdx,int requestFriendGroupIdx,string friendNickName );
+		public delegate void Ack_AcceptFriendDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_FriendAcceptedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int requestFriendUserIdx,int requestFriendGroupIdx,string friendNickName );
+		public delegate void Not_FriendDataChangedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int requestFriendUserIdx,int requestFriendGroupIdx,string friendNickName );
+		public delegate void Ack_RefreshFriendDataDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_DynamicLinkAddToFriendDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_EquipColorDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_QuestAttackSuccessDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ErrorType result );
+		public delegate void Ack_RejectFriendDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_SearchFriendDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Dev_Ack_ClearAllQuestDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Dev_Ack_ClearTutorialProgressDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_InvitePartyDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_LeavePartyDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_DismissPartyMemberDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_DismissedFromPartyDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext );
+		public delegate void Not_PartyInvitedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string targetNickName );
+		public delegate void Ack_AcceptPartyDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_PartyMemberInvitedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int targetUserIdx,string targetNickName );
+		public delegate void Not_PartyMemberLeavedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int leavedMemberIdx );
+		public delegate void Not_PartyIsBrokenDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext );
+		public delegate void Not_PartyDataRefreshedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_PromoteToPartyLeaderDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_SetPartyInviteOptionDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Not_PartyLeaderChangedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int promotedPartyMemberIdx );
+		public delegate void Not_PartyInvitePolicyChangedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int changedPartyInviteOption );
+		public delegate void Ack_RemoveFriendDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_FriendDataUpdatedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int updateFriendUserIdx,int updateFriendGroupIdx,string updateFriendNickName );
+		public delegate void Ack_ManufactureDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ApplyBuffDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_ApplyBuffDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_RemoveBuffDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int targetUserIdx,int buffID );
+		public delegate void Ack_EquipCharacterDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_UnequipCharacterDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_InventoryLevelUpDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_RevivalPenaltyDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		/// <summary>
+		/// The three ints share one type, so the compiler cannot catch a swap. Keep the order
+		/// comboResetTime, revivalPenaltyTime, stageBornTime.
+		/// </summary>
+		public delegate void Not_TimerUpdateDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int comboResetTime,int revivalPenaltyTime,int stageBornTime );
+		public delegate void Ack_ResetContentsDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_BoardQuestListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ForgiveQuestDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// serverTime is a long. Its unit is not stated here, so check the sender before turning it
+		/// into a date.
+		/// </summary>
+		public delegate void Not_ServerTimeDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long serverTime );
+		/// <summary>
+		/// This acknowledgement has rmiContext and an error string, but no ErrorType result.
+		/// </summary>
+		public delegate void Ack_QuestTrackingDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string strErrorMsg );
+		public delegate void Not_PartyGroupDataDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_MoveToStageOfTargetDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_AutoPlayDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_DrawSoulStoneDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_GuildServerDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Dev_Ack_RejectQuestDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ErrorType result );
+		public delegate void Ack_EquipPVPCharacterDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_ChargePVPPlayCountDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_ConnectByOtherDeviceDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext );
+		public delegate void Dev_Ack_AcceptQuestDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_UpdatePowerRankDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext );
+		public delegate void Ack_SelectPowerRanksDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_BuyItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Dev_Ack_RemoveItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_UseItemChargeExpDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_PurchaseReserveDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_PurchaseCancelDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_PurchaseReceiptDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_EventListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Dev_Ack_SetQuestCompletedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_AttendanceListDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_AttendanceRewardDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_InfinityTowerPlayMonsterInfoDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_EnterInstanceDungeonDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_ResultInstanceDungeonDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_SelectInstanceDungeonRewardDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_InfinityTowerPlayCharacterInfoDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ClearInfinityTowerPlayDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ChargePlayCountDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_CardGradeUpDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,int cardUID,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_CardInventoryLevelUpDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,int cardCapacity );
+		public delegate void Ack_BuyCostumeDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_RemoveCostumeDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		/// <summary>
+		/// The three colour ints are positional and share one type. Keep the order lasToniColor,
+		/// mainToniColor, riderColor.
+		/// </summary>
+		public delegate void Ack_ResetColorDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,int lasToniColor,int mainToniColor,int riderColor );
+		public delegate void Not_NotificationDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_ForceDisconnectDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext );
+		public delegate void Not_UpdateTowerRankDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext );
+		public delegate void Ack_SelectTowerRanksDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// Both values are int, so an argument swap would go unnoticed at compile time.
+		/// </summary>
+		public delegate void Not_PenaltyUpdatedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int penaltyId,int penaltyExpireTime );
+		public delegate void Ack_ChangeReviewStateDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_AccountCodeDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string accountCode );
+		public delegate void Ack_AccountChangeDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Not_OtherUserActionNotificationDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_UpdateChampionMonsterProgressDataDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_EnterPartyDungeonDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_StartDirectPartyDungeonDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_StartEnterPartyDungeonDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_UpdatePartyDungeonStateDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Req_PlayPartyDungeonDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_PartyDungeonResultDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_PartyDungeonCharacterStateDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_PartyDungeonStageResultDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_CancelAccountDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_ExpiredItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_RefreshProductInfoDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_RemoveBuffDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_ShopRefreshDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		/// <summary>
+		/// hasNewMail and mailCount come before the byte array.
+		/// </summary>
+		public delegate void Not_NewMailDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,bool hasNewMail,int mailCount,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_InventoryItemsDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// Keep the id before the uid. Both are int.
+		/// </summary>
+		public delegate void Not_QuestUIDUpdatedDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int currentQuestList_id,int currentQuestList_uid );
+		public delegate void Not_QuestAcceptDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int questID,int questUID );
+		public delegate void Ack_SelectShopAgeDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		public delegate void Ack_CheckBuyCacheItemDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg );
+		public delegate void Ack_CancelFriendRequestDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Not_ChatDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		public delegate void Ack_DenyPartyDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result );
+		/// <summary>
+		/// shiftValue is an int here, but a long in Dev_Ack_ItemExpireDateShift and
+		/// Dev_Ack_AllTimerShift.
+		/// </summary>
+		public delegate void Dev_Ack_AttendanceDateShiftDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,int userIdx,int shiftValue );
+		public delegate void Ack_AttendanceStateDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray jsonByteData );
+		/// <summary>
+		/// The result list is named listItem, the same name used by Dev_Ack_AddItem and
+		/// Ack_OpenBox.
+		/// </summary>
+		public delegate void Ack_GachaReOpenOrDecisionDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,string strErrorMsg,Nettention.Proud.ByteArray listItem );
+		public delegate void Dev_Ack_ItemExpireDateShiftDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,int itemUID,long shiftValue );
+		public delegate void Dev_Ack_AllTimerShiftDelegate( Nettention.Proud.HostID remote,Nettention.Proud.ErrorType result,long shiftValue );
+		/// <summary>
+		/// This notice shares its name stem with Ack_ResetContents, but the two have different
+		/// shapes: this one carries no result and no error string.
+		/// </summary>
+		public delegate void Not_ResetContentsDelegate( Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray jsonByteData );
+		#endregion
+#endif
 
 	}
 }
