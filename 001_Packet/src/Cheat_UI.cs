@@ -2,6 +2,7 @@ using Nettention.Proud;
 using Starter.Servers;
 using System.Collections.Generic;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UniRx;
 using UniRx.Triggers;
 using System.Linq;

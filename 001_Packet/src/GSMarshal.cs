@@ -94,6 +94,23 @@ public partial class GSMarshal : Marshaler
         value = new System.TimeSpan(ticks);
     }
 
+    // Proud vector------------------------------------------------------
+    public static void Read(Message msg, out Nettention.Proud.Vector3 value)
+    {
+        // The three components are read in x, y, z order, which must match the Write overload
+        // below.
+        Read(msg, out value.x);
+        Read(msg, out value.y);
+        Read(msg, out value.z);
+    }
+
+    public static void Write(Message msg, Nettention.Proud.Vector3 value)
+    {
+        Write(msg, value.x);
+        Write(msg, value.y);
+        Write(msg, value.z);
+    }
+
     // UnityEngine class------------------------------------------------
     public static void Read(Message msg, out UnityEngine.Vector3 value)
     {

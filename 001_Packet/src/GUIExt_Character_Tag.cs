@@ -3,6 +3,7 @@ using Nettention.Proud;
 using Packet;
 using Starter.Servers;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 /// <summary>
 /// GUI 캐릭터 교체

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using I2.Loc;
 using Starter.Servers;
 using Nettention.Proud;

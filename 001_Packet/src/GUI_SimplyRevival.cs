@@ -2,6 +2,7 @@ using Nettention.Proud;
 using Starter.Servers;
 using TMPro;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.UI;
 
 /// <summary>

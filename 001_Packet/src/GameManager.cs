@@ -10,6 +10,7 @@ using Packet;
 using Starter.API.UI;
 using Starter.Servers;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.SceneManagement;
 
 /// <summary>

@@ -2,6 +2,7 @@ using Nettention.Proud;
 using Packet;
 using Starter.API;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 public class NPC_PortalBinder : Unit
 {

@@ -17,6 +17,7 @@ using Starter.Servers;
 using TrueSync;
 using UniRx;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.Tilemaps;
 
 [RequireComponent(typeof(EnemyManager))]

@@ -5,6 +5,7 @@ using Nettention.Proud;
 using Packet;
 using Starter.Servers;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.SceneManagement;
 using Xunit;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System;
 using Nettention.Proud;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using Packet;
 
 namespace GameServer_C2S

@@ -156,6 +156,8 @@ namespace Nettention.Proud
 
     public class HostIDArray : FastArray<HostID> { }
 
+    public struct Vector3 { public float x, y, z; }
+
     /// <summary>A host name or address with a port.</summary>
     public class NamedAddrPort
     {

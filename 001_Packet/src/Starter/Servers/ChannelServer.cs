@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.Profiling;
 using UnityEngine.SceneManagement;
 using Nettention.Proud;
