@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using Starter.UI;
 using UnityEngine.SceneManagement;
 using Starter.API;
 using UnityEngine.Events;

@@ -3,6 +3,10 @@ using Starter.API;
 using Nettention.Proud;
 using UnityEngine.UI;
 using Packet;
+using Packet.Item;
+using Packet.Upgrade;
+using Packet.Character;
+using Packet.Role;
 
 /// <summary>
 /// Holds RmiID fields but sends and receives nothing yet.

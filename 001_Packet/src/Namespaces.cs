@@ -6,3 +6,7 @@ namespace Base { }
 namespace Starter.Bundle { }
 namespace Starter.Windows { }
 namespace Starter.Network { }
+namespace Packet.Item { }
+namespace Packet.Upgrade { }
+namespace Packet.Character { }
+namespace Packet.Role { }
