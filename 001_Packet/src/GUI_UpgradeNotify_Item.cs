@@ -33,7 +33,7 @@ public class GUI_UpgradeNotify_Item : MonoBehaviour
         ItemNotifyCache.OnChangeNotifySimple += ItemNotifyCache_OnChangeNotifySimple;
         // OnDisable tests the same mask, so the unsubscription matches this subscription only
         // while the mask is unchanged.
-        if(checkNotifyTypeOnlyEquipedCharacter != 0)
+        if(checkNotifyTypeOnlyEquipedCharacter != NotifyType.None)
             ItemNotifyCache.OnChangeNotify += ItemNotifyCache_OnChangeNotify;
 
         RefreshUI();
@@ -42,7 +42,7 @@ public class GUI_UpgradeNotify_Item : MonoBehaviour
     private void OnDisable()
     {
         ItemNotifyCache.OnChangeNotifySimple -= ItemNotifyCache_OnChangeNotifySimple;
-        if(checkNotifyTypeOnlyEquipedCharacter != 0)
+        if(checkNotifyTypeOnlyEquipedCharacter != NotifyType.None)
             ItemNotifyCache.OnChangeNotify -= ItemNotifyCache_OnChangeNotify;
     }
 
@@ -87,7 +87,7 @@ public class GUI_UpgradeNotify_Item : MonoBehaviour
             DeactiveAll();
             return;
         }
-        NotifyType charNotify = 0;
+        NotifyType charNotify = NotifyType.None;
         GameSaveData.instance.playerData.groupEquipment.Equipments.ForEach(r => {
             if (r.item == null)
                 return;
