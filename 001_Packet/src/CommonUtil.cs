@@ -19,8 +19,7 @@ public static class CommonUtil
     {
         try
         {
-            using (FileStream fs = File.Open(path, FileMode.Open))
-            {
+            using FileStream fs = File.Open(path, FileMode.Open);
             var buffer = new byte[fs.Length];
             fs.Read(buffer, 0, (int)fs.Length);
 
@@ -34,7 +33,6 @@ public static class CommonUtil
 
             string re = System.Text.Encoding.UTF8.GetString(fdbk);
             return re;
-            }
         }
         catch (Exception e)
         {
@@ -47,14 +45,12 @@ public static class CommonUtil
     {
         try
         {
-            using (FileStream fs = File.Open(path, FileMode.Open))
-            {
+            using FileStream fs = File.Open(path, FileMode.Open);
             var buffer = new byte[fs.Length];
             fs.Read(buffer, 0, (int)fs.Length);
             str = Encoding.UTF8.GetString(buffer);
 
             return true;
-            }
         }
         catch (Exception e)
         {
