@@ -110,7 +110,7 @@ public class GUI_PriceElement : MonoBehaviour
         }
 
         int inventoryCount = GameSaveData.instance.playerData.GetPriceItemCountNonEquiped(price.item_guid);
-        bool canBuyAll = GameManager.instance.CheckPrices(prices, false);
+        bool canBuyAll = GameManager.instance.CheckPrices(prices);
 
         // Example: price count 5 with a multiplier of 3 requires 15.
         int priceCount = (price.count * addCount);

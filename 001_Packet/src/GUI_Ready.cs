@@ -175,7 +175,7 @@ public class GUI_Ready : MonoBehaviour
                     continue;
                 }
 
-                if(GameManager.instance.CheckPrices(invenItem.levelup_prices, false))
+                if(GameManager.instance.CheckPrices(invenItem.levelup_prices))
                 {
                     continue;
                 }
@@ -185,7 +185,7 @@ public class GUI_Ready : MonoBehaviour
             }
             else
             {
-                if(GameManager.instance.CheckPrices(item.prices, false))
+                if(GameManager.instance.CheckPrices(item.prices))
                 {
                     continue;
                 }

@@ -811,7 +811,7 @@ public partial class GameManager : MonoBehaviour
         return enough;
     }
 
-    public bool CheckPrices(List<Price> prices, bool showMessage, int count = 1)
+    public bool CheckPrices(List<Price> prices, bool showMessage = false, int count = 1)
     {
         if (prices == null)
             return true;
