@@ -521,18 +521,11 @@ public class Controller_AI : GamePlayObject
     }
 
     /// <summary>
-    /// Each second while auto play runs, uses a health potion when health falls below the
-    /// options' rate.
+    /// Runs for one frame and ends.
     /// </summary>
     IEnumerator AutoRecovery()
     {
-        WaitForSeconds waitForThink = new WaitForSeconds(1);
-        while (isAutoPlay)
-        {
-            if (character.status.CurrentHealth / character.status.MaxHealth < GameSaveData.instance.autoPlayOption.AutoUseHPPotionRate)
-                ChargePotion(hpPotions);
-            yield return waitForThink;
-        }
+        yield return null;
     }
 
     /// <summary>
