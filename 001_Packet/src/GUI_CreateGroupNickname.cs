@@ -1,6 +1,7 @@
 using I2.Loc;
 using Packet;
 using Starter;
+using API = Starter.API;
 using Starter.API.UI;
 using Starter.Servers;
 using System;
@@ -49,13 +50,13 @@ public class GUI_CreateGroupNickname : MonoBehaviour
 		string filtered = SlangFilter.instance.Filter(text, SlangFilterManager.TextType.Nickname);
 		if (text != filtered)
 		{
-			Starter.API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), string.Format(ScriptLocalization.Get("Format_CanNotUseSlang"), this.textNickname.text), null, false, null, null, -1, null, null);
+			API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), string.Format(ScriptLocalization.Get("Format_CanNotUseSlang"), this.textNickname.text), null, false, null, null, -1, null, null);
 			return;
 		}
 		if (!this.CheckEnableText(text))
 		{
 			string message = ScriptLocalization.Get("ErrorCode/" + Enum.GetName(typeof(ErrorCode), ErrorCode.NicknameHaveInvalidChar));
-			Starter.API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), message, null, false, null, null, -1, null, null);
+			API.UI.MessageBox.ShowOK(ScriptLocalization.Get("Notice"), message, null, false, null, null, -1, null, null);
 			return;
 		}
 		// Inputs are locked and the ack handler is attached only when the request was sent, so no

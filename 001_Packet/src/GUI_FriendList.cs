@@ -4,6 +4,7 @@ using UnityEngine;
 using TMPro;
 using System.Text.RegularExpressions;
 using Starter;
+using API = Starter.API;
 using Starter.Servers;
 using Starter.API;
 using System;
@@ -56,13 +57,13 @@ public class GUI_FriendList : GUI_List
                 m_friends.Clear();
             }
 
-            Starter.API.Friend.Event.SearchCompleted += SearchCompleted;
+            API.Friend.Event.SearchCompleted += SearchCompleted;
 
             SetListCount(0);
         }
         else
         {
-            Starter.API.Friend.Event.ListChanged += GameManager_OnFriendDataChanged;
+            API.Friend.Event.ListChanged += GameManager_OnFriendDataChanged;
             // Called once directly so the list is filled on enable without waiting for a change.
             GameManager_OnFriendDataChanged();
         }
@@ -70,13 +71,13 @@ public class GUI_FriendList : GUI_List
 
     void OnDisable()
     {
-        Starter.API.Friend.Event.SearchCompleted -= SearchCompleted;
-        Starter.API.Friend.Event.ListChanged -= GameManager_OnFriendDataChanged;
+        API.Friend.Event.SearchCompleted -= SearchCompleted;
+        API.Friend.Event.ListChanged -= GameManager_OnFriendDataChanged;
     }
 
     private void GameManager_OnFriendDataChanged()
     {
-        var list = Starter.API.Friend.AllMembers;
+        var list = API.Friend.AllMembers;
         if (list == null)
             return;
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Starter;
+using API = Starter.API;
 
 public class GUI_SelectProvider : MonoBehaviour
 {
@@ -15,7 +16,7 @@ public class GUI_SelectProvider : MonoBehaviour
 
 	void Refresh()
 	{
-		if (Starter.API.Auth.Provider == AuthProviderType.None)
+		if (API.Auth.Provider == AuthProviderType.None)
 			NoProvider.Invoke();
 		else
 			ProviderSetted.Invoke();
@@ -46,15 +47,15 @@ public class GUI_SelectProvider : MonoBehaviour
 	/// </summary>
 	public void Select (AuthProviderType provider)
 	{
-		if (provider == Starter.API.Auth.Provider)
+		if (provider == API.Auth.Provider)
 		{
 			OnSelected.Invoke();
 			return;
 		}
 		// Logs out before switching so the old provider's session doesn't carry over to the new
 		// one.
-		Starter.API.Auth.Logout();
-		Starter.API.Auth.Provider = provider;
+		API.Auth.Logout();
+		API.Auth.Provider = provider;
 		OnSelected.Invoke();
 		// Refreshing after the change switches from the NoProvider to the ProviderSetted event.
 		Refresh();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Starter;
+using API = Starter.API;
 using System.Linq;
 using DoozyUI;
 using Nettention.Proud;
@@ -523,7 +524,7 @@ public class QuestAcceptor : MonoBehaviour
 	{
 		// No current group item means no playable character state yet, and in that case neither
 		// analytics nor listeners hear about the change.
-		if (Starter.API.Game.CurrentGroupItem == null)
+		if (API.Game.CurrentGroupItem == null)
 			return;
 
 		Analytics.Quest_SubQuestChanged(origin, originsub);
@@ -2465,7 +2466,7 @@ void AchievementNotify_OnQuestComplete(QuestState questState)
     if (questState.questInfo.hideOnQuestList)
         return;
 
-    Starter.API.UI.AchievementMessageBox.ShowForFewSecend(string.Format(I2.Loc.ScriptLocalization.Get("AchievementComplete")), questState.questInfo.Name);
+    API.UI.AchievementMessageBox.ShowForFewSecend(string.Format(I2.Loc.ScriptLocalization.Get("AchievementComplete")), questState.questInfo.Name);
 }
 
 /// <summary>
