@@ -478,12 +478,6 @@ public partial class GameManager : MonoBehaviour
             OnStageData(address);
         return address;
     }
-
-    public void DropStageGuide(string[] stageGuids)
-    {
-        if (OnDropStageGuide != null)
-            OnDropStageGuide(stageGuids);
-    }
     #endregion
 
     #region maps and dialogs

@@ -22,8 +22,6 @@ public class OptionData
     public event Action<AudioCategory, bool> MuteSetted;
     public event Action<MessagingTopics, bool> NotificationSubscriptionChanged;
 
-    public bool UsableJoystick { get { return PlayerPrefs.GetInt("Option_Joystick", 0) != 0; } }
-
     public float GetVolume(AudioCategory category)
     {
         return PlayerPrefs.GetFloat("Option_Volume_" + category, 1f);
