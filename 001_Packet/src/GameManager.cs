@@ -10,6 +10,7 @@ using Packet;
 using Starter.API.UI;
 using Starter.Servers;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using UnityEngine.SceneManagement;
 
 /// <summary>
@@ -477,12 +478,6 @@ public partial class GameManager : MonoBehaviour
             OnStageData(address);
         return address;
     }
-
-    public void DropStageGuide(string[] stageGuids)
-    {
-        if (OnDropStageGuide != null)
-            OnDropStageGuide(stageGuids);
-    }
     #endregion
 
     #region maps and dialogs
@@ -810,7 +805,7 @@ public partial class GameManager : MonoBehaviour
         return enough;
     }
 
-    public bool CheckPrices(List<Price> prices, bool showMessage, int count = 1)
+    public bool CheckPrices(List<Price> prices, bool showMessage = false, int count = 1)
     {
         if (prices == null)
             return true;
