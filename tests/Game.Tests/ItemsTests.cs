@@ -88,8 +88,11 @@ public class ItemsTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Exp >= 30, 20f), string.Join("\n", log));
 
         GUIData_Item hero = Row("GUI_Inventory", r => r.itemGuid == "item-hero");
+        float ratio = GameManager.character.status.CurrentHealthRatio;
         hero.LevelUp();
         Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Level == 2, 10f), string.Join("\n", log));
+        // The new level's health keeps the hero's health ratio (or more, regenerated).
+        Assert.InRange(GameManager.character.status.CurrentHealthRatio, ratio, 1f);
         // The level's price paid from the starting gold and the slime's drop of 5.
         Assert.Equal(905, Held("item-gold").Count);
     }
