@@ -145,6 +145,10 @@ public class AccountSystemTests : BootTestSupport
         attendance.Attend();
         WaitFor("[MessageBox] Notice: ErrorCode/AlreadyAttended [OK]");
         Assert.Single(GameSaveData.instance.mailDataManager.mails);
+
+        // The mail list shows it with the reward's own title.
+        OpenWindow("GUI_Mail");
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(UnityEngine.Object.FindObjectsOfType<GUIData_Mail>(), r => r.listElement && r.gameObject.activeSelf && r.textTitle.text == "Attendance day 1"), 20f), string.Join("\n", log));
     }
 
     [Fact]
