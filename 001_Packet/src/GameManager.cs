@@ -245,6 +245,7 @@ public partial class GameManager : MonoBehaviour
         GuildServer.Disconnect();
         MessengerServer.Disconnect();
         InitStatic();
+        if (GUISceneManager.instance != null) GUISceneManager.instance.Reset();
         LoadScene("Menu");
     }
 

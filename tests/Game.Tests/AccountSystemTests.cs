@@ -166,6 +166,20 @@ public class AccountSystemTests : BootTestSupport
     }
 
     [Fact]
+    public void AWindowOpensAgainAfterAReturnToTheTitle()
+    {
+        BootToTheTown("Again");
+        OpenWindow("GUI_Mail");
+        BackToTheTitleAndLogin();
+        Assert.True(EngineLoop.RunUntil(() => EnteredField() != null && GameServer.IsConnected, 20f), string.Join("\n", log));
+        servers.Command("mail Again item-potion 1 Gift");
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.mailDataManager.mails.Count == 1, 20f), string.Join("\n", log));
+
+        OpenWindow("GUI_Mail");
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(UnityEngine.Object.FindObjectsOfType<GUIData_Mail>(), r => r.listElement && r.gameObject.activeSelf && r.textTitle.text == "Gift"), 20f), string.Join("\n", log));
+    }
+
+    [Fact]
     public void ACheatAddsAnItemOnlyForADeveloper()
     {
         BootToTheTown("Cheater");
