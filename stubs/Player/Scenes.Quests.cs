@@ -75,13 +75,14 @@ public static partial class Scenes
         return row;
     }
 
-    /// <summary>The quest list (event OpenWindow_GUI_Quest): a row per quest held (Quest#1, Quest#2 ...).</summary>
+    /// <summary>The quest list (event OpenWindow_GUI_Quest): a row per quest held (Quest#1 to Quest#3, then Quest(Clone)#1 ...).</summary>
     static void BuildQuestList()
     {
         var list = Root<GUI_QuestList>("GUI_QuestList");
         list.ListRefreshed = new UnityEvent();
         var rows = new[] { QuestRow("Quest", list.transform), QuestRow("Quest", list.transform), QuestRow("Quest", list.transform) };
         typeof(GUI_QuestList).GetField("guiQuests", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(list, rows);
+        typeof(GUI_QuestList).GetField("autoScaleWithFirstElement", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(list, true);
     }
 
     /// <summary>The quest board (opened by a board NPC's talk): a row per quest the board offers (BoardQuest#1 ...).</summary>
