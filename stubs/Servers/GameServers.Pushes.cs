@@ -58,7 +58,7 @@ public partial class GameServers
                 return gameProxy.Ack_ResetContents(remote, RmiContext.ReliableSend, ErrorCode.ThisActionIsNotAllowedByOperator, new List<QuestState>());
             RunTimer(user, remote, TimerType.ContentsReset, string.Empty);
             Console.WriteLine("[game] Req_ResetContents group {0}{1}", user.group.groupuid, cheat ? " (cheat)" : "");
-            return gameProxy.Ack_ResetContents(remote, RmiContext.ReliableSend, ErrorCode.OK, new List<QuestState>(user.quests));
+            return gameProxy.Ack_ResetContents(remote, RmiContext.ReliableSend, ErrorCode.OK, ResetDailies(user));
         };
 
         commands["notice"] = words =>
@@ -122,7 +122,7 @@ public partial class GameServers
             foreach (var player in Players())
             {
                 RunTimer(player.Value, player.Key, TimerType.ContentsReset, string.Empty);
-                gameProxy.Not_ResetContents(player.Key, RmiContext.ReliableSend, new List<QuestState>(player.Value.quests));
+                gameProxy.Not_ResetContents(player.Key, RmiContext.ReliableSend, ResetDailies(player.Value));
             }
             Console.WriteLine("[game] Not_ResetContents");
         };

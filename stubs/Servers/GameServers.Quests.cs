@@ -107,6 +107,17 @@ public partial class GameServers
         return true;
     }
 
+    /// <summary>The daily reset: the daily quests the group no longer holds are given again. Returns the quests held.</summary>
+    List<QuestState> ResetDailies(User user)
+    {
+        lock (user.quests)
+        {
+            foreach (QuestInfo info in questData.quests.FindAll(r => r.eQuestType == EQuestType.Daily && !user.quests.Exists(q => q.questGuid == r.guid)))
+                user.quests.Add(NewQuestState(info));
+            return new List<QuestState>(user.quests);
+        }
+    }
+
     partial void RegisterQuests()
     {
         var stub = gameStub;

@@ -88,6 +88,24 @@ public class QuestsTests : BootTestSupport
     }
 
     [Fact]
+    public void TheDailyQuestIsOfferedAgainAfterTheDailyReset()
+    {
+        BootToTheElder();
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && GameManager.currentDungeon.guid == "dungeon-field", 20f), string.Join("\n", log));
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.IsComplete("quest-daily"), 60f), string.Join("\n", log));
+        GUISceneManager.instance.OpenWindow("GUI_Quest");
+        Assert.True(EngineLoop.RunUntil(() => Row("quest-daily") != null, 5f), string.Join("\n", log));
+        Row("quest-daily").Complete();
+        Assert.True(EngineLoop.RunUntil(() => !QuestAcceptor.instance.HasQuest("quest-daily"), 10f), string.Join("\n", log));
+
+        servers.Command("reset");
+        Assert.True(EngineLoop.RunUntil(() => QuestAcceptor.instance.HasQuest("quest-daily"), 10f), string.Join("\n", log));
+        Assert.Equal(0, QuestAcceptor.instance.GetQuestState("quest-daily").subQuests[0].count);
+    }
+
+    [Fact]
     public void AQuestIsGivenUpOnlyWhenTakenFromAnNpcAndAnUnfinishedOneIsNotSentToComplete()
     {
         BootToTheElder();
