@@ -22,6 +22,10 @@ public partial class GameServers
             return new List<KeyValuePair<HostID, User>>(gameHosts).FindAll(r => r.Value.group != null);
     }
 
+    /// <summary>The servers' clock: the real one moved by the console's `time HOURS`.</summary>
+    TimeSpan clockShift;
+    DateTime Now { get { return DateTime.Now + clockShift; } }
+
     /// <summary>The uids of the timers the servers make (the client keeps each user's timers by uid).</summary>
     long lastTimerUid = 80000;
 
@@ -34,7 +38,7 @@ public partial class GameServers
             timer = user.timers.Find(r => r.type == type && r.guid == guid);
             if (timer == null)
                 user.timers.Add(timer = new TimerData { uid = System.Threading.Interlocked.Increment(ref lastTimerUid), type = type, guid = guid });
-            timer.lastupdatedate = DateTime.Now;
+            timer.lastupdatedate = Now;
         }
         gameProxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, timer);
         return timer;
@@ -45,7 +49,7 @@ public partial class GameServers
         GameStarting += (remote, user) =>
         {
             // The client keeps the servers' clock from here on.
-            gameProxy.Not_ServerTime(remote, RmiContext.ReliableSend, DateTime.Now);
+            gameProxy.Not_ServerTime(remote, RmiContext.ReliableSend, Now);
             if (user.penalties.Count > 0)
                 gameProxy.Not_PenaltyUpdated(remote, RmiContext.ReliableSend, new List<PenaltyData>(user.penalties));
         };
@@ -88,8 +92,9 @@ public partial class GameServers
         };
         commands["time"] = words =>
         {
-            // time [HOURS]: the server's clock, moved by HOURS, to every player.
-            DateTime time = DateTime.Now.AddHours(words.Length > 1 ? double.Parse(words[1]) : 0);
+            // time [HOURS]: the servers' clock, moved by HOURS, to every player.
+            clockShift = TimeSpan.FromHours(words.Length > 1 ? double.Parse(words[1]) : 0);
+            DateTime time = Now;
             foreach (var player in Players())
                 gameProxy.Not_ServerTime(player.Key, RmiContext.ReliableSend, time);
             Console.WriteLine("[game] Not_ServerTime {0}", time);

@@ -245,7 +245,7 @@ public partial class GameServers
         TimerData timer;
         if (!user.shopTimers.TryGetValue(item.shopitemguid, out timer))
             user.shopTimers[item.shopitemguid] = timer = new TimerData { uid = System.Threading.Interlocked.Increment(ref lastTimerUid), type = info.buyCountResetTimerType, guid = item.shopitemguid };
-        timer.lastupdatedate = DateTime.Now;
+        timer.lastupdatedate = Now;
         gameProxy.Not_TimerUpdate(remote, RmiContext.ReliableSend, timer);
     }
 
