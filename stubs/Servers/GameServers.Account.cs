@@ -82,6 +82,7 @@ public partial class GameServers
             lock (usersByAccount)
                 usersByAccount.Remove(user.authkey);
             Console.WriteLine("[game] Req_CancelAccount useruid {0} '{1}' deleted", user.useruid, user.group != null ? user.group.nickname : "");
+            LeaveRoom(user);
             user.group = null;
             return gameProxy.Ack_CancelAccount(remote, RmiContext.ReliableSend, ErrorCode.OK);
         };
