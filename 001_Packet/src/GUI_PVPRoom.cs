@@ -49,15 +49,17 @@ public class GUI_PVPRoom : MonoBehaviour
             Starter.Servers.GameServer.Proxy.Req_PVPOtherPlayerList( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, Packet.CommonEnum.PVPPlayerListUpdateType.CurrentList );
         }
 
-        if( Starter.API.Inventory.inventory != null )
-            Starter.API.Inventory.inventory.OnAddItem += Inventory_OnAddItem;
-
         PlayCountManager.OnChanged += PlayCountManager_OnChanged;
         GameManager.OnAckTimeRankData += GameManager_OnAckTimeRankData;
 
         // This runs before UpdateTicketCount so that a charge request, if sent, goes out before
         // the first count is drawn.
         CheckFreeCountAndChargeTicket();
+
+        // Subscribed after the first count, which sets up the inventory's count cache: the cache hears of a new
+        // ticket before this window redraws its count.
+        if( Starter.API.Inventory.inventory != null )
+            Starter.API.Inventory.inventory.OnAddItem += Inventory_OnAddItem;
 
         SetEquipPVPCharacter();
 

@@ -211,7 +211,12 @@ public partial class GameManager : MonoBehaviour
         yield return LoadData<BuffDataManager>(r => BuffDataManager.instance = r);
         yield return LoadData<InventorySlotCountData>(r => InventorySlotCountData.instance = r);
         yield return LoadData<CardSlotEquipConditionData>(r => CardSlotEquipConditionData.instance = r);
-        yield return LoadData<PVPDataManager>(r => PVPDataManager.instance = r);
+        yield return LoadData<PVPDataManager>(r =>
+        {
+            PVPDataManager.instance = r;
+            // The PvP tickets' limit is the PvP table's.
+            SetPlayCountInfo(PlayCountInfo.Type.PVP, r.GetPVPdInfo().ticketMaxCount, r.GetPVPdInfo().ticketChargeTime_Sec, 0);
+        });
         yield return LoadData<VoiceManager>(r => VoiceManager.instance = r);
     }
 

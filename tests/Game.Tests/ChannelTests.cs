@@ -192,6 +192,16 @@ public class ChannelTests : BootTestSupport
     }
 
     [Fact]
+    public void ThePvPLobbyShowsTheTicketsHeldAndTheTablesLimit()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-group", 1));
+        BootToTheTown("Hero");
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_PVP");
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUI_PVPRoom>() != null, 20f), string.Join("\n", log));
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUI_PVPRoom>().ticketCount.text == "3 / 3", 20f), UnityEngine.Object.FindObjectOfType<GUI_PVPRoom>().ticketCount.text);
+    }
+
+    [Fact]
     public void TwoPlayersInTheTownSeeEachOtherJoinMoveAndLeave()
     {
         GamePlayInstance town = BootToTheTown("Hero");
