@@ -179,6 +179,12 @@ public partial class GameServers
             Console.WriteLine("[game] Req_StartPVP group {0} against {1} -> {2}", user.group.groupuid, selectedgroupuid, err);
             if (err != ErrorCode.OK)
                 return proxy.Ack_StartPVP(remote, RmiContext.ReliableSend, err, null, null);
+            // The ticket's play is counted: the client asks for a charge once the charge time has given it back.
+            PlayCountData count = PlayCountOf(user, PlayCountInfo.Type.PVP, 0);
+            count.Refresh(pvpInfo.ticketChargeTime_Sec);
+            count.playCount++;
+            count.playCountUseTime = DateTime.Now;
+            proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             user.pvpOpponent = opponent;
             user.pvpBackup = currentAddress;
             user.pvpCharacters = user.group.characterDatas.ConvertAll(r => new CharacterData { itemuid = r.itemuid, health = r.health, mana = r.mana });
