@@ -64,9 +64,12 @@ public static partial class Scenes
         var result = Serialized(Ui<GUI_PVPResult>("GUI_PVPResult", hud.transform));
         hud.guiPVPResult = result.gameObject;
         hud.playTime = 20f;
-        // The result panel comes with the match's screen (it keeps the record the match starts from).
+        // The match's screen opens with a match (the result panel with it: it keeps the record the match starts from)
+        // and closes when the player is back in a PvE stage.
         result.gameObject.SetActive(false);
-        OnGameEvent(hud, "ShowPVPHUD", () => result.gameObject.SetActive(true));
+        hud.gameObject.SetActive(false);
+        OnGameEvent(hud, "ShowPVPHUD", () => { hud.gameObject.SetActive(true); result.gameObject.SetActive(true); });
+        OnGameEvent(hud, "ShowPVEHUD", () => hud.gameObject.SetActive(false));
         hud.gameStart.AddPersistentListener(new UnityAction(() => Debug.Log("[GUI_InGamePVP] the match starts")));
         hud.gameEnd.AddPersistentListener(new UnityAction(() => Debug.LogFormat("[GUI_InGamePVP] the match ends at {0}", hud.time.text)));
         result.ranking = Ui<TextMeshProUGUI>("Ranking", result.transform);
