@@ -82,6 +82,9 @@ public static partial class Scenes
         casting.gauge = Ui<Image>("Gauge", casting.transform);
         Resources.Register("Prefab/ETC/CastingCanvas", casting.gameObject);
 
+        // The dedicated server has no HUD (the quests it reads remove themselves there).
+        if (GameManager.clientmode == GameManager.ClientMode.DedicateServer)
+            return;
         // The HUD: the equipped skill's slot (its button uses it), the potion slot (GUI_PotionSlot's button), health.
         var hud = Root<GUI_InGame>("GUI_InGame");
         var skill = Slot("Skill", "skill0", hud.transform);
