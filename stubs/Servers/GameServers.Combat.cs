@@ -11,7 +11,8 @@ public partial class GameServers
     {
         /// <summary>The buffs the server set on the group (the revival penalty), until they end or are removed.</summary>
         public List<BuffInstance> buffs = new List<BuffInstance>();
-        /// <summary>Where the group was when it returned to town (the portal leads back there), and before its last paid move.</summary>
+        /// <summary>Where the group was when it returned to town (the portal leads back there), and before its last paid move,
+        /// PvP match, instance dungeon or time rank (Req_ReturnToBackupPosition).</summary>
         public DungeonAddress portalAddress, backupAddress;
         /// <summary>The town the group returns to: the portal binder it last met, else the starting town.</summary>
         public DungeonAddress townAddress;

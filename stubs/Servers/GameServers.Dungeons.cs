@@ -16,8 +16,6 @@ public partial class GameServers
         public List<TimeRankPlayData> timeRankPlays = new List<TimeRankPlayData>();
         /// <summary>The best run of each time rank, by its id.</summary>
         public Dictionary<int, RaidRankData> raidRecords = new Dictionary<int, RaidRankData>();
-        /// <summary>Where the group was before it entered an instance dungeon or a time rank (Req_ReturnToBackupPosition).</summary>
-        public DungeonAddress dungeonBackupAddress;
         /// <summary>The instance dungeon stage being played, then the one whose reward boxes are open after its clear.</summary>
         public InstanceDungeonInfo playingDungeon, rewardDungeon;
         public InstanceDungeonStage playingStage, rewardStage;
@@ -70,7 +68,7 @@ public partial class GameServers
             count.playCountUseTime = DateTime.Now;
             user.playingDungeon = info;
             user.playingStage = stage;
-            user.dungeonBackupAddress = address;
+            user.backupAddress = address;
             Console.WriteLine("[game] Req_EnterInstanceDungeon group {0} dungeon {1} stage {2} -> play {3}/{4}", user.group.groupuid, dungeonid, stageid,
                 count.playCount, info.enterCount);
             proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
@@ -139,18 +137,6 @@ public partial class GameServers
                 user.rewardsOpened, Describe(rewards));
             return proxy.Ack_SelectInstanceDungeonReward(remote, RmiContext.ReliableSend, ErrorCode.OK, rewards, change);
         };
-        // Back from an instance dungeon or a time rank to where it was entered; other returns are another area's.
-        var returnOther = stub.Req_ReturnToBackupPosition;
-        stub.Req_ReturnToBackupPosition = (remote, ctx) =>
-        {
-            User user = Find(remote);
-            if (user == null || user.group == null || user.dungeonBackupAddress == (DungeonAddress)null)
-                return returnOther(remote, ctx);
-            DungeonAddress back = user.dungeonBackupAddress;
-            user.dungeonBackupAddress = null;
-            proxy.Ack_ReturnToBackupPosition(remote, RmiContext.ReliableSend, ErrorCode.OK, back);
-            return stub.Req_EnterField(remote, ctx, back);
-        };
         stub.Req_EnterPartyDungeon = (remote, ctx, dungeonid, stageid, directPlay) =>
         {
             User user = Find(remote);
@@ -196,7 +182,7 @@ public partial class GameServers
             count.playCountUseTime = DateTime.Now;
             user.playingDungeon = info;
             user.playingStage = stage;
-            user.dungeonBackupAddress = address;
+            user.backupAddress = address;
             proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             return stub.Req_EnterField(remote, ctx, stage.address);
         };
@@ -240,7 +226,7 @@ public partial class GameServers
             count.playCountUseTime = DateTime.Now;
             user.playingRaid = id;
             user.playingRaidLevel = level;
-            user.dungeonBackupAddress = address;
+            user.backupAddress = address;
             Console.WriteLine("[game] Req_StartRaid group {0} time rank {1} level {2} -> play {3}", user.group.groupuid, id, level, count.playCount);
             proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             proxy.Ack_StartRaid(remote, RmiContext.ReliableSend, ErrorCode.OK);
@@ -376,7 +362,7 @@ public partial class GameServers
             gameProxy.Not_InfinityTowerPlayMonsterInfo(remote, RmiContext.ReliableSend, clearInfo.dungeonid, monsters);
         }
         var run = new TowerRankData { groupuid = user.group.groupuid, useruid = user.useruid, nickname = user.group.nickname, dungeonid = clearInfo.dungeonid,
-            point = clearInfo.point, stage = clearInfo.stageid, playtime = clearInfo.playtime };
+            point = clearInfo.point, stage = clearInfo.stageid, playtime = clearInfo.playtime, power = PowerRanks().Find(r => r.groupuid == user.group.groupuid).power };
         if (user.towerRecord == null || new TowerRankData.Comparer().Compare(run, user.towerRecord) < 0)
             user.towerRecord = run;
     }

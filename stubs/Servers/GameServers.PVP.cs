@@ -10,11 +10,10 @@ public partial class GameServers
     public partial class User
     {
         /// <summary>The user's PvP record (null until its PvP character is set), its opponent list, the match's opponent
-        /// (null: no match), where it came from and when its tickets were last charged.</summary>
+        /// (null: no match) and when its tickets were last charged.</summary>
         public PVPRankData pvp;
         public List<long> pvpOpponents;
         public User pvpOpponent;
-        public DungeonAddress pvpBackup;
         /// <summary>The characters' health and mana as the match found them: a match leaves them as they were.</summary>
         public List<CharacterData> pvpCharacters;
         public DateTime pvpCharged = DateTime.MinValue;
@@ -186,29 +185,21 @@ public partial class GameServers
             count.playCountUseTime = DateTime.Now;
             proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             user.pvpOpponent = opponent;
-            user.pvpBackup = currentAddress;
+            user.backupAddress = currentAddress;
             user.pvpCharacters = user.group.characterDatas.ConvertAll(r => new CharacterData { itemuid = r.itemuid, health = r.health, mana = r.mana });
             user.group.currentAddress = moveAddress;
             proxy.Ack_StartPVP(remote, RmiContext.ReliableSend, ErrorCode.OK, user.group, change);
             return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, moveAddress, true, ChannelUidOf(moveAddress), address, ServerInfo.channelserver_port);
         };
-        // Back from a match to where it started; other returns are another area's.
+        // Back from a match to where it started: the characters as the match found them.
         var returnOther = stub.Req_ReturnToBackupPosition;
         stub.Req_ReturnToBackupPosition = (remote, ctx) =>
         {
             User user = Find(remote);
-            if (user == null || user.group == null || user.pvpBackup == (DungeonAddress)null)
-                return returnOther(remote, ctx);
-            DungeonAddress back = user.pvpBackup;
-            user.pvpBackup = null;
-            user.pvpCharacters.ForEach(user.UpdateCharacter);
-            user.group.currentAddress = back;
-            EnemyGroup stage = FindStage(back);
-            bool useChannel = stage == null || stage.useChannel;
-            Console.WriteLine("[game] Req_ReturnToBackupPosition group {0} -> {1}/{2}", user.group.groupuid, back.DungeonGuid, back.StageGuid);
-            proxy.Ack_ReturnToBackupPosition(remote, RmiContext.ReliableSend, ErrorCode.OK, back);
-            return proxy.Ack_EnterField(remote, RmiContext.ReliableSend, ErrorCode.OK, back, useChannel, ChannelUidOf(back), useChannel ? address : null,
-                useChannel ? ServerInfo.channelserver_port : (ushort)0);
+            EnemyGroup stage = user != null && user.group != null && user.backupAddress != (DungeonAddress)null ? FindStage(user.group.currentAddress) : null;
+            if (stage != null && stage.pvpStage)
+                user.pvpCharacters.ForEach(user.UpdateCharacter);
+            return returnOther(remote, ctx);
         };
         // Quitting a match loses it (the request has no answer).
         stub.Req_PVPForceQuit = (remote, ctx, groupuid) =>
