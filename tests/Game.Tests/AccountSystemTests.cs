@@ -145,6 +145,10 @@ public class AccountSystemTests : BootTestSupport
         attendance.Attend();
         WaitFor("[MessageBox] Notice: ErrorCode/AlreadyAttended [OK]");
         Assert.Single(GameSaveData.instance.mailDataManager.mails);
+
+        // The mail list shows it with the reward's own title.
+        OpenWindow("GUI_Mail");
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(UnityEngine.Object.FindObjectsOfType<GUIData_Mail>(), r => r.listElement && r.gameObject.activeSelf && r.textTitle.text == "Attendance day 1"), 20f), string.Join("\n", log));
     }
 
     [Fact]
@@ -159,6 +163,20 @@ public class AccountSystemTests : BootTestSupport
         lock (log) log.Clear();
         Press("OK");
         WaitFor("EnterState : WaitGameStart");
+    }
+
+    [Fact]
+    public void AWindowOpensAgainAfterAReturnToTheTitle()
+    {
+        BootToTheTown("Again");
+        OpenWindow("GUI_Mail");
+        BackToTheTitleAndLogin();
+        Assert.True(EngineLoop.RunUntil(() => EnteredField() != null && GameServer.IsConnected, 20f), string.Join("\n", log));
+        servers.Command("mail Again item-potion 1 Gift");
+        Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.mailDataManager.mails.Count == 1, 20f), string.Join("\n", log));
+
+        OpenWindow("GUI_Mail");
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(UnityEngine.Object.FindObjectsOfType<GUIData_Mail>(), r => r.listElement && r.gameObject.activeSelf && r.textTitle.text == "Gift"), 20f), string.Join("\n", log));
     }
 
     [Fact]
