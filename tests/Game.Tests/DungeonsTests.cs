@@ -219,6 +219,9 @@ public class DungeonsTests : BootTestSupport
         // While the founder's raid lasts it is not entered again.
         UnityEngine.Object.FindObjectOfType<GUIData_Raid>(true).EnterSelected();
         Assert.Single(Starter.API.Raid.raids);
+        // The raid's door leads back to town, where its rule ends.
+        UnityEngine.Object.FindObjectOfType<NPC_Door>().Talk();
+        WaitInDungeon("dungeon-town", false);
     }
 
     [Fact]
