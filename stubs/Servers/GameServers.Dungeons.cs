@@ -64,14 +64,12 @@ public partial class GameServers
                 Console.WriteLine("[game] Req_EnterInstanceDungeon group {0} dungeon {1} stage {2} -> no play count left", user.group.groupuid, dungeonid, stageid);
                 return proxy.Ack_EnterInstanceDungeon(remote, RmiContext.ReliableSend, ErrorCode.LimitDungeonPlayCount);
             }
-            count.playCount++;
-            count.playCountUseTime = DateTime.Now;
+            UsePlay(remote, count);
             user.playingDungeon = info;
             user.playingStage = stage;
             user.backupAddress = address;
             Console.WriteLine("[game] Req_EnterInstanceDungeon group {0} dungeon {1} stage {2} -> play {3}/{4}", user.group.groupuid, dungeonid, stageid,
                 count.playCount, info.enterCount);
-            proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             proxy.Ack_EnterInstanceDungeon(remote, RmiContext.ReliableSend, ErrorCode.OK);
             return stub.Req_EnterField(remote, ctx, stage.address);
         };
@@ -178,12 +176,10 @@ public partial class GameServers
             InstanceDungeonInfo info = instanceDungeons.GetDungeonInfoByID(dungeonid);
             InstanceDungeonStage stage = info.stages.Find(r => r.id == stageid);
             PlayCountData count = PlayCountOf(user, PlayCountInfo.Type.InstanceDungeon, dungeonid);
-            count.playCount++;
-            count.playCountUseTime = DateTime.Now;
+            UsePlay(remote, count);
             user.playingDungeon = info;
             user.playingStage = stage;
             user.backupAddress = address;
-            proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             return stub.Req_EnterField(remote, ctx, stage.address);
         };
         stub.Req_ChargePlayCount = (remote, ctx, type, id) =>
@@ -222,13 +218,11 @@ public partial class GameServers
                 Console.WriteLine("[game] Req_StartRaid group {0} time rank {1} -> no play count left", user.group.groupuid, id);
                 return proxy.Ack_StartRaid(remote, RmiContext.ReliableSend, ErrorCode.TimeRankPlayCountLimit);
             }
-            count.playCount++;
-            count.playCountUseTime = DateTime.Now;
+            UsePlay(remote, count);
             user.playingRaid = id;
             user.playingRaidLevel = level;
             user.backupAddress = address;
             Console.WriteLine("[game] Req_StartRaid group {0} time rank {1} level {2} -> play {3}", user.group.groupuid, id, level, count.playCount);
-            proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
             proxy.Ack_StartRaid(remote, RmiContext.ReliableSend, ErrorCode.OK);
             return stub.Req_EnterField(remote, ctx, new DungeonAddress(info.dungeonGuid));
         };
@@ -389,6 +383,14 @@ public partial class GameServers
         if (count == null)
             user.playCounts.Add(count = new PlayCountData { type = type, id = id, playCountUseTime = DateTime.Now });
         return count;
+    }
+
+    /// <summary>One play of that count used now, and the client told.</summary>
+    void UsePlay(HostID remote, PlayCountData count)
+    {
+        count.playCount++;
+        count.playCountUseTime = DateTime.Now;
+        gameProxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
     }
 
     /// <summary>One item of a reward table (ItemManager's item tables): a group of each subtable by its frequency, then an item of it by its.</summary>

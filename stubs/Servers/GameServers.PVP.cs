@@ -181,9 +181,7 @@ public partial class GameServers
             // The ticket's play is counted: the client asks for a charge once the charge time has given it back.
             PlayCountData count = PlayCountOf(user, PlayCountInfo.Type.PVP, 0);
             count.Refresh(pvpInfo.ticketChargeTime_Sec);
-            count.playCount++;
-            count.playCountUseTime = DateTime.Now;
-            proxy.Not_PlayCount(remote, RmiContext.ReliableSend, count);
+            UsePlay(remote, count);
             user.pvpOpponent = opponent;
             user.backupAddress = currentAddress;
             user.pvpCharacters = user.group.characterDatas.ConvertAll(r => new CharacterData { itemuid = r.itemuid, health = r.health, mana = r.mana });
