@@ -22,8 +22,8 @@ public class DoozyEventSender : MonoBehaviour
         GameManager.OnPlayerGroupLevelUp += GameManager_OnPlayerGroupLevelUp;
 
         // Inventory.inventory must already exist when Awake runs.
-        Starter.API.Inventory.inventory.OnItemRemoved += Inventory_OnItemRemoved;
-        Starter.API.Inventory.inventory.OnAddItem += Inventory_OnAddItem;
+        Inventory.inventory.OnItemRemoved += Inventory_OnItemRemoved;
+        Inventory.inventory.OnAddItem += Inventory_OnAddItem;
 
         QuestAcceptor.OnQuestAccept += QuestAcceptor_OnQuestAccept;
         QuestAcceptor.OnExistAutoAcceptQuest += QuestAcceptor_OnExistAutoAcceptQuest;
@@ -46,9 +46,9 @@ public class DoozyEventSender : MonoBehaviour
         GameManager.OnRaidDungeonFounded -= GameManager_OnRaidDungeonFounded;
         GameManager.OnPlayerGroupLevelUp -= GameManager_OnPlayerGroupLevelUp;
 
-        if(Starter.API.Inventory.inventory != null) {
-            Starter.API.Inventory.inventory.OnItemRemoved -= Inventory_OnItemRemoved;
-            Starter.API.Inventory.inventory.OnAddItem -= Inventory_OnAddItem;
+        if(Inventory.inventory != null) {
+            Inventory.inventory.OnItemRemoved -= Inventory_OnItemRemoved;
+            Inventory.inventory.OnAddItem -= Inventory_OnAddItem;
         }
 
         QuestAcceptor.OnQuestAccept -= QuestAcceptor_OnQuestAccept;

@@ -104,7 +104,7 @@ public class GUI_Advancement : MonoBehaviour
         if (materialItem.inventoryItemUid == 0)
             return;
 		
-		InventoryItem item = Starter.API.Inventory.inventory.Get(materialItem.inventoryItemUid);
+		InventoryItem item = Inventory.inventory.Get(materialItem.inventoryItemUid);
 		materialItem.SetInventoryItem(item);
 		materialItem.gameObject.SetActive(item != null);
 	}
@@ -114,7 +114,7 @@ public class GUI_Advancement : MonoBehaviour
         if (selectedItem.inventoryItemUid == 0)
             return;
 
-        InventoryItem item = Starter.API.Inventory.inventory.Get(selectedItem.inventoryItemUid);
+        InventoryItem item = Inventory.inventory.Get(selectedItem.inventoryItemUid);
         selectedItem.SetInventoryItem(item);
         selectedItem.gameObject.SetActive(item != null);
 

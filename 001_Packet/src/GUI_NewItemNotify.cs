@@ -136,9 +136,9 @@ public class GUI_NewItemNotify : MonoBehaviour
 			if (accountEquip == null || accountEquip.item != null)
 				continue;
 
-			for (int invenItemIndex = 0; invenItemIndex < Starter.API.Inventory.inventory.items.Count; invenItemIndex++)
+			for (int invenItemIndex = 0; invenItemIndex < Inventory.inventory.items.Count; invenItemIndex++)
 			{
-				InventoryItem invenItem = Starter.API.Inventory.inventory.items[invenItemIndex];
+				InventoryItem invenItem = Inventory.inventory.items[invenItemIndex];
 
 				if (invenItem.iteminfo.equipSlot != slotInfo.type)
 					continue;

@@ -87,10 +87,10 @@ public class GUI_PVPRoom : MonoBehaviour
     //============================================================
     // 갱신 버튼 남은 시간 체크.
     //============================================================
-        if( bTimeOver == GameSaveData.instance.timerManager.CheckTimer( TimerType.UpdatePVPList, string.Empty ) )
+        if( bTimeOver == GameSaveData.instance.timerManager.CheckTimer( TimerType.UpdatePVPList ) )
             return;
 
-        bTimeOver = GameSaveData.instance.timerManager.CheckTimer( TimerType.UpdatePVPList, string.Empty );
+        bTimeOver = GameSaveData.instance.timerManager.CheckTimer( TimerType.UpdatePVPList );
 
         if( bTimeOver == true )
         {
@@ -291,7 +291,7 @@ public class GUI_PVPRoom : MonoBehaviour
     {
         // A finished timer gives a free refresh; otherwise the message box offers a paid refresh
         // handled by OnUpdatePlayerListAfterPayPrice.
-        if( GameSaveData.instance.timerManager.CheckTimer( TimerType.UpdatePVPList, string.Empty ) == true )
+        if( GameSaveData.instance.timerManager.CheckTimer( TimerType.UpdatePVPList ) == true )
         {
             Starter.Servers.GameServer.Proxy.Req_PVPOtherPlayerList( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, Packet.CommonEnum.PVPPlayerListUpdateType.Time );
             return;

@@ -8,6 +8,9 @@ using UnityEngine;
 [Serializable]
 public class Inventory
 {
+    /// <summary>The player's inventory as Starter.API.Inventory gives it, for the files that name it from outside that namespace.</summary>
+    public static Inventory inventory { get { return Starter.API.Inventory.inventory; } }
+
     public Inventory(PlayerData parent)
     {
         m_parent = parent;

@@ -36,7 +36,7 @@ public class NPC_Alarm : Unit
         {
             case AlarmType.eRewardBox:
                 RefreshRewardBoxAlram();
-                Starter.API.Inventory.inventory.Changed += RefreshRewardBoxAlram;
+                Inventory.inventory.Changed += RefreshRewardBoxAlram;
                 break;
             case AlarmType.eAchievementScene:
                 RefreshAchievementAlram();
@@ -50,7 +50,7 @@ public class NPC_Alarm : Unit
         switch (eAlarmType)
         {
             case AlarmType.eRewardBox:
-                Starter.API.Inventory.inventory.Changed -= RefreshRewardBoxAlram;
+                Inventory.inventory.Changed -= RefreshRewardBoxAlram;
                 break;
             case AlarmType.eAchievementScene:
                 QuestAcceptor.OnChanged -= RefreshAchievementAlram;
@@ -66,13 +66,13 @@ public class NPC_Alarm : Unit
 
     void RefreshRewardBoxAlram()
     {
-        if (Starter.API.Inventory.inventory == null)
+        if (Inventory.inventory == null)
         {
             imageAlarm.gameObject.SetActive(false);
             return;
         }
 
-        var boxes = Starter.API.Inventory.inventory.items.FindAll(r => r.iteminfo.type == ItemInfo.ItemType.Box);
+        var boxes = Inventory.inventory.items.FindAll(r => r.iteminfo.type == ItemInfo.ItemType.Box);
         int count = 0;
         foreach (var inv in boxes)
         {

@@ -42,7 +42,7 @@ public class TimerManager
     /// <summary>
     /// False before initialization; a timer never recorded counts as ready.
     /// </summary>
-    public bool CheckTimer(TimerType type, string guid)
+    public bool CheckTimer(TimerType type, string guid = "")
     {
         if (initialized == false)
         {
