@@ -44,7 +44,7 @@ public partial class GameServers
             ItemInfo info;
             if (itemInfos.TryGetValue(item.item_guid, out info) && info.stackable)
                 TakeItem(user.group, item.item_guid, 1, change);
-            Console.WriteLine("[game] Req_UseItem group {0} used {1} ({2}) -> {3} left", user.group.groupuid, item.item_guid, itemuid, item.Count);
+            Console.WriteLine("[game] Req_UseItem group {0} used {1} ({2}) -> {3} left", user.group.groupuid, item.item_guid, itemuid, user.group.inventory.Contains(item) ? item.Count : 0);
             return proxy.Ack_UseItem(remote, RmiContext.ReliableSend, ErrorCode.OK, characteruid, itemuid, timing, change, targetingPoint, position, isRight);
         };
         stub.Req_Revive = (remote, ctx, characteruids, useItem) =>
