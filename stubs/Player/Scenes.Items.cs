@@ -32,7 +32,7 @@ public static partial class Scenes
         var sockets = Root<GUI_Socket_Management>("Sockets");
         sockets.equipmentItemdata = ItemRow("SocketedItem", sockets.transform);
         sockets.equipmentItemdata.slotInfo = ItemManager.instance.GetItemSlotInfoByName("weapon");
-        sockets.itemInfoSetter = Serialized(Ui<GUIExt_Item_DataSetter>("Selected", sockets.transform));
+        sockets.itemInfoSetter = Serialized(ItemRow("Selected", sockets.transform).gameObject.AddComponent<GUIExt_Item_DataSetter>());
         foreach (var slot in ItemManager.instance.equipSlotTypes.FindAll(r => r.position == ItemSlotInfo.SlotPosition.Equipment))
         {
             var row = ItemRow(char.ToUpper(slot.name[0]) + slot.name.Substring(1), sockets.transform);

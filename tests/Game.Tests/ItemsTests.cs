@@ -103,6 +103,10 @@ public class ItemsTests : BootTestSupport
         servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 500));
         BootToTheTown();
         Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        // The inventory opened and closed first: the knight still arrives whole.
+        GUISceneManager.instance.OpenWindow("GUI_Inventory");
+        Assert.True(EngineLoop.RunUntil(() => GUISceneManager.instance.GetActiveWindowName() == "GUI_Inventory", 10f), string.Join("\n", log));
+        GUISceneManager.instance.CloseWindow("GUI_Inventory");
         GUIData_Item knight = Row("GUI_CharacterManagement", r => r.itemGuid == "item-knight");
         Component spawner = knight.GetComponent(typeof(GameManager).Assembly.GetType("GUIExt_Item_SpawnCharacter"));
         Action spawn = () => spawner.GetType().GetMethod("Spawn").Invoke(spawner, null);
@@ -110,6 +114,7 @@ public class ItemsTests : BootTestSupport
         spawn();
         Assert.True(EngineLoop.RunUntil(() => Held("item-knight") != null, 10f), string.Join("\n", log));
         Assert.Null(Held("item-gold"));
+        Assert.True(EngineLoop.RunUntil(() => knight.inventoryItemUid == Held("item-knight").uid, 10f), string.Join("\n", log));
         // No gold left for another.
         spawn();
         WaitFor("[MessageBox] Notice: ErrorCode/NotEnoughPrice [OK]");
