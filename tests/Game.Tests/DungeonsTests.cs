@@ -216,6 +216,9 @@ public class DungeonsTests : BootTestSupport
         // The servers record the run like a time rank's, under the time rank the client names.
         Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.timeRankDataManager.rankDatas.Exists(r => r.groupRank != null && r.groupRank.nickname == "Hero"), 30f), string.Join("\n", log));
         Assert.Equal(1, GameSaveData.instance.timeRankDataManager.rankDatas.Find(r => r.groupRank.nickname == "Hero").groupRank.rank);
+        // The hero stays in the raid, still hunting: its one boss is killed once (50 exp).
+        EngineLoop.RunFor(15f);
+        Assert.Equal(50, GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == "item-hero").Exp);
         // While the founder's raid lasts it is not entered again.
         UnityEngine.Object.FindObjectOfType<GUIData_Raid>(true).EnterSelected();
         Assert.Single(Starter.API.Raid.raids);
