@@ -216,6 +216,14 @@ public class DungeonsTests : BootTestSupport
         // The servers record the run like a time rank's, under the time rank the client names.
         Assert.True(EngineLoop.RunUntil(() => GameSaveData.instance.timeRankDataManager.rankDatas.Exists(r => r.groupRank != null && r.groupRank.nickname == "Hero"), 30f), string.Join("\n", log));
         Assert.Equal(1, GameSaveData.instance.timeRankDataManager.rankDatas.Find(r => r.groupRank.nickname == "Hero").groupRank.rank);
+        // The raid list lists it at each opening, the row the first one hid found again.
+        for (int opening = 1; opening <= 2; opening++)
+        {
+            GUISceneManager.instance.OpenWindow("GUI_RaidList");
+            Assert.True(EngineLoop.RunUntil(() => GUISceneManager.instance.GetActiveWindowName() == "GUI_RaidList", 5f), string.Join("\n", log));
+            Assert.Equal(opening, log.FindAll(r => r == "[GUI_RaidList] raid-slime-king founded by Hero").Count);
+            GUISceneManager.instance.CloseWindow("GUI_RaidList");
+        }
         // While the founder's raid lasts it is not entered again.
         UnityEngine.Object.FindObjectOfType<GUIData_Raid>(true).EnterSelected();
         Assert.Single(Starter.API.Raid.raids);

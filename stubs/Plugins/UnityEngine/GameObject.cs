@@ -135,11 +135,11 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
-            if (!includeInactive && !activeInHierarchy) return null;
             Component c = GetComponent(type);
             if (c != null) return c;
             foreach (Transform child in m_Transform.m_Children)
             {
+                if (!includeInactive && !child.m_GameObject.activeInHierarchy) continue;
                 c = child.m_GameObject.GetComponentInChildren(type, includeInactive);
                 if (c != null) return c;
             }
@@ -162,9 +162,9 @@ namespace UnityEngine
         }
         void CollectInChildren<T>(Type type, bool includeInactive, List<T> results)
         {
-            if (!includeInactive && !activeInHierarchy) return;
             CollectComponents(type, results);
-            foreach (Transform child in m_Transform.m_Children) child.m_GameObject.CollectInChildren(type, includeInactive, results);
+            foreach (Transform child in m_Transform.m_Children)
+                if (includeInactive || child.m_GameObject.activeInHierarchy) child.m_GameObject.CollectInChildren(type, includeInactive, results);
         }
 
         public T GetComponentInParent<T>() { return GetComponentInParent<T>(false); }
