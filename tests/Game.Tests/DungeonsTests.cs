@@ -219,6 +219,14 @@ public class DungeonsTests : BootTestSupport
         // The hero stays in the raid, still hunting: its one boss is killed once (50 exp).
         EngineLoop.RunFor(15f);
         Assert.Equal(50, GameSaveData.instance.playerData.inventory.items.Find(r => r.item_guid == "item-hero").Exp);
+        // The raid list lists it at each opening, the row the first one hid found again.
+        for (int opening = 1; opening <= 2; opening++)
+        {
+            GUISceneManager.instance.OpenWindow("GUI_RaidList");
+            Assert.True(EngineLoop.RunUntil(() => GUISceneManager.instance.GetActiveWindowName() == "GUI_RaidList", 5f), string.Join("\n", log));
+            Assert.Equal(opening, log.FindAll(r => r == "[GUI_RaidList] raid-slime-king founded by Hero").Count);
+            GUISceneManager.instance.CloseWindow("GUI_RaidList");
+        }
         // While the founder's raid lasts it is not entered again.
         UnityEngine.Object.FindObjectOfType<GUIData_Raid>(true).EnterSelected();
         Assert.Single(Starter.API.Raid.raids);
