@@ -52,11 +52,12 @@ public static partial class Scenes
     /// <summary>The Play scene's combat parts, built after its characters' prefabs (end of BuildPlay).</summary>
     static void BuildPlayCombat()
     {
-        // The skill state a skill item's trigger enters: a skill attack whose clip hits for three times the power.
+        // The skill state a skill item's trigger enters: a skill attack whose clip hits for three times the power at its start,
+        // before the hunt's next trigger (attack or move) can leave it.
         var controller = Resources.Load<GameObject>("Prefabs/Character/Hero").GetComponentInChildren<Animator>().runtimeAnimatorController;
         controller.parameters.Add(new AnimatorControllerParameter { name = "skill", type = AnimatorControllerParameterType.Trigger });
         controller.animationClips = controller.animationClips.Concat(new[] { new AnimationClip { name = "skill", length = 0.5f,
-            events = new[] { new AnimationEvent { time = 0.2f, functionName = "SendEvent", stringParameter = "OnAttackEvent", floatParameter = 3f } } } }).ToArray();
+            events = new[] { new AnimationEvent { time = 0f, functionName = "SendEvent", stringParameter = "OnAttackEvent", floatParameter = 3f } } } }).ToArray();
         var skillAttack = ScriptableObject.CreateInstance<CharacterAttackBehaviour>();
         skillAttack.isSkillAttack = true;
         controller.behaviours["skill"] = new List<StateMachineBehaviour> { skillAttack };

@@ -88,6 +88,9 @@ public class CombatTests : BootTestSupport
         for (int press = 0; press < 4 && largest < 2.5f * hit; press++)
         {
             Live<GUIData_Item>("Skill").OnUseEquipment();
+            // The hunt's next attack may come as the skill starts (the hero coming in range): the skill's hit lands still.
+            if (EngineLoop.RunUntil(() => GameManager.character.IsSkilling, 1.5f))
+                GameManager.character.AttackTarget(true);
             EngineLoop.RunUntil(() => largest >= 2.5f * hit, 1.5f);
         }
         Assert.True(largest >= 2.5f * hit, hit + " a hit, the largest " + largest);
