@@ -243,7 +243,7 @@ public class AudioManager : MonoBehaviour
         m_categoryVolume[category] = fVolume_;
         if (Mixer != null)
         {
-            SetMixerVolume(category, fVolume_);
+            SetMixerVolume(category, GetMute(category) ? 0f : fVolume_);
         }
         else
         {
@@ -371,6 +371,6 @@ public class AudioManager : MonoBehaviour
 
     public void SetBGMMute(bool mute_)
     {
-        audioSourceBGM.mute = !mute_;
+        audioSourceBGM.mute = mute_;
     }
 }
