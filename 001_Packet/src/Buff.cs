@@ -57,6 +57,7 @@ public class Buff : GamePlayObject
 
     Coroutine lifeTimer;
     Coroutine countTimer;
+    Coroutine coolTimer;
     float coolTime;
 
     GameObject startEffect = null;
@@ -185,16 +186,13 @@ public class Buff : GamePlayObject
                 //리소스에서 로딩 
                 string resourcePath = UnityUtil.AssetPathToResourcePath(buffData.startEffectPath);
                 GameObject buffEffect = Resources.Load<GameObject>(resourcePath);
-                // An early return here also skips InitData, so the lifetime timer and events never
-                // start.
-                if (buffEffect == null)
-                    return;
-
-                GameObject effectObj = ObjectPoolManager.instance.Pop(buffData.startEffectPath);
-                if (effectObj == null)
-                    return;
-
-                SetBuffData(effectObj);
+                // A missing effect only skips the visual; InitData still runs below.
+                if (buffEffect != null)
+                {
+                    GameObject effectObj = ObjectPoolManager.instance.Pop(buffData.startEffectPath);
+                    if (effectObj != null)
+                        SetBuffData(effectObj);
+                }
             }
             else
             {
@@ -295,7 +293,7 @@ public class Buff : GamePlayObject
                 // started wins.
                 if (e.buffEvent.time > 0)
                 {
-                    StartCoroutine(CoolTimeEvent(e.buffEvent.time));
+                    StartCoolTime(e.buffEvent.time);
                 }
             }
         }
@@ -309,7 +307,14 @@ public class Buff : GamePlayObject
     {
         if (time <= 0.0f)
             return;
-        StartCoroutine(CoolTimeEvent(time));
+        StartCoolTime(time);
+    }
+
+    private void StartCoolTime(float time)
+    {
+        if (coolTimer != null)
+            StopCoroutine(coolTimer);
+        coolTimer = StartCoroutine(CoolTimeEvent(time));
     }
 
     /// <summary>
