@@ -233,7 +233,7 @@ public class BuffEventProcess
             case BuffEvent.EAction.DamageAmplifier:
                 if (CheckCondition(buff))
                     return 0f;
-                if (buff.buffData.equipSlotType.Contains("card_"))
+                if (!string.IsNullOrEmpty(buff.buffData.equipSlotType) && buff.buffData.equipSlotType.Contains("card_"))
                 {
                     GameManager.instance.CardEffectBuff(buff);
                 }
@@ -246,7 +246,7 @@ public class BuffEventProcess
                     if (CheckCondition(buff))
                         return 0f;
 
-                    if (buff.buffData.equipSlotType.Contains("card_"))
+                    if (!string.IsNullOrEmpty(buff.buffData.equipSlotType) && buff.buffData.equipSlotType.Contains("card_"))
                     {
                         GameManager.instance.CardEffectBuff(buff);
                     }
@@ -265,7 +265,7 @@ public class BuffEventProcess
                     if (CheckCondition(buff))
                         return 0f;
 
-                    if (buff.buffData.equipSlotType.Contains("card_"))
+                    if (!string.IsNullOrEmpty(buff.buffData.equipSlotType) && buff.buffData.equipSlotType.Contains("card_"))
                     {
                         GameManager.instance.CardEffectBuff(buff);
                     }
@@ -287,7 +287,7 @@ public class BuffEventProcess
                     if (CheckCondition(buff))
                         return 0f;
 
-                    if (buff.buffData.equipSlotType.Contains("card_"))
+                    if (!string.IsNullOrEmpty(buff.buffData.equipSlotType) && buff.buffData.equipSlotType.Contains("card_"))
                     {
                         GameManager.instance.CardEffectBuff(buff);
                     }
@@ -308,7 +308,7 @@ public class BuffEventProcess
                     if (CheckCondition(buff))
                         return 0f;
 
-                    if (buff.buffData.equipSlotType.Contains("card_"))
+                    if (!string.IsNullOrEmpty(buff.buffData.equipSlotType) && buff.buffData.equipSlotType.Contains("card_"))
                     {
                         GameManager.instance.CardEffectBuff(buff);
                     }
@@ -349,7 +349,7 @@ public class BuffEventProcess
     {
         // The Destroy action runs before the cleanup below while the owner's state is still in
         // place.
-        if (buffEvent.triggerType == BuffEvent.ETrigger.Destroy)
+        if (buffEvent.triggerType == BuffEvent.ETrigger.Destroy && buff.owner != null)
             ApplyBuff(buff);
 
         // The owner or its status may already be gone when the buff ends, so the matching pops are
