@@ -72,7 +72,7 @@ public class CameraTrace : MonoBehaviour
 
             // With size 10, maxZoom 4 and zoom 3, the offset is 0.5; a new size of 8 gives a zoom
             // of 2.
-            float zoomOffset = zoomTarget / (_cameraSize - maxZoom);
+            float zoomOffset = (_cameraSize - maxZoom) != 0f ? zoomTarget / (_cameraSize - maxZoom) : 0f;
 
             _cameraSize = value;
 
