@@ -3199,10 +3199,13 @@ namespace ChannelServer_PIDL
             int threadid = System.Threading.Thread.CurrentThread.ManagedThreadId;
             // Calling this again on the same thread replaces that thread's earlier message with a
             // new one.
-            this.messageByThread[threadid] = new Nettention.Proud.Message();
-            // Reserves 1024*100 = 102400 bytes so typical messages do not grow the buffer while
-            // they are written.
-            messageByThread[threadid].Data.SetCapacity(1024*100);
+            lock (messageByThread)
+            {
+                this.messageByThread[threadid] = new Nettention.Proud.Message();
+                // Reserves 1024*100 = 102400 bytes so typical messages do not grow the buffer while
+                // they are written.
+                messageByThread[threadid].Data.SetCapacity(1024*100);
+            }
         }
 
         /// <summary>
@@ -3215,7 +3218,12 @@ namespace ChannelServer_PIDL
             Nettention.Proud.Message msg;
             // For a thread that never registered, each call builds a new message, so nothing is
             // shared between calls.
-            if (!messageByThread.TryGetValue(threadid, out msg))
+            bool found;
+            lock (messageByThread)
+            {
+                found = messageByThread.TryGetValue(threadid, out msg);
+            }
+            if (!found)
             {
                 return new Nettention.Proud.Message();
             }
