@@ -6,10 +6,18 @@ public class CharacterSpecialSkillBehaviour : StateMachineBehaviour
 
 	GameObject skillView;
 	Character character;
+    float skillViewEndTime;
     private void OnDestroy()
     {
+        ClearExpiredView();
         if( skillView != null )
             ObjectPoolManager.DestroyPoolObject(skillView, 0f);
+    }
+
+    private void ClearExpiredView()
+    {
+        if( skillView != null && Time.time >= skillViewEndTime )
+            skillView = null;
     }
 
     private void SetViewPosition()
@@ -30,6 +38,7 @@ public class CharacterSpecialSkillBehaviour : StateMachineBehaviour
         if( !Starter.API.Game.IsLocalCharacter(character.uid) ) return;
 
         // A view left over from an earlier entry is released before a new one is requested.
+        ClearExpiredView();
         if( skillView != null )
             ObjectPoolManager.DestroyPoolObject( skillView, 0f );
         
@@ -41,6 +50,7 @@ public class CharacterSpecialSkillBehaviour : StateMachineBehaviour
                 var root = character.GetGroupRoot( GameObjectGroup.Type.EffectRoot );
 
                 skillView = poolObj;
+                skillViewEndTime = Time.time + skillViewOffTime;
                 skillView.transform.SetParent( root );
                 SetViewPosition();
                 // The view is scheduled to return to the pool after skillViewOffTime even if the
@@ -53,6 +63,7 @@ public class CharacterSpecialSkillBehaviour : StateMachineBehaviour
     // called when an update to state
     override public void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
+        ClearExpiredView();
         if( skillView == null ) return;
 
         // Keeps the view centred on the camera while the camera moves.
@@ -64,6 +75,9 @@ public class CharacterSpecialSkillBehaviour : StateMachineBehaviour
     // called when a transition from the state end
     override public void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
+        ClearExpiredView();
+        if( skillView == null ) return;
         ObjectPoolManager.DestroyPoolObject(skillView, 0f);
+        skillView = null;
     }
 }
