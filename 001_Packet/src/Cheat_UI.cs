@@ -303,7 +303,7 @@ public class Cheat_UI : MonoBehaviour
                 // Marks every dungeon cleared with 1 star and a clear time of 180, saved locally
                 // through SetDungeonClearData.
                 DungeonClearData clearData = new DungeonClearData();
-                clearData.dungeon_guid = dungeon.name;
+                clearData.dungeon_guid = dungeon.guid;
                 clearData.star_count = 1;
                 clearData.clear_time = 180;
                 GameSaveData.instance.SetDungeonClearData(clearData);
