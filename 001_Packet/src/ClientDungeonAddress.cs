@@ -40,9 +40,10 @@ public class ClientDungeonAddress
 
             if(_address != null)
             {
-                // Dungeon and Stage are resolved only while still null; on this instance they are
-                // only reset by a null address, so a new non-null address keeps the ones already
-                // found.
+                // Dungeon and Stage are reset and then resolved again for every non-null address,
+                // so a new address never keeps the ones found for an earlier one.
+                Dungeon = null;
+                Stage = null;
                 if (Dungeon == null)
                 {
                     Dungeon = Starter.API.Dungeon.Get(_address.DungeonGuid);
