@@ -314,9 +314,8 @@ public class Controller_AI : GamePlayObject
     /// </summary>
     IEnumerator RaidBossPattern()
     {        
-        // Counts down toward the next skill1. It is reduced by one frame's deltaTime per pass,
-        // while each pass waits skillAtackInterval, so the timer runs far slower than wall time.
-        // With interval 2 and 60 fps each pass takes about 0.017 off the timer.
+        // Counts down toward the next skill1. Each pass waits skillAtackInterval and takes that
+        // much off the timer.
         float skillStart = skillAtackInterval;
         yield return new WaitForSeconds(1.0f);        
         WaitForSeconds waitForskillAtackInterval = new WaitForSeconds(skillAtackInterval);
@@ -338,7 +337,7 @@ public class Controller_AI : GamePlayObject
                 }
             }
 
-            skillStart -= Time.deltaTime;
+            skillStart -= skillAtackInterval;
 
             if (skillStart <= 0.0f)
             {
@@ -1099,8 +1098,8 @@ public class Controller_AI : GamePlayObject
     bool moveingQuestStage = false;
 
     /// <summary>
-    /// Because StopAutoPlay nulls coUserAuto first, the check below always returns, and only the
-    /// stop takes effect.
+    /// Stops the current loop first, so the check below always passes and a new user loop replaces
+    /// any running one.
     /// </summary>
     public void UserAuto(bool auto)
     {
@@ -1108,12 +1107,11 @@ public class Controller_AI : GamePlayObject
 
         if (auto)
         {
-            if (coUserAuto == null)
+            if (coUserAuto != null)
                 return;
 
             character.Wait();
-            StopCoroutine(coUserAuto);
-            coUserAuto = null;
+            coUserAuto = StartCoroutine(UserStyle());
         }
     }
 
@@ -1143,6 +1141,7 @@ public class Controller_AI : GamePlayObject
 
         GameManager.instance.AutoPlaying(false, AutoPlayType.None, string.Empty);
         talkTarget = null;
+        moveingQuestStage = false;
     }
 
     public void HuntAuto(bool auto)
@@ -1445,7 +1444,7 @@ public class Controller_AI : GamePlayObject
     /// </summary>
     IEnumerator CoMoveQuestStage(DungeonAddress address)
     {
-        // Cleared first, so it reads true only once a real stage change has finished loading.
+        // Cleared first, so it reads true only from the end of a real stage load until the move ends.
         moveingQuestStage = false;
         if (GameManager.CurrentStageGuid == address.StageGuid
             && GameManager.CurrentDungeonGuid == address.DungeonGuid)
@@ -1470,11 +1469,13 @@ public class Controller_AI : GamePlayObject
                     break;
             }
 
+            moveingQuestStage = false;
             yield break;
         }
         
         var door = GetNPC_DoorData(address);
         yield return StartCoroutine(CoMoveToTarget(door));
+        moveingQuestStage = false;
     }
 
     /// <summary>
@@ -1837,8 +1838,7 @@ public class Controller_AI : GamePlayObject
     #endregion
 
     /// <summary>
-    /// Only these trigger types carry a stage address. Any other type, HasItemType included, gets
-    /// null.
+    /// Only these trigger types carry a stage address. Any other type gets null.
     /// </summary>
     DungeonAddress GetAddressFromKey(QuestTriggerKey key)
     {
@@ -1847,7 +1847,9 @@ public class Controller_AI : GamePlayObject
             || key.type == EQuestTrigger.KillMonster
             || key.type == EQuestTrigger.KillBossMonster
             || key.type == EQuestTrigger.CollectItem
-            || key.type == EQuestTrigger.HasItem)
+            || key.type == EQuestTrigger.HasItem
+            || key.type == EQuestTrigger.HasItemType
+            || key.type == EQuestTrigger.CompletedQuestType)
         {
             return key.address;
         }
