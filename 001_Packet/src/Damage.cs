@@ -412,9 +412,10 @@ public class Damage : GamePlayObject
                         teamUnits.units.RemoveAll(r =>
                         {
                             float v = Vector2.SqrMagnitude((Vector2)(position - r.position));
-                            // This flag is true for dead units, which are removed along with units
-                            // out of range.
-                            bool isLive = r.GetComponent<Character>().IsDie;
+                            // This flag is true for dead units and units without a Character, which
+                            // are removed along with units out of range.
+                            Character rc = r.GetComponent<Character>();
+                            bool isLive = rc == null || rc.IsDie;
                             return isLive || v > sqrDistance;
                         });
                         if (teamUnits.units.Count != 0)
@@ -891,7 +892,7 @@ public class Damage : GamePlayObject
         if (Owner != null)
         {
             Character owner = Owner as Character;
-            if (owner.status != null)
+            if (owner != null && owner.status != null)
             {
                 Status ownerStatus = owner.status;
                 damageInstance.critical_point = ownerStatus.CriticalPoint;
