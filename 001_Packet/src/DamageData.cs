@@ -291,7 +291,7 @@ public class DamageData : ICloneable<DamageData>
     /// </summary>
     public bool CheckArcRange(Transform transform, Unit obj, bool flip)
     {
-        if(CheckTargetDistance(transform, obj, far * Mathf.Abs(transform.localScale.x)) == false)
+        if(!flip && CheckTargetDistance(transform, obj, far * Mathf.Abs(transform.localScale.x)) == false)
         {
             return false;
         }
