@@ -64,9 +64,9 @@ public class DashBehaviour : StateMachineBehaviour
         }
 
         character.SetMovePositionSync(endPosition);
-        // The velocity is multiplied by the magnitude of the local scale, so an unscaled (1,1,1)
-        // transform gives a factor of about 1.73.
-        velocity *= character.transform.localScale.magnitude;
+        // The velocity is multiplied by the magnitude of the local scale relative to an unscaled
+        // (1,1,1) transform, which gives a factor of 1.
+        velocity *= character.transform.localScale.magnitude / Vector3.one.magnitude;
 
         character.SetBlockMove (true);
     }
