@@ -23,11 +23,14 @@ public class DontDestroyObject : MonoBehaviour
     }
 
     /// <summary>
-    /// This also runs for the destroyed duplicate, which removes the original's entry. A later copy
-    /// would then survive alongside it.
+    /// This also runs for the destroyed duplicate, so the entry is removed only by the object it
+    /// refers to.
     /// </summary>
     void OnDestroy()
     {
-        created.Remove(guid);
+        GameObject g;
+        if(created.TryGetValue(guid, out g) && g == gameObject) {
+            created.Remove(guid);
+        }
     }
 }
