@@ -73,6 +73,7 @@ public class EnemyPatternGroup : ScriptableObject, ICloneable<EnemyPatternGroup>
 	{
 		EnemyPatternGroup newPG = new EnemyPatternGroup();
 		newPG.backgroundType = backgroundType;
+		newPG.stages = new List<EnemyGroup>();
 		foreach (var r in stages)
 		{
 			EnemyGroup newEG = r.Clone();
