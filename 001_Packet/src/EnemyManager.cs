@@ -87,7 +87,7 @@ public class EnemyManager : GamePlayObject
                 StartCoroutine(
                     SpawnEnemy(
                         data: data,
-                        pos: range.GetRandomPoint(),
+                        pos: range != null ? (Vector3)range.GetRandomPoint() : new Vector3(UnityEngine.Random.Range(SpawnRange.xMin, SpawnRange.xMax), UnityEngine.Random.Range(SpawnRange.yMin, SpawnRange.yMax), 0),
                         level: 0,
                         callback: null
                     )
@@ -301,7 +301,8 @@ public class EnemyManager : GamePlayObject
 
         ItemInfo itemInfo = ItemManager.instance.GetItemInfoByGuid(charinfo.item_guid);
 
-        // Hooks death reporting; this is attached every time a pooled character is set up.
+        // Hooks death reporting; attached only once even when a pooled character is set up again.
+        character.OnDie -= OnDie;
         character.OnDie += OnDie;
 
         character.IsPlayer = false;
