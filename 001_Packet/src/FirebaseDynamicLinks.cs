@@ -124,15 +124,17 @@ public class FirebaseDynamicLinks : MonoBehaviour
     }
 
     /// <summary>
-    /// Every stage start launches one more processing coroutine, and all of them read the same
-    /// queue.
+    /// The first stage start launches the processing coroutine; later stage starts reuse it.
     /// </summary>
     private void GameManager_OnDungeonStageStart(DungeonAddress address)
     {
         firebaseInitialized = true;
 
-        StartCoroutine(CoProcessDynmicLinks());
+        if (processDynamicLinksCoroutine == null)
+            processDynamicLinksCoroutine = StartCoroutine(CoProcessDynmicLinks());
     }
+
+    private Coroutine processDynamicLinksCoroutine;
 
     void OnDynamicLink(object sender, EventArgs args)
     {
@@ -279,11 +281,17 @@ public class FirebaseDynamicLinks : MonoBehaviour
             if (url.Contains(contentNames[(int)EventType.AddFriend]) && startIndex >= 0 && endIndex >= 0)
             {
                 // Worked example: "DvbLinkStart" is 12 characters. The id starts 12 past
-                // startIndex and runs up to endIndex. Convert.ToInt64 throws on non-numeric text,
-                // which ends this coroutine.
-                string startStr = url.Substring(startIndex + searchStartString.Length, endIndex - (startIndex + searchStartString.Length));
+                // startIndex and runs up to endIndex. Non-numeric text or misordered markers are
+                // skipped.
+                int idStart = startIndex + searchStartString.Length;
+                long playerId;
+                if (endIndex >= idStart)
+                {
+                    string startStr = url.Substring(idStart, endIndex - idStart);
 
-                Starter.Servers.GameServer.Proxy.Req_DynamicLinkAddToFriend(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, Convert.ToInt64(startStr));
+                    if (long.TryParse(startStr, out playerId))
+                        Starter.Servers.GameServer.Proxy.Req_DynamicLinkAddToFriend(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, playerId);
+                }
             }
 
             // The dequeue comes after the one-second pause, so the URL being handled keeps
