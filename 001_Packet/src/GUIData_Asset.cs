@@ -8,8 +8,9 @@ public class GUIData_Asset : MonoBehaviour
 
   void Start()
   {
-    // Subscribes in Start as well as OnEnable. The remove-then-add in OnEnable keeps this from
+    // Subscribes in Start as well as OnEnable. Removing first here, as in OnEnable, keeps this from
     // registering the handler twice.
+    Starter.API.Inventory.inventory.Changed -= ChangedAsset;
     Starter.API.Inventory.inventory.Changed += ChangedAsset;
     ChangedAsset();
   }
