@@ -16,8 +16,8 @@ public class GUIData_Attendance : MonoBehaviour
     {
         get
         {
-            // Attendable means today's reward has not been touched yet. This throws if
-            // AttendanceState is null.
+            // Attendable means today's reward has not been touched yet. With no
+            // AttendanceState yet, today's reward counts as untouched.
             return TodayRewardState == AttendanceRewardState.State.None;
         }
     }
@@ -71,7 +71,11 @@ public class GUIData_Attendance : MonoBehaviour
 
     public AttendanceRewardState.State TodayRewardState
     {
-        get { return AttendanceState.CurrentDayRewardState.state; }
+        get
+        {
+            var state = AttendanceState;
+            return state != null ? state.CurrentDayRewardState.state : AttendanceRewardState.State.None;
+        }
     }
     #endregion
 
