@@ -90,8 +90,8 @@ public class GUIData_AttendanceReward : MonoBehaviour
 
     void RewardStateChanged(AttendanceRewardState obj)
     {
-        // Reacts only to changes for this slot's reward. RewardInfo must be non-null here.
-        if(obj.rewardGuid != RewardInfo.guid)
+        // Reacts only to changes for this slot's reward. Ignored when RewardInfo is null.
+        if(RewardInfo == null || obj.rewardGuid != RewardInfo.guid)
         {
             return;
         }
