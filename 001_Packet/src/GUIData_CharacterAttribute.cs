@@ -32,7 +32,7 @@ public class GUIData_CharacterAttribute : MonoBehaviour
         if ( grayScaleEffect == null )
         {
             grayScaleEffect = GetComponent<_2dxFX_GrayScale>( );
-            grayScaleEffect.DefaultMaterialETC1 = true;
+            if ( grayScaleEffect != null ) grayScaleEffect.DefaultMaterialETC1 = true;
         }
         if ( grayScaleEffect != null )
         {
