@@ -69,6 +69,7 @@ public class GUIData_Dungeon : MonoBehaviour
 
         if ( item != null )
         {
+            dungeon_guid = guid;
             SetDungeonInfo( item );
         }
 
