@@ -1128,7 +1128,7 @@ public class GUIData_Item : MonoBehaviour
 
                 if (parentItem.itemLevel <= max)
                 {
-                    if (levelInfo != null)
+                    if (info != null)
                         prices = info.prices;
                 }
             }
@@ -2529,7 +2529,7 @@ public class GUIData_Item : MonoBehaviour
         {
             // The level price is the cost of the next level at the current grade.
             price = GetPrice(inventory_item.iteminfo.GetLevelInfo(inventory_item.Level + 1, inventory_item.Grade));
-            priceGrade = GetPrice(inventory_item.iteminfo.GetGradeInfo(inventory_item.Level + 1));
+            priceGrade = GetPrice(inventory_item.iteminfo.GetGradeInfo(inventory_item.Grade + 1));
         }
         else
         {
@@ -2882,7 +2882,7 @@ public class GUIData_Item : MonoBehaviour
         // guids.
         foreach (var shopdata in GameSaveData.instance.shopdatas)
         {
-            ShopItemData itemdata = shopdata.items.Find(r => r.Info.item.item_guid == itemGuid);
+            ShopItemData itemdata = shopdata.items.Find(r => r.Info != null && r.Info.item.item_guid == itemGuid);
 
             if (itemdata == null)
                 continue;
