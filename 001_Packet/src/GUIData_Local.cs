@@ -149,8 +149,10 @@ public class GUIData_Local : MonoBehaviour {
         bool reverse = false;
 
         foreach (var stageGuid in arrStageGuid_) {
-            // Unlike the other handlers this does not check dungeon for null, so it relies on
-            // SetDungeon having found one.
+            // Without a dungeon or enemy pattern no stage can match, so the mark stays hidden.
+            if (dungeon == null || dungeon.enemyPattern == null) {
+                break;
+            }
             var group = dungeon.enemyPattern.stages.Find(r => r.guid == stageGuid);
             reverse = group != null;
             if (reverse) {
