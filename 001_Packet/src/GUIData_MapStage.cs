@@ -36,6 +36,7 @@ public class GUIData_MapStage : MonoBehaviour {
         // regionid ties this cell to the clear state and to each party member's position.
         this.regionid = ChannelUID.MakeRegionID(address.dungeonData.dungeonid, address.stageData.stageid);
         RefreshData();
+        RefreshState();
     }
 
     private void OnEnable() {
@@ -50,8 +51,7 @@ public class GUIData_MapStage : MonoBehaviour {
     }
     void RefreshData() {
         var enemys = address.stageData.pattern.enemys;
-        // The boss setting here is always overwritten by the start check below, which turns
-        // objectBoss off in both branches.
+        // The boss setting here is overwritten only when the boss stage is also the start stage.
         if(enemys.Find(r => r.isBoss) != null) {
             if(objectStart != null) {
                 objectStart.SetActive(false);
@@ -64,7 +64,7 @@ public class GUIData_MapStage : MonoBehaviour {
             }
         }
 
-        // The start stage shows the start mark; every other stage shows the uncleared mark.
+        // The start stage shows the start mark; every other non-boss stage shows the uncleared mark.
         if(address.dungeonData.enemyPattern.startGroupGuid == address.stageData.guid) {
             if (objectStart != null) {
                 objectStart.SetActive(true);
@@ -75,7 +75,7 @@ public class GUIData_MapStage : MonoBehaviour {
             if (objectBoss != null) {
                 objectBoss.SetActive(false);
             }
-        } else {
+        } else if (enemys.Find(r => r.isBoss) == null) {
             if (objectStart != null) {
                 objectStart.SetActive(false);
             }
