@@ -80,15 +80,15 @@ public class GUIData_PartyMember : MonoBehaviour
             return;
 
         Character = character;
-        // Invoked without a null check, so this throws if no one subscribed to OnDataChanged.
-        OnDataChanged();
+        // Listeners, if any, are notified of the new character.
+        OnDataChanged?.Invoke();
     }
 
     private void Character_OnCharacterDestroy(Character obj)
     {
         Character = null;
-        // Also invoked without a null check; subscribers must exist while a character is tracked.
-        OnDataChanged();        
+        // Listeners, if any, are notified that the character is gone.
+        OnDataChanged?.Invoke();        
     }
     
     public void Dismiss()
