@@ -499,7 +499,7 @@ public class GUIData_Quest : MonoBehaviour
 					break;
 				// Exp rewards, and Gold when a dedicated gold label exists, are left out of the
 				// slots because they have their own labels below.
-				if ((reward.iteminfo != null || reward.type != QuestRewardInfo.ERewardType.AchievementPoint) && (reward.type == QuestRewardInfo.ERewardType.Exp || guiGold != null && reward.iteminfo.id == "Gold"))
+				if ((reward.iteminfo != null || reward.type != QuestRewardInfo.ERewardType.AchievementPoint) && (reward.type == QuestRewardInfo.ERewardType.Exp || guiGold != null && reward.iteminfo != null && reward.iteminfo.id == "Gold"))
 					continue;
                 
 				var guiReward = guiRewards[cnt];
