@@ -83,6 +83,8 @@ public class GUIData_Statistics : MonoBehaviour
     private void OnEnable()
     {
         isEnabled = true;
+        if (nextLevelUpData)
+            _levelUpDiff = 1;
         // Item mode takes priority. When guiDataitem is set, the character's statistic is never
         // subscribed.
         if (guiDataitem != null)
@@ -98,8 +100,6 @@ public class GUIData_Statistics : MonoBehaviour
             currStatistic.Changed += RefreshStatistic;
             RefreshStatistic();
         }
-        if (nextLevelUpData)
-            _levelUpDiff = 1;
     }
 
     private void OnDisable()
@@ -199,10 +199,11 @@ public class GUIData_Statistics : MonoBehaviour
     // 쓰이는 곳: 조각가루 합성 창, 아이템 상세 설명 창
     public bool RefreshCompareStatistic(InventoryItem invenItem_, ItemEffect.ECharacterTiming timing = ItemEffect.ECharacterTiming.Start)
     {
-        // "bf" holds the totals at the current level and "af" holds the item at level - 1. The UI
+        // "bf" holds the item at the current level and "af" holds the item at level - 1. The UI
         // shows the level - 1 value as the old value and the current one as the new value. For
         // example, 100 at Lv4 and 120 at Lv5 give "100 → 120 (+20)".
-        Statistic bfStatistic = GetStatistic(invenItem_, timing);
+        Statistic bfStatistic = new Statistic();
+        bfStatistic.Add(invenItem_.iteminfo.GetStatistic(invenItem_.Level, invenItem_.Grade, timing), true);
         Statistic afStatistic = invenItem_.iteminfo.GetStatistic(invenItem_.Level - 1, invenItem_.Grade, timing);
 
         bool isChange = false;
