@@ -33,6 +33,9 @@ public class GUIData_TimeRank_Reward : MonoBehaviour
         // within equipSlotName as well.
         desc.text = string.Format(I2.Loc.ScriptLocalization.Get("RewardSlotType"), 
             I2.Loc.ScriptLocalization.Get(equipSlotName[data.slotIndex]));
+
+        SetGradeImage(minGrade, data.minGrade);
+        SetGradeImage(maxGrade, data.maxGrade);
     }
 
     void SetGradeImage(Image image, int gradeIndex)
