@@ -149,6 +149,7 @@ public class GUIExt_Character_Tag : MonoBehaviour {
             }
 
             // Subscribed before the request goes out, so the ack can't arrive unhandled.
+            GameServer.RmiInvoked[EquipCharacterAckRmiID] -= OnEquipAck;
             GameServer.RmiInvoked[EquipCharacterAckRmiID] += OnEquipAck;
 
             // 순간이동할 위치 셋팅.
