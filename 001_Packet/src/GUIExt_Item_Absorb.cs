@@ -15,6 +15,7 @@ public class GUIExt_Item_Absorb : MonoBehaviour
     public GUIData_Item itemdata;
 
     private InventoryItem targetitem;
+    private double targetLevel;
     private bool absorb_available;
 
     public TextMeshProUGUI textPrice;
@@ -122,6 +123,7 @@ public class GUIExt_Item_Absorb : MonoBehaviour
         if (targetitem != null)
         {
             targetitem.OnExpChangedCallback += Targetitem_OnExpChangedCallback;
+            targetLevel = targetitem.Level;
         }
 
         if (materials != null)
@@ -148,12 +150,12 @@ public class GUIExt_Item_Absorb : MonoBehaviour
 
         if (item != null && targetitem != null)
         {
-            // Compares against targetitem's current level. The callback's item is usually that
-            // same object, so in that case this is always true.
-            if (item.Level == targetitem.Level)
+            // Compares against the level recorded before this exp change.
+            if (item.Level == targetLevel)
             {
                 onlyIncreaseExp.Invoke();
             }
+            targetLevel = targetitem.Level;
         }
     }
 
