@@ -17,6 +17,12 @@ public class GUIExt_Item_AutoCharacterGroup : GUIExt_Item_Base
         ResetCharacterGroup();
     }
 
+    private void Start()
+    {
+        // Start runs after OnEnable, so the item data has been looked up by now.
+        ResetCharacterGroup();
+    }
+
     private void OnDestroy()
     {
         GameManager.OnEndStageLoading -= GameManager_OnEndStageLoading;
