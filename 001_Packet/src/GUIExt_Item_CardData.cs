@@ -73,7 +73,7 @@ public class GUIExt_Item_CardData : MonoBehaviour
 
         if (edge != null)
         {
-            edge.sprite = (descriptionEdge) ? cardEdge.edge : cardEdge.descriptionEdge;
+            edge.sprite = (descriptionEdge) ? cardEdge.descriptionEdge : cardEdge.edge;
         }
         if (background != null)
         {
