@@ -13,6 +13,7 @@ public class GUIExt_Item_CardSpine : MonoBehaviour {
     public GUIData_Item itemdata;
     public Transform position;
     string currPrefabPath;
+    int loadRequest;
     public float scale = 1f;
 
     void Awake()
@@ -47,6 +48,7 @@ public class GUIExt_Item_CardSpine : MonoBehaviour {
 
         if(obj.ItemInfo == null)
         {
+            ClearSpine();
             return;
         }
 
@@ -57,6 +59,7 @@ public class GUIExt_Item_CardSpine : MonoBehaviour {
         if(carddata == null)
         {
             Debug.LogErrorFormat("there is no carddata for this item. (itemname:{0})", obj.ItemInfo.itemName);
+            ClearSpine();
             return;
         }
 
@@ -74,6 +77,7 @@ public class GUIExt_Item_CardSpine : MonoBehaviour {
         }
 
         currPrefabPath = carddata.spinePrefabPath;
+        ++loadRequest;
         // Paths under a Resources folder load synchronously; any other path is loaded from an
         // asset bundle named by the directory plus the lowercased file name without extension.
         if(currPrefabPath.Contains("/Resources/"))
@@ -87,16 +91,31 @@ public class GUIExt_Item_CardSpine : MonoBehaviour {
             var fileFirstName = Path.GetFileNameWithoutExtension(currPrefabPath).ToLower();
             // For example "Cards/Hero.prefab" gives the bundle path "Cards/hero".
             var bundleFullPath = Path.GetDirectoryName(currPrefabPath) + "/" + fileFirstName;
+            var request = loadRequest;
             StartCoroutine(GameManager.instance.LoadAssetAndReturnData < GameObject >(
                 bundleFullPath,
                 currPrefabPath,
                 (prefab) => {
                     // Runs when the coroutine finishes, so a later item change can already have
-                    // started another load; both results are added under position.
+                    // started another load; only the latest request is added under position.
+                    if (request != loadRequest)
+                    {
+                        return;
+                    }
                     SetSpine(prefab, carddata.spineScale);
                 }
             ));
         }
+    }
+
+    private void ClearSpine()
+    {
+        for(int i=0;i<position.childCount;++i)
+        {
+            Destroy(position.GetChild(i).gameObject);
+        }
+        currPrefabPath = null;
+        ++loadRequest;
     }
 
     void SetSpine(GameObject prefab, float spineScale)
