@@ -137,8 +137,8 @@ public class GUIExt_Item_ChargeExp : GUIExt_Item_Base, UnityEngine.EventSystems.
             charInvenItem.OnGradeChangedCallback -= CharInvenItem_OnGradeChangedCallback;
         }
 
-        // obj must not be null here, so a box enabled without characterItem fails on this line.
-        charInvenItem = obj.inventory_item;
+        // obj is null when the box is enabled without characterItem; nothing is watched then.
+        charInvenItem = obj != null ? obj.inventory_item : null;
 
         if (charInvenItem != null)
         {
