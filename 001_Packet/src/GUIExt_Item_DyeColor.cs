@@ -32,6 +32,7 @@ public class GUIExt_Item_DyeColor : MonoBehaviour
 
     long colorItemUid;
     bool packetProcessing = false;
+    Coroutine sendCoroutine;
 
     public event Action OnChangedData;
     GUIData_Item changeColorItemData;
@@ -73,6 +74,17 @@ public class GUIExt_Item_DyeColor : MonoBehaviour
 
         GameServer.RmiInvoked[(RmiID)RmiId_AckEquipColor] -= OnAck_EquipColor;
         itemdata.OnChanged -= Itemdata_OnChanged;
+    }
+
+    void OnDisable()
+    {
+        // A delayed send that has not gone out yet is stopped with the panel, so no acknowledgement will come.
+        if (sendCoroutine != null)
+        {
+            sendCoroutine = null;
+            packetProcessing = false;
+            Itemdata_OnChanged(itemdata);
+        }
     }
 
     private void Itemdata_OnChanged(GUIData_Item obj)
@@ -117,7 +129,7 @@ public class GUIExt_Item_DyeColor : MonoBehaviour
         // The request goes out 2.9 seconds later, presumably after the dye effect; applyItemUid,
         // colorItemUid and applySlotName are read when it fires, so changing them during the wait
         // changes what is sent.
-        StartCoroutine(DelayedSendPacket());
+        sendCoroutine = StartCoroutine(DelayedSendPacket());
 
         if (prevColor != null)
         {
@@ -168,6 +180,7 @@ public class GUIExt_Item_DyeColor : MonoBehaviour
     private IEnumerator DelayedSendPacket()
     {
         yield return new WaitForSeconds(2.9f);
+        sendCoroutine = null;
         GameServer.Proxy.Req_EquipColor(HostID.HostID_Server, RmiContext.ReliableSend, applyItemUid, colorItemUid, applySlotName);
     }
 
