@@ -60,7 +60,7 @@ public class GUIExt_Item_Effect : MonoBehaviour
             itemdata.OnChanged -= Itemdata_OnChanged;
         }
 
-        if (invenItem != null)
+        if (invenItem != null || effectTYpe == EventEffctType.SocketEffect)
         {
             DeleteEvent();
         }
