@@ -135,6 +135,8 @@ public class GUIExt_Item_Equipment_DiffPower : GUIExt_Item_Base
     /// </summary>
     void UpdateTargetItem()
     {
+        showDiffByTargetItem = true;
+
         if (itemInfo == null)
         {
             targetItem = null;
@@ -161,7 +163,7 @@ public class GUIExt_Item_Equipment_DiffPower : GUIExt_Item_Base
 			{
 				if (inventoryItem == null)
 				{
-					// For sockets the flag stays off until a later call finds a usable slot;
+					// Each call starts with the flag on; for sockets it is cleared here;
 					// non-socket items never clear it.
 					showDiffByTargetItem = false;
 					return;
@@ -266,6 +268,8 @@ public class GUIExt_Item_Equipment_DiffPower : GUIExt_Item_Base
 
     private void RefreshUIValue()
     {
+        ResetUI();
+
         float diffValue = 0f;
 
         if (inventoryItem != null)
