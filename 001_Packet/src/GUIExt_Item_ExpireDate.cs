@@ -18,6 +18,11 @@ public class GUIExt_Item_ExpireDate : GUIExt_Item_Base
     {
 		if (inventoryItem == null || inventoryItem.IsExpireItem== false)
 		{
+            if(coUpdateTimeText != null)
+            {
+                StopCoroutine(coUpdateTimeText);
+                coUpdateTimeText = null;
+            }
             foreach(GameObject go in objectExpireDate)
             {
                 go.SetActive(false);
