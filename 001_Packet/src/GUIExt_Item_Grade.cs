@@ -120,6 +120,8 @@ public class GUIExt_Item_Grade : MonoBehaviour
 
             if (gradeMarkListParent != null)
                 gradeMarkListParent.gameObject.SetActive(false);
+
+            lastGrade = -1;
         }
     }
 
