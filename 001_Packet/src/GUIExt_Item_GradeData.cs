@@ -112,23 +112,24 @@ public class GUIExt_Item_GradeData : GUIExt_Item_Base
         if (gradeDataScript == null)
             return;
 
-        if (GradeEdge != null && !CommonUtil.IsEmpty(gradeDataScript.gradeEdge))
+        if (gradeEdge != null && !CommonUtil.IsEmpty(gradeDataScript.gradeEdge))
         {
-            // This assignment is always overwritten by the clamped lookup below.
+            // Grades of 1 or less use the first entry.
             if (itemGrade <= 1)
                 GradeEdge = gradeDataScript.gradeEdge[0];
 
             // Grade maps to index grade - 1, clamped to the last entry: with 4 sprites, grade 6
-            // uses index 3. Grade 0 or less would give a negative index.
-            GradeEdge = gradeDataScript.gradeEdge[gradeDataScript.gradeEdge.Count < itemGrade ? (gradeDataScript.gradeEdge.Count - 1) : itemGrade - 1];
+            // uses index 3.
+            else
+                GradeEdge = gradeDataScript.gradeEdge[gradeDataScript.gradeEdge.Count < itemGrade ? (gradeDataScript.gradeEdge.Count - 1) : itemGrade - 1];
         }
 
-        if (GradeString != null && !CommonUtil.IsEmpty(gradeDataScript.gradeTextImage))
+        if (gradeString != null && !CommonUtil.IsEmpty(gradeDataScript.gradeTextImage))
         {
             if (itemGrade <= 1)
                 GradeString = gradeDataScript.gradeTextImage[0];
-
-            GradeString = gradeDataScript.gradeTextImage[gradeDataScript.gradeTextImage.Count < itemGrade ? (gradeDataScript.gradeTextImage.Count - 1) : itemGrade - 1];
+            else
+                GradeString = gradeDataScript.gradeTextImage[gradeDataScript.gradeTextImage.Count < itemGrade ? (gradeDataScript.gradeTextImage.Count - 1) : itemGrade - 1];
         }
 
         if (textGrade != null && !CommonUtil.IsEmpty(gradeDataScript.gradeString))
@@ -136,7 +137,7 @@ public class GUIExt_Item_GradeData : GUIExt_Item_Base
             if (itemGrade <= 1)
                 textGrade.text = gradeDataScript.gradeString[0];
 
-            string text = gradeDataScript.gradeString[gradeDataScript.gradeString.Count < itemGrade ? (gradeDataScript.gradeString.Count - 1) : itemGrade - 1];
+            string text = gradeDataScript.gradeString[itemGrade <= 1 ? 0 : gradeDataScript.gradeString.Count < itemGrade ? (gradeDataScript.gradeString.Count - 1) : itemGrade - 1];
 
             if (!string.IsNullOrEmpty(i2LocFormat))
             {
