@@ -36,7 +36,7 @@ public class GUIExt_Item_GradeUp : MonoBehaviour
 	public UnityEvent MaxGrade;
 
 	/// <summary>
-	/// Hides MonoBehaviour.enabled. This flag is set in OnEnable and never cleared.
+	/// Hides MonoBehaviour.enabled. This flag is set in OnEnable and cleared in OnDisable.
 	/// </summary>
 	new bool enabled;
 
@@ -154,6 +154,8 @@ public class GUIExt_Item_GradeUp : MonoBehaviour
 
 	private void OnDisable()
 	{
+		enabled = false;
+
 		if (material != null)
 		{
 			material.OnChanged -= Material_OnChanged;
