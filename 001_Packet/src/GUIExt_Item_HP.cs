@@ -48,6 +48,11 @@ public class GUIExt_Item_HP : MonoBehaviour {
 		UpdateUI();
 	}
 
+	private void OnDisable()
+	{
+		coRefresh = null;
+	}
+
 	void OnDestroy()
 	{
 		GameManager.OnDungeonStageStart -= GameManager_OnDungeonStageStart;
@@ -176,7 +181,7 @@ public class GUIExt_Item_HP : MonoBehaviour {
 		}
 
 		// At most one refresh coroutine runs at a time. Polling stops once the rate reaches 1.
-		// Disabling the object stops the coroutine but leaves coRefresh set.
+		// Disabling the object stops the coroutine; OnDisable clears coRefresh.
 		if (coRefresh == null && healthRate < 1)
 		{
 			coRefresh = StartCoroutine(CoRefreshUI());
