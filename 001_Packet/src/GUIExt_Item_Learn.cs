@@ -77,6 +77,8 @@ public class GUIExt_Item_Learn : MonoBehaviour
 	void OnDestroy()
 	{
 		itemdata.OnChanged -= Itemdata_OnChanged;
+		if (parentItemData != null)
+			parentItemData.OnChanged -= ParentItemData_OnChanged;
 		if (targetInvenItem != null)
 			targetInvenItem.OnRemoved -= InvenItem_OnRemoved;
 	}
