@@ -220,8 +220,8 @@ public class GUIExt_Item_LevelUp : MonoBehaviour
 			if (p.showObject != null)
 				p.showObject.SetActive(true);
 
-			// This is invoked for every listed cost, whether or not the player holds enough.
-			if (p.conditionNotSatisfied != null)
+			// This is invoked only when the player holds fewer than the listed cost.
+			if (p.conditionNotSatisfied != null && itemCount < priceItem.count)
 				p.conditionNotSatisfied.Invoke();
 		}
 
