@@ -43,6 +43,11 @@ public class GUIExt_Item_LevelUpEffectSkip : MonoBehaviour
 	void OnEnable()
 	{
 		Init();
+		if (targetitem != null)
+		{
+			targetitem.OnLevelChangedCallback -= Targetitem_OnLevelUpCallback;
+			targetitem.OnLevelChangedCallback += Targetitem_OnLevelUpCallback;
+		}
 	}
 
 	void OnDisable()
