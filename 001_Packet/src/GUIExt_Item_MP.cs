@@ -46,6 +46,15 @@ public class GUIExt_Item_MP : MonoBehaviour
         UpdateUI();
     }
 
+    private void OnDisable()
+    {
+        if (coRefresh != null)
+        {
+            StopCoroutine(coRefresh);
+            coRefresh = null;
+        }
+    }
+
     void OnDestroy()
     {
         itemdata.OnChanged -= Itemdata_OnChanged;
