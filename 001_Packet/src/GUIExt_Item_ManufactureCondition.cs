@@ -50,6 +50,11 @@ public class GUIExt_Item_ManufactureCondition : MonoBehaviour
     /// </summary>
     private bool packetProcessing;
 
+    /// <summary>
+    /// The delayed craft request that has not been sent yet, if any.
+    /// </summary>
+    private Coroutine pendingRequest;
+
     public enum ConditionType
     {
         possible,
@@ -115,6 +120,12 @@ public class GUIExt_Item_ManufactureCondition : MonoBehaviour
         if (GameSaveData.instance != null && GameSaveData.instance.playerData != null)
         {
             GameSaveData.instance.playerData.EquipmentUpdated -= PlayerData_EquipmentUpdated;
+        }
+
+        if (pendingRequest != null)
+        {
+            pendingRequest = null;
+            packetProcessing = false;
         }
     }
     private void ResetItemData()
@@ -290,7 +301,7 @@ public class GUIExt_Item_ManufactureCondition : MonoBehaviour
         }
 
         packetProcessing = true;
-        StartCoroutine(DelayedProcess(this.iteminfo, this.addCount));
+        pendingRequest = StartCoroutine(DelayedProcess(this.iteminfo, this.addCount));
     }
 
     IEnumerator DelayedProcess(ItemInfo iteminfo, int addCount)
@@ -305,6 +316,8 @@ public class GUIExt_Item_ManufactureCondition : MonoBehaviour
         }
 
         yield return new WaitForSeconds(delay);
+
+        pendingRequest = null;
 
         // The handler is added just before the request so that only this request's reply is
         // handled.
