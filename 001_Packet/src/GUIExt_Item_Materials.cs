@@ -212,6 +212,8 @@ public class GUIExt_Item_Materials : MonoBehaviour
                         if (textCount != null)
                             textCount.text = string.Format("MAX");
                         gauge_fill = 1;
+                        cacheCount = -1;
+                        cacheMaxCount = -1;
                     }
                     else
                     {
@@ -236,6 +238,8 @@ public class GUIExt_Item_Materials : MonoBehaviour
                         if (textCount != null)
                             textCount.text = string.Format("MAX");
                         gauge_fill = 1;
+                        cacheCount = -1;
+                        cacheMaxCount = -1;
                     }
                     else
                     {
