@@ -48,6 +48,7 @@ public class GUIExt_Item_ProficiencyExp : MonoBehaviour
 
     private void OnDestroy()
     {
+        itemdata.OnChanged -= Itemdata_OnChanged;
         if (inventory_item != null)
         {
             inventory_item.OnLevelChangedCallback -= InvenItem_OnLevelUpCallback;
