@@ -54,9 +54,9 @@ public class GUIExt_Item_SkillBlock : MonoBehaviour
 
 	private void UpdateState()
 	{
-		// This reads GameManager.character without a null check; buff events can reach it even
-		// when the item check was skipped.
-		if (GameManager.character.IsBlockSkill())
+		// Buff events can reach this even when the item check was skipped, so a missing
+		// character is reported as unblocked.
+		if (!(GameManager.character == null) && GameManager.character.IsBlockSkill())
 		{
 			OnBlocked.Invoke();
 		}
