@@ -216,11 +216,10 @@ public class GUIExt_Item_StatisticPreView : MonoBehaviour
     {
         if( statisticWeights != null )
         {
-            // Any pair containing an invisible weight returns 1 no matter which side is invisible,
-            // so the result order for such items is not consistent.
+            // Invisible weights are placed after visible ones; each group is ordered by order.
             statisticWeights.Sort( (lhs, rhs) => {
-                if( lhs.visible == false || rhs.visible == false ) {
-                    return 1;
+                if( lhs.visible != rhs.visible ) {
+                    return lhs.visible ? -1 : 1;
                 }
                 if( lhs.order == rhs.order ) {
                     return 0;
