@@ -40,6 +40,15 @@ public class GUIExt_Item_TagInduce : GUIExt_Item_Base
     {
         base.OnDisable();
         GameManager.OnLocalPlayerSpawn -= GameManager_OnLocalPlayerSpawn;
+        GameManager_OnLocalPlayerSpawn(null);
+
+        if (induceObject != null && induceObject.activeSelf)
+        {
+            StopAllCoroutines();
+            isShowing = false;
+            isShowed = false;
+            induceObject.SetActive(false);
+        }
     }
 
     private void GameManager_OnLocalPlayerSpawn(Character obj)
