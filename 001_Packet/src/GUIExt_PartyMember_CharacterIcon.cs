@@ -31,8 +31,11 @@ public class GUIExt_PartyMember_CharacterIcon : MonoBehaviour
         }
 
         var memberData = guiData_PartyMember.MemberData;
-        // memberData and selectedCharacter are not null-checked here, so the data must already be
-        // set before Awake.
+        // memberData and selectedCharacter may not be set yet; the icon is updated when data changes.
+        if (memberData == null || memberData.groupData.selectedCharacter == null)
+        {
+            return;
+        }
         image.sprite = memberData.groupData.selectedCharacter.iteminfo.image;
     }
 }
