@@ -13,12 +13,19 @@ public class GUIExt_SocketRemoval : GUIExt_Item_Base
 
     public UnityEngine.Events.UnityEvent ackEvent;
 
+    private bool ackSubscribed;
+
     void Awake()
     {
     }
 
     void OnDestroy()
     {
+        if (ackSubscribed)
+        {
+            Starter.Servers.GameServer.RmiInvoked[(Nettention.Proud.RmiID)4061] -= Ack_UnequipFromSocket;
+            ackSubscribed = false;
+        }
     }
 
     /// <summary>
@@ -114,9 +121,13 @@ public class GUIExt_SocketRemoval : GUIExt_Item_Base
         }
 
         long ownerUID = equipment.parent.ownerUid;
-        // Subscribes before sending so the acknowledgement cannot be missed; each call adds one
-        // more subscription.
-        Starter.Servers.GameServer.RmiInvoked[(Nettention.Proud.RmiID)4061] += Ack_UnequipFromSocket;
+        // Subscribes before sending so the acknowledgement cannot be missed; the handler is added
+        // only once.
+        if (!ackSubscribed)
+        {
+            Starter.Servers.GameServer.RmiInvoked[(Nettention.Proud.RmiID)4061] += Ack_UnequipFromSocket;
+            ackSubscribed = true;
+        }
         Starter.Servers.GameServer.Proxy.Req_UnequipFromSocket(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, ownerUID, equipment.slotname);
     }
 
