@@ -52,6 +52,7 @@ public class GUIExt_Unit_SelectLocalPlayer : MonoBehaviour
     [EnumFlags]
     public Character.TargetLostReason m_lostReasonFilter;
 
+    private Character m_character;
 
     /// <summary>
     /// Used by the Odin ShowIf attribute by name, so renaming it hides the attack filter field in
@@ -80,10 +81,24 @@ public class GUIExt_Unit_SelectLocalPlayer : MonoBehaviour
     private void OnDestroy()
     {
         GameManager.OnLocalPlayerSpawn -= GameManager_OnPlayerSpawn;
+
+        if (m_character != null)
+        {
+            m_character.OnCharacterDestroy -= Obj_OnCharacterDestroy;
+            m_character.OnAttackTargetSetted -= this.Character_OnAttackTargetSetted;
+            m_character.OnAttackTargetLost -= this.Character_OnAttackTargetLost;
+            m_character.OnMoveTargetSetted -= this.Character_OnMoveTargetSetted;
+            m_character.OnMoveTargetLost -= this.Character_OnMoveTargetLost;
+            m_character.OnTalk -= this.Character_OnTalk;
+            m_character.OnAttackTargetSetted -= this.Character_OnTalkCanceledByAttack;
+            m_character.OnMoveTargetSetted -= this.Character_OnTalkCanceledByMove;
+        }
+        m_character = null;
     }
 
     private void GameManager_OnPlayerSpawn(Character character)
     {
+        m_character = character;
         // Hooked first so every handler added below is removed again when this character is
         // destroyed.
         character.OnCharacterDestroy += Obj_OnCharacterDestroy;
