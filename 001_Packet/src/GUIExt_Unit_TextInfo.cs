@@ -27,6 +27,9 @@ public class GUIExt_Unit_TextInfo : MonoBehaviour
 
     private void Awake()
     {
+        CheckFlag(DataFlags.Name, "{0");
+        CheckFlag(DataFlags.Level, "{1");
+
         if (guidata_unit == null)
             guidata_unit = GetComponent<GUIData_Unit>();
 
