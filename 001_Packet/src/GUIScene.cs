@@ -169,8 +169,10 @@ public class GUIScene
 
             // Clearing preload keeps Async_completed from hiding a scene that is about to open.
             preload = false;
-            // If blockLoad stopped Load from starting, async is still null here and this line
-            // throws.
+            // If blockLoad stopped Load from starting, async is still null here and the scene
+            // is reported as not ready.
+            if (async == null)
+                return false;
             async.allowSceneActivation = true;
             async.priority = 1;
 
