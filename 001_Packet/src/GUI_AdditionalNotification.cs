@@ -28,6 +28,12 @@ public class GUI_AdditionalNotification : MonoBehaviour
 
     void OnDestroy()
     {
+        if (itemdata != null)
+            itemdata.OnChanged -= Itemdata_OnChanged;
+
+        if (targetItem != null)
+            targetItem.OnLevelChangedCallback -= TargetItem_OnLevelUpCallback;
+        targetItem = null;
     }
 
     void OnEnable()
