@@ -42,6 +42,7 @@ public class GUI_Advancement : MonoBehaviour
 		if (materialItem != null && materialItem.inventory_item != null)
 		{
 			GameManager.instance.RemoveMaterialItem(materialItem.inventoryItemUid);
+			materialItem.SetInventoryItem(null);
 			materialItem.gameObject.SetActive(false);
 		}
 	}
@@ -101,7 +102,7 @@ public class GUI_Advancement : MonoBehaviour
 	/// </summary>
 	void RefreshMaterialItems ()
 	{
-        if (materialItem.inventoryItemUid == 0)
+        if (materialItem == null || materialItem.inventoryItemUid == 0)
             return;
 		
 		InventoryItem item = Inventory.inventory.Get(materialItem.inventoryItemUid);
