@@ -24,9 +24,8 @@ public class GUI_AutoPlayEffect : MonoBehaviour
 		{
 			questData.Changed += QuestData_Changed;
 		}
-		// Starts hidden on every enable and waits for the next auto-play or quest change to show
-		// it.
-		onHideAuto.Invoke();
+		// Shows or hides it on every enable to match the current auto-play state.
+		RefreshUI();
 	}
 
 	void OnDisable()
