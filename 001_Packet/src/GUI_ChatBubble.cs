@@ -43,7 +43,7 @@ public class GUI_ChatBubble : MonoBehaviour
 
 	void ChatDataManager_OnAddChat(LocalChatData obj)
 	{
-		if (obj.chatData.chatUserData.groupuid != groupuid)
+		if (obj.chatData.chatUserData == null || obj.chatData.chatUserData.groupuid != groupuid)
 		{
 			return;
 		}
