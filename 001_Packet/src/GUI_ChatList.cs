@@ -233,9 +233,9 @@ public class GUI_ChatList : MonoBehaviour
 		if (obj == null)
 			return;
 
-		if (obj.transform.childCount >= 100)
+		if (m_chatListRoot.transform.childCount >= 100)
 		{
-			Transform child = obj.transform.GetChild(0);
+			Transform child = m_chatListRoot.transform.GetChild(0);
 			DestroyChat(child.gameObject);
 		}
 
