@@ -52,6 +52,7 @@ public class GUI_Command : MonoBehaviour
             return false;
 
         GUI_CommandData prevData = CommonUtil.PopBack(commandStack);
+        currentCommand = prevData;
         ProcessCommand(prevData);
 
         return true;
@@ -60,6 +61,9 @@ public class GUI_Command : MonoBehaviour
     public void StartCommand(GUI_CommandData commandData)
     {
         if (commandData == null) return;
+
+        if (currentCommand != null)
+            commandStack.Add(currentCommand);
 
         currentCommand = commandData;
 
