@@ -98,9 +98,15 @@ public class GUI_CreateGroup : MonoBehaviour
 				ItemInfo characterInfo = itemInfo.groupCharacterInfos[i];
 				if (characterInfo != null)
 				{
-					this.groupCharacterIcons[iconIndex++].sprite = characterInfo.image;
+					this.groupCharacterIcons[iconIndex].sprite = characterInfo.image;
+					this.groupCharacterIcons[iconIndex++].enabled = true;
 				}
 			}
+		}
+		for (int j = iconIndex; j < this.groupCharacterIcons.Length; j++)
+		{
+			this.groupCharacterIcons[j].sprite = null;
+			this.groupCharacterIcons[j].enabled = false;
 		}
 	}
 
