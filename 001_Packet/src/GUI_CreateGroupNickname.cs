@@ -126,8 +126,8 @@ public class GUI_CreateGroupNickname : MonoBehaviour
 					return false;
 				}
 				// Other letters must fall inside the kanji, hiragana or katakana ranges; the
-				// bounds are exclusive, so the range endpoints are rejected.
-				bool isKanji = c > '\u4e00' && c < '\u9fff';
+				// kanji lower bound is inclusive; the other bounds are exclusive, so those endpoints are rejected.
+				bool isKanji = c >= '\u4e00' && c < '\u9fff';
 				bool isHiragana = c > '\u3040' && c < '\u309f';
 				bool isKatakana = c > '\u30a0' && c < '\u30ff';
 				if (!isKanji && !isHiragana && !isKatakana)
