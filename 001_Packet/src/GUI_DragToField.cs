@@ -48,6 +48,7 @@ public class GUI_DragToField : MonoBehaviour, IPointerDownHandler, IPointerUpHan
 
     private GameObject rangePrefab = null;
     private DragToFieldHandler handler;
+    private Controller_User dragController = null;
 
 	// Use this for initialization
 	void Start ()
@@ -95,6 +96,15 @@ public class GUI_DragToField : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     void OnEnable()
     {
         HideRange();
+    }
+
+    void OnDisable()
+    {
+        if (dragController != null)
+        {
+            dragController.enabled = true;
+            dragController = null;
+        }
     }
 
     /// <summary>
@@ -164,6 +174,7 @@ public class GUI_DragToField : MonoBehaviour, IPointerDownHandler, IPointerUpHan
         // Character control is off for the whole drag, so dragging across the field does not also
         // move the player.
         controller.enabled = false;
+        dragController = controller;
         while (startDrag)
         {
             if (UnityUtil.mainCamera == null)
@@ -219,6 +230,7 @@ public class GUI_DragToField : MonoBehaviour, IPointerDownHandler, IPointerUpHan
         HideRange();
         controller = GameManager.character.GetComponent<Controller_User>();
         controller.enabled = true;
+        dragController = null;
         // Drop uses the pointer position at release, not the last value seen during the update
         // loop.
         if (dropable && rangePrefab != null)
