@@ -96,7 +96,9 @@ public class GUI_DrawSoulStone : MonoBehaviour
         }
 
         // Distinct indexes are drawn, one per slot. If the table holds fewer items than there are
-        // slots, the retry loop in GetRandomInt never ends.
+        // slots, the remaining slots repeat items.
+        if (items.Count == 0)
+            return;
         var index = GetRandomInt(0, items.Count, guidataItems.Count);
         for (int i = 0; i < guidataItems.Count; ++i)
         {
@@ -111,8 +113,8 @@ public class GUI_DrawSoulStone : MonoBehaviour
     }
 
     /// <summary>
-    /// Rejection sampling, retrying until the value differs from all earlier ones. max is
-    /// exclusive.
+    /// Rejection sampling, retrying until the value differs from all earlier ones while distinct
+    /// values remain. max is exclusive.
     /// </summary>
     int[] GetRandomInt(int min, int max, int count)
     {
@@ -134,7 +136,7 @@ public class GUI_DrawSoulStone : MonoBehaviour
                     }
                 }
 
-                if (!check) break;
+                if (!check || i >= max - min) break;
             }
         }
         return rand;
@@ -148,6 +150,7 @@ public class GUI_DrawSoulStone : MonoBehaviour
 
             if (HideElement != null)
                 HideElement.Invoke();
+            return;
         }
         if (guidataItems.Count <= index)
             return;
