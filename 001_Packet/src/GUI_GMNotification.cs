@@ -86,6 +86,18 @@ public class GUI_GMNotification : MonoBehaviour
 		OnShowEvent -= GUI_GMNotification_OnShowEvent;
 	}
 
+	private void OnEnable()
+	{
+		if (ms_notifications.Count > 0)
+			GUI_GMNotification_OnShowEvent();
+	}
+
+	private void OnDisable()
+	{
+		// Unity stops coroutines on disable, so the handle is cleared to allow a new one.
+		processor = null;
+	}
+
 	private void GUI_GMNotification_OnShowEvent()
 	{
 		// Only one coroutine drains the queue per instance; more notices arriving while it runs
