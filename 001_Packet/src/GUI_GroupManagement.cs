@@ -238,6 +238,10 @@ public class GUI_GroupManagement : GUI_List
 	public void OnEquip(int index_)
 	{
 		InventoryItem item = Starter.API.Inventory.inventory.GetByItemGuid(items[index_].guid);
+		if (item == null)
+		{
+				return;
+		}
 		// An owned character already in a slot is not placed twice.
 		Equipment existingEquipment = Equipments.Find(r => r.inventory_item_uid == item.uid);
 		if (existingEquipment != null)
