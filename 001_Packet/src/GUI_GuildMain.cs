@@ -130,8 +130,8 @@ public class GUI_GuildMain : MonoBehaviour {
 		}
 
 		GUIData_GuildMark guiGuildMark = markData.GetComponent<GUIData_GuildMark>();
-		if (guiGuildMark == null || guiGuildMark.edges.Length < guildData.markEdge ||
-			guiGuildMark.patterns.Length < guildData.markPattern) {
+		if (guiGuildMark == null || guiGuildMark.edges.Length <= guildData.markEdge ||
+			guiGuildMark.patterns.Length <= guildData.markPattern) {
 			return;
 		}
 
