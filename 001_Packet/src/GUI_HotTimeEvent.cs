@@ -43,6 +43,11 @@ public class GUI_HotTimeEvent : MonoBehaviour {
 		EventManager.OnChange -= EventManager_OnChange;
 	}
 
+	void OnEnable() {
+		UpdateData();
+		RefreshUI();
+	}
+
 	void EventManager_OnChange() {
 		events = GameSaveData.instance.eventManager.Events;
 		if (objectToolTip != null) {
@@ -141,14 +146,14 @@ public class GUI_HotTimeEvent : MonoBehaviour {
 		}
 
 		// Each restart replaces the previous timer so only one runs per kind.
-		if (hotTimeEndTime != DateTime.MaxValue) {
+		if (hotTimeEndTime != DateTime.MaxValue && gameObject.activeInHierarchy) {
 			if (coUpdateHotTime != null) {
 				StopCoroutine(coUpdateHotTime);
 			}
 			coUpdateHotTime = StartCoroutine(CoUpdateHotTime());
 		}
 
-		if (nextHotTime != DateTime.MaxValue) {
+		if (nextHotTime != DateTime.MaxValue && gameObject.activeInHierarchy) {
 			if (coCheckNextHotTime != null) {
 				StopCoroutine(coCheckNextHotTime);
 			}
