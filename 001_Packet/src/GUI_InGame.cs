@@ -230,9 +230,9 @@ public class GUI_InGame : MonoBehaviour
 		}
 
 
-		// The quest guid is taken from the saved auto-play data even when quest auto-play is on;
-		// that data must not be null here.
-		string guildguid = GameSaveData.instance.playerData.autoPlayData.questguid;
+		// The quest guid comes from the quest acceptor when quest auto-play is on, otherwise from
+		// the saved auto-play data.
+		string guildguid = QuestAcceptor.instance.isAutoPlay ? QuestAcceptor.instance.autoPlayQuestGuid : GameSaveData.instance.playerData.autoPlayData.questguid;
         QuestState questState = QuestAcceptor.instance.questStateData.GetQuestStateByGuid(guildguid);
         if (questState == null)
         {
@@ -342,8 +342,8 @@ public class GUI_InGame : MonoBehaviour
 			}
 		}
 
-		// autoPlayData is read even when show is false, so it must not be null here.
-		DungeonAddress address = GameSaveData.instance.playerData.autoPlayData.address;
+		// autoPlayData may be null here; the address is then null.
+		DungeonAddress address = GameSaveData.instance.playerData.autoPlayData != null ? GameSaveData.instance.playerData.autoPlayData.address : null;
 		if ( address != null && GameManager.CurrentStageGuid == address.StageGuid
 			&& GameManager.CurrentDungeonGuid == address.DungeonGuid )
 		{
