@@ -91,9 +91,9 @@ public class GUI_InGamePVP : MonoBehaviour
 
 		while (_playTime >= 0)
 		{
-			// The timer subtracts fixedDeltaTime once per rendered frame, so its speed depends on
-			// the frame rate. The loop ends once the time goes below 0.
-			DisplayText(Time.fixedDeltaTime);
+			// The timer subtracts the elapsed frame time once per rendered frame, so it follows
+			// real seconds. The loop ends once the time goes below 0.
+			DisplayText(Time.deltaTime);
 			time.text = string.Format("{0}", (int)_playTime);
 			yield return null;
 		}
