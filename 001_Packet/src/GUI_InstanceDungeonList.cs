@@ -132,7 +132,7 @@ public class GUI_InstanceDungeonList : GUI_List {
 		if (rate < 0.0f) rate = 0.0f;
 		else if (rate > 1.0f) rate = 1.0f;
 
-		scrollRect.verticalNormalizedPosition = rate;
+		scrollRect.verticalNormalizedPosition = 1.0f - rate;
 
 		// Cleared so the next call does not stop a coroutine that has already finished.
 		coSetPosition = null;
