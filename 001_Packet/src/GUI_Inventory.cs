@@ -81,6 +81,8 @@ public class GUI_Inventory : MonoBehaviour
         if (levelUPItem.inventory_item != null)
         {
             GameManager.instance.RemoveMaterialItem(levelUPItem.inventoryItemUid);
+            levelUPItem.SetInventoryItem(null);
+            levelUPItem.gameObject.SetActive(false);
         }
 
         levelUpMaterials.ForEach(item => {
@@ -392,6 +394,8 @@ public class GUI_Inventory : MonoBehaviour
                 source_itemuids.Add(item.inventoryItemUid);
             }
         });
+
+        if (levelUPItem.inventory_item == null) { return; }
 
         Starter.Servers.GameServer.Proxy.Req_AbsorbItem(HostID.HostID_Server, RmiContext.ReliableSend, levelUPItem.inventory_item.uid, source_itemuids);
     }
