@@ -56,6 +56,7 @@ public class GUI_InventoryItem : MonoBehaviour {
 
     private Image background;
     Button button;
+    Status subscribedStatus;
 
     /// <summary>
     /// Resolves the item guid shown by this slot; for EquipmentItem it is null while nothing is
@@ -141,6 +142,10 @@ public class GUI_InventoryItem : MonoBehaviour {
         // effect and no animation.
         initailizing = true;
 
+        if (subscribedStatus != null) {
+            subscribedStatus.OnChanged += Status_OnChanged;
+        }
+
         GameManager.OnChangeCharacter += ChangeItemImage;
 
         if (GameManager.instance == null) {
@@ -168,7 +173,11 @@ public class GUI_InventoryItem : MonoBehaviour {
     }
 
     void OnCharacterSpawn(Character obj) {
-        GameManager.character.status.OnChanged += Status_OnChanged;
+        if (subscribedStatus != null) {
+            subscribedStatus.OnChanged -= Status_OnChanged;
+        }
+        subscribedStatus = GameManager.character.status;
+        subscribedStatus.OnChanged += Status_OnChanged;
         Inventory_Changed();
     }
 
@@ -183,6 +192,10 @@ public class GUI_InventoryItem : MonoBehaviour {
     }
 
     void OnDisable() {
+        if (subscribedStatus != null) {
+            subscribedStatus.OnChanged -= Status_OnChanged;
+        }
+
         GameManager.OnChangeCharacter -= ChangeItemImage;
 
         if (GameManager.instance == null) {
