@@ -136,8 +136,8 @@ public class GUI_Inventory_Result : MonoBehaviour
 
         {
 
-            // Grade power is compared at level 1 with the item's current grade.
-            SetFightingPower(1, item.Grade);
+            // Grade power is compared at level 1 with the item's previous grade.
+            SetFightingPower(1, beforeGrade);
 
             SetGrade(grade);
 
