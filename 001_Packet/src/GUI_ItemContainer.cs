@@ -57,7 +57,7 @@ public class GUI_ItemContainer : MonoBehaviour
 	public List<GUIData_Item> gui_items => this.itemslots.ConvertAll(r => r.itemdata);
 
 	/// <summary>
-	/// Increments on every registration, so each slot gets a distinct, increasing stackvalue.
+	/// Increments on every registration and every slot fill, so each slot gets a distinct, increasing stackvalue.
 	/// </summary>
 	private int element_stackvalue = 0;
 
@@ -402,6 +402,7 @@ public class GUI_ItemContainer : MonoBehaviour
 		ContainerElement emptySlot = this.itemslots.Find(r => r.itemdata.ItemInfo == null);
 		if (emptySlot != null)
 		{
+			emptySlot.stackvalue = ++element_stackvalue;
 			return emptySlot;
 		}
 
@@ -421,6 +422,11 @@ public class GUI_ItemContainer : MonoBehaviour
 					targetSlot = slot;
 					continue;
 				}
+			}
+
+			if (targetSlot != null)
+			{
+				targetSlot.stackvalue = ++element_stackvalue;
 			}
 
 			return targetSlot;
