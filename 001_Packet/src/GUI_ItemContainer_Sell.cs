@@ -83,9 +83,9 @@ public class GUI_ItemContainer_Sell : MonoBehaviour
                     }
                 }
 
-                // Dictionary.Add throws on a duplicate uid, which is possible when the container
-                // allows duplicates.
-                this.sellitems.Add(r.inventory_item.uid, 1);
+                // The indexer keeps a single entry per uid, since the container may hold
+                // duplicates.
+                this.sellitems[r.inventory_item.uid] = 1;
             }
         });
 
