@@ -26,11 +26,12 @@ public class GUI_ManufactureNotify : MonoBehaviour
     }
     bool bUpgrade = false;
     /// <summary>
-    /// Builds the candidate list once; items whose proficiency item is not in the inventory at wake
-    /// time are never added.
+    /// Builds the candidate list, again whenever the type follows the shown item; items whose
+    /// proficiency item is not in the inventory at build time are not added.
     /// </summary>
     private void Awake()
     {
+        manufactureItems.Clear();
         for (int i = 0; i < Starter.API.Item.iteminfos.Count; i++)
         {
             ItemInfo item = Starter.API.Item.iteminfos[i];
@@ -117,6 +118,8 @@ public class GUI_ManufactureNotify : MonoBehaviour
         }
 
         manufactureType = guiDataitem.ItemInfo.manufactureType;
+        Awake();
+        UpdateManufactureList();
     }
 
     void UpdateManufactureList()
