@@ -130,6 +130,7 @@ public class GUI_MessageBox : MonoBehaviour {
 	/// </summary>
 	bool showing = false;
 	MessageData m_currentData = null;
+	Coroutine m_timerCoroutine = null;
 	List<MessageData> m_queue = new List<MessageData>();
 	
 	private void Enqueue(MessageData data) {
@@ -299,6 +300,12 @@ public class GUI_MessageBox : MonoBehaviour {
 	/// </summary>
 	void OccurHideEvent()
 	{
+		if(m_timerCoroutine != null)
+		{
+			StopCoroutine(m_timerCoroutine);
+			m_timerCoroutine = null;
+		}
+
 		if(noMoreShow && m_currentData != null && m_currentData.OnNoMore != null)
         {
             m_currentData.OnNoMore();
@@ -524,7 +531,7 @@ public class GUI_MessageBox : MonoBehaviour {
 			if(timerRoot != null) {
 				timerRoot.SetActive(true);
 			}
-			StartCoroutine(TimerCounter(data.timer_seconds));
+			m_timerCoroutine = StartCoroutine(TimerCounter(data.timer_seconds));
 		}
 		else
 		{
@@ -582,6 +589,8 @@ public class GUI_MessageBox : MonoBehaviour {
 			// realtime notification delay.
 			rest_time -= Time.deltaTime;
 		}
+
+		m_timerCoroutine = null;
 
 		// Runs the timeout callback before closing, so OnNoMore and OnHide come after it.
 		if(m_currentData != null && m_currentData.OnTimeOut != null)
