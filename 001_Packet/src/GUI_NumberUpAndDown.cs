@@ -139,14 +139,14 @@ public class GUI_NumberUpAndDown : MonoBehaviour
     public void MinusNumber(int plusNumber)
     {
         if (addCount <= 1) return;
-        addCount = addCount - plusNumber;
+        addCount = Mathf.Max(1, addCount - plusNumber);
         ApplyNumber();
     }
 
     public void SetMaxNumber()
     {
-        // This always uses the material cap, whatever checkType is set to.
-        var number = GetMaxNumberTargetItemMaterial();
+        // Shop-price pickers use the shop price cap; all others use the material cap.
+        var number = checkType == CheckType.FindShopItemPrice ? GetMaxNumberShopItemPrice() : GetMaxNumberTargetItemMaterial();
         addCount = Mathf.Max(1, number);
         ApplyNumber();
     }
