@@ -85,6 +85,17 @@ public class GUI_OtherUserActionNotification : MonoBehaviour
 		OnShowEvent -= GUI_GMNotification_OnShowEvent;
 	}
 
+	void OnEnable()
+	{
+		if (ms_notifications.Count > 0)
+			GUI_GMNotification_OnShowEvent();
+	}
+
+	void OnDisable()
+	{
+		processor = null;
+	}
+
 	private void GUI_GMNotification_OnShowEvent()
 	{
 		if (processor == null)
