@@ -137,12 +137,16 @@ public class GUI_PartyDungeonMap : MonoBehaviour
 			if(objectStages.Count <= i)
 			{
 				// Extra tiles are cloned from objectStages[0] under the same parent; tiles left
-				// over from a longer earlier map are not hidden here.
+				// over from a longer earlier map are hidden after the loop.
 				GameObject stage = Object.Instantiate(objectStages[0], objectStages[0].transform.parent);
 				objectStages.Add(stage);
 			}
 
 			GameObject child = objectStages[i];
+			if (i > 0)
+			{
+				child.SetActive(true);
+			}
 			GUIData_MapStage data = child.GetComponentInChildren<GUIData_MapStage>();
 			// set data
 			EDoorDirection directionArrow = EDoorDirection.eLeft;
@@ -182,6 +186,11 @@ public class GUI_PartyDungeonMap : MonoBehaviour
 					render.y -= widthHeight.y + arrowDistance;
 					break;
 			}
+		}
+
+		for (int i = Mathf.Max(1, addresses.Count); i < objectStages.Count; i++)
+		{
+			objectStages[i].SetActive(false);
 		}
 
 		// offset
