@@ -617,6 +617,7 @@ public class GUI_Patch : MonoBehaviour
                             {
                                 MessageBox.ShowOK(ScriptLocalization.Get("Notice"), ScriptLocalization.Get("Error_DownloadFailed"), () => { GameManager.ReturnToTitle(); });
                             }
+                            downloadCompleted = false;
                             yield break;
                         }
                         yield return new WaitForSeconds(1f);
