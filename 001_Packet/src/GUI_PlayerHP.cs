@@ -76,8 +76,8 @@ public class GUI_PlayerHP : MonoBehaviour
 
         if (percent != null)
         {
-            // The default "{0:N2}%" prints the 0–1 ratio, e.g. 0.5 shows "0.50%".
-            percent.text = string.Format(format, hpNormal);
+            // The default "{0:N2}%" prints the ratio scaled to 0–100, e.g. 0.5 shows "50.00%".
+            percent.text = string.Format(format, hpNormal * 100f);
         }
     }
 }
