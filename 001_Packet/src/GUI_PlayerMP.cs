@@ -70,6 +70,6 @@ public class GUI_PlayerMP : MonoBehaviour
             text.text = string.Format("{0}/{1}", (int)status.CurrentMP, (int)status.MaxMP);
 
         if (percent != null)
-            percent.text = string.Format(format, currMp);
+            percent.text = string.Format(format, currMp * 100f);
     }
 }
