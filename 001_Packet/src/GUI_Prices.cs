@@ -140,7 +140,7 @@ public class GUI_Prices : GUI_List
         }
 
         // Later rows and InitList use this filtered list.
-        prices = prices.FindAll(r => ((r.iteminfo.type | itemtypefilter) != 0) && !exceptItems.Contains(r.iteminfo.guid));
+        prices = prices.FindAll(r => ((r.iteminfo.type & itemtypefilter) != 0) && !exceptItems.Contains(r.iteminfo.guid));
         
         SetListCount(prices.Count);
         RefreshList();
