@@ -271,7 +271,7 @@ public class GUI_QuestList : MonoBehaviour
 
     /// <summary>
     /// Orders quests by progress, higher first. When both are complete and both grant achievement
-    /// points, more points come first; equal points return 1, so ties are not symmetric.
+    /// points, more points come first; equal points fall back to progress.
     /// </summary>
     static int CompareQuestState( QuestState lhs, QuestState rhs )
     {
@@ -285,7 +285,7 @@ public class GUI_QuestList : MonoBehaviour
             var lhsExp = lhs.questInfo.rewards.Find( l => l.type == QuestRewardInfo.ERewardType.AchievementPoint );
             var rhsExp = rhs.questInfo.rewards.Find( r => r.type == QuestRewardInfo.ERewardType.AchievementPoint );
 
-            if( lhsExp != null && rhsExp != null )
+            if( lhsExp != null && rhsExp != null && lhsExp.exp != rhsExp.exp )
                 return ( lhsExp.exp > rhsExp.exp ? -1 : 1 );
         }
 
