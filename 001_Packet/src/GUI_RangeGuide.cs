@@ -239,11 +239,11 @@ public class GUI_RangeGuide : MonoBehaviour, IPointerDownHandler, IPointerUpHand
 
             // Leaving the slot shows the guide, as inside stays true only while over the slot;
             // returning hides it and skips the aim update.
-            if (inside && !rangePrefab.activeSelf)
+            if (!inside && !rangePrefab.activeSelf)
             {
                 ShowRange();
             }
-            else if (!inside && rangePrefab.activeSelf)
+            else if (inside && rangePrefab.activeSelf)
             {
                 HideRange();
                 yield return null;
