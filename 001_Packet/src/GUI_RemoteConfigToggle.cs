@@ -23,6 +23,11 @@ public class GUI_RemoteConfigToggle : MonoBehaviour
         Fetched();
     }
 
+    void OnDisable()
+    {
+        Starter.Config.RemoteConfig.Fetched -= Fetched;
+    }
+
     bool IsTrue
     {
         get
