@@ -29,8 +29,6 @@ public class GUI_RewardBox_Popup : MonoBehaviour
 
 	void OnEnable()
 	{
-        listBoxItem.Clear();
-
 		if (guiDataItem == null || guiDataItem.ItemInfo == null)
 		{
 			return;
@@ -50,7 +48,7 @@ public class GUI_RewardBox_Popup : MonoBehaviour
 
 	void OnDisable()
 	{
-
+        listBoxItem.Clear();
 	}
 
 	// Update is called once per frame
@@ -80,9 +78,12 @@ public class GUI_RewardBox_Popup : MonoBehaviour
         for(int i = 0; i < item.Count; i++)
         {
             var itemData = item[i].item_guid;
-            // A local copy is captured so each listener keeps its own guid and not the shared loop
-            // variable.
-            butReward.GetComponent<Button>().onClick.AddListener(() => RefreshRewardItemInfo(itemData));
+            // Each guid is queued so a press shows one item at a time.
+            listBoxItem.Enqueue(itemData);
+        }
+        if(listBoxItem.Count > 0)
+        {
+            butReward.GetComponent<Button>().onClick.AddListener(() => RefreshRewardItemInfo(listBoxItem.Dequeue()));
         }
 
 		gameObject.SetActive(true);
