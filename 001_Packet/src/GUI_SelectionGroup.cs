@@ -130,8 +130,8 @@ public class GUI_SelectionGroup : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs on both OnEnable and Start, so the default element may be selected twice on the first
-    /// enable; _Select ignores elements already selected.
+    /// Runs on both OnEnable and Start; a default element that is already selected is not selected
+    /// again, which with deselectWhenSelect would toggle it off.
     /// </summary>
     protected void Initialize()
     {
@@ -154,7 +154,7 @@ public class GUI_SelectionGroup : MonoBehaviour
             element.OccurDeselected();
         }
 
-        if (defaultSelect != null)
+        if (defaultSelect != null && !m_selectedElements.Contains(defaultSelect))
             Select(defaultSelect);
         
         OnInitialized.Invoke();
