@@ -162,8 +162,9 @@ public class GUI_SimpleEquipmentWear : MonoBehaviour
         bool exist = false;
         foreach (var item in displayedItems)
         {
-            // The alert closes only if one of the shown items is now equipped.
-            exist = arg2.Equipments.Exists(r => r.inventory_item_uid == item.uid);
+            // The alert closes only if the shown item at the head of the queue is now equipped.
+            exist = queEquipmentWearItem.Count > 0 && item == queEquipmentWearItem.Peek()
+                && arg2.Equipments.Exists(r => r.inventory_item_uid == item.uid);
             if (exist)
                 break;
         }
