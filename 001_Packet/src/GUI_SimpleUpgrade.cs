@@ -122,9 +122,11 @@ public class GUI_SimpleUpgrade : MonoBehaviour
             CharacterSaveData character = GameSaveData.instance.GetCharacter(item.item.uid);
             if (character == null)
                 continue;
-            // Find returns null when a character has no striker_skill slot; CheckLevelUpgrade
-            // would then fail on item.item for that entry.
-            list.Add(character.equipment.Equipments.Find(r => r.slotType == "striker_skill"));
+            // Find returns null when a character has no striker_skill slot; such characters
+            // are skipped.
+            var strikerSlot = character.equipment.Equipments.Find(r => r.slotType == "striker_skill");
+            if (strikerSlot != null)
+                list.Add(strikerSlot);
         }
 
         return list;
