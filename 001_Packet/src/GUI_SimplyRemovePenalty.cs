@@ -49,6 +49,13 @@ public class GUI_SimplyRemovePenalty : MonoBehaviour
     {
         if (showMessage != null) showMessage.Invoke();
 
+        if (buffChecker != null)
+            StopCoroutine(buffChecker);
+        GameManager.OnBuffStart -= GameManager_OnBuffStart;
+        GameManager.OnAddBuff -= GameManager_OnAddBuff;
+        GameManager.OnRemoveBuff -= GameManager_OnRemoveBuff;
+        if (GameManager.inventory != null)
+            GameManager.inventory.OnAddItem -= Inventory_OnAddItem;
 
         GameManager.OnBuffStart += GameManager_OnBuffStart;
         GameManager.OnAddBuff += GameManager_OnAddBuff;
