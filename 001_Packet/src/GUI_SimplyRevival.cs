@@ -37,10 +37,13 @@ public class GUI_SimplyRevival : MonoBehaviour
         GameManager.OnLocalPlayerSpawn += GameManager_OnLocalPlayerSpawn;
         GameManager.OnRevive += GameManager_OnRevive;
 
-        // Show may run several times without Hide removing this handler, so it is detached only in
-        // OnDisable.
+        // Show may run several times without Hide removing this handler, so it is detached before
+        // each attach and in OnDisable.
         if(GameManager.inventory != null)
+        {
+            GameManager.inventory.OnAddItem -= Inventory_OnAddItem;
             GameManager.inventory.OnAddItem += Inventory_OnAddItem;
+        }
         
         if(showMessage!= null)
             showMessage.Invoke();
@@ -138,7 +141,7 @@ public class GUI_SimplyRevival : MonoBehaviour
             priceIcon.sprite = price.iteminfo.image;
 
         if (revivalCost != null)
-            revivalCost.text = string.Format(I2.Loc.ScriptLocalization.Get("HowManyUseItems"), 1);
+            revivalCost.text = string.Format(I2.Loc.ScriptLocalization.Get("HowManyUseItems"), price.count);
 
         int curCount = Starter.API.Inventory.inventory.GetItemAllCountByGuid(price.item_guid);
 
