@@ -57,6 +57,7 @@ public class GUI_Socket_Management : MonoBehaviour
             if (equipmentInventoryItem == null)
             {
                 _equipmentSockets.Clear();
+                cache_Sockets_uid = 0;
                 return _equipmentSockets;
             }
 
