@@ -81,7 +81,7 @@ public class GUI_StageList : MonoBehaviour
 
 				var goalAddress = GetAddressFromKey(state.questInfo.completeTrigger);
 
-				if(goalAddress == null || goalAddress.IsValid() == false)
+				if(stage.target == null || goalAddress == null || goalAddress.IsValid() == false)
 					continue;
 
 				questShow |= stage.target.StageGuid == goalAddress.StageGuid;
