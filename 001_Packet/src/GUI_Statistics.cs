@@ -191,6 +191,9 @@ public class GUI_Statistics : MonoBehaviour
         }
 
 
+        characterItemUID = 0;
+        RefreshCharacterStatistics();
+
         Statistic sheet = new Statistic();
         // A preview level is used only when it differs from the item's own level.
         if (level > 0 && inventoryItem.Level != level)
@@ -410,6 +413,8 @@ public class GUI_Statistics : MonoBehaviour
 
             values.Add(weight);
         }
+
+		values.RemoveAll(r => fixedTypeElements.Exists(e => e.m_type == r.type));
 
 		RefreshStatisticsSort(values);
 
