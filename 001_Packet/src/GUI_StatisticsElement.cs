@@ -43,7 +43,7 @@ public class GUI_StatisticsElement : MonoBehaviour
     public bool absoluteValueMultiply100 = false;
 
     public bool multiply100 = false;
-    float lastStateValue = 0f;
+    float lastStateValue = float.NaN;
 	float lastStateValue_Compare = 0f;
 
     bool lastCompareView = false;
@@ -231,7 +231,7 @@ public class GUI_StatisticsElement : MonoBehaviour
 
 		if(percentValue != null)
 		{
-			float perValue = 0f;
+			float perValue = 1f;
 			if (_toValue != null)
 				perValue = _toValue.multi;
 			if (_fromValue != null)
