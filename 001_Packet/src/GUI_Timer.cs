@@ -76,6 +76,8 @@ public class GUI_Timer : MonoBehaviour
         // RefreshTimerData on the next enable.
         TimerManager.OnChanged += TimerManager_OnChanged; ;
         RefreshTimerData();
+        if (this.type == TimerType.None && remainTimeSec > 0)
+            SetRemainSeconds(remainTimeSec);
     }
 
     private void OnDisable()
