@@ -21,6 +21,7 @@ public class GUI_Toggle : Selectable, IPointerClickHandler {
 
     // Use this for initialization
     protected override void OnEnable() {
+        base.OnEnable();
         if (onValueChanged == null)
             onValueChanged = new GUI_Toggle_onValueChange();
         // Re-enabling reannounces the current state unless disableDefaultEvent is set.
@@ -63,6 +64,8 @@ public class GUI_Toggle : Selectable, IPointerClickHandler {
     }
 
     public void OnPointerClick(PointerEventData eventData) {
+        if (!IsInteractable())
+            return;
         Toggle();
     }
 }

@@ -9,6 +9,9 @@ namespace UnityEngine.UI
     {
         [SerializeField] private bool m_Interactable = true;
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
+
+        /// <summary>Whether a click may act on it: interactable itself (no canvas groups in the stand-in).</summary>
+        public virtual bool IsInteractable() { return m_Interactable; }
     }
 
     public class Button : Selectable, IPointerClickHandler
