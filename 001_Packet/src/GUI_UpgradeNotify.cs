@@ -37,7 +37,7 @@ public class GUI_UpgradeNotify : MonoBehaviour {
         });
         
         if(GameManager.accountEquipment !=null)
-            GameManager.accountEquipment.Changed -= EquipmentContainer_OnChanged;
+            GameManager.accountEquipment.Changed += EquipmentContainer_OnChanged;
 
         RefreshAll();
 
@@ -159,6 +159,9 @@ public class GUI_UpgradeNotify : MonoBehaviour {
     /// </summary>
     bool CheckLearn(string slotName_, GUIData_Item guiDataitem = null)
     {
+        if (Starter.API.Inventory.inventory == null)
+            return false;
+
         var characters = Starter.API.Inventory.inventory.items.FindAll(r => {
             return r.iteminfo.type == ItemInfo.ItemType.Character;
         });
@@ -230,18 +233,24 @@ public class GUI_UpgradeNotify : MonoBehaviour {
 
     /// <summary>
     /// Unsubscribes the old list before rebuilding and subscribes the new one, so no item holds a
-    /// callback twice. Every entry must have a non-null item here.
+    /// callback twice. Empty slots are skipped.
     /// </summary>
     void EquipmentContainer_OnChanged()
     {
         equipments.ForEach(r =>
         {
+            if (r == null || r.item == null)
+                return;
+
             r.item.OnLevelChangedCallback -= IventoryItem_OnLevelChangedCallback;
             r.item.OnGradeChangedCallback -= IventoryItem_OnGradeChangedCallback;
         });
         SetEquipmentList();
         equipments.ForEach(r =>
         {
+            if (r == null || r.item == null)
+                return;
+
             r.item.OnLevelChangedCallback += IventoryItem_OnLevelChangedCallback;
             r.item.OnGradeChangedCallback += IventoryItem_OnGradeChangedCallback;
         });
