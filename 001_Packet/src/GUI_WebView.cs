@@ -140,7 +140,7 @@ public class GUI_WebView : MonoBehaviour
 
         // The panel's vertical offset is treated as the title bar height. It shifts the web view
         // down by moving that amount from the top margin to the bottom margin.
-        int titleBarSize = (int)Mathf.Abs(rectTransform.anchoredPosition.y);
+        int titleBarSize = (int)Mathf.Abs(rectTransform.anchoredPosition.y * yScale);
 
         int left = (int)(marginX / 2);
         int bottom = (int)(marginY / 2 + titleBarSize);
