@@ -112,9 +112,9 @@ public class GamePlayInstance : MonoBehaviour
 		while (CommonUtil.IsEmpty(unitManager.units) == false)
 		{
 			Unit unit = CommonUtil.PopBack(unitManager.units);
-			// A null unit stops the loop, so damageManager.Terminate is skipped and any units left
-			// stay in the list.
-			if (unit == null) return;
+			// A null unit is skipped, so the remaining units are still pooled and
+			// damageManager.Terminate still runs.
+			if (unit == null) continue;
 			ObjectPoolManager.DestroyPoolObject(unit.gameObject, 0f);
 		}
 		damageManager.Terminate();
