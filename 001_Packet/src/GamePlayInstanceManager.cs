@@ -171,8 +171,8 @@ public class GamePlayInstanceManager
 		gamePlayinstnaces.Keys.ToList().ForEach(r => { DestoryInstance(r); });
 		gamePlayinstnaces.Clear();
 
-		// Freed slots are not cleared, so later instances can still take old indices from
-		// emptyIndexs.
+		// Freed slots are cleared with the counter, so numbering starts again from slot 0.
+		emptyIndexs.Clear();
 		createIndex = 0;
 		local_channeluid = 0;
 	}
