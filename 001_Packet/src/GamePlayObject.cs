@@ -51,7 +51,8 @@ public class GamePlayObject : MonoBehaviour, IPoolObjectEvent
 		get
 		{
 			// With no background the fallback rectangle bg_fieldRect is used.
-			if (playController == null || playController.bg == null) return playController.bg_fieldRect;
+			if (playController == null) return Rect.zero;
+			if (playController.bg == null) return playController.bg_fieldRect;
 			return playController.bg.fieldRect;
 		}
 	}
