@@ -211,7 +211,7 @@ namespace GameServer_S2C
 		/// the earlier message. Sends made before a thread registers still work, because GetMessage
 		/// falls back to a new Message.
 		/// </summary>
-		public void RegisterSendThread() { int ID = System.Threading.Thread.CurrentThread.ManagedThreadId; messageByThread[ID] = new Nettention.Proud.Message(); messageByThread[ID].Data.SetCapacity(1024 * 100); }
+		public void RegisterSendThread() { int ID = System.Threading.Thread.CurrentThread.ManagedThreadId; Message message = new Nettention.Proud.Message(); message.Data.SetCapacity(1024 * 100); lock (messageByThread) { messageByThread[ID] = message; } }
 		/// <summary>
 		/// Each thread that called RegisterSendThread gets back the same Message object on every
 		/// call, so its buffer is reused rather than reallocated. Length and ReadOffset are set to
@@ -219,7 +219,7 @@ namespace GameServer_S2C
 		/// the bytes of the one before. A thread that never registered gets a fresh Message on
 		/// every call, without the preset capacity.
 		/// </summary>
-		Message GetMessage() { int ID = System.Threading.Thread.CurrentThread.ManagedThreadId; Message message; if (!messageByThread.TryGetValue(ID, out message)) { return new Nettention.Proud.Message(); } message.Length = 0; message.ReadOffset = 0; return message; }
+		Message GetMessage() { int ID = System.Threading.Thread.CurrentThread.ManagedThreadId; Message message; bool found; lock (messageByThread) { found = messageByThread.TryGetValue(ID, out message); } if (!found) { return new Nettention.Proud.Message(); } message.Length = 0; message.ReadOffset = 0; return message; }
 		///<summary>
 		///이 함수는 한 원격 피어에게 보내는 프락시를 호출합니다.
 		///</summary>
