@@ -163,11 +163,8 @@ public class GameStateChecker : MonoBehaviour, IPoolObjectEvent
             Starter.API.Inventory.inventory.OnAddItem -= Inventory_OnAddItem;
             Starter.API.Inventory.inventory.OnItemRemoved -= Inventory_OnItemRemoved;
         }
-        if (QuestAcceptor.instance != null)
-        {
-            QuestAcceptor.OnQuestAccept -= QuestAcceptor_OnQuestAccept;
-            QuestAcceptor.OnQuestCompleted -= QuestAcceptor_OnQuestCompleted;
-        }
+        QuestAcceptor.OnQuestAccept -= QuestAcceptor_OnQuestAccept;
+        QuestAcceptor.OnQuestCompleted -= QuestAcceptor_OnQuestCompleted;
         PartyDungeonProcessor.OnStageClear -= PartyDungeonProcessor_OnStageClear;
     }
 
