@@ -81,7 +81,8 @@ public class Guide_Direction : MonoBehaviour
 
         // Looked up once here; Update falls back to UnityUtil.mainCamera if this is null or the
         // camera is destroyed.
-        mainCamera = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>();
+        GameObject mainCameraObject = GameObject.FindGameObjectWithTag("MainCamera");
+        mainCamera = mainCameraObject != null ? mainCameraObject.GetComponent<Camera>() : null;
 
 
         // These subscriptions live from Start to OnDestroy, while OnChanged and
@@ -403,7 +404,7 @@ public class Guide_Direction : MonoBehaviour
 
     /// <summary>
     /// Rebuilds the door markers from scratch. If there is no local game instance, the old markers
-    /// are already pooled but stay in the list until a later rebuild clears it.
+    /// are pooled and the list is left empty.
     /// </summary>
     private void FindGuideObject()
     {
@@ -412,10 +413,10 @@ public class Guide_Direction : MonoBehaviour
             guideDoorObjectPool.Push(data.guideObject);
         }
 
+        GuideDoorList.Clear();
+
         GamePlayInstance instance = GamePlayInstanceManager.instance.GetLocalInstance();
         if (instance == null) return;
-
-        GuideDoorList.Clear();
 
        
         using (var result = instance.unitManager.FindUnitsByType<NPC_Door>())
