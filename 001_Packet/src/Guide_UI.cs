@@ -573,7 +573,7 @@ public class Guide_UI : MonoBehaviour
 
         if (CurrGuideData.type == GuideInfo.Type.Unit)
         {
-            CharacterInfo tempinfo = Starter.API.Character.GetInfo(CurrGuideData.unitGuid);
+            CharacterInfo tempinfo = Starter.API.Character.GetInfo(GetGuidWithCachedItem(CurrGuideData.unitGuid));
             if(tempinfo == null)
             {
                 CurrGuideData = null;
@@ -888,7 +888,7 @@ public class Guide_UI : MonoBehaviour
             if (CurrGuideData == null || CurrGuideData.type != GuideInfo.Type.GuideObject)
             {
                 Button button = CurrTargetObj.GetComponent<Button>();
-                if(button != null && button.interactable == true)
+                if(button == null || button.interactable == true)
                 {
                     // button이 있으면 button 에 onclick 실행
                     if (button != null)
