@@ -249,12 +249,13 @@ public partial class GSMarshal : Nettention.Proud.Marshaler
 
     public static void Read(Nettention.Proud.Message msg, out InstanceDungeonInfoManager obj)
     {
-	    obj = new InstanceDungeonInfoManager();
+	    obj = null;
 
         bool isNull = false;
         Read(msg, out isNull);
 
         if (isNull) return;
+        obj = new GameObject("InstanceDungeonInfoManager").AddComponent<InstanceDungeonInfoManager>();
         Read(msg, out obj.dungeons);
     }
 
