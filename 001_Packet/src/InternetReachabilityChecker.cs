@@ -15,6 +15,7 @@ public class InternetReachabilityChecker : MonoBehaviour
     public bool IsConnected => networkReachability != NetworkReachability.NotReachable;
     public string checkURL = "http://google.com";
     float Delay { get; set; }
+    Coroutine checkStateRoutine;
 
     void Start()
     {
@@ -24,9 +25,18 @@ public class InternetReachabilityChecker : MonoBehaviour
 
     void OnEnable()
     {
-        // A coroutine is started on every enable and is stopped by Unity when the component is
+        // A coroutine is started on every enable and is stopped in OnDisable when the component is
         // disabled.
-        StartCoroutine(CheckState());
+        checkStateRoutine = StartCoroutine(CheckState());
+    }
+
+    void OnDisable()
+    {
+        if (checkStateRoutine != null)
+        {
+            StopCoroutine(checkStateRoutine);
+            checkStateRoutine = null;
+        }
     }
 
     IEnumerator CheckState()
