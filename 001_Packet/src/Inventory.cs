@@ -324,10 +324,10 @@ public class Inventory
         // dontTakeInventorySlotがあるアイテムはインベントリの容量を無視する。
         if (!info.dontTakeInventorySlot)
         {
-            // アイテムが重複可能の場合
-            if (info.stackable)
+            // アイテムが重複不可能の場合
+            if (!info.stackable)
             {
-                // A stackable item is checked here as if every unit takes its own slot, so adding
+                // A non-stackable item is checked here as if every unit takes its own slot, so adding
                 // 5 needs 5 free slots.
                 if (Count + count > capacity)
                 {
@@ -337,7 +337,7 @@ public class Inventory
             else
             {
                 // Only items whose stackCount is above zero reach the slot check; without a
-                // per-stack limit, a non-stackable add skips the capacity test.
+                // per-stack limit, a stackable add skips the capacity test.
                 var stackEnableCount = 0;
                 // 重複可能のcount上限がある場合
                 if (info.stackCount > 0)
@@ -568,7 +568,7 @@ public class Inventory
         }
     }
 
-    public void RemoveItem(InventoryItem item, bool changeEvent = true)
+    public void RemoveItem(InventoryItem item, bool changeEvent = true, int removedCount = -1)
     {
         if (item == null)
         {
@@ -582,11 +582,11 @@ public class Inventory
 
         item.OccurRemoveEvent();
 
-        // OnItemRemoved reports the item's current Count; when called from SetItemCount this is
-        // already the new count, zero or below.
+        // OnItemRemoved reports the item's current Count, or from SetItemCount the amount the
+        // change removed.
         if (OnItemRemoved != null)
         {
-            OnItemRemoved(item, item.Count);
+            OnItemRemoved(item, removedCount < 0 ? item.Count : removedCount);
         }
 
         if (changeEvent && Changed != null)
@@ -644,7 +644,7 @@ public class Inventory
         // OnItemRemoved for the decrease instead.
         if (item.Count <= 0 && !item.iteminfo.undestructableByCount)
         {
-            RemoveItem(item, changeEvent);
+            RemoveItem(item, changeEvent, -changeValue);
         }
         else if (changeValue > 0)
         {
