@@ -16,6 +16,7 @@ public class InventoryCache
     {
         // Seeds the counts from items already present before subscribing, so each existing item is
         // counted once.
+        this.inventory = inventory;
         inventory.items.ForEach(r => Inventory_OnAddItem(r, r.Count));
         inventory.OnAddItem += Inventory_OnAddItem;
         inventory.OnItemRemoved += Inventory_OnItemRemoved;
@@ -23,6 +24,15 @@ public class InventoryCache
 
     public void Terminate()
     {
+        if (this.inventory != null)
+        {
+            this.inventory.OnAddItem -= Inventory_OnAddItem;
+            this.inventory.OnItemRemoved -= Inventory_OnItemRemoved;
+            this.inventory.items.ForEach(r =>
+            {
+                if (r.iteminfo.virtualItem) r.OnCountChangedCallback -= Item_OnCountChangedCallback;
+            });
+        }
         this.inventory = null;
 
         this.itemCountByGuid.Clear();
