@@ -41,8 +41,8 @@ public static class InventoryItemExt
 
     public static bool CheckGradeUp(this InventoryItem obj, bool showErrorMessage_ = false)
     {
-        // Level is compared against MaxGrade here.
-        if (obj.Level >= obj.iteminfo.MaxGrade)
+        // Grade is compared against MaxGrade here.
+        if (obj.Grade >= obj.iteminfo.MaxGrade)
             return false;
 
         if (GameManager.instance.CheckPrices(obj.gradeup_prices, showErrorMessage_) == false) return false;
