@@ -163,6 +163,8 @@ public class ItemLevelInfo : ICloneable<ItemLevelInfo>
     public static ItemLevelInfo operator*(ItemLevelInfo o, float r)
     {
         ItemLevelInfo ret = o.Clone();
+        ret.guid = o.guid;
+        ret.appendGuidList.AddRange(o.appendGuidList);
         ret.levelup_exp = ret.levelup_exp * r;
         ret.needLevel = (int)(ret.needLevel * r);
         ret.needGrade = (int)(ret.needGrade * r);
