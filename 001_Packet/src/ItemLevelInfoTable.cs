@@ -49,7 +49,7 @@ public class ItemLevelInfoTable : ScriptableObject
                     return null;
                 // Only levels that are delta apart from begin have data; a delta of 0 throws
                 // DivideByZeroException.
-                if ((level - begin) % delta != 0)
+                if (index % delta != 0)
                     return null;
                 // levels[0] is the base and levels[1] is added per step; index 2 gives base plus 2
                 // times step. Needs at least two entries.
