@@ -320,6 +320,10 @@ public class ItemManager : ScriptableObject
 	{
         levelTables.ForEach(lt =>
 		{
+			if(lt == null)
+			{
+				return;
+			}
 			lt.levels.ForEach(l =>
 			{
 				l.effects.ForEach(e =>
@@ -346,6 +350,10 @@ public class ItemManager : ScriptableObject
 
 		levelTables.ForEach(lt =>
 		{
+			if(lt == null)
+			{
+				return;
+			}
 			lt.tableName = null;
 			lt.description = null;
 			lt.levels.ForEach(l =>
