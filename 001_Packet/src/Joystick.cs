@@ -31,8 +31,8 @@ public class Joystick : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
                 // The dodge direction points away from a point set by the reversed stick input
                 // scaled by 100. With no input this is just the character's own position, and the
                 // normalized vector becomes zero.
-                DodgePosition.x = (Horizontal() * -100);
-                DodgePosition.y = (Vertical() * -100);
+                DodgePosition.x += (Horizontal() * -100);
+                DodgePosition.y += (Vertical() * -100);
 
 
                 GameManager.character.Dodge((GameManager.character.position - DodgePosition).normalized * 4.0f);
@@ -70,7 +70,8 @@ public class Joystick : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
             // Vertical input is stored in both y and z; Vertical() reads z.
             inputVector = new Vector3(pos.x * 2 - 1, pos.y * 2 - 1, pos.y * 2 - 1);
             // Clamped to the unit circle so diagonal input is never faster than straight input.
-            inputVector = (inputVector.magnitude > 1.0f) ? inputVector.normalized : inputVector;
+            float flatMagnitude = new Vector2(inputVector.x, inputVector.z).magnitude;
+            inputVector = (flatMagnitude > 1.0f) ? inputVector / flatMagnitude : inputVector;
 
             //조이스틱 이동 범위
             joystickImg.rectTransform.anchoredPosition = new Vector3(inputVector.x * (bgImg.rectTransform.sizeDelta.x / 4.0f), inputVector.z * (bgImg.rectTransform.sizeDelta.y / 3.0f));
