@@ -36,7 +36,8 @@ public class NPC_Alarm : Unit
         {
             case AlarmType.eRewardBox:
                 RefreshRewardBoxAlram();
-                Inventory.inventory.Changed += RefreshRewardBoxAlram;
+                if (Inventory.inventory != null)
+                    Inventory.inventory.Changed += RefreshRewardBoxAlram;
                 break;
             case AlarmType.eAchievementScene:
                 RefreshAchievementAlram();
@@ -50,7 +51,8 @@ public class NPC_Alarm : Unit
         switch (eAlarmType)
         {
             case AlarmType.eRewardBox:
-                Inventory.inventory.Changed -= RefreshRewardBoxAlram;
+                if (Inventory.inventory != null)
+                    Inventory.inventory.Changed -= RefreshRewardBoxAlram;
                 break;
             case AlarmType.eAchievementScene:
                 QuestAcceptor.OnChanged -= RefreshAchievementAlram;
