@@ -366,10 +366,9 @@ public class ObjectPoolManager : MonoBehaviour
 
 			if( path.Contains("/Resources/") )
 			{
-				// From here on, path is the Resources-relative path. That path becomes the
-				// dictionary key and the PoolObjectKey value, not the original asset path.
-				path = UnityUtil.AssetPathToResourcePath (path);
-				instPrefab = Resources.Load <GameObject> (path);
+				// The Resources-relative path is used only for loading. The original asset path
+				// stays the dictionary key and the PoolObjectKey value.
+				instPrefab = Resources.Load <GameObject> (UnityUtil.AssetPathToResourcePath (path));
 				if (instPrefab == null)
 					return;
 			}
