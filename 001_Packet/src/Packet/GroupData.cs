@@ -148,8 +148,11 @@ namespace Packet
             mp = newData.mp;
 
             //플레이어 레벨과 경험치가 변경, 레벨과 경험치만 인벤토리 아이템에서 업데이트
-            groupItem.Level = newData.groupItem.Level;
-            groupItem.Exp = newData.groupItem.Exp;
+            if (groupItem != null && newData.groupItem != null)
+            {
+                groupItem.Level = newData.groupItem.Level;
+                groupItem.Exp = newData.groupItem.Exp;
+            }
 
             // 캐릭터 정보가 다른 경우에만 데이터 교체
             if (selectedCharacter == null || newData.selectedCharacter == null || selectedCharacter.item_guid != newData.selectedCharacter.item_guid)
