@@ -124,10 +124,10 @@ public class PlayController : GamePlayObject
 		}
 		set
 		{
-			// Once the state reaches StageCleared or StageFailed it is latched and every later
-			// assignment is ignored, so the clear and fail events fire at most once per
-			// controller.
-			if (_state == State.StageCleared || _state == State.StageFailed)
+			// Once the state reaches StageCleared, StageFailed or Win it is latched and later
+			// assignments are ignored, except that StageCleared may still advance to Win, so the
+			// clear and fail events fire at most once per controller.
+			if ((_state == State.StageCleared && value != State.Win) || _state == State.StageFailed || _state == State.Win)
 			{
 				return;
 			}
@@ -593,6 +593,7 @@ public class PlayController : GamePlayObject
 			{
 				GameManager.ReturnToTitle();
 			});
+			loadingBeginTime = float.PositiveInfinity;
 		}
 		// Loading counts as finished only when background, GUI, the local character and the
 		// dedicated server are all ready.
@@ -1545,7 +1546,7 @@ public class PlayController : GamePlayObject
 		case EnemyGroup.WinCondition.RemoveUnit:
 			break;
 		case EnemyGroup.WinCondition.KillCount:
-			if (playController.BossDieCount + MonsterDieCount >= currentStage.winKillCount)
+			if (MonsterDieCount >= currentStage.winKillCount)
 			{
 				state = State.StageCleared;
 			}
@@ -1590,7 +1591,7 @@ public class PlayController : GamePlayObject
 			CheckWin();
 			if (currentStage.autoNextGroup && !string.IsNullOrEmpty(currentStage.nextGroupGuid))
 			{
-				CoInitStage(currentStage.nextGroupGuid);
+				StartCoroutine(CoInitStage(currentStage.nextGroupGuid));
 			}
 		}
 	}
@@ -1694,7 +1695,7 @@ public class PlayController : GamePlayObject
 				SetSpawnCharacter(obj, playerdata, tag, spawnedPlayerData, characterItem, characterInfo, join);
 				
 				if (callback != null)
-					callback(true);
+					callback(obj != null);
 
 			}));
 		}
