@@ -347,6 +347,9 @@ public class QuestAcceptor : MonoBehaviour
         if ((quests == null || quests.Count <= 0) && (completedQuests == null || completedQuests.Count <= 0))
             return;
 
+        if (quests == null)
+            quests = new List<QuestState>();
+
         var occurSomethingHappen = false;
         var occurQuestComplete = false;
 
@@ -792,7 +795,7 @@ public class QuestAcceptor : MonoBehaviour
 			if (current != UnitCategory.None && OnStartGuideUnit != null)
 			{
                 // 유닛이 활성화된 경우나 완료 가능 상태면 가이드를 보여준다.
-				if (data.unit.gameObject.activeSelf || current == UnitCategory.Complete || (relatedQuest.eQuestType == EQuestType.Epic && current != UnitCategory.Subject))
+				if (data.unit.gameObject.activeSelf || current == UnitCategory.Complete || (relatedQuest != null && relatedQuest.eQuestType == EQuestType.Epic && current != UnitCategory.Subject))
 					OnStartGuideUnit(data.unit, current, relatedQuest);
 			}
 		}
@@ -877,6 +880,7 @@ public class QuestAcceptor : MonoBehaviour
 		var stickToObject = mark.GetComponent<StickToObject>();
 		if (stickToObject != null)
 		{
+			stickToObject.OnTargetMissing -= OnMarkTargetMissing;
 			stickToObject.OnTargetMissing += OnMarkTargetMissing;
 			stickToObject.target = unit.gameObject;
 		}
@@ -898,7 +902,10 @@ public class QuestAcceptor : MonoBehaviour
 		markObject.target = null;
 
 		var markdata = markDatas.Find(r => r.mark == markObject.gameObject);
+		if (markdata == null)
+			return;
 		markdata.pool.Push(markdata.mark);
+		markDatas.Remove(markdata);
 	}
 
 	void GameManager_OnDungeonStart(string obj)
@@ -2203,7 +2210,7 @@ public void SetQuestTracking(long uid, bool tracking)
     if (OnQuestTracking != null)
         OnQuestTracking(questState, questInfo);
 
-    if (questInfo.guid != autoPlayQuestGuid)
+    if (questInfo != null && questInfo.guid != autoPlayQuestGuid)
         StopAutoPlay();
 }
 
