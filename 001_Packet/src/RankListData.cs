@@ -290,7 +290,7 @@ public class RankListData
         }
 
         //등급체크
-        var gradeInfo = RankDataManager.instance.GetRankGrade(RankType.PVP, (int)myData.rank, (int)powerRankCount, (int)myData.rankingpoint);
+        var gradeInfo = RankDataManager.instance.GetRankGrade(RankType.PVP, (int)myData.rank, (int)pvpRankCount, (int)myData.rankingpoint);
         if (gradeInfo != null)
         {
             var newGrade = gradeInfo.rankid;
