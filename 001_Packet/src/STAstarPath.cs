@@ -130,6 +130,10 @@ public class STAstarPath : AstarPath
 			if (asset == null)
 			{
 				UnityEngine.Debug.LogError(string.Format("Load Fail StageID:{0}, PathData:{1}", stageid, name));
+				if (callback != null)
+				{
+					callback(false);
+				}
 				return;
 			}
 
@@ -144,6 +148,10 @@ public class STAstarPath : AstarPath
 				// A duplicate map shares the same StageGraph object, and so the same graph range,
 				// as the matched stage.
 				dicStageGraphs.Add(stageid, find_stageGraph);
+				if (callback != null)
+				{
+					callback(true);
+				}
 			}
 			else
 			{
@@ -229,9 +237,12 @@ public class STAstarPath : AstarPath
 
 		dicStageGraphs.Remove(stageid);
 
-		foreach(var e in dicStageGraphs)
+		if (dicStageGraphs.ContainsValue(stageGraph))
+			return;
+
+		foreach(var e in dicStageGraphs.Values.Distinct())
 		{
-			var v = e.Value;
+			var v = e;
 			if(v.startindex >= stageGraph.endindex)
 			{
 				v.startindex -= removeCount;
