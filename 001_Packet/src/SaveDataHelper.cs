@@ -27,10 +27,10 @@ public class DungeonClearData
     {
         get
         {
-            // Only the day of the month is compared, so a last clear on the same day number a
-            // month earlier still counts as today. Example: cleared on 3 March, read on 3 April,
-            // returns the stored count.
-            if (last_clear_time.Day != Starter.API.Game.Now.Day)
+            // The full calendar date is compared, so a last clear on any earlier date, even with
+            // the same day number, reports 0. Example: cleared on 3 March, read on 3 April,
+            // returns 0.
+            if (last_clear_time.Date != Starter.API.Game.Now.Date)
                 return 0;
 
             return _daily_clear_count;
@@ -43,9 +43,9 @@ public class DungeonClearData
     {
         get
         {
-            // Same day-of-month rule as daily_clear_count; the stored count is kept and only
+            // Same calendar-date rule as daily_clear_count; the stored count is kept and only
             // reported as 0 on a new day.
-            if (last_enter_time.Day != Starter.API.Game.Now.Day)
+            if (last_enter_time.Date != Starter.API.Game.Now.Date)
                 return 0;
             return _daily_enter_count;
         }
