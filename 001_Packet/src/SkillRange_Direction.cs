@@ -47,8 +47,8 @@ public class SkillRange_Direction : DragToFieldHandler
 
         // Scales each part up by the cosine of the arrow's default tilt so that it still looks the
         // right length once tilted.
-        dirVector.x /= Mathf.Cos(arrowDefaultRotation.eulerAngles.y);
-        dirVector.y /= Mathf.Cos(arrowDefaultRotation.eulerAngles.x);
+        dirVector.x /= Mathf.Cos(arrowDefaultRotation.eulerAngles.y * Mathf.Deg2Rad);
+        dirVector.y /= Mathf.Cos(arrowDefaultRotation.eulerAngles.x * Mathf.Deg2Rad);
 
         float realLength = dirVector.magnitude;
         float theta = Vector2.Angle(dirVector, Vector2.up);
