@@ -48,13 +48,13 @@ public class SlangFilterManager
         public string text;
 
         /// <summary>
-        /// Missing fields in the JSON fall back to All and Partial through DefaultValue.
+        /// Missing fields in the JSON fall back to All and Partial through the field initializers.
         /// </summary>
         [DefaultValue(Target.All)]
-        public Target target;
+        public Target target = Target.All;
 
         [DefaultValue(MatchType.Partial)]
-        public MatchType match_type;
+        public MatchType match_type = MatchType.Partial;
     }
 
     [System.Serializable]
