@@ -96,8 +96,12 @@ namespace Starter.Auth
         void OnDestroy()
         {
 
-            auth.StateChanged -= Auth_StateChanged;
-            auth.IdTokenChanged -= Auth_IdTokenChanged;
+            if (ms_instance == this)
+            {
+                auth.StateChanged -= Auth_StateChanged;
+                auth.IdTokenChanged -= Auth_IdTokenChanged;
+                m_initialized = false;
+            }
 
             // Completing the subject ends every subscription made through OnSignIn when this
             // object is destroyed.
@@ -470,7 +474,15 @@ namespace Starter.Auth
                 yield break;
             }
 
-            // Unlike sign-in, this does not check Facebook.AccessToken for null before reading it.
+            // Like sign-in, a missing Facebook access token marks the link done and failed.
+            if (Facebook.AccessToken == null)
+            {
+                Debug.LogError("Facebook AccessToken is null");
+                IsLinkDone = true;
+                IsLinkSuccess = false;
+                ms_instance.OnLinkFailed.Invoke();
+                yield break;
+            }
             var credential = Firebase.Auth.FacebookAuthProvider.GetCredential(Facebook.AccessToken.TokenString);
             yield return LinkCredential(AuthProviderType.Facebook, credential, showErrorMsg);
         }
@@ -559,10 +571,9 @@ namespace Starter.Auth
             }
 
             Debug.LogFormat("Trying to unlink with '{0}'", auth.CurrentUser.ProviderId);
-            // This unlinks the id saved for the current GameSaveData.AuthProvider, not the
-            // provider argument; the argument is used only for logging and for clearing the saved
-            // id.
-            yield return CoUnlinkProvider(auth.CurrentUser.UnlinkAsync(GameSaveData.GetProviderID(GameSaveData.AuthProvider)), provider, showErrorMsg);
+            // This unlinks the id saved for the provider argument, which is also used for
+            // logging and for clearing the saved id.
+            yield return CoUnlinkProvider(auth.CurrentUser.UnlinkAsync(GameSaveData.GetProviderID(provider)), provider, showErrorMsg);
         }
 
         IEnumerator CoUnlinkProvider(Task<FirebaseUser> task, AuthProviderType provider, bool showErrorMsg = true)
