@@ -1614,7 +1614,7 @@ namespace Starter.Servers
             PlayerData data = GameSaveData.instance.playerData;
             data.buffs.RemoveAll(r => r.buffID == buff.buffID && r.characteruid == buff.characteruid);
 
-            if (buff.characteruid == 0 || buff.characteruid == GameManager.character.uid)
+            if (GameManager.character != null && (buff.characteruid == 0 || buff.characteruid == GameManager.character.uid))
             {
                 GameManager.character.DoRemoveBuff(buff.buffID);
             }
@@ -2445,6 +2445,8 @@ namespace Starter.Servers
         /// </summary>
         bool Not_InventoryItems(HostID remote, RmiContext rmiContext, List<InventoryItem> items, bool finish)
         {
+            if (GameSaveData.instance.groupData.inventory == null)
+                GameSaveData.instance.groupData.inventory = new List<InventoryItem>();
             GameSaveData.instance.groupData.inventory.AddRange(items);
             if (finish)
             {
