@@ -445,8 +445,8 @@ public class Status : MonoBehaviour, IPoolObjectEvent
                     // HP는 데디케이트 서버에서 관리된다.
                     if (GameManager.clientmode == GameManager.ClientMode.DedicateServer)
                     {
-                        // The server sends regen only when both HP and MP regen are nonzero.
-                        if (statistic.mana_regen != 0 && statistic.health_regen != 0)
+                        // The server sends regen only when HP or MP regen is nonzero.
+                        if (statistic.mana_regen != 0 || statistic.health_regen != 0)
                         {
                             DedicatePacketSender.HPMP_Regen(character.channeluid, character.channelGroupIDExceptLocal, uid, statistic.health_regen, statistic.mana_regen);
                             this.HPMPRegenSync(statistic.health_regen, statistic.mana_regen);
@@ -480,6 +480,7 @@ public class Status : MonoBehaviour, IPoolObjectEvent
         while (0 < time)
         {
             yield return new WaitForSeconds(interval);
+            time -= interval;
             CurrentHealth -= deltaDamage;
         }
     }
@@ -715,9 +716,7 @@ public class Status : MonoBehaviour, IPoolObjectEvent
 
         if (GameManager.clientmode == GameManager.ClientMode.Normal)
         {
-            if (DamagePopup.instance == null) return;
-
-            if (miss)
+            if (miss && DamagePopup.instance != null)
             {
                 DamagePopup.instance.ShowDamage(
                     Height,
@@ -758,6 +757,8 @@ public class Status : MonoBehaviour, IPoolObjectEvent
 
         if (reason == ChangeReason.Recovery) return;
         if (reason == ChangeReason.Use) return;
+
+        if (DamagePopup.instance == null) return;
 
         // 색상은 속성에 의해서만
         CharacterAttributeUtil.Result attributeResult = CharacterAttributeUtil.CheckAttribute(damageAttribute, this.attribute);
