@@ -21,6 +21,7 @@ public class StickToObject : MonoBehaviour
             // already null raises nothing.
             if (_target != null && value == null)
             {
+                targetIsSetted = false;
                 OccurTargetIsMissing();
             }
 
