@@ -84,14 +84,15 @@ public class TimerInfo
                 DateTime currentTime = ServerTime.Time;
                 DateTime dateTime = ServerTime.NationalDay;
 
-                // A reset is only reported on the configured weekday itself; on other days this
-                // always returns false.
-                if (dateTime.DayOfWeek != eDayOfWeek)
-                    return false;
+                // Steps back to the configured weekday, then one more week if that boundary is
+                // still ahead.
+                int dayOneWeekToToday = (int)dateTime.DayOfWeek - (int)eDayOfWeek;
+                dayOneWeekToToday = dayOneWeekToToday >= 0 ? dayOneWeekToToday : (dayOneWeekToToday + 7);
 
                 dateTime = dateTime + timeInterval;
+                dateTime = dateTime.AddDays(-dayOneWeekToToday);
                 if (dateTime > currentTime)
-                    dateTime = dateTime.AddDays(-1);
+                    dateTime = dateTime.AddDays(-7);
 
                 return lastTime < dateTime;
             }
@@ -158,9 +159,9 @@ public class TimerInfo
                 dayOneWeekToToday = dayOneWeekToToday >= 0 ? dayOneWeekToToday : (dayOneWeekToToday + 7);
 
                 dateTime = dateTime + timeInterval;
-                dateTime = dateTime.AddDays(dayOneWeekToToday);
-                if (dateTime > currentTime)
-                    dateTime = dateTime.AddDays(-7);
+                dateTime = dateTime.AddDays(-dayOneWeekToToday);
+                if (dateTime < currentTime)
+                    dateTime = dateTime.AddDays(7);
 
                 return dateTime - currentTime;
             }
