@@ -27,6 +27,7 @@ public class ToManifestCRCDownloadHandler : DownloadHandlerScript
             return false;
         }
         stringBuilder.Append(System.Text.Encoding.UTF8.GetString(data, 0, dataLength));
+        received += dataLength;
         return true;
     }
 
