@@ -167,7 +167,7 @@ public class ItemDropSetting : UnityEngine.ScriptableObject
                     if (string.IsNullOrEmpty(itemguid) == false && info.item.item_guid == itemguid)
                         return true;
 
-                    if(type != 0 && (int)info.iteminfo.type == type)
+                    if(type != 0 && info.iteminfo != null && (int)info.iteminfo.type == type)
                         return true;
                 }
             }
