@@ -49,7 +49,7 @@ public class ConnectLoginServerUnit : Bolt.Unit
 	{
 		// Kept because the result arrives later through a server event; a second Enter before then
 		// replaces it.
-		m_flow = flow;
+		m_flow = Flow.New(flow.stack.ToReference());
 
 		// Listeners go on before Connect so a callback raised during the call is not missed; the
 		// already-connected path also registers, so OnConnected can unregister them.
@@ -70,13 +70,17 @@ public class ConnectLoginServerUnit : Bolt.Unit
 		// Removing the listeners first means one entry fires exactly one outlet, and a later
 		// connect event cannot reuse this stored flow.
 		UnregistListener();
-		m_flow.Invoke(out_success);
+		var flow = m_flow;
+		flow.Invoke(out_success);
+		flow.Dispose();
 	}
 
 	void OnConnectFailed()
 	{
 		UnregistListener();
-		m_flow.Invoke(out_failed);
+		var flow = m_flow;
+		flow.Invoke(out_failed);
+		flow.Dispose();
 	}
 
 	void RegistListener()
