@@ -592,6 +592,7 @@ namespace Ludiq.Generated.Aot
 		public static void UnityEngine_Vector2_op_UnaryNegation()
 		{
 			UnityEngine.Vector2 val72 = default(UnityEngine.Vector2);
+			var val72Neg = -val72;
 			// Unary negation has one Vector2 parameter, hence an invoker with a single argument
 			// type before the result type.
 			var func56 = new StaticFunctionInvoker<Vector2, Vector2>(null);
