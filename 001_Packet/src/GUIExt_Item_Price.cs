@@ -279,7 +279,7 @@ public class GUIExt_Item_Price : MonoBehaviour
 		// shops list it too.
 		foreach (ShopData shopdata in GameSaveData.instance.shopdatas)
 		{
-			ShopItemData shopItemData = shopdata.items.Find((ShopItemData r) => r.Info.item.item_guid == iteminfo.guid);
+			ShopItemData shopItemData = shopdata.items.Find((ShopItemData r) => r.Info != null && r.Info.item.item_guid == iteminfo.guid);
 			if (shopItemData != null)
 			{
 				if (CommonUtil.IsEmpty(shopItemData.Info.prices))
