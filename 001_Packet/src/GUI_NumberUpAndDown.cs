@@ -117,14 +117,14 @@ public class GUI_NumberUpAndDown : MonoBehaviour
 
         // Uses the first shop that lists this item with a non-empty price list.
         var shopdata = GameSaveData.instance.shopdatas.Find(r=> {
-            var itemdata = r.items.Find(shopItem => shopItem.Info.item.item_guid == iteminfo.guid);
+            var itemdata = r.items.Find(shopItem => shopItem.Info != null && shopItem.Info.item.item_guid == iteminfo.guid);
             if (itemdata == null) return false;
             if (itemdata.Info.prices.IsEmpty()) return false;
             return true;
         });
         if (shopdata == null) return 1;
 
-        var shopItemData = shopdata.items.Find(r=> r.Info.item.item_guid == iteminfo.guid);
+        var shopItemData = shopdata.items.Find(r=> r.Info != null && r.Info.item.item_guid == iteminfo.guid);
         if (shopItemData == null) return 1;
 
         return GetMaxNumberByPrice(shopItemData.Info.prices);
