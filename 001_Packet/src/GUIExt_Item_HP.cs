@@ -177,7 +177,7 @@ public class GUIExt_Item_HP : MonoBehaviour {
 
 		if (percentText != null)
 		{
-			percentText.text = string.Format(format, healthRate);
+			percentText.text = string.Format(format, healthRate * 100f);
 		}
 
 		// At most one refresh coroutine runs at a time. Polling stops once the rate reaches 1.
