@@ -14,7 +14,7 @@ public class GUIExt_Item_MP : MonoBehaviour
     public GameObject rootObject;
     public TextMeshProUGUI percentText;
     /// <summary>
-    /// The MP is formatted as it is, so a value of 0.5 reads as 0.50%.
+    /// The MP ratio is scaled to 0–100, so a value of 0.5 reads as 50.00%.
     /// </summary>
     public string format = "{0:N2}%";
 
@@ -119,7 +119,7 @@ public class GUIExt_Item_MP : MonoBehaviour
             gauge.fillAmount = current;
 
         if (percentText != null)
-            percentText.text = string.Format(format, current);
+            percentText.text = string.Format(format, current * 100f);
         
         // Below one it polls every five seconds until full; the null check keeps a single poller.
         if (coRefresh == null && current < 1)
