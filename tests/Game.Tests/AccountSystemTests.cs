@@ -63,6 +63,26 @@ public class AccountSystemTests : BootTestSupport
     }
 
     [Fact]
+    public void UnlinkingOneOfTwoLinkedProvidersLeavesTheOtherLinked()
+    {
+        BootToTheTown("Twice");
+        OpenWindow("GUI_Option");
+        Live<GUI_AuthState>("Google").LinkProvider();
+        Press("Yes");
+        WaitFor("Account link success with <Google>.");
+
+        var facebook = Live<GUI_AuthState>("Facebook");
+        facebook.StartCoroutine(Starter.Auth.Facebook.instance.LoginProcess());
+        Assert.True(EngineLoop.RunUntil(() => Starter.Auth.Facebook.instance.IsLoginSuccess, 20f), string.Join("\n", log));
+        facebook.StartCoroutine(Starter.Auth.FirebaseAuth.LinkWithProviderAsync(AuthProviderType.Facebook));
+        Assert.True(EngineLoop.RunUntil(() => Starter.Auth.FirebaseAuth.IsLinkedProvider(AuthProviderType.Facebook), 20f), string.Join("\n", log));
+
+        facebook.StartCoroutine(Starter.Auth.FirebaseAuth.UnlinkProviderAsync(AuthProviderType.Google));
+        Assert.True(EngineLoop.RunUntil(() => !Starter.Auth.FirebaseAuth.IsLinkedProvider(AuthProviderType.Google), 20f), string.Join("\n", log));
+        Assert.True(Starter.Auth.FirebaseAuth.IsLinkedProvider(AuthProviderType.Facebook));
+    }
+
+    [Fact]
     public void AnAccountCodeMovesTheGroupToAnotherSignInAndAWrongCodeIsRefused()
     {
         BootToTheTown("Mover");
