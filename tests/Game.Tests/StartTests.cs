@@ -82,4 +82,21 @@ public class StartTests : BootTestSupport
         // The callback goes back to the title.
         WaitFor("EnterState : SelectProvider");
     }
+
+    [Fact]
+    public void ATimedBoxAnsweredAtOnceLeavesTheNextBoxShown()
+    {
+        SceneManager.LoadScene("Logo");
+        WaitFor("EnterState : SelectProvider");
+        Starter.API.UI.MessageBox.ShowOK("Timed", "Soon", timer: 2);
+        WaitFor("[MessageBox] Timed: Soon [OK]");
+        UnityEngine.Object.FindObjectOfType<GUI_MessageBox>().OK();
+
+        bool answered = false;
+        Starter.API.UI.MessageBox.ShowOK("Plain", "Stays", () => answered = true);
+        WaitFor("[MessageBox] Plain: Stays [OK]");
+        EngineLoop.RunFor(3f);
+        UnityEngine.Object.FindObjectOfType<GUI_MessageBox>().OK();
+        Assert.True(answered);
+    }
 }
