@@ -290,6 +290,11 @@ public class ItemsTests : BootTestSupport
         GUIData_Item.SelectInventoryItem(Held("item-dye-red").uid, "dye");
         Slot("Coat").GetComponent<GUIExt_Item_DyeColorSlot>().SelectSlot();
         var dye = UnityEngine.Object.FindObjectOfType<GUIExt_Item_DyeColor>();
+        // The window closed before the dye goes out: reopened, it applies again.
+        dye.ApplyColor();
+        GUISceneManager.instance.CloseWindow("GUI_Costume");
+        Row("GUI_Costume", r => r.name == "WornCostume" && r.inventory_item == costume);
+        Assert.True(dye.applyButton.interactable);
         dye.ApplyColor();
         Assert.True(EngineLoop.RunUntil(() => coat() == Held("item-dye-red"), 10f), string.Join("\n", log));
         dye.ResetColor();
