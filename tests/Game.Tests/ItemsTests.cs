@@ -352,9 +352,15 @@ public class ItemsTests : BootTestSupport
         var axes = GameSaveData.instance.playerData.inventory.items.FindAll(r => r.item_guid == "item-axe");
         InventoryItem sword = Held("item-sword");
         var absorb = UnityEngine.Object.FindObjectOfType<GUI_Inventory>();
+        // A pick in a window since closed is let go: the next pick is again the one to level up.
+        Assert.True(EngineLoop.RunUntil(() => GUISceneManager.instance.GetActiveWindowName() == "GUI_Inventory", 10f), string.Join("\n", log));
+        GameManager.instance.SelectedMaterialItem(axes[2].uid, false);
+        GUISceneManager.instance.CloseWindow("GUI_Inventory");
+        Row("GUI_Inventory", r => r.itemGuid == "item-axe");
 
         // The sword first: the one to level up; two axes of 50 experience each, ten gold a point.
         GameManager.instance.SelectedMaterialItem(sword.uid, false);
+        Assert.Equal(sword, Slot("LevelUpItem").inventory_item);
         GameManager.instance.SelectedMaterialItem(axes[0].uid, false);
         GameManager.instance.SelectedMaterialItem(axes[1].uid, false);
         absorb.AbsorbItem();
