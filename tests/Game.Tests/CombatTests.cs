@@ -106,6 +106,16 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void TheHerosUserAutoPlayAttacksTheSlimeInSight()
+    {
+        BootToTheField();
+        EngineLoop.RunFor(1f);
+        Character slime = Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime");
+        GameManager.character.GetComponent<Controller_AI>().UserAuto(true);
+        Assert.True(EngineLoop.RunUntil(() => slime.IsDie, 20f), string.Join("\n", log));
+    }
+
+    [Fact]
     public void AutoHuntingDrinksTheEquippedPotionBelowTheOptionsHealthRate()
     {
         BootToTheTown();
