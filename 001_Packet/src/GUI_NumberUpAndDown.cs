@@ -117,14 +117,14 @@ public class GUI_NumberUpAndDown : MonoBehaviour
 
         // Uses the first shop that lists this item with a non-empty price list.
         var shopdata = GameSaveData.instance.shopdatas.Find(r=> {
-            var itemdata = r.items.Find(shopItem => shopItem.Info.item.item_guid == iteminfo.guid);
+            var itemdata = r.items.Find(shopItem => shopItem.Info != null && shopItem.Info.item.item_guid == iteminfo.guid);
             if (itemdata == null) return false;
             if (itemdata.Info.prices.IsEmpty()) return false;
             return true;
         });
         if (shopdata == null) return 1;
 
-        var shopItemData = shopdata.items.Find(r=> r.Info.item.item_guid == iteminfo.guid);
+        var shopItemData = shopdata.items.Find(r=> r.Info != null && r.Info.item.item_guid == iteminfo.guid);
         if (shopItemData == null) return 1;
 
         return GetMaxNumberByPrice(shopItemData.Info.prices);
@@ -139,14 +139,14 @@ public class GUI_NumberUpAndDown : MonoBehaviour
     public void MinusNumber(int plusNumber)
     {
         if (addCount <= 1) return;
-        addCount = addCount - plusNumber;
+        addCount = Mathf.Max(1, addCount - plusNumber);
         ApplyNumber();
     }
 
     public void SetMaxNumber()
     {
-        // This always uses the material cap, whatever checkType is set to.
-        var number = GetMaxNumberTargetItemMaterial();
+        // Shop-price pickers use the shop price cap; all others use the material cap.
+        var number = checkType == CheckType.FindShopItemPrice ? GetMaxNumberShopItemPrice() : GetMaxNumberTargetItemMaterial();
         addCount = Mathf.Max(1, number);
         ApplyNumber();
     }
