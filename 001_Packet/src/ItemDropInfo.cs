@@ -86,7 +86,7 @@ public partial class GSMarshal : Nettention.Proud.Marshaler
 	    }
     }
 
-// Older variant of what follows; the build uses the copy in GSMarshal.3.cs.
+// Older variant of what follows; the build uses the copy in GSMarshal.Items.cs.
 #if OLDER_VARIANT
     public static void Write(Nettention.Proud.Message msg, ReservedDropItemData obj)
     {
