@@ -416,7 +416,7 @@ namespace GameServer_S2C
 		static Not_ResetContentsDelegate m_Not_ResetContents;
 		#endregion
 
-// Older variant of what follows; the build uses the copies in Stub.12.cs and Stub.13.cs.
+// Older variant of what follows; the build uses the copies in Stub.ReplyDelegateTypes.cs and Stub.NoticeDelegateTypes.cs.
 #if OLDER_VARIANT
 		#region RMI call declaration
 		/// <summary>
