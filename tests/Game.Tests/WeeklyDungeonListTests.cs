@@ -3,9 +3,9 @@ using UnityEngine;
 using UnityEngine.Events;
 using Xunit;
 
-public class UiBTests
+public class WeeklyDungeonListTests
 {
-    public UiBTests()
+    public WeeklyDungeonListTests()
     {
         EngineLoop.Reset();
     }
