@@ -240,9 +240,8 @@ public class STAstarPath : AstarPath
 		if (dicStageGraphs.ContainsValue(stageGraph))
 			return;
 
-		foreach(var e in dicStageGraphs.Values.Distinct())
+		foreach(var v in dicStageGraphs.Values.Distinct())
 		{
-			var v = e;
 			if(v.startindex >= stageGraph.endindex)
 			{
 				v.startindex -= removeCount;
