@@ -139,9 +139,8 @@ public class GUIData_PVPUser : MonoBehaviour
         if (playerName != null)
             playerName.text = playerPVPRankData.nickname;
 
-        GuildData guildData = GameSaveData.instance.GetMyGuildData();
         if (guildName != null)
-            guildName.text = guildData != null ? guildData.guildName : ScriptLocalization.Get("None");
+            guildName.text = !string.IsNullOrEmpty(playerPVPRankData.guildname) ? playerPVPRankData.guildname : ScriptLocalization.Get("None");
 
         // Exactly one event fires: a win mark for an opponent already beaten, otherwise the
         // challenge button.

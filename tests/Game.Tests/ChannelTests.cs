@@ -203,6 +203,32 @@ public class ChannelTests : BootTestSupport
     }
 
     [Fact]
+    public void AnOpponentInThePvPLobbyIsShownWithItsOwnGuildNotThePlayers()
+    {
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-group", 1));
+        servers.startingItems.Add(new KeyValuePair<string, int>("item-gold", 1000));
+        BootToTheTown("Hero");
+        using (var kim = new Peer("Kim"))
+        {
+            // Kim, in no guild, has a PvP character; Hero founds a guild, then opens the lobby.
+            bool equipped = false;
+            kim.gameStub.Ack_EquipPVPCharacter = (remote, ctx, err, data, change) => equipped = true;
+            kim.gameProxy.Req_EquipPVPCharacter(HostID.HostID_Server, RmiContext.ReliableSend);
+            GuildServer.Proxy.Req_CreateGuild(HostID.HostID_Server, RmiContext.ReliableSend, GameSaveData.instance.playerData.groupuid, "Knights", 0, 1);
+            Assert.True(EngineLoop.RunUntil(() => { kim.FrameMove(); return equipped && Starter.API.Guild.GuildData != null; }, 20f), string.Join("\n", log));
+            DoozyUI.UIManager.SendGameEvent("OpenWindow_GUI_PVP");
+            GUIData_PVPUser row = null;
+            Assert.True(EngineLoop.RunUntil(() => (row = Array.Find(UnityEngine.Object.FindObjectsOfType<GUIData_PVPUser>(), r => r.name == "Opponent" && r.playerPVPRankData != null)) != null, 20f), string.Join("\n", log));
+
+            // The row, given a guild label, shows Kim's guild: none.
+            row.guildName = new GameObject("Guild").AddComponent<TMPro.TextMeshProUGUI>();
+            row.playerPVPRankData = row.playerPVPRankData;
+            Assert.Equal("Kim", row.playerPVPRankData.nickname);
+            Assert.Equal(I2.Loc.ScriptLocalization.Get("None"), row.guildName.text);
+        }
+    }
+
+    [Fact]
     public void TwoPlayersInTheTownSeeEachOtherJoinMoveAndLeave()
     {
         GamePlayInstance town = BootToTheTown("Hero");
