@@ -72,10 +72,8 @@ public class GUIData_PVPRanking : MonoBehaviour
         if(playerLevel != null)
             playerLevel.text = string.Format("LV.{0}", pvpRankData.grouplevel);
 
-        GuildData guildData = GameSaveData.instance.GetMyGuildData();
-        // The guild name shown is the local player's guild, not the listed player's.
         if(guildName != null)
-            guildName.text = guildData != null ? guildData.guildName : ScriptLocalization.Get("None");
+            guildName.text = !string.IsNullOrEmpty(pvpRankData.guildname) ? pvpRankData.guildname : ScriptLocalization.Get("None");
 
         SetCharacterFace(0, pvpRankData.character1.characterguid);
         SetCharacterFace(1, pvpRankData.character2.characterguid);
