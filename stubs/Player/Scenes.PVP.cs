@@ -44,6 +44,7 @@ public static partial class Scenes
         user.rankingPoint = Ui<TextMeshProUGUI>("RankingPoint", user.transform);
         user.playerName = Ui<TextMeshProUGUI>("Name", user.transform);
         user.playerLevel = Ui<TextMeshProUGUI>("Level", user.transform);
+        user.guildName = Ui<TextMeshProUGUI>("Guild", user.transform);
         return user;
     }
 

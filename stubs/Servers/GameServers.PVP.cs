@@ -36,7 +36,7 @@ public partial class GameServers
         return ranked;
     }
 
-    /// <summary>The user's PvP record as the lists show it: its group, group level and PvP main character.</summary>
+    /// <summary>The user's PvP record as the lists show it: its group, guild, group level and PvP main character.</summary>
     PVPRankData RankOf(User u)
     {
         PVPRankData data = u.pvp ?? new PVPRankData { rankingpoint = pvpInfo.resetRankingPoint };
@@ -44,6 +44,9 @@ public partial class GameServers
         data.useruid = u.useruid;
         data.nickname = u.group.nickname;
         data.groupData = u.group;
+        GuildData guild = GuildOf(u.group.groupuid);
+        data.guildname = guild != null ? guild.guildName : null;
+        data.guilduid = guild != null ? guild.guilduid : 0;
         InventoryItem groupItem = u.group.inventory.Find(r => itemInfos.ContainsKey(r.item_guid) && itemInfos[r.item_guid].type == ItemInfo.ItemType.Group);
         data.grouplevel = groupItem != null ? groupItem.Level : (byte)1;
         Packet.Equipment main = u.group.equipments.Find(r => r.slot_type == "character" && r.slot_name == "main" && r.id == (byte)CharacterGroup.PVP);

@@ -220,11 +220,10 @@ public class ChannelTests : BootTestSupport
             GUIData_PVPUser row = null;
             Assert.True(EngineLoop.RunUntil(() => (row = Array.Find(UnityEngine.Object.FindObjectsOfType<GUIData_PVPUser>(), r => r.name == "Opponent" && r.playerPVPRankData != null)) != null, 20f), string.Join("\n", log));
 
-            // The row, given a guild label, shows Kim's guild: none.
-            row.guildName = new GameObject("Guild").AddComponent<TMPro.TextMeshProUGUI>();
-            row.playerPVPRankData = row.playerPVPRankData;
+            // Kim's row shows Kim's guild, none; Hero's own panel shows Hero's.
             Assert.Equal("Kim", row.playerPVPRankData.nickname);
             Assert.Equal(I2.Loc.ScriptLocalization.Get("None"), row.guildName.text);
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUI_PVPRoom>().myPVPPlayerData.guildName.text == "Knights", 20f));
         }
     }
 
