@@ -293,10 +293,11 @@ public class GUISceneManager : MonoBehaviour
 
         // A window lower in the stack is moved to the top instead of being loaded again. It gets
         // Open() when there is no processor or no command, otherwise Show(). Old commands are
-        // cleared before the new one starts.
+        // cleared before the new one starts. The window it replaces on top is hidden.
         GUIScene prevOpened = openedWindows.Find(r => r.sceneName == name);
         if (prevOpened != null)
         {
+            openedWindows.Back().Hide();
             openedWindows.Remove(prevOpened);
             openedWindows.Add(prevOpened);
 

@@ -153,6 +153,14 @@ public class UiTests
         Assert.Equal(1, probes["Mail"].closed);
         Assert.Equal(0, probes["Shop"].closed);
         Assert.True(probes["Shop"].gameObject.activeSelf);
+
+        // Mail over Shop again; reopening Shop brings it to the top and hides Mail.
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_Mail");
+        Assert.True(EngineLoop.RunUntil(() => manager.GetActiveWindowName() == "Mail"));
+        DoozyUI.UIManager.SendGameEvent("OpenWindow_Shop");
+        Assert.True(EngineLoop.RunUntil(() => manager.GetActiveWindowName() == "Shop"));
+        Assert.True(probes["Shop"].gameObject.activeSelf);
+        Assert.False(probes["Mail"].gameObject.activeSelf);
         EngineLoop.SceneBuilder = null;
     }
 }
