@@ -384,14 +384,10 @@ public class GUISceneManager : MonoBehaviour
     //직관성을 위해 사족을 덧붙인것.
     public void CloseWindow(string name)
     {
-        // Every stack entry with this name is closed as it is removed.
-        openedWindows.RemoveAll(r => {
-            if (r.sceneName == name)
-            {
-                DoCloseScene(r);
-                return true;
-            }
-            return false;
+        // Every stack entry with this name is removed, then closed, so the window beneath shows.
+        openedWindows.FindAll(r => r.sceneName == name).ForEach(r => {
+            openedWindows.Remove(r);
+            DoCloseScene(r);
         });
     }
 

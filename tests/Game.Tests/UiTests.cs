@@ -154,13 +154,17 @@ public class UiTests
         Assert.Equal(0, probes["Shop"].closed);
         Assert.True(probes["Shop"].gameObject.activeSelf);
 
-        // Mail over Shop again; reopening Shop brings it to the top and hides Mail.
+        // Mail over Shop again; reopening Shop brings it to the top and hides Mail, and closing
+        // Shop by name shows Mail again.
         DoozyUI.UIManager.SendGameEvent("OpenWindow_Mail");
         Assert.True(EngineLoop.RunUntil(() => manager.GetActiveWindowName() == "Mail"));
         DoozyUI.UIManager.SendGameEvent("OpenWindow_Shop");
         Assert.True(EngineLoop.RunUntil(() => manager.GetActiveWindowName() == "Shop"));
         Assert.True(probes["Shop"].gameObject.activeSelf);
         Assert.False(probes["Mail"].gameObject.activeSelf);
+        DoozyUI.UIManager.SendGameEvent("CloseWindow_Shop");
+        Assert.Equal("Mail", manager.GetActiveWindowName());
+        Assert.True(probes["Mail"].gameObject.activeSelf);
         EngineLoop.SceneBuilder = null;
     }
 }
