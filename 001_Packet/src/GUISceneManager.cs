@@ -358,7 +358,7 @@ public class GUISceneManager : MonoBehaviour
 
     /// <summary>
     /// Shows the loading element and polls every frame until the scene reports loaded, however long
-    /// that takes.
+    /// that takes, or until no load of it is running (its bundle request failed or it was unloaded).
     /// </summary>
     IEnumerator CoOpenWindow(GUIScene scene, GUI_CommandData command)
     {
@@ -372,6 +372,8 @@ public class GUISceneManager : MonoBehaviour
                 DoOpenScene(scene, command);
                 break;
             }
+
+            if (scene.async == null) break;
 
             yield return null;
         }
