@@ -293,10 +293,11 @@ public class GUISceneManager : MonoBehaviour
 
         // A window lower in the stack is moved to the top instead of being loaded again. It gets
         // Open() when there is no processor or no command, otherwise Show(). Old commands are
-        // cleared before the new one starts.
+        // cleared before the new one starts. The window it replaces on top is hidden.
         GUIScene prevOpened = openedWindows.Find(r => r.sceneName == name);
         if (prevOpened != null)
         {
+            openedWindows.Back().Hide();
             openedWindows.Remove(prevOpened);
             openedWindows.Add(prevOpened);
 
@@ -357,7 +358,7 @@ public class GUISceneManager : MonoBehaviour
 
     /// <summary>
     /// Shows the loading element and polls every frame until the scene reports loaded, however long
-    /// that takes.
+    /// that takes, or until no load of it is running (its bundle request failed or it was unloaded).
     /// </summary>
     IEnumerator CoOpenWindow(GUIScene scene, GUI_CommandData command)
     {
@@ -372,6 +373,8 @@ public class GUISceneManager : MonoBehaviour
                 break;
             }
 
+            if (scene.async == null) break;
+
             yield return null;
         }
 
@@ -383,14 +386,10 @@ public class GUISceneManager : MonoBehaviour
     //직관성을 위해 사족을 덧붙인것.
     public void CloseWindow(string name)
     {
-        // Every stack entry with this name is closed as it is removed.
-        openedWindows.RemoveAll(r => {
-            if (r.sceneName == name)
-            {
-                DoCloseScene(r);
-                return true;
-            }
-            return false;
+        // Every stack entry with this name is removed, then closed, so the window beneath shows.
+        openedWindows.FindAll(r => r.sceneName == name).ForEach(r => {
+            openedWindows.Remove(r);
+            DoCloseScene(r);
         });
     }
 
