@@ -2363,7 +2363,6 @@ public class Character : Unit
 	{
 		noRotateMove = true;
 		UnityEngine.Vector3 knockbackpos = position + (UnityEngine.Vector3)(moveVector * duration);
-		move_position = knockbackpos;
 		float speed = moveVector.magnitude;
 		if(state == State.Move)
         {
@@ -2373,6 +2372,7 @@ public class Character : Unit
         {
 			backupMovePosition = knockbackpos;
 		}
+		move_position = knockbackpos;
 		// The forced move waits for the path search to finish before following the path; it stops
 		// at the path's end or when the time runs out.
 		yield return new WaitUntil(() => searchingPath == false);

@@ -97,6 +97,19 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void AMovingHeroKnockedBackGoesOnToItsDestination()
+    {
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        Character hero = GameManager.character;
+        EngineLoop.RunFor(1f);
+        hero.MoveTo(new Vector3(2f, 0f, 0f));
+        Assert.True(EngineLoop.RunUntil(() => hero.state == Character.State.Move && hero.position.x > 0.3f, 5f), string.Join("\n", log));
+        hero.DoDamaged(false, false, false, false, true, Vector3.left, 0f, 0f, Vector3.zero);
+        Assert.True(EngineLoop.RunUntil(() => Vector2.Distance(hero.position, new Vector2(2f, 0f)) < 0.01f, 10f), hero.position + " " + hero.move_position);
+    }
+
+    [Fact]
     public void TheFieldsMonsterDropsItsTablesItemsIntoTheInventory()
     {
         BootToTheField();
