@@ -232,7 +232,23 @@ public class GUIExt_Unit_SelectLocalPlayer : MonoBehaviour
 
     private void Character_OnAttackTargetSetted(Character character, Unit target)
     {
-        guidata_unit.Target = target;
+        // The target is shown when any one flag of m_attackTargetFilter matches it.
+        if ((m_attackTargetFilter & AttackTargetFilter.Monster) != 0 && target.gameObject.layer == LayerMask.NameToLayer("Enemy"))
+        {
+            guidata_unit.Target = target;
+        }
+        else if ((m_attackTargetFilter & AttackTargetFilter.NormalMonster) != 0 && target.gameObject.layer == LayerMask.NameToLayer("Enemy") && target.status.isBoss == false)
+        {
+            guidata_unit.Target = target;
+        }
+        else if ((m_attackTargetFilter & AttackTargetFilter.BossMonster) != 0 && target.gameObject.layer == LayerMask.NameToLayer("Enemy") && target.status.isBoss)
+        {
+            guidata_unit.Target = target;
+        }
+        else if ((m_attackTargetFilter & AttackTargetFilter.Player) != 0 && target.gameObject.layer == LayerMask.NameToLayer("Player"))
+        {
+            guidata_unit.Target = target;
+        }
     }
 
     private void Character_OnAttackTargetLost(Character character, Character.TargetLostReason reason)

@@ -110,6 +110,27 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void TheAttackTargetShownIsOneItsFilterLetsThrough()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Func<GUIExt_Unit_SelectLocalPlayer.AttackTargetFilter, GUIData_Unit> shown = filter =>
+        {
+            var select = new GameObject("AttackTarget", typeof(GUIData_Unit), typeof(GUIExt_Unit_SelectLocalPlayer)).GetComponent<GUIExt_Unit_SelectLocalPlayer>();
+            select.m_category = GUIExt_Unit_SelectLocalPlayer.Category.AttackTarget;
+            select.m_attackTargetFilter = filter;
+            return select.GetComponent<GUIData_Unit>();
+        };
+        GUIData_Unit monsters = shown(GUIExt_Unit_SelectLocalPlayer.AttackTargetFilter.NormalMonster), players = shown(GUIExt_Unit_SelectLocalPlayer.AttackTargetFilter.Player);
+        ThroughTheDoorToTheField();
+        Character slime = Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime");
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character.attack_target == slime, 20f), string.Join("\n", log));
+        Assert.Same(slime, monsters.Target);
+        Assert.Null(players.Target);
+    }
+
+    [Fact]
     public void TheFieldsMonsterDropsItsTablesItemsIntoTheInventory()
     {
         BootToTheField();
