@@ -197,14 +197,15 @@ public class GUI_InfoAboveHead : MonoBehaviour
 			GameManager.OnCardEffectBuff -= GameManager_OnCardEffectBuff;
 		}
 
-		// Reset clears target and targetItem, which also detaches the status, destroy and
-		// level-change handlers.
-		Reset();
-
+		// The rank handler is removed before Reset, which clears playerData.
 		if( playerData != null ) {
 			playerData.OnChangedPowerRank -= PlayerData_OnChangedPowerRank;
 		}
 		playerData = null;
+
+		// Reset clears target and targetItem, which also detaches the status, destroy and
+		// level-change handlers.
+		Reset();
     }
 
 	void Reset()

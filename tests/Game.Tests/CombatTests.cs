@@ -131,6 +131,18 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void AHerosOverlayPutAwayNoLongerFollowsThePlayersPowerRank()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && GameManager.character.GetComponentInChildren<GUI_InfoAboveHead>() != null, 20f), string.Join("\n", log));
+        GUI_InfoAboveHead overlay = GameManager.character.GetComponentInChildren<GUI_InfoAboveHead>();
+        ThroughTheDoorToTheField();
+        GameSaveData.instance.playerData.powerRankID = 1;
+        Assert.False(overlay.isActiveAndEnabled);
+        Assert.Null(overlay.RankGradeInfo);
+    }
+
+    [Fact]
     public void TheFieldsMonsterDropsItsTablesItemsIntoTheInventory()
     {
         BootToTheField();
