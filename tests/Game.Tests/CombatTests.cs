@@ -97,6 +97,52 @@ public class CombatTests : BootTestSupport
     }
 
     [Fact]
+    public void AMovingHeroKnockedBackGoesOnToItsDestination()
+    {
+        GamePlayInstance town = BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && !town.playController.IsLoading(), 20f), string.Join("\n", log));
+        Character hero = GameManager.character;
+        EngineLoop.RunFor(1f);
+        hero.MoveTo(new Vector3(2f, 0f, 0f));
+        Assert.True(EngineLoop.RunUntil(() => hero.state == Character.State.Move && hero.position.x > 0.3f, 5f), string.Join("\n", log));
+        hero.DoDamaged(false, false, false, false, true, Vector3.left, 0f, 0f, Vector3.zero);
+        Assert.True(EngineLoop.RunUntil(() => Vector2.Distance(hero.position, new Vector2(2f, 0f)) < 0.01f, 10f), hero.position + " " + hero.move_position);
+    }
+
+    [Fact]
+    public void TheAttackTargetShownIsOneItsFilterLetsThrough()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null, 20f), string.Join("\n", log));
+        Func<GUIExt_Unit_SelectLocalPlayer.AttackTargetFilter, GUIData_Unit> shown = filter =>
+        {
+            var select = new GameObject("AttackTarget", typeof(GUIData_Unit), typeof(GUIExt_Unit_SelectLocalPlayer)).GetComponent<GUIExt_Unit_SelectLocalPlayer>();
+            select.m_category = GUIExt_Unit_SelectLocalPlayer.Category.AttackTarget;
+            select.m_attackTargetFilter = filter;
+            return select.GetComponent<GUIData_Unit>();
+        };
+        GUIData_Unit monsters = shown(GUIExt_Unit_SelectLocalPlayer.AttackTargetFilter.NormalMonster), players = shown(GUIExt_Unit_SelectLocalPlayer.AttackTargetFilter.Player);
+        ThroughTheDoorToTheField();
+        Character slime = Array.Find(UnityEngine.Object.FindObjectsOfType<Character>(), r => r.ID == "item-slime");
+        GameManager.instance.HuntAuto();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character.attack_target == slime, 20f), string.Join("\n", log));
+        Assert.Same(slime, monsters.Target);
+        Assert.Null(players.Target);
+    }
+
+    [Fact]
+    public void AHerosOverlayPutAwayNoLongerFollowsThePlayersPowerRank()
+    {
+        BootToTheTown();
+        Assert.True(EngineLoop.RunUntil(() => GameManager.character != null && GameManager.character.GetComponentInChildren<GUI_InfoAboveHead>() != null, 20f), string.Join("\n", log));
+        GUI_InfoAboveHead overlay = GameManager.character.GetComponentInChildren<GUI_InfoAboveHead>();
+        ThroughTheDoorToTheField();
+        GameSaveData.instance.playerData.powerRankID = 1;
+        Assert.False(overlay.isActiveAndEnabled);
+        Assert.Null(overlay.RankGradeInfo);
+    }
+
+    [Fact]
     public void TheFieldsMonsterDropsItsTablesItemsIntoTheInventory()
     {
         BootToTheField();
