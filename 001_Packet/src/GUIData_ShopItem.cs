@@ -382,9 +382,9 @@ public class GUIData_ShopItem : MonoBehaviour
 						{
 							case ShopItemInfo.SellPeriod.CustomPeriod:
 								{
-									// Seconds past the end of the custom sale window, clamped to
-									// zero while the window is still open.
-									TimeSpan remainTime = ServerTime.Time - (shopItemData.Info.SellBeginDate + shopItemData.Info.SellDuration);
+									// Seconds left until the end of the custom sale window, clamped
+									// to zero once the window has closed.
+									TimeSpan remainTime = shopItemData.Info.SellBeginDate + shopItemData.Info.SellDuration - ServerTime.Time;
 									if (remainTime.TotalSeconds > 0.0)
 									{
 										guiRemainTimer.SetWithoutTimer(remainTime.TotalSeconds);
@@ -400,7 +400,7 @@ public class GUIData_ShopItem : MonoBehaviour
 								{
 									// Same as above but measured from the account sign-in date, so
 									// each player gets their own window.
-									TimeSpan remainTime = ServerTime.Time - (Starter.API.Game.GroupData.groupData.signin_date + shopItemData.Info.SellDuration);
+									TimeSpan remainTime = Starter.API.Game.GroupData.groupData.signin_date + shopItemData.Info.SellDuration - ServerTime.Time;
 									if (remainTime.TotalSeconds > 0.0)
 									{
 										guiRemainTimer.SetWithoutTimer(remainTime.TotalSeconds);

@@ -75,6 +75,24 @@ public class ShopTests : BootTestSupport
     }
 
     [Fact]
+    public void ARowOnSaleForAPeriodCountsDownItsTimeLeft()
+    {
+        OpenShop();
+        GUIData_ShopItem row = Row("ShopRow", 1);
+        ShopItemInfo potion = row.shopItemData.Info;
+        // On sale for one more hour; then for two hours from the group's sign-in, a moment ago.
+        row.shopItemData.Info = new ShopItemInfo { guid = potion.guid, item = potion.item, prices = potion.prices, sellPeriod = ShopItemInfo.SellPeriod.CustomPeriod,
+            SellBeginDate = ServerTime.Time.AddHours(-1), SellDuration = TimeSpan.FromHours(2) };
+        row.SetShopItemData(row.shopguid, row.shopItemData);
+        EngineLoop.RunUntil(() => false, 0.1f);
+        Assert.StartsWith("00 : 59 :", row.guiRemainTimer.remainTimeText.text);
+        row.shopItemData.Info.sellPeriod = ShopItemInfo.SellPeriod.FromStart;
+        row.SetShopItemData(row.shopguid, row.shopItemData);
+        EngineLoop.RunUntil(() => false, 0.1f);
+        Assert.StartsWith("01 : 59 :", row.guiRemainTimer.remainTimeText.text);
+    }
+
+    [Fact]
     public void RefreshingAShopByHandPaysItsPriceAndListsItsRowsAnew()
     {
         OpenShop();
