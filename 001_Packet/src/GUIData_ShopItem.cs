@@ -503,8 +503,8 @@ public class GUIData_ShopItem : MonoBehaviour
 		//열리기전, 열린후 동작이 다르다. 열리기전, 복수가 있는 상점아이템(랜덤박스)인 경우 재오픈버튼을 비활성화하고 랜덤박스 상자의 개수가 0이상이면(search)  활성화( ReOpen / Decision)
 		const bool SHOW = true;
 		bool bHideBuyTemplateGUI = false;
-		// The first check below leaves the flag unchanged, and shopInfo is dereferenced next
-		// whether or not it is null.
+		// A row with no shop info or no reopen item keeps the buy button: only a held reopen item
+		// shows the reopen/decision button.
 		ShopItemInfo shopInfo = ItemManager.instance.GetShopItemInfoByGuid(shopItemData.Info.guid);
 
 		if (shopInfo == null || (shopInfo.gachaItem == true && string.IsNullOrEmpty(shopInfo.gachaReopenItem) == true))
@@ -512,7 +512,7 @@ public class GUIData_ShopItem : MonoBehaviour
 			bHideBuyTemplateGUI = false;
 		}
 
-		InventoryItem searchItem = GameManager.inventory.GetByItemGuid(shopInfo.gachaReopenItem);
+		InventoryItem searchItem = string.IsNullOrEmpty(shopInfo?.gachaReopenItem) ? null : GameManager.inventory.GetByItemGuid(shopInfo.gachaReopenItem);
 		if (searchItem != null && searchItem.Count >= 0)
 		{
 			bHideBuyTemplateGUI = true;

@@ -75,7 +75,7 @@ public class ShopTests : BootTestSupport
     }
 
     [Fact]
-    public void ARowOnSaleForAPeriodCountsDownItsTimeLeft()
+    public void ARowOnSaleForAPeriodCountsDownItsTimeLeftAndARowWithoutAReopenItemKeepsItsBuyButton()
     {
         OpenShop();
         GUIData_ShopItem row = Row("ShopRow", 1);
@@ -90,6 +90,12 @@ public class ShopTests : BootTestSupport
         row.SetShopItemData(row.shopguid, row.shopItemData);
         EngineLoop.RunUntil(() => false, 0.1f);
         Assert.StartsWith("01 : 59 :", row.guiRemainTimer.remainTimeText.text);
+
+        // A row that swaps in the reopen button for a held reopen item: the potion has none, so it keeps its buy button.
+        row.shopItemData.Info = potion;
+        row.changeButtonWhenRandomBoxOpen = true;
+        row.SetShopItemData(row.shopguid, row.shopItemData);
+        Assert.True(row.buyButton.gameObject.activeSelf);
     }
 
     [Fact]
