@@ -72,6 +72,7 @@ public class GUI_Inventory_Result : MonoBehaviour
     void DeleteEvent()
     {
         invenItem.OnRemoved -= InvenItem_OnRemoved;
+        invenItem.OnLevelChangedCallback -= InvenItem_LevelChangedCallback;
         invenItem.OnGradeChangedCallback -= InvenItem_OnGradeUpCallback;
 
     }
@@ -79,6 +80,7 @@ public class GUI_Inventory_Result : MonoBehaviour
     private void AddEvent()
     {
         invenItem.OnRemoved += InvenItem_OnRemoved;
+        invenItem.OnLevelChangedCallback += InvenItem_LevelChangedCallback;
         invenItem.OnGradeChangedCallback += InvenItem_OnGradeUpCallback;
 
     }

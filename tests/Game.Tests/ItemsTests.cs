@@ -88,9 +88,19 @@ public class ItemsTests : BootTestSupport
         Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Exp >= 30, 20f), string.Join("\n", log));
 
         GUIData_Item hero = Row("GUI_Inventory", r => r.itemGuid == "item-hero");
+        // A result popup on the hero's row shows the level it rose from and to.
+        var popup = new GameObject("Result");
+        popup.SetActive(false);
+        popup.AddComponent<DoozyUI.UIElement>();
+        var result = popup.AddComponent<GUI_Inventory_Result>();
+        result.itemdata = hero;
+        result.before = new GameObject("Before").AddComponent<TMPro.TextMeshProUGUI>();
+        result.after = new GameObject("After").AddComponent<TMPro.TextMeshProUGUI>();
+        popup.SetActive(true);
         float ratio = GameManager.character.status.CurrentHealthRatio;
         hero.LevelUp();
         Assert.True(EngineLoop.RunUntil(() => Held("item-hero").Level == 2, 10f), string.Join("\n", log));
+        Assert.Equal("LV.1 LV.2", result.before.text + " " + result.after.text);
         // The new level's health keeps the hero's health ratio (or more, regenerated).
         Assert.InRange(GameManager.character.status.CurrentHealthRatio, ratio, 1f);
         // The level's price paid from the starting gold and the slime's drop of 5.
