@@ -41,7 +41,7 @@ public static class CommonUtil
         }
     }
 
-    public static bool LoadFromFile(this string str, string path)
+    public static bool LoadFromFile(ref string str, string path)
     {
         try
         {

@@ -42,4 +42,15 @@ public class CoreTests
         EngineLoop.RunFor(2f, 0.1f);
         Assert.Equal(1, calls);
     }
+
+    [Fact]
+    public void TextSavedToAFileLoadsBackIntoTheCallersString()
+    {
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+        "saved text".SaveToFile(path);
+        string loaded = null;
+        Assert.True(CommonUtil.LoadFromFile(ref loaded, path));
+        Assert.Equal("saved text", loaded);
+        System.IO.File.Delete(path);
+    }
 }
