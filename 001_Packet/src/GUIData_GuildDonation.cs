@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Packet;
 using TMPro;
 using UnityEngine;
@@ -101,7 +102,10 @@ public class GUIData_GuildDonation : MonoBehaviour
 
         if ( GetDonationPrice() == null ) return;
 
-        Starter.Servers.GuildServer.Proxy.Req_DonateMoneyToGuild( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, data.guilduid, data.groupuid, invenItem.uid, int.Parse( donationExp.text ) );
+        List<Price> prices = new List<Price>();
+        prices.Add( price );
+
+        Starter.Servers.GuildServer.Proxy.Req_IncreasedExpWithItem( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, data.guilduid, data.groupuid, prices );
     }
 
     /// <summary>

@@ -113,6 +113,16 @@ public class GuildMailTests : BootTestSupport
         return UnityEngine.Object.FindObjectsOfType<T>(true).FirstOrDefault(r => r.gameObject.name == name);
     }
 
+    /// <summary>A guild donation dialog for an item, with its amount typed.</summary>
+    static GUIData_GuildDonation Donation(string itemGuid, string amount)
+    {
+        var donation = new GameObject("Donation").AddComponent<GUIData_GuildDonation>();
+        donation.itemGuid = itemGuid;
+        donation.donationExp = donation.gameObject.AddComponent<InputField>();
+        donation.donationExp.text = amount;
+        return donation;
+    }
+
     /// <summary>The first client opens the guild window and creates a guild there, paying its cost.</summary>
     GuildData CreateGuild(string name)
     {
@@ -198,6 +208,13 @@ public class GuildMailTests : BootTestSupport
 
         Live<GUIData_GuildDonationAndLevelUp>("LevelUp").OnClick_LevelUp();
         Assert.True(EngineLoop.RunUntil(() => Live<TextMeshProUGUI>("MainLevel").text == "LV.2", 20f), string.Join("\n", log));
+        Assert.Equal("100", Live<TextMeshProUGUI>("MainMoney").text);
+
+        // The donation dialog's item button gives the guild experience for the item, not money.
+        double exp = Starter.API.Guild.GuildData.guildExp;
+        Donation("item-potion", "3").OnClick_DonationItem();
+        Assert.True(EngineLoop.RunUntil(() => Held("item-potion") == 0, 20f), string.Join("\n", log));
+        Assert.Equal(exp + 3, Starter.API.Guild.GuildData.guildExp);
         Assert.Equal("100", Live<TextMeshProUGUI>("MainMoney").text);
     }
 
