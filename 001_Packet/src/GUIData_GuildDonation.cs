@@ -85,7 +85,7 @@ public class GUIData_GuildDonation : MonoBehaviour
 
         if ( GetDonationPrice() == null ) return;
 
-        Starter.Servers.GuildServer.Proxy.Req_DonateMoneyToGuild( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, data.guilduid, data.groupuid, invenItem.uid, int.Parse( donationExp.text ) );
+        Starter.Servers.GuildServer.Proxy.Req_DonateMoneyToGuild( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, data.guilduid, GameSaveData.instance.playerData.groupuid, invenItem.uid, int.Parse( donationExp.text ) );
     }
 
     public void OnClick_DonationItem()
@@ -105,7 +105,7 @@ public class GUIData_GuildDonation : MonoBehaviour
         List<Price> prices = new List<Price>();
         prices.Add( price );
 
-        Starter.Servers.GuildServer.Proxy.Req_IncreasedExpWithItem( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, data.guilduid, data.groupuid, prices );
+        Starter.Servers.GuildServer.Proxy.Req_IncreasedExpWithItem( Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, data.guilduid, GameSaveData.instance.playerData.groupuid, prices );
     }
 
     /// <summary>

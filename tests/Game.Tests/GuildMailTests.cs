@@ -236,6 +236,9 @@ public class GuildMailTests : BootTestSupport
             row().OnClick_Join();
             Assert.True(EngineLoop.RunUntil(() => Live<DoozyUI.UIElement>("GuildMain").isVisible && Live<TextMeshProUGUI>("MainMembers").text == "2/10", 20f), string.Join("\n", log));
             Assert.Equal("Ann", Live<TextMeshProUGUI>("MainLeader").text);
+            // A member's gold donation is paid from its own gold.
+            Donation("item-gold", "100").OnClick_Donation();
+            Assert.True(EngineLoop.RunUntil(() => Held("item-gold") == 900, 20f), string.Join("\n", log));
 
             Func<GUIData_GuildMember> own = () => UnityEngine.Object.FindObjectsOfType<GUIData_GuildMember>().FirstOrDefault(r => r.guildMember != null && r.guildMember.groupNickname == "Hero");
             Assert.True(EngineLoop.RunUntil(() => own() != null, 20f));
