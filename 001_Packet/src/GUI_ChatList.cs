@@ -157,12 +157,20 @@ public class GUI_ChatList : MonoBehaviour
 	void ChatDataManager_OnAddChat(LocalChatData chatData)
 	{
 		// System messages reach every list; the None list takes every type; other lists keep only
-		// their own type.
+		// their own type, and the 1:1 list only the conversation with its whisper target.
 		if (chatData.chatData.type != ChatData.ChatType.System)
 		{
 			if (chatData.chatData.type != ChatType)
 			{
 				if (ChatType != ChatData.ChatType.None)
+				{
+					return;
+				}
+			}
+			else if (ChatType == ChatData.ChatType.OnevsOne)
+			{
+				List<LocalChatData> whispers = Starter.API.Messenger.GetWhisperChatList(m_whisperTarget);
+				if (whispers == null || !whispers.Contains(chatData))
 				{
 					return;
 				}

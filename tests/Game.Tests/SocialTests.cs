@@ -151,5 +151,19 @@ public class SocialTests : BootTestSupport
         LocalChatData line = Starter.API.Messenger.GetWhisperChatList(bob.groupuid)[0];
         Assert.Equal("Bob", line.chatData.chatUserData.nickname);
         Assert.Equal("hi", line.chatData.message);
+
+        // With Bob's conversation open, another player's whisper stays out of it.
+        Starter.API.Messenger.StartWhisper(bob.groupuid);
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Whisper") != null && GameObject.Find("Whisper").GetComponent<GUI_ChatList>().WhisterTarget == bob.groupuid, 10f), string.Join("\n", log));
+        using (var cat = new Bob())
+        {
+            cat.SignInWithMessenger("Cat");
+            cat.messengerStub.Ack_Chat = (r, c, err, chat, receiver) => true;
+            cat.messengerProxy.Req_Chat(HostID.HostID_Server, RmiContext.ReliableSend,
+                new ChatData { type = ChatData.ChatType.OnevsOne, message = "yo" }, GameSaveData.instance.playerData.groupuid);
+            WaitFor("[GUI_WhisperUserList] Cat#" + string.Format("{0:X5}", cat.groupuid) + ": yo, Bob#" + string.Format("{0:X5}", bob.groupuid) + ": hi");
+            EngineLoop.RunFor(0.5f);
+            Assert.Equal(1, GameObject.Find("WhisperLines").transform.childCount);
+        }
     }
 }
