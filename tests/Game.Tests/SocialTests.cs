@@ -121,8 +121,7 @@ public class SocialTests : BootTestSupport
         Assert.False(Starter.API.Party.IsLeader(GameSaveData.instance.playerData.groupuid));
 
         UnityEngine.Object.FindObjectOfType<GUIData_Party>().Leave();
-        Assert.True(Until(() => broken), string.Join("\n", log));
-        Assert.False(Starter.API.Party.IsParty);
+        Assert.True(Until(() => broken && !Starter.API.Party.IsParty), string.Join("\n", log));
     }
 
     [Fact]
