@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using UnityEngine;
 
 #if SERVER
 #else
-using System.IO;
-using System.Security.Cryptography;
 using System.Text;
-using UnityEngine;
 #endif
 
 using Nettention.Proud;
